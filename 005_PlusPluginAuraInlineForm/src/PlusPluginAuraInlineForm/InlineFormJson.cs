@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using SyvaRa;
+
+namespace SyvaRa
+{
+	public interface IIlfPlugin
+	{
+		string IlfProvider { get; }
+		string IlfCommand { get; }
+		string IlfCommandGroup { get; }
+		string IlfVersion { get; }
+		string IlfProductId { get; }
+
+		System.Collections.Generic.List<InlineFormFieldBase> OnDisplayInlineForm(InlineFormParameters parameters, string editorText);
+		InlineFormResult OnInlineFormOk();
+		bool IsResponsibleIlf(InlineFormParameters parameters, string editorText);
+	}
+
+	public enum InlineFormResultType
+	{
+		Success,
+		Abort,
+		Cancel
+	}
+}

@@ -1,0 +1,964 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace TorriRen
+{
+    public partial class FormMain : Form
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetHoverLabel(Label value)
+        {
+            EventHandler enterHandler = OnLabelMouseEnter;
+            EventHandler leaveHandler = OnLabelMouseLeave;
+            EventHandler clickHandler = OnKrlLabelClick;
+            Label previous = lblKrl;
+            if (previous != null)
+            {
+                previous.MouseEnter -= enterHandler;
+                previous.MouseLeave -= leaveHandler;
+                previous.Click -= clickHandler;
+            }
+            lblKrl = value;
+            if (value != null)
+            {
+                value.MouseEnter += enterHandler;
+                value.MouseLeave += leaveHandler;
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripMenuItem GetMainMenuItem()
+        {
+            return GoToDeclarationToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetMainMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = OnGoToDeclarationClick;
+            ToolStripMenuItem previous = GoToDeclarationToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            GoToDeclarationToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripSeparator GetTopSeparator()
+        {
+            return ToolStripSeparator8;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetTopSeparator(ToolStripSeparator value)
+        {
+            ToolStripSeparator8 = value;
+        }
+
+        internal virtual BackgroundWorker GetRoutineWorker()
+        {
+            return bwGetRoutine;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetLoadWorker(BackgroundWorker value)
+        {
+            DoWorkEventHandler workHandler = OnBackgroundWork;
+            RunWorkerCompletedEventHandler completedHandler = OnBackgroundWorkCompleted;
+            BackgroundWorker previous = bwGetRoutine;
+            if (previous != null)
+            {
+                previous.DoWork -= workHandler;
+                previous.RunWorkerCompleted -= completedHandler;
+            }
+            bwGetRoutine = value;
+            if (value != null)
+            {
+                value.DoWork += workHandler;
+                value.RunWorkerCompleted += completedHandler;
+            }
+        }
+
+        internal virtual ToolStripButton GetOpenButton2()
+        {
+            return NavBwd;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetOpenButton(ToolStripButton value)
+        {
+            EventHandler clickHandler = OnBackClick;
+            ToolStripButton previous = NavBwd;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            NavBwd = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripButton GetSaveButton()
+        {
+            return NavFwd;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSaveButton(ToolStripButton value)
+        {
+            EventHandler clickHandler = OnForwardClick;
+            ToolStripButton previous = NavFwd;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            NavFwd = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual Panel GetEditorPanel()
+        {
+            return pTitleBarLeft;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetEditorPanel(Panel value)
+        {
+            pTitleBarLeft = value;
+        }
+
+        internal virtual ComboIcon GetEncodingIcon()
+        {
+            return cbFuncListLeft;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetEncodingIcon(ComboIcon value)
+        {
+            EventHandler selectionHandler = OnLaunchClick;
+            ComboIcon previous = cbFuncListLeft;
+            if (previous != null)
+            {
+                previous.SelectedIndexChanged -= selectionHandler;
+            }
+            cbFuncListLeft = value;
+            if (value != null)
+            {
+                value.SelectedIndexChanged += selectionHandler;
+            }
+        }
+
+        internal virtual Panel GetPreviewPanel()
+        {
+            return pTitleBarRight;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetRightTitlePanel(Panel value)
+        {
+            pTitleBarRight = value;
+        }
+
+        internal virtual ComboIcon GetLineEndingIcon()
+        {
+            return cbFuncListRight;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetLineEndingIcon(ComboIcon value)
+        {
+            EventHandler selectionHandler = OnLaunchClick;
+            ComboIcon previous = cbFuncListRight;
+            if (previous != null)
+            {
+                previous.SelectedIndexChanged -= selectionHandler;
+            }
+            cbFuncListRight = value;
+            if (value != null)
+            {
+                value.SelectedIndexChanged += selectionHandler;
+            }
+        }
+
+        internal virtual Timer GetAutosaveTimer()
+        {
+            return TimerFunctionList;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetAutosaveTimer(Timer value)
+        {
+            EventHandler tickHandler = OnRefreshTimerTick;
+            Timer previous = TimerFunctionList;
+            if (previous != null)
+            {
+                previous.Tick -= tickHandler;
+            }
+            TimerFunctionList = value;
+            if (value != null)
+            {
+                value.Tick += tickHandler;
+            }
+        }
+
+        internal virtual Timer GetStatusTimer()
+        {
+            return TimerParserJobList;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetStatusTimer2(Timer value)
+        {
+            EventHandler tickHandler = OnQueueTimerTick;
+            Timer previous = TimerParserJobList;
+            if (previous != null)
+            {
+                previous.Tick -= tickHandler;
+            }
+            TimerParserJobList = value;
+            if (value != null)
+            {
+                value.Tick += tickHandler;
+            }
+        }
+
+        internal virtual ToolStripMenuItem GetFileMenuItem()
+        {
+            return OnlineUpdateToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFileMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = OnCheckUpdateClick;
+            ToolStripMenuItem previous = OnlineUpdateToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            OnlineUpdateToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripMenuItem GetEditMenuItem()
+        {
+            return GoToLineToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetEditMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = OnRefreshClick;
+            ToolStripMenuItem previous = GoToLineToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            GoToLineToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripSeparator GetEditSeparator()
+        {
+            return ToolStripSeparator9;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetEditSeparator(ToolStripSeparator value)
+        {
+            ToolStripSeparator9 = value;
+        }
+
+        internal virtual BackgroundWorker GetSearchWorker()
+        {
+            return bwCheckUpdate;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSearchWorker(BackgroundWorker value)
+        {
+            DoWorkEventHandler workHandler = OnVersionCheckWork;
+            RunWorkerCompletedEventHandler completedHandler = OnVersionCheckDone;
+            BackgroundWorker previous = bwCheckUpdate;
+            if (previous != null)
+            {
+                previous.DoWork -= workHandler;
+                previous.RunWorkerCompleted -= completedHandler;
+            }
+            bwCheckUpdate = value;
+            if (value != null)
+            {
+                value.DoWork += workHandler;
+                value.RunWorkerCompleted += completedHandler;
+            }
+        }
+
+        internal virtual ToolStripMenuItem GetReplaceMenuItem()
+        {
+            return NavigateBackwardToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetReplaceMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = OnBackToolClick;
+            ToolStripMenuItem previous = NavigateBackwardToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            NavigateBackwardToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripMenuItem GetFindMenuItem()
+        {
+            return NavigateForwardToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFindMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = OnForwardToolClick;
+            ToolStripMenuItem previous = NavigateForwardToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            NavigateForwardToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ImageList GetIconList()
+        {
+            return ImageListIlfList;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetIconList(ImageList value)
+        {
+            ImageListIlfList = value;
+        }
+
+        internal virtual EditableListView GetDocumentTabs()
+        {
+            return tlvBasis;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetDocumentTabs(EditableListView value)
+        {
+            TreeListViewEventHandler expandHandler = OnTreeNodeActionTriggered;
+            TreeListViewEventHandler openHandler = OnTreeNodeActionTriggered;
+            ListViewItemSelectionChangedEventHandler selectionHandler = CaptureFileItemSelection;
+            EventHandler resizeHandler = FitFirstColumnToContent;
+            EditableListView previous = tlvBasis;
+            if (previous != null)
+            {
+                previous.RemoveExpandRequestedHandler(expandHandler);
+                previous.RemoveOpenRequestedHandler(openHandler);
+                previous.ItemSelectionChanged -= selectionHandler;
+                previous.Resize -= resizeHandler;
+            }
+            tlvBasis = value;
+            if (value != null)
+            {
+                value.AddExpandRequestedHandler(expandHandler);
+                value.AddOpenRequestedHandler(openHandler);
+                value.ItemSelectionChanged += selectionHandler;
+                value.Resize += resizeHandler;
+            }
+        }
+
+        internal virtual ColumnHeader GetColumnHeader15()
+        {
+            return ColumnHeader15;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetColumnHeader15(ColumnHeader value)
+        {
+            ColumnHeader15 = value;
+        }
+
+        internal virtual ColumnHeader GetSizeColumn()
+        {
+            return ColumnHeader4;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSizeColumn(ColumnHeader value)
+        {
+            ColumnHeader4 = value;
+        }
+
+        internal virtual ColumnHeader GetTypeColumn()
+        {
+            return ColumnHeader7;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetTypeColumn(ColumnHeader value)
+        {
+            ColumnHeader7 = value;
+        }
+
+        internal virtual ColumnHeader GetDateColumn()
+        {
+            return ColumnHeader8;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetDateColumn(ColumnHeader value)
+        {
+            ColumnHeader8 = value;
+        }
+
+        internal virtual ColumnHeader GetPathColumn()
+        {
+            return ColumnHeader9;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetPathColumn(ColumnHeader value)
+        {
+            ColumnHeader9 = value;
+        }
+
+        internal virtual ColumnHeader GetLineColumn()
+        {
+            return ColumnHeader10;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetLineColumn(ColumnHeader value)
+        {
+            ColumnHeader10 = value;
+        }
+
+        internal virtual ColumnHeader GetOffsetColumn()
+        {
+            return ColumnHeader11;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetOffsetColumn(ColumnHeader value)
+        {
+            ColumnHeader11 = value;
+        }
+
+        internal virtual ColumnHeader GetEncodingColumn()
+        {
+            return ColumnHeader12;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetEncodingColumn(ColumnHeader value)
+        {
+            ColumnHeader12 = value;
+        }
+
+        internal virtual ColumnHeader GetCountColumn()
+        {
+            return ColumnHeader13;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetCountColumn(ColumnHeader value)
+        {
+            ColumnHeader13 = value;
+        }
+
+        internal virtual EditableListView GetSecondaryTabs()
+        {
+            return tlvUser;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSecondaryTabs(EditableListView value)
+        {
+            TreeListViewEventHandler openHandler = OnTreeNodeOpenRequested;
+            TreeListViewEventHandler expandHandler = OnTreeNodeExpandRequested;
+            ListViewItemSelectionChangedEventHandler selectionHandler = CaptureFolderItemSelection;
+            EventHandler resizeHandler = FitFirstColumnToPanel;
+            EditableListView previous = tlvUser;
+            if (previous != null)
+            {
+                previous.RemoveOpenRequestedHandler(openHandler);
+                previous.RemoveExpandRequestedHandler(expandHandler);
+                previous.ItemSelectionChanged -= selectionHandler;
+                previous.Resize -= resizeHandler;
+            }
+            tlvUser = value;
+            if (value != null)
+            {
+                value.AddOpenRequestedHandler(openHandler);
+                value.AddExpandRequestedHandler(expandHandler);
+                value.ItemSelectionChanged += selectionHandler;
+                value.Resize += resizeHandler;
+            }
+        }
+
+        internal virtual ColumnHeader GetLengthColumn()
+        {
+            return ColumnHeader14;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetLengthColumn(ColumnHeader value)
+        {
+            ColumnHeader14 = value;
+        }
+
+        internal virtual ToolStripMenuItem GetSaveMenuItem()
+        {
+            return SetAsActiveEnvironmentToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSaveMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = OnTreeSelectionChanged;
+            ToolStripMenuItem previous = SetAsActiveEnvironmentToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            SetAsActiveEnvironmentToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripSeparator GetSaveSeparator()
+        {
+            return ToolStripSeparator10;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSaveSeparator(ToolStripSeparator value)
+        {
+            ToolStripSeparator10 = value;
+        }
+
+        internal virtual ToolStripButton GetCutButton()
+        {
+            return ToolStripButtonEnvironment;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetCutButton(ToolStripButton value)
+        {
+            EventHandler clickHandler = OnFilterRefresh;
+            ToolStripButton previous = ToolStripButtonEnvironment;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            ToolStripButtonEnvironment = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripButton GetCopyButton2()
+        {
+            return ToolStripButtonLongtext;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetCopyButton2(ToolStripButton value)
+        {
+            EventHandler clickHandler = ActivateEditorWindow;
+            ToolStripButton previous = ToolStripButtonLongtext;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            ToolStripButtonLongtext = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripMenuItem GetActiveEnvironmentMenuItem()
+        {
+            return ActiveEnvironmentToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetActiveEnvironmentMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = OnFilterReset;
+            ToolStripMenuItem previous = ActiveEnvironmentToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            ActiveEnvironmentToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripMenuItem GetUndoMenuItem()
+        {
+            return LongtextEditorToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetUndoMenuItem(ToolStripMenuItem value)
+        {
+            EventHandler clickHandler = ShowOrFocusEditor;
+            ToolStripMenuItem previous = LongtextEditorToolStripMenuItem;
+            if (previous != null)
+            {
+                previous.Click -= clickHandler;
+            }
+            LongtextEditorToolStripMenuItem = value;
+            if (value != null)
+            {
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual FlowLayoutPanel GetToolbarFlow()
+        {
+            return FlowLayoutPanel8;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetToolbarFlow(FlowLayoutPanel value)
+        {
+            FlowLayoutPanel8 = value;
+        }
+
+        internal virtual FlowLayoutPanel GetStatusFlow()
+        {
+            return FlowLayoutPanel9;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetStatusFlow(FlowLayoutPanel value)
+        {
+            FlowLayoutPanel9 = value;
+        }
+
+        internal virtual Label GetStatusLabel()
+        {
+            return lblMessages;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetStatusLabel(Label value)
+        {
+            EventHandler enterHandler = OnLabelMouseEnter;
+            EventHandler leaveHandler = OnLabelMouseLeave;
+            EventHandler clickHandler = OnLastPreviewClicked;
+            Label previous = lblMessages;
+            if (previous != null)
+            {
+                previous.MouseEnter -= enterHandler;
+                previous.MouseLeave -= leaveHandler;
+                previous.Click -= clickHandler;
+            }
+            lblMessages = value;
+            if (value != null)
+            {
+                value.MouseEnter += enterHandler;
+                value.MouseLeave += leaveHandler;
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual FlowLayoutPanel GetFooterFlow()
+        {
+            return FlowLayoutPanel10;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFooterFlow(FlowLayoutPanel value)
+        {
+            FlowLayoutPanel10 = value;
+        }
+
+        internal virtual Label GetFooterLabel()
+        {
+            return lblObjectBrowser;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFooterLabel(Label value)
+        {
+            EventHandler enterHandler = OnLabelMouseEnter;
+            EventHandler leaveHandler = OnLabelMouseLeave;
+            EventHandler clickHandler = OnFirstPreviewClicked;
+            Label previous = lblObjectBrowser;
+            if (previous != null)
+            {
+                previous.MouseEnter -= enterHandler;
+                previous.MouseLeave -= leaveHandler;
+                previous.Click -= clickHandler;
+            }
+            lblObjectBrowser = value;
+            if (value != null)
+            {
+                value.MouseEnter += enterHandler;
+                value.MouseLeave += leaveHandler;
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual Panel GetSidebarPanel()
+        {
+            return pMessages;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSidebarPanel(Panel value)
+        {
+            pMessages = value;
+        }
+
+        internal virtual ListView GetFileList()
+        {
+            return ListView1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFileList(ListView value)
+        {
+            ListView1 = value;
+        }
+
+        internal virtual ToolStrip GetMainToolStrip2()
+        {
+            return ToolStrip3;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetMainToolStrip2(ToolStrip value)
+        {
+            ToolStrip3 = value;
+        }
+
+        internal virtual ToolStripButton GetMessagesButton()
+        {
+            return tsbMessages;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetMessagesButton(ToolStripButton value)
+        {
+            EventHandler checkHandler = OnLayoutRefresh;
+            EventHandler clickHandler = ToggleSenderFlag;
+            ToolStripButton previous = tsbMessages;
+            if (previous != null)
+            {
+                previous.CheckStateChanged -= checkHandler;
+                previous.Click -= clickHandler;
+            }
+            tsbMessages = value;
+            if (value != null)
+            {
+                value.CheckStateChanged += checkHandler;
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripButton GetBoldButton()
+        {
+            return tsbErrors;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetBoldButton(ToolStripButton value)
+        {
+            EventHandler checkHandler = OnLayoutRefresh;
+            EventHandler clickHandler = ToggleSenderFlag;
+            ToolStripButton previous = tsbErrors;
+            if (previous != null)
+            {
+                previous.CheckStateChanged -= checkHandler;
+                previous.Click -= clickHandler;
+            }
+            tsbErrors = value;
+            if (value != null)
+            {
+                value.CheckStateChanged += checkHandler;
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ToolStripButton GetItalicButton()
+        {
+            return tsbWarnings;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetItalicButton(ToolStripButton value)
+        {
+            EventHandler checkHandler = OnLayoutRefresh;
+            EventHandler clickHandler = ToggleSenderFlag;
+            ToolStripButton previous = tsbWarnings;
+            if (previous != null)
+            {
+                previous.CheckStateChanged -= checkHandler;
+                previous.Click -= clickHandler;
+            }
+            tsbWarnings = value;
+            if (value != null)
+            {
+                value.CheckStateChanged += checkHandler;
+                value.Click += clickHandler;
+            }
+        }
+
+        internal virtual ListView GetResultList()
+        {
+            return lvMessages;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetResultList(ListView value)
+        {
+            EventHandler resizeHandler = SetThirdColumnWidth;
+            ListView previous = lvMessages;
+            if (previous != null)
+            {
+                previous.Resize -= resizeHandler;
+            }
+            lvMessages = value;
+            if (value != null)
+            {
+                value.Resize += resizeHandler;
+            }
+        }
+
+        internal virtual ColumnHeader GetFirstResultColumn()
+        {
+            return ColumnHeader3;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFirstResultColumn(ColumnHeader value)
+        {
+            ColumnHeader3 = value;
+        }
+
+        internal virtual ColumnHeader GetSecondResultColumn()
+        {
+            return colTime;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSecondResultColumn(ColumnHeader value)
+        {
+            colTime = value;
+        }
+
+        internal virtual ColumnHeader GetThirdResultColumn()
+        {
+            return colDescription;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetThirdResultColumn(ColumnHeader value)
+        {
+            colDescription = value;
+        }
+
+        internal virtual ColumnHeader GetFourthResultColumn()
+        {
+            return colFile;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFourthResultColumn(ColumnHeader value)
+        {
+            colFile = value;
+        }
+
+        internal virtual ColumnHeader GetFifthResultColumn()
+        {
+            return colLine;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFifthResultColumn(ColumnHeader value)
+        {
+            colLine = value;
+        }
+
+        internal virtual ColumnHeader GetSixthResultColumn()
+        {
+            return colCol;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSixthResultColumn(ColumnHeader value)
+        {
+            colCol = value;
+        }
+
+        internal virtual ImageList GetResultIcons()
+        {
+            return imgMessages;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetResultIcons(ImageList value)
+        {
+            imgMessages = value;
+        }
+
+        internal virtual ToolStripSeparator GetFirstResultSeparator()
+        {
+            return ToolStripSeparator11;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetFirstResultSeparator(ToolStripSeparator value)
+        {
+            ToolStripSeparator11 = value;
+        }
+
+        internal virtual ToolStripSeparator GetSecondResultSeparator()
+        {
+            return ToolStripSeparator12;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSecondResultSeparator(ToolStripSeparator value)
+        {
+            ToolStripSeparator12 = value;
+        }
+    }
+}

@@ -1,0 +1,1042 @@
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Windows.Forms;
+
+namespace TorriRen
+{
+    public partial class FormMain : System.Windows.Forms.Form
+    {
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonOne(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(this.ToolStripButton3_Click);
+            ToolStripButton c = this.ToolStripButton3;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
+            this.ToolStripButton3 = a;
+            c = this.ToolStripButton3;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        internal virtual PrintPreviewDialog PrintPreview()
+        {
+            return this.PrintPreviewDialog1;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void PrintPreview(PrintPreviewDialog a)
+        {
+            this.PrintPreviewDialog1 = a;
+        }
+
+        internal virtual PageSetupDialog PageSetup()
+        {
+            return this.PageSetupDialog1;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void PageSetup(PageSetupDialog a)
+        {
+            this.PageSetupDialog1 = a;
+        }
+
+        internal virtual ToolStripMenuItem MenuItemOne()
+        {
+            return this.PageSetupToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemOne(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(this.ShowPageSetup);
+            ToolStripMenuItem c = this.PageSetupToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
+            this.PageSetupToolStripMenuItem = a;
+            c = this.PageSetupToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonTwo()
+        {
+            return this.ToolStripButton9;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonTwo(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(this.ToolStripButton9_Click);
+            ToolStripButton c = this.ToolStripButton9;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
+            this.ToolStripButton9 = a;
+            c = this.ToolStripButton9;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        internal virtual TableLayoutPanel LayoutPanel()
+        {
+            return this.TableLayoutPanel1;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void LayoutPanel(TableLayoutPanel a)
+        {
+            this.TableLayoutPanel1 = a;
+        }
+
+        internal virtual FileTreeView NavigationTree()
+        {
+            return this.ExpTree2;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void NavigationTree(FileTreeView a)
+        {
+            TreeViewEventHandler b = new TreeViewEventHandler(ShowNodePath);
+            KeyEventHandler c = new KeyEventHandler(NodeKeyOpen);
+            TreeNodeMouseClickEventHandler d = new TreeNodeMouseClickEventHandler(RecordClickedNode);
+            TreeNodeMouseClickEventHandler e = new TreeNodeMouseClickEventHandler(OpenTreeNodeOnClick);
+            FileTreeView treeView = ExpTree2;
+            if (treeView != null)
+            {
+                treeView.AfterSelect -= b;
+                treeView.KeyUp -= c;
+                treeView.NodeMouseClick -= d;
+                treeView.NodeMouseDoubleClick -= e;
+            }
+            ExpTree2 = a;
+            treeView = ExpTree2;
+            if (treeView != null)
+            {
+                treeView.AfterSelect += b;
+                treeView.KeyUp += c;
+                treeView.NodeMouseClick += d;
+                treeView.NodeMouseDoubleClick += e;
+            }
+        }
+
+        internal virtual ToolStrip MainToolStrip2()
+        {
+            return this.ToolStrip2;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MainToolStrip(ToolStrip a)
+        {
+            this.ToolStrip2 = a;
+        }
+
+        internal virtual ToolStripButton ToolbarButtonThree()
+        {
+            return this.ToolStripButtonSaveArchive;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonThree(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(SaveArchive_Click);
+            ToolStripButton toolStripButton = ToolStripButtonSaveArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            ToolStripButtonSaveArchive = a;
+            toolStripButton = ToolStripButtonSaveArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonFour()
+        {
+            return this.ToolStripButtonCloseArchive;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonFour(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(CloseArchive_Click);
+            ToolStripButton toolStripButton = ToolStripButtonCloseArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            ToolStripButtonCloseArchive = a;
+            toolStripButton = ToolStripButtonCloseArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual Label StatusLabel3()
+        {
+            return this.LabelPathArchive;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void StatusLabel2(Label a)
+        {
+            this.LabelPathArchive = a;
+        }
+
+        internal virtual ContextMenuStrip ContextMenuOne()
+        {
+            return this.ContextMenuArchive;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ContextMenuOne(ContextMenuStrip a)
+        {
+            this.ContextMenuArchive = a;
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwo()
+        {
+            return this.SaveArchiveToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwo(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SaveArchiveMenu_Click);
+            ToolStripMenuItem c = this.SaveArchiveToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
+            this.SaveArchiveToolStripMenuItem = a;
+            c = this.SaveArchiveToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        internal virtual ToolStripSeparator SeparatorOne()
+        {
+            return this.ToolStripMenuItem17Separator;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void SeparatorOne(ToolStripSeparator a)
+        {
+            this.ToolStripMenuItem17Separator = a;
+        }
+
+        internal virtual ToolStripMenuItem MenuItemThree()
+        {
+            return this.CloseArchiveToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemThree(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(CloseArchiveMenu_Click);
+            ToolStripMenuItem c = this.CloseArchiveToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
+            this.CloseArchiveToolStripMenuItem = a;
+            c = this.CloseArchiveToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        internal virtual ToolStripSeparator SeparatorTwo()
+        {
+            return this.ArchiveMenuSeparator;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void SeparatorTwo(ToolStripSeparator a)
+        {
+            this.ArchiveMenuSeparator = a;
+        }
+
+        internal virtual ToolStripButton ToolbarButtonFive()
+        {
+            return this.ToolStripButtonNewFileArchive;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonFive(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(NewFileInArchive_Click);
+            ToolStripButton toolStripButton = ToolStripButtonNewFileArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            ToolStripButtonNewFileArchive = a;
+            toolStripButton = ToolStripButtonNewFileArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonSix()
+        {
+            return this.ToolStripButtonDeleteFileArchive;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonSix(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(DeleteFileInArchive_Click);
+            ToolStripButton toolStripButton = ToolStripButtonDeleteFileArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            ToolStripButtonDeleteFileArchive = a;
+            toolStripButton = ToolStripButtonDeleteFileArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonSeven()
+        {
+            return this.ToolStripButtonNewFolderArchive;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonSeven(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(NewFolderInArchive_Click);
+            ToolStripButton toolStripButton = ToolStripButtonNewFolderArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            ToolStripButtonNewFolderArchive = a;
+            toolStripButton = ToolStripButtonNewFolderArchive;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemFour()
+        {
+            return this.NewFileInArchiveToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemFour(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(NewFileInArchiveMenu_Click);
+            ToolStripMenuItem toolStripMenuItem = NewFileInArchiveToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            NewFileInArchiveToolStripMenuItem = a;
+            toolStripMenuItem = NewFileInArchiveToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemFive()
+        {
+            return this.RemoveInArchiveToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemFive(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(RemoveInArchiveMenu_Click);
+            ToolStripMenuItem toolStripMenuItem = RemoveInArchiveToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            RemoveInArchiveToolStripMenuItem = a;
+            toolStripMenuItem = RemoveInArchiveToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemSix()
+        {
+            return this.NewFolderInArchiveToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemSix(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(NewFolderInArchiveMenu_Click);
+            ToolStripMenuItem toolStripMenuItem = NewFolderInArchiveToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            NewFolderInArchiveToolStripMenuItem = a;
+            toolStripMenuItem = NewFolderInArchiveToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonEight()
+        {
+            return this.ReverseToolStripButton;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonEight(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(Reverse_Click);
+            ToolStripButton toolStripButton = ReverseToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            ReverseToolStripButton = a;
+            toolStripButton = ReverseToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemSeven()
+        {
+            return this.ReverseOrderToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemSeven(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(ReverseOrderMenu_Click);
+            ToolStripMenuItem toolStripMenuItem = ReverseOrderToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            ReverseOrderToolStripMenuItem = a;
+            toolStripMenuItem = ReverseOrderToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonNine()
+        {
+            return this.tsbRobSim;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonNine(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(OnCheckConnectionClicked);
+            ToolStripButton toolStripButton = tsbRobSim;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            tsbRobSim = a;
+            toolStripButton = tsbRobSim;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ContextMenuStrip ContextMenuTwo()
+        {
+            return this.ContextMenuTpUser;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ContextMenuTwo(ContextMenuStrip a)
+        {
+            this.ContextMenuTpUser = a;
+        }
+
+        internal virtual ToolStripMenuItem MenuItemEight()
+        {
+            return this.KfdFileToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemEight(ToolStripMenuItem a)
+        {
+            this.KfdFileToolStripMenuItem = a;
+        }
+
+        internal virtual ToolStripMenuItem MenuItemNine()
+        {
+            return this.EditToolStripMenuItem1;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemNine(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(EditMenu_Click);
+            ToolStripMenuItem c = this.EditToolStripMenuItem1;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
+            this.EditToolStripMenuItem1 = a;
+            c = this.EditToolStripMenuItem1;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTen()
+        {
+            return this.CodeIndentToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(CodeIndentMenu_Click);
+            ToolStripMenuItem c = this.CodeIndentToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
+            this.CodeIndentToolStripMenuItem = a;
+            c = this.CodeIndentToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonTen()
+        {
+            return this.CodeIndentToolStripButton;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonTen(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(CodeIndent_Click);
+            ToolStripButton toolStripButton = this.CodeIndentToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            this.CodeIndentToolStripButton = a;
+            toolStripButton = this.CodeIndentToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemEleven()
+        {
+            return this.ToolStripMenuItem18;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemEleven(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem18;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem18 = a;
+            toolStripMenuItem = this.ToolStripMenuItem18;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwelve()
+        {
+            return this.ToolStripMenuItem19;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwelve(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem19;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem19 = a;
+            toolStripMenuItem = this.ToolStripMenuItem19;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemThirteen()
+        {
+            return this.ToolStripMenuItem20;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemThirteen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem20;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem20 = a;
+            toolStripMenuItem = this.ToolStripMenuItem20;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemFourteen()
+        {
+            return this.ToolStripMenuItem21;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemFourteen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem21;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem21 = a;
+            toolStripMenuItem = this.ToolStripMenuItem21;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemFifteen()
+        {
+            return this.ToolStripMenuItem22;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemFifteen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem22;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem22 = a;
+            toolStripMenuItem = this.ToolStripMenuItem22;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemSixteen()
+        {
+            return this.ToolStripMenuItem23;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemSixteen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem23;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem23 = a;
+            toolStripMenuItem = this.ToolStripMenuItem23;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemSeventeen()
+        {
+            return this.ToolStripMenuItem24;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemSeventeen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem24;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem24 = a;
+            toolStripMenuItem = this.ToolStripMenuItem24;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemEighteen()
+        {
+            return this.ToolStripMenuItem25;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemEighteen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem25;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem25 = a;
+            toolStripMenuItem = this.ToolStripMenuItem25;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemNineteen()
+        {
+            return this.ToolStripMenuItem26;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemNineteen(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem26;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem26 = a;
+            toolStripMenuItem = this.ToolStripMenuItem26;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwenty()
+        {
+            return this.ToolStripMenuItem27;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwenty(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem27;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem27 = a;
+            toolStripMenuItem = this.ToolStripMenuItem27;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwentyOne()
+        {
+            return this.ToolStripMenuItem28;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwentyOne(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(SharedMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem28;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ToolStripMenuItem28 = a;
+            toolStripMenuItem = this.ToolStripMenuItem28;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonEleven()
+        {
+            return this.ToolStripButton5;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonEleven(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(ToolStripButton5_Click);
+            ToolStripButton toolStripButton = this.ToolStripButton5;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            this.ToolStripButton5 = a;
+            toolStripButton = this.ToolStripButton5;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwentyTwo()
+        {
+            return this.ArrayWizardToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwentyTwo(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(ArrayWizard_Click);
+            ToolStripMenuItem toolStripMenuItem = this.ArrayWizardToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.ArrayWizardToolStripMenuItem = a;
+            toolStripMenuItem = this.ArrayWizardToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ImageList ImageListOne()
+        {
+            return this.ImageListIlf;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ImageListOne(ImageList a)
+        {
+            this.ImageListIlf = a;
+        }
+
+        internal virtual ImageList ImageListTwo()
+        {
+            return this.ImageListFunc;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ImageListTwo(ImageList a)
+        {
+            this.ImageListFunc = a;
+        }
+
+        internal virtual ToolStripButton ToolbarButtonTwelve()
+        {
+            return this.MirrorPositionToolStripButton;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonTwelve(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(MirrorPosition_Click);
+            ToolStripButton toolStripButton = MirrorPositionToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            MirrorPositionToolStripButton = a;
+            toolStripButton = MirrorPositionToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual Timer PollingTimer()
+        {
+            return this.TimerSocketLoadFile;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void PollingTimer(Timer a)
+        {
+            this.TimerSocketLoadFile = a;
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwentyThree()
+        {
+            return this.MirrorPositionToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwentyThree(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(MirrorPositionMenu_Click);
+            ToolStripMenuItem toolStripMenuItem = this.MirrorPositionToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.MirrorPositionToolStripMenuItem = a;
+            toolStripMenuItem = this.MirrorPositionToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonThirteen()
+        {
+            return this.AdjustStToolStripButton;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonThirteen(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(AdjustSt_Click);
+            ToolStripButton toolStripButton = AdjustStToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            AdjustStToolStripButton = a;
+            toolStripButton = AdjustStToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwentyFour()
+        {
+            return this.AdjustStToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwentyFour(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(AdjustStMenu_Click);
+            ToolStripMenuItem toolStripMenuItem = this.AdjustStToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.AdjustStToolStripMenuItem = a;
+            toolStripMenuItem = this.AdjustStToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonFourteen()
+        {
+            return this.BlockEditToolStripButton;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonFourteen(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(BlockEdit_Click);
+            ToolStripButton toolStripButton = BlockEditToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            BlockEditToolStripButton = a;
+            toolStripButton = BlockEditToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwentyFive()
+        {
+            return this.BlockEditToolStripMenuItem;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItemTwentyFive(ToolStripMenuItem a)
+        {
+            EventHandler b = new EventHandler(BlockEditMenu_Click);
+            ToolStripMenuItem toolStripMenuItem = this.BlockEditToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click -= b;
+            }
+            this.BlockEditToolStripMenuItem = a;
+            toolStripMenuItem = this.BlockEditToolStripMenuItem;
+            if (toolStripMenuItem != null)
+            {
+                toolStripMenuItem.Click += b;
+            }
+        }
+
+        internal virtual ToolStripButton ToolbarButtonFifteen()
+        {
+            return this.DatSortToolStripButton;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolbarButtonFifteen(ToolStripButton a)
+        {
+            EventHandler b = new EventHandler(DatSort_Click);
+            ToolStripButton toolStripButton = DatSortToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click -= b;
+            }
+            DatSortToolStripButton = a;
+            toolStripButton = DatSortToolStripButton;
+            if (toolStripButton != null)
+            {
+                toolStripButton.Click += b;
+            }
+        }
+
+        internal virtual ToolStripMenuItem MenuItemTwentySix()
+        {
+            return this.DatSortToolStripMenuItem;
+        }
+    }
+}

@@ -1,0 +1,975 @@
+namespace TorriRen
+{
+    using global::System;
+    using global::System.Diagnostics;
+    using global::System.Windows.Forms;
+    using global::System.ComponentModel;
+    using global::System.Drawing;
+
+    public partial class FormMain : global::System.Windows.Forms.Form
+    {
+        internal virtual global::System.Windows.Forms.MenuStrip MainMenu()
+        {
+            return this.MenuMain;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MainMenu(global::System.Windows.Forms.MenuStrip obj)
+        {
+            this.MenuMain = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStrip MainToolStrip()
+        {
+            return this.ToolStripMain;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MainToolStrip2(global::System.Windows.Forms.ToolStrip obj)
+        {
+            this.ToolStripMain = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.StatusStrip AppStatusBar()
+        {
+            return this.StatusMain;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void AppStatusBar(global::System.Windows.Forms.StatusStrip obj)
+        {
+            this.StatusMain = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.SplitContainer MainSplitContainer()
+        {
+            return this.SplitMain;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MainSplitContainer(global::System.Windows.Forms.SplitContainer obj)
+        {
+            this.SplitMain = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.SplitContainer ListSplitContainer()
+        {
+            return this.SplitLeft;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ListSplitContainer(global::System.Windows.Forms.SplitContainer obj)
+        {
+            this.SplitLeft = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ListView FileListView()
+        {
+            return this.ListViewFiles;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void FileListView(global::System.Windows.Forms.ListView WithEventsValue)
+        {
+            global::System.Windows.Forms.ListViewItemSelectionChangedEventHandler val = new global::System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.OnListItemSelectionChanged);
+            global::System.Windows.Forms.MouseEventHandler val2 = new global::System.Windows.Forms.MouseEventHandler(this.HandleListDoubleClick);
+            global::System.EventHandler val3 = new global::System.EventHandler(ResizeListColumns);
+            global::System.Windows.Forms.ListView listView;
+            if ((listView = this.ListViewFiles) != null)
+            {
+                listView.ItemSelectionChanged -= val;
+                listView.MouseDoubleClick -= val2;
+                listView.Resize -= val3;
+            }
+            this.ListViewFiles = WithEventsValue;
+            if ((listView = this.ListViewFiles) != null)
+            {
+                listView.ItemSelectionChanged += val;
+                listView.MouseDoubleClick += val2;
+                listView.Resize += val3;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.OpenFileDialog FileOpenDialog()
+        {
+            return this.OpenFileDialog1;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void FileOpenDialog(global::System.Windows.Forms.OpenFileDialog obj)
+        {
+            this.OpenFileDialog1 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ColumnHeader NameColumnHeader()
+        {
+            return this.ColumnHeader1;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void NameColumnHeader(global::System.Windows.Forms.ColumnHeader obj)
+        {
+            this.ColumnHeader1 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ColumnHeader SizeColumnHeader()
+        {
+            return this.ColumnHeader2;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void SizeColumnHeader(global::System.Windows.Forms.ColumnHeader obj)
+        {
+            this.ColumnHeader2 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ImageList IconImageList()
+        {
+            return this.ImageListFile;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void IconImageList(global::System.Windows.Forms.ImageList obj)
+        {
+            this.ImageListFile = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem FileMenuItem()
+        {
+            return this.FileToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void FileMenuItem(global::System.Windows.Forms.ToolStripMenuItem obj)
+        {
+            this.FileToolStripMenuItem = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem12()
+        {
+            return this.NewToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem12(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnSearchCleared);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.NewToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.NewToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.NewToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem13()
+        {
+            return this.OpenToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem13(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(HandleFormEvent);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.OpenToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.OpenToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.OpenToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator14()
+        {
+            return this.ToolStripSeparator;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator14(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.ToolStripSeparator = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem15()
+        {
+            return this.SaveToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem15(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnCloseRequested);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.SaveToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.SaveToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.SaveToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem16()
+        {
+            return this.SaveAsToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem16(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnTextCleared);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.SaveAsToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.SaveAsToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.SaveAsToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator17()
+        {
+            return this.ToolStripSeparator1;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator17(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.ToolStripSeparator1 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem18()
+        {
+            return this.PrintToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem18(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(this.PrintCurrentDocument);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.PrintToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.PrintToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.PrintToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem19()
+        {
+            return this.PrintPreviewToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem19(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(ShowPrintPreview);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.PrintPreviewToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.PrintPreviewToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.PrintPreviewToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator20()
+        {
+            return this.ToolStripSeparator2;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator20(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.ToolStripSeparator2 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem21()
+        {
+            return this.ExitToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem21(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnExitClicked);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.ExitToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.ExitToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.ExitToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem22()
+        {
+            return this.EditToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem22(global::System.Windows.Forms.ToolStripMenuItem obj)
+        {
+            this.EditToolStripMenuItem = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem23()
+        {
+            return this.UndoToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem23(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnInvokeEditorAction);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.UndoToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.UndoToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.UndoToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem24()
+        {
+            return this.RedoToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem24(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnInvokeEditorSecondary);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.RedoToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.RedoToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.RedoToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator25()
+        {
+            return this.ToolStripSeparator3;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator25(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.ToolStripSeparator3 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem26()
+        {
+            return this.CutToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem26(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnStopClick);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.CutToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.CutToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.CutToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem27()
+        {
+            return this.CopyToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem27(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(CopySelection);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.CopyToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.CopyToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.CopyToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem28()
+        {
+            return this.PasteToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem28(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnPasteClick);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.PasteToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.PasteToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.PasteToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator29()
+        {
+            return this.ToolStripSeparator4;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator29(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.ToolStripSeparator4 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem30()
+        {
+            return this.SelectAllToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem30(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnSendKeysRequested);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.SelectAllToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.SelectAllToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.SelectAllToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem31()
+        {
+            return this.ToolsToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem31(global::System.Windows.Forms.ToolStripMenuItem obj)
+        {
+            this.ToolsToolStripMenuItem = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem32()
+        {
+            return this.OptionsToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem32(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(ApplyPreferences);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.OptionsToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.OptionsToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.OptionsToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem33()
+        {
+            return this.HelpToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem33(global::System.Windows.Forms.ToolStripMenuItem obj)
+        {
+            this.HelpToolStripMenuItem = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator34()
+        {
+            return this.ToolStripSeparator5;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator34(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.ToolStripSeparator5 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem35()
+        {
+            return this.InfoToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem35(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(ShowOptionsDialog);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.InfoToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.InfoToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.InfoToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton36()
+        {
+            return this.OpenToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton36(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnOpenFileClick);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.OpenToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.OpenToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.OpenToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton37()
+        {
+            return this.SaveToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton37(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnSearchClick);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.SaveToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.SaveToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.SaveToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton38()
+        {
+            return this.PrintToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton38(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(PrintWithDialog);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.PrintToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.PrintToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.PrintToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton39()
+        {
+            return this.CutToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton39(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnReloadConfig);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.CutToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.CutToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.CutToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton40()
+        {
+            return this.CopyToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton40(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnApplyConfig);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.CopyToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.CopyToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.CopyToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton41()
+        {
+            return this.PasteToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton41(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnOpenEnvironment);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.PasteToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.PasteToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.PasteToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton42()
+        {
+            return this.HelpToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton42(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnExportClick);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.HelpToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.HelpToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.HelpToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ContextMenuStrip ItemContextMenu()
+        {
+            return this.FileContextMenuStrip;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ItemContextMenu(global::System.Windows.Forms.ContextMenuStrip obj)
+        {
+            this.FileContextMenuStrip = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem44()
+        {
+            return this.CloseToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem44(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnCloseButtonClick);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.CloseToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.CloseToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.CloseToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator45()
+        {
+            return this.PropertiesToolStripSeparator;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator45(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.PropertiesToolStripSeparator = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem46()
+        {
+            return this.PropertiesToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem46(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnSettingsClick);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.PropertiesToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.PropertiesToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.PropertiesToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator47()
+        {
+            return this.ToolStripMenuItem1Separator;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void Separator47(global::System.Windows.Forms.ToolStripSeparator obj)
+        {
+            this.ToolStripMenuItem1Separator = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem48()
+        {
+            return this.CloseToolStripMenuItem1;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem48(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnCloseFileClick);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.CloseToolStripMenuItem1) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.CloseToolStripMenuItem1 = WithEventsValue;
+            if ((toolStripMenuItem = this.CloseToolStripMenuItem1) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem49()
+        {
+            return this.CloseAllToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem49(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnActionButtonClick);
+            global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
+            if ((toolStripMenuItem = this.CloseAllToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click -= val;
+            }
+            this.CloseAllToolStripMenuItem = WithEventsValue;
+            if ((toolStripMenuItem = this.CloseAllToolStripMenuItem) != null)
+            {
+                toolStripMenuItem.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripProgressBar ProgressBar()
+        {
+            return this.ToolStripProgressBar1;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ProgressBar(global::System.Windows.Forms.ToolStripProgressBar obj)
+        {
+            this.ToolStripProgressBar1 = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripStatusLabel StatusLabel2()
+        {
+            return this.ToolStripStatusMsg;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void StatusLabel(global::System.Windows.Forms.ToolStripStatusLabel obj)
+        {
+            this.ToolStripStatusMsg = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem52()
+        {
+            return this.ViewToolStripMenuItem;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void MenuItem52(global::System.Windows.Forms.ToolStripMenuItem obj)
+        {
+            this.ViewToolStripMenuItem = obj;
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton53()
+        {
+            return this.UndoToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton53(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnRefreshTooltips);
+            global::System.EventHandler val2 = new global::System.EventHandler(OnRefreshTooltipLabel);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.UndoToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+                toolStripButton.MouseHover -= val2;
+            }
+            this.UndoToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.UndoToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+                toolStripButton.MouseHover += val2;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton54()
+        {
+            return this.NewToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton54(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnResetFilter);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.NewToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.NewToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.NewToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton55()
+        {
+            return this.SaveAsToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton55(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnNavigateForward2);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.SaveAsToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.SaveAsToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.SaveAsToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton56()
+        {
+            return this.FindToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton56(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnShowSearchDialog);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.FindToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+            }
+            this.FindToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.FindToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton57()
+        {
+            return this.RedoToolStripButton;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual void ToolButton57(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        {
+            global::System.EventHandler val = new global::System.EventHandler(OnRefreshStatus);
+            global::System.EventHandler val2 = new global::System.EventHandler(OnRefreshTooltipText);
+            global::System.Windows.Forms.ToolStripButton toolStripButton;
+            if ((toolStripButton = this.RedoToolStripButton) != null)
+            {
+                toolStripButton.Click -= val;
+                toolStripButton.MouseHover -= val2;
+            }
+            this.RedoToolStripButton = WithEventsValue;
+            if ((toolStripButton = this.RedoToolStripButton) != null)
+            {
+                toolStripButton.Click += val;
+                toolStripButton.MouseHover += val2;
+            }
+        }
+
+        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton58()
+        {
+            return this.RenamePositionsToolStripButton;
+        }
+    }
+}

@@ -1,0 +1,935 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+namespace TorriRen;
+
+public partial class FormMain : Form
+{
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetOpenMenuItem(ToolStripMenuItem value)
+	{
+		EventHandler value2 = DatSortToolStripMenuItem_Click;
+		ToolStripMenuItem toolStripMenuItem = DatSortToolStripMenuItem;
+		if (toolStripMenuItem != null)
+		{
+			toolStripMenuItem.Click -= value2;
+		}
+		DatSortToolStripMenuItem = value;
+		toolStripMenuItem = DatSortToolStripMenuItem;
+		if (toolStripMenuItem != null)
+		{
+			toolStripMenuItem.Click += value2;
+		}
+	}
+
+	internal virtual Timer GetAutoSaveTimer()
+	{
+		return tConnect;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetAutoSaveTimer(Timer value)
+	{
+		EventHandler value2 = tConnect_Tick;
+		Timer timer = tConnect;
+		if (timer != null)
+		{
+			timer.Tick -= value2;
+		}
+		tConnect = value;
+		timer = tConnect;
+		if (timer != null)
+		{
+			timer.Tick += value2;
+		}
+	}
+
+	internal virtual ToolStripButton GetSaveButton2()
+	{
+		return ToolStripButtonFindInFiles;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSaveButton2(ToolStripButton value)
+	{
+		ToolStripButtonFindInFiles = value;
+	}
+
+	internal virtual CommandTextBox GetSearchBox()
+	{
+		return ToolStripTextBox1;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSearchBox(CommandTextBox value)
+	{
+		EventHandler value2 = OnSearchBoxEntered;
+		KeyEventHandler value3 = HandleKeyDown;
+		EventHandler value4 = SetDefaultSearchText;
+		CommandTextBox commandTextBox = ToolStripTextBox1;
+		if (commandTextBox != null)
+		{
+			commandTextBox.GotFocus -= value2;
+			commandTextBox.KeyUp -= value3;
+			commandTextBox.LostFocus -= value4;
+		}
+		ToolStripTextBox1 = value;
+		commandTextBox = ToolStripTextBox1;
+		if (commandTextBox != null)
+		{
+			commandTextBox.GotFocus += value2;
+			commandTextBox.KeyUp += value3;
+			commandTextBox.LostFocus += value4;
+		}
+	}
+
+	internal virtual ToolStripMenuItem GetSettingsMenuItem()
+	{
+		return miSyntaxCompletition;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSettingsMenuItem(ToolStripMenuItem value)
+	{
+		EventHandler value2 = miSyntaxCompletition_Click;
+		ToolStripMenuItem toolStripMenuItem = miSyntaxCompletition;
+		if (toolStripMenuItem != null)
+		{
+			toolStripMenuItem.Click -= value2;
+		}
+		miSyntaxCompletition = value;
+		toolStripMenuItem = miSyntaxCompletition;
+		if (toolStripMenuItem != null)
+		{
+			toolStripMenuItem.Click += value2;
+		}
+	}
+
+	internal virtual Timer GetStatusTimer2()
+	{
+		return TimerZoom;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetStatusTimer(Timer value)
+	{
+		EventHandler value2 = TimerZoom_Tick;
+		Timer timer = TimerZoom;
+		if (timer != null)
+		{
+			timer.Tick -= value2;
+		}
+		TimerZoom = value;
+		timer = TimerZoom;
+		if (timer != null)
+		{
+			timer.Tick += value2;
+		}
+	}
+
+	internal virtual ToolStripLabel GetCursorLabel()
+	{
+		return tbSplit1;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetCursorLabel(ToolStripLabel value)
+	{
+		tbSplit1 = value;
+	}
+
+	internal virtual ToolStripLabel GetEncodingLabel()
+	{
+		return tbSplit2;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEncodingLabel(ToolStripLabel value)
+	{
+		tbSplit2 = value;
+	}
+
+	internal virtual ToolStripLabel GetLineLabel()
+	{
+		return tbSplit3;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetLineLabel(ToolStripLabel value)
+	{
+		tbSplit3 = value;
+	}
+
+	internal virtual ToolStripLabel GetColumnLabel()
+	{
+		return tbSplit4;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetColumnLabel(ToolStripLabel value)
+	{
+		tbSplit4 = value;
+	}
+
+	internal virtual ToolStripLabel GetSplitLabel5()
+	{
+		return tbSplit5;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSplitLabel5(ToolStripLabel value)
+	{
+		tbSplit5 = value;
+	}
+
+	internal virtual ToolStripLabel GetModifiedLabel()
+	{
+		return tbSplit6;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetModifiedLabel(ToolStripLabel value)
+	{
+		tbSplit6 = value;
+	}
+
+	internal virtual ToolStripLabel GetTotalLabel()
+	{
+		return tbSplit7;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetTotalLabel(ToolStripLabel value)
+	{
+		tbSplit7 = value;
+	}
+
+	internal virtual ToolStripLabel GetSelectionLabel()
+	{
+		return tbSplit8;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSelectionLabel(ToolStripLabel value)
+	{
+		tbSplit8 = value;
+	}
+
+	internal virtual ToolStripLabel GetZoomLabel()
+	{
+		return tbSplit9;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetZoomLabel(ToolStripLabel value)
+	{
+		tbSplit9 = value;
+	}
+
+	internal virtual Label GetTabTitleLabel()
+	{
+		return lblComputer;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetTabTitleLabel(Label value)
+	{
+		EventHandler value2 = lblComputer_Click;
+		EventHandler value3 = Label_MouseEnter;
+		EventHandler value4 = Label_MouseLeave;
+		Label label = lblComputer;
+		if (label != null)
+		{
+			label.Click -= value2;
+			label.MouseEnter -= value3;
+			label.MouseLeave -= value4;
+		}
+		lblComputer = value;
+		label = lblComputer;
+		if (label != null)
+		{
+			label.Click += value2;
+			label.MouseEnter += value3;
+			label.MouseLeave += value4;
+		}
+	}
+
+	internal virtual FlowLayoutPanel GetTabStrip()
+	{
+		return FlowLayoutPanel1;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetTabStrip(FlowLayoutPanel value)
+	{
+		FlowLayoutPanel1 = value;
+	}
+
+	internal virtual Label GetCloseTabLabel()
+	{
+		return lblRobots;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetCloseTabLabel(Label value)
+	{
+		EventHandler value2 = lblRobots_Click;
+		EventHandler value3 = Label_MouseEnter;
+		EventHandler value4 = Label_MouseLeave;
+		Label label = lblRobots;
+		if (label != null)
+		{
+			label.Click -= value2;
+			label.MouseEnter -= value3;
+			label.MouseLeave -= value4;
+		}
+		lblRobots = value;
+		label = lblRobots;
+		if (label != null)
+		{
+			label.Click += value2;
+			label.MouseEnter += value3;
+			label.MouseLeave += value4;
+		}
+	}
+
+	internal virtual FlowLayoutPanel GetTabHeaderPanel()
+	{
+		return FlowLayoutPanel2;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetTabHeaderPanel(FlowLayoutPanel value)
+	{
+		FlowLayoutPanel2 = value;
+	}
+
+	internal virtual FlowLayoutPanel GetTabButtonPanel()
+	{
+		return FlowLayoutPanel3;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetTabButtonPanel(FlowLayoutPanel value)
+	{
+		FlowLayoutPanel3 = value;
+	}
+
+	internal virtual Panel GetMainPanel()
+	{
+		return pComputer;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetMainPanel(Panel value)
+	{
+		pComputer = value;
+	}
+
+	internal virtual TableLayoutPanel GetRootLayout()
+	{
+		return TableLayoutPanel2;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetRootLayout(TableLayoutPanel value)
+	{
+		TableLayoutPanel2 = value;
+	}
+
+	internal virtual ToolStrip GetMainToolStrip()
+	{
+		return ToolStrip1;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetMainToolStrip(ToolStrip value)
+	{
+		ToolStrip1 = value;
+	}
+
+	internal virtual ToolStripComboBox GetEncodingSelector()
+	{
+		return ToolStripComboPattern;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEncodingSelector(ToolStripComboBox value)
+	{
+		EventHandler value2 = ToolStripComboPattern_SelectedIndexChanged;
+		ToolStripComboBox toolStripComboBox = ToolStripComboPattern;
+		if (toolStripComboBox != null)
+		{
+			toolStripComboBox.SelectedIndexChanged -= value2;
+		}
+		ToolStripComboPattern = value;
+		toolStripComboBox = ToolStripComboPattern;
+		if (toolStripComboBox != null)
+		{
+			toolStripComboBox.SelectedIndexChanged += value2;
+		}
+	}
+
+	internal virtual ToolStripButton GetNewButton()
+	{
+		return ToolStripButtonRefresh;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetNewButton(ToolStripButton value)
+	{
+		EventHandler value2 = ToolStripButtonRefresh_Click;
+		ToolStripButton toolStripButton = ToolStripButtonRefresh;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click -= value2;
+		}
+		ToolStripButtonRefresh = value;
+		toolStripButton = ToolStripButtonRefresh;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click += value2;
+		}
+	}
+
+	internal virtual ToolStripButton GetOpenButton()
+	{
+		return ToolStripButtonFolderNew;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetOpenButton2(ToolStripButton value)
+	{
+		EventHandler value2 = ToolStripButtonFolderNew_Click;
+		ToolStripButton toolStripButton = ToolStripButtonFolderNew;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click -= value2;
+		}
+		ToolStripButtonFolderNew = value;
+		toolStripButton = ToolStripButtonFolderNew;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click += value2;
+		}
+	}
+
+	internal virtual ToolStripButton GetCutButton()
+	{
+		return ToolStripButtonDelete;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetCutButton(ToolStripButton value)
+	{
+		EventHandler value2 = ToolStripButtonDelete_Click;
+		ToolStripButton toolStripButton = ToolStripButtonDelete;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click -= value2;
+		}
+		ToolStripButtonDelete = value;
+		toolStripButton = ToolStripButtonDelete;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click += value2;
+		}
+	}
+
+	internal virtual ToolStripButton GetCopyButton()
+	{
+		return ToolStripButtonBrowseTo;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetCopyButton(ToolStripButton value)
+	{
+		EventHandler value2 = ToolStripButtonBrowseTo_Click;
+		ToolStripButton toolStripButton = ToolStripButtonBrowseTo;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click -= value2;
+		}
+		ToolStripButtonBrowseTo = value;
+		toolStripButton = ToolStripButtonBrowseTo;
+		if (toolStripButton != null)
+		{
+			toolStripButton.Click += value2;
+		}
+	}
+
+	internal virtual Label GetStatusLabel()
+	{
+		return LabelPath;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetPathLabel(Label value)
+	{
+		LabelPath = value;
+	}
+
+	internal virtual FileTreeView GetExplorerTree()
+	{
+		return ExpTree1;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetExplorerTree(FileTreeView value)
+	{
+		TreeViewEventHandler value2 = UpdateToolbarState;
+		KeyEventHandler value3 = TreeKeyDown;
+		TreeNodeMouseClickEventHandler value4 = TrackClickedNode;
+		TreeNodeMouseClickEventHandler value5 = OpenClickedNode;
+		FileTreeView treeView = ExpTree1;
+		if (treeView != null)
+		{
+			treeView.AfterSelect -= value2;
+			treeView.KeyUp -= value3;
+			treeView.NodeMouseClick -= value4;
+			treeView.NodeMouseDoubleClick -= value5;
+		}
+		ExpTree1 = value;
+		treeView = ExpTree1;
+		if (treeView != null)
+		{
+			treeView.AfterSelect += value2;
+			treeView.KeyUp += value3;
+			treeView.NodeMouseClick += value4;
+			treeView.NodeMouseDoubleClick += value5;
+		}
+	}
+
+	internal virtual Panel GetExplorerPanel()
+	{
+		return pRobots;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetExplorerPanel(Panel value)
+	{
+		pRobots = value;
+	}
+
+	internal virtual SplitContainer GetMainSplitter()
+	{
+		return SplitMainBottom;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetMainSplitter(SplitContainer value)
+	{
+		SplitterEventHandler value2 = OnSplitterMoved;
+		SplitContainer splitContainer = SplitMainBottom;
+		if (splitContainer != null)
+		{
+			splitContainer.SplitterMoved -= value2;
+		}
+		SplitMainBottom = value;
+		splitContainer = SplitMainBottom;
+		if (splitContainer != null)
+		{
+			splitContainer.SplitterMoved += value2;
+		}
+	}
+
+	internal virtual SplitContainer GetEditorSplitter()
+	{
+		return SplitEditor;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEditorSplitter(SplitContainer value)
+	{
+		SplitEditor = value;
+	}
+
+	internal virtual TableLayoutPanel GetEditorLayout()
+	{
+		return TableEditorLeft;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEditorLayout(TableLayoutPanel value)
+	{
+		TableEditorLeft = value;
+	}
+
+	internal virtual Panel GetEditorHost()
+	{
+		return PanelEditorLeft;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEditorHost(Panel value)
+	{
+		PanelEditorLeft = value;
+	}
+
+	internal virtual FlowLayoutPanel GetEditorToolbar()
+	{
+		return IlfPanel;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEditorToolbar(FlowLayoutPanel value)
+	{
+		IlfPanel = value;
+	}
+
+	internal virtual Label GetEditorCaption()
+	{
+		return LabelIlfCmd;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEditorCaption(Label value)
+	{
+		LabelIlfCmd = value;
+	}
+
+	internal virtual ComboBox GetLanguageCombo()
+	{
+		return ComboIlfCmd;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetLanguageCombo(ComboBox value)
+	{
+		PreviewKeyDownEventHandler value2 = EditorPreviewKeyDown;
+		EventHandler value3 = ScanMatchingEntries;
+		ComboBox comboBox = ComboIlfCmd;
+		if (comboBox != null)
+		{
+			comboBox.PreviewKeyDown -= value2;
+			comboBox.SelectedIndexChanged -= value3;
+		}
+		ComboIlfCmd = value;
+		comboBox = ComboIlfCmd;
+		if (comboBox != null)
+		{
+			comboBox.PreviewKeyDown += value2;
+			comboBox.SelectedIndexChanged += value3;
+		}
+	}
+
+	internal virtual TextBox GetCommandInput()
+	{
+		return txtIlfTmp;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetCommandInput(TextBox value)
+	{
+		txtIlfTmp = value;
+	}
+
+	internal virtual Button GetApplyButton()
+	{
+		return btnIlfTmp1;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetApplyButton(Button value)
+	{
+		btnIlfTmp1 = value;
+	}
+
+	internal virtual Button GetCancelButton()
+	{
+		return btnIlfTmp2;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetCancelButton(Button value)
+	{
+		btnIlfTmp2 = value;
+	}
+
+	internal virtual RichTextBox GetEditorBox()
+	{
+		return EditorTmp;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEditorBox(RichTextBox value)
+	{
+		EditorTmp = value;
+	}
+
+	internal virtual TableLayoutPanel GetFooterLayout()
+	{
+		return TableIlfDesignerLeft;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetFooterLayout(TableLayoutPanel value)
+	{
+		TableIlfDesignerLeft = value;
+	}
+
+	internal virtual Panel GetFooterPanel()
+	{
+		return PanelIlfDesignerLeft;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetFooterPanel(Panel value)
+	{
+		PanelIlfDesignerLeft = value;
+	}
+
+	internal virtual TableLayoutPanel GetButtonLayout()
+	{
+		return TableEditorRight;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetButtonLayout(TableLayoutPanel value)
+	{
+		TableEditorRight = value;
+	}
+
+	internal virtual Panel GetButtonPanel()
+	{
+		return PanelEditorRight;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetButtonPanel(Panel value)
+	{
+		PanelEditorRight = value;
+	}
+
+	internal virtual EditorSession GetEditorSession()
+	{
+		return RichTextBoxPrintCtrl1;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetEditorSession(EditorSession value)
+	{
+		RichTextBoxPrintCtrl1 = value;
+	}
+
+	internal virtual TableLayoutPanel GetSideLayout()
+	{
+		return TableIlfDesignerRight;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSideLayout(TableLayoutPanel value)
+	{
+		TableIlfDesignerRight = value;
+	}
+
+	internal virtual Panel GetSidePanel()
+	{
+		return PanelIlfDesignerRight;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSidePanel(Panel value)
+	{
+		PanelIlfDesignerRight = value;
+	}
+
+	internal virtual Panel GetPreviewPanel2()
+	{
+		return pIlfBasis;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetPreviewPanel(Panel value)
+	{
+		pIlfBasis = value;
+	}
+
+	internal virtual ToolStrip GetBasisToolStrip()
+	{
+		return ToolStripBasis;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetBasisToolStrip(ToolStrip value)
+	{
+		ToolStripBasis = value;
+	}
+
+	internal virtual FlowLayoutPanel GetSideToolbar()
+	{
+		return FlowLayoutPanel4;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSideToolbar(FlowLayoutPanel value)
+	{
+		FlowLayoutPanel4 = value;
+	}
+
+	internal virtual FlowLayoutPanel GetSideFooter()
+	{
+		return FlowLayoutPanel5;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSideFooter(FlowLayoutPanel value)
+	{
+		FlowLayoutPanel5 = value;
+	}
+
+	internal virtual Label GetSideTitleLabel()
+	{
+		return lblIlfBasis;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSideTitleLabel(Label value)
+	{
+		EventHandler value2 = Label_MouseEnter;
+		EventHandler value3 = Label_MouseLeave;
+		EventHandler value4 = lblIlfBasis_Click;
+		Label label = lblIlfBasis;
+		if (label != null)
+		{
+			label.MouseEnter -= value2;
+			label.MouseLeave -= value3;
+			label.Click -= value4;
+		}
+		lblIlfBasis = value;
+		label = lblIlfBasis;
+		if (label != null)
+		{
+			label.MouseEnter += value2;
+			label.MouseLeave += value3;
+			label.Click += value4;
+		}
+	}
+
+	internal virtual FlowLayoutPanel GetRecentPanel()
+	{
+		return FlowLayoutPanel6;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetRecentPanel(FlowLayoutPanel value)
+	{
+		FlowLayoutPanel6 = value;
+	}
+
+	internal virtual Label GetRecentLabel()
+	{
+		return lblIlfUser;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetRecentLabel(Label value)
+	{
+		EventHandler value2 = Label_MouseEnter;
+		EventHandler value3 = Label_MouseLeave;
+		EventHandler value4 = lblIlfUser_Click;
+		Label label = lblIlfUser;
+		if (label != null)
+		{
+			label.MouseEnter -= value2;
+			label.MouseLeave -= value3;
+			label.Click -= value4;
+		}
+		lblIlfUser = value;
+		label = lblIlfUser;
+		if (label != null)
+		{
+			label.MouseEnter += value2;
+			label.MouseLeave += value3;
+			label.Click += value4;
+		}
+	}
+
+	internal virtual Panel GetRecentHost()
+	{
+		return pKrl;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetRecentHost(Panel value)
+	{
+		pKrl = value;
+	}
+
+	internal virtual ListView GetRecentList()
+	{
+		return ListViewKrl;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetRecentList(ListView value)
+	{
+		ListViewItemSelectionChangedEventHandler value2 = OnItemSelectionChanged2;
+		MouseEventHandler value3 = EditorMouseUp;
+		EventHandler value4 = DecrementColumn;
+		ListView listView = ListViewKrl;
+		if (listView != null)
+		{
+			listView.ItemSelectionChanged -= value2;
+			listView.MouseDoubleClick -= value3;
+			listView.Resize -= value4;
+		}
+		ListViewKrl = value;
+		listView = ListViewKrl;
+		if (listView != null)
+		{
+			listView.ItemSelectionChanged += value2;
+			listView.MouseDoubleClick += value3;
+			listView.Resize += value4;
+		}
+	}
+
+	internal virtual ColumnHeader GetNameColumn()
+	{
+		return ColumnHeader5;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetNameColumn(ColumnHeader value)
+	{
+		ColumnHeader5 = value;
+	}
+
+	internal virtual ColumnHeader GetSecondColumn()
+	{
+		return ColumnHeader6;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetSecondColumn(ColumnHeader value)
+	{
+		ColumnHeader6 = value;
+	}
+
+	internal virtual Panel GetListPanel()
+	{
+		return pIlfUser;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetListPanel(Panel value)
+	{
+		pIlfUser = value;
+	}
+
+	internal virtual FlowLayoutPanel GetListToolbar()
+	{
+		return FlowLayoutPanel7;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	internal virtual void SetListToolbar(FlowLayoutPanel value)
+	{
+		FlowLayoutPanel7 = value;
+	}
+
+	internal virtual Label GetListCaption()
+	{
+		return lblKrl;
+	}
+}

@@ -1,0 +1,1021 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Ionic.Zip;
+using SyvaRa;
+using TorriRen.IlfContract;
+
+namespace TorriRen
+{
+	public partial class FormMain : Form
+	{
+		  internal virtual ToolStripMenuItem MainMenuItem()
+    {
+        return GermanToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MainMenuItem(ToolStripMenuItem a)
+    {
+        EventHandler value = OnOpenWebsite;
+        ToolStripMenuItem tmp = GermanToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        GermanToolStripMenuItem = a;
+        tmp = GermanToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ContextMenuStrip ContextMenu()
+    {
+        return cmsMsg;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ContextMenu(ContextMenuStrip a)
+    {
+        cmsMsg = a;
+    }
+
+    internal virtual ToolStripMenuItem DeleteAllItem()
+    {
+        return DeleteAllToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void DeleteAllItem(ToolStripMenuItem a)
+    {
+        EventHandler value = OnReloadRequested;
+        ToolStripMenuItem tmp = DeleteAllToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        DeleteAllToolStripMenuItem = a;
+        tmp = DeleteAllToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual Panel TopPanel()
+    {
+        return pObjectBrowser;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void TopPanel(Panel a)
+    {
+        pObjectBrowser = a;
+    }
+
+    internal virtual ToolStripSeparator FirstSeparator()
+    {
+        return ToolStripMenuItem3Separator;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FirstSeparator(ToolStripSeparator a)
+    {
+        ToolStripMenuItem3Separator = a;
+    }
+
+    internal virtual ToolStripMenuItem MenuItemE()
+    {
+        return SearchInArchiveToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemE(ToolStripMenuItem a)
+    {
+        EventHandler value = UpdateTitleFromSelection;
+        ToolStripMenuItem tmp = SearchInArchiveToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        SearchInArchiveToolStripMenuItem = a;
+        tmp = SearchInArchiveToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemF()
+    {
+        return RobSimToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemF(ToolStripMenuItem a)
+    {
+        EventHandler value = OnCheckConnectionRequested;
+        ToolStripMenuItem tmp = RobSimToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        RobSimToolStripMenuItem = a;
+        tmp = RobSimToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual SplitContainer MainSplitter()
+    {
+        return SplitBottomV;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MainSplitter(SplitContainer a)
+    {
+        SplitBottomV = a;
+    }
+
+    internal virtual FlowLayoutPanel FirstFlowPanel()
+    {
+        return FlowLayoutPanel11;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FirstFlowPanel(FlowLayoutPanel a)
+    {
+        FlowLayoutPanel11 = a;
+    }
+
+    internal virtual Label StatusLabel()
+    {
+        return lblAdvertisement;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void StatusLabel(Label a)
+    {
+        EventHandler value = HideSecondaryPanel;
+        Label tmp = lblAdvertisement;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        lblAdvertisement = a;
+        tmp = lblAdvertisement;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual FlowLayoutPanel SecondFlowPanel()
+    {
+        return FlowLayoutPanel12;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SecondFlowPanel(FlowLayoutPanel a)
+    {
+        FlowLayoutPanel12 = a;
+    }
+
+    internal virtual Panel SidePanel()
+    {
+        return pnlAdvertisement;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SidePanel(Panel a)
+    {
+        pnlAdvertisement = a;
+    }
+
+    internal virtual ToolStripButton FirstButton()
+    {
+        return btnDonate;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FirstButton(ToolStripButton a)
+    {
+        EventHandler value = OnDonateClicked;
+        ToolStripButton tmp = btnDonate;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        btnDonate = a;
+        tmp = btnDonate;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ListView MainListView()
+    {
+        return ListView2;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MainListView(ListView a)
+    {
+        ListView2 = a;
+    }
+
+    internal virtual ToolStrip MainToolStrip3()
+    {
+        return ToolStrip4;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MainToolStrip3(ToolStrip a)
+    {
+        ToolStrip4 = a;
+    }
+
+    internal virtual ToolStripSeparator SecondSeparator()
+    {
+        return ToolStripSeparator13;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SecondSeparator(ToolStripSeparator a)
+    {
+        ToolStripSeparator13 = a;
+    }
+
+    internal virtual ToolStripSeparator ThirdSeparator()
+    {
+        return ToolStripSeparator14Second;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ThirdSeparator(ToolStripSeparator a)
+    {
+        ToolStripSeparator14Second = a;
+    }
+
+    internal virtual FlowLayoutPanel ThirdFlowPanel()
+    {
+        return FlowLayoutPanel13;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ThirdFlowPanel(FlowLayoutPanel a)
+    {
+        FlowLayoutPanel13 = a;
+    }
+
+    internal virtual Label InfoLabel()
+    {
+        return lblError;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void InfoLabel(Label a)
+    {
+        EventHandler value = OnLabelMouseEnter;
+        EventHandler value2 = OnLabelMouseLeave;
+        EventHandler value3 = OnPrevPreviewClicked;
+        Label tmp = lblError;
+        if (tmp != null)
+        {
+            tmp.MouseEnter -= value;
+            tmp.MouseLeave -= value2;
+            tmp.Click -= value3;
+        }
+
+        lblError = a;
+        tmp = lblError;
+        if (tmp != null)
+        {
+            tmp.MouseEnter += value;
+            tmp.MouseLeave += value2;
+            tmp.Click += value3;
+        }
+    }
+
+    internal virtual ToolStripButton SecondButton()
+    {
+        return btnAddRobot;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SecondButton(ToolStripButton a)
+    {
+        EventHandler value = OnImportClicked;
+        ToolStripButton tmp = btnAddRobot;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        btnAddRobot = a;
+        tmp = btnAddRobot;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripSeparator FourthSeparator()
+    {
+        return ToolStripSeparator15;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FourthSeparator(ToolStripSeparator a)
+    {
+        ToolStripSeparator15 = a;
+    }
+
+    internal virtual ToolStripButton ThirdButton()
+    {
+        return btnAddKop;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ThirdButton(ToolStripButton a)
+    {
+        EventHandler value = OnProjectSettingsClick;
+        ToolStripButton tmp = btnAddKop;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        btnAddKop = a;
+        tmp = btnAddKop;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripSplitButton MainSplitButton()
+    {
+        return btnOpenArchiveRobot;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MainSplitButton(ToolStripSplitButton a)
+    {
+        EventHandler value = OnOpenFilesClick;
+        ToolStripSplitButton tmp = btnOpenArchiveRobot;
+        if (tmp != null)
+        {
+            tmp.ButtonClick -= value;
+        }
+
+        btnOpenArchiveRobot = a;
+        tmp = btnOpenArchiveRobot;
+        if (tmp != null)
+        {
+            tmp.ButtonClick += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemW()
+    {
+        return OpenArchiveToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemW(ToolStripMenuItem a)
+    {
+        EventHandler value = OnOpenFilesClick;
+        ToolStripMenuItem tmp = OpenArchiveToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        OpenArchiveToolStripMenuItem = a;
+        tmp = OpenArchiveToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemX()
+    {
+        return OpenFolderToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemX(ToolStripMenuItem a)
+    {
+        EventHandler value = OnBrowseFolderClick;
+        ToolStripMenuItem tmp = OpenFolderToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        OpenFolderToolStripMenuItem = a;
+        tmp = OpenFolderToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemY()
+    {
+        return RefreshFolderToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemY(ToolStripMenuItem a)
+    {
+        EventHandler value = OnRefreshClick2;
+        ToolStripMenuItem tmp = RefreshFolderToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        RefreshFolderToolStripMenuItem = a;
+        tmp = RefreshFolderToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual Panel PanelC()
+    {
+        return pErrors;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void PanelC(Panel a)
+    {
+        pErrors = a;
+    }
+
+    internal virtual ListView SecondListView()
+    {
+        return lvwErrors;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SecondListView(ListView a)
+    {
+        ListViewItemSelectionChangedEventHandler value = OnItemSelectionChanged3;
+        MouseEventHandler value2 = OnListMouseClick;
+        ListView tmp = lvwErrors;
+        if (tmp != null)
+        {
+            tmp.ItemSelectionChanged -= value;
+            tmp.MouseDoubleClick -= value2;
+        }
+
+        lvwErrors = a;
+        tmp = lvwErrors;
+        if (tmp != null)
+        {
+            tmp.ItemSelectionChanged += value;
+            tmp.MouseDoubleClick += value2;
+        }
+    }
+
+    internal virtual ListView ThirdListView()
+    {
+        return ListView4;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ThirdListView(ListView a)
+    {
+        ListView4 = a;
+    }
+
+    internal virtual ColumnHeader ColumnA()
+    {
+        return colErrDescription;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnA(ColumnHeader a)
+    {
+        colErrDescription = a;
+    }
+
+    internal virtual ColumnHeader ColumnB()
+    {
+        return colErrLine;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnB(ColumnHeader a)
+    {
+        colErrLine = a;
+    }
+
+    internal virtual ColumnHeader ColumnC()
+    {
+        return colErrCol;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnC(ColumnHeader a)
+    {
+        colErrCol = a;
+    }
+
+    internal virtual ContextMenuStrip SecondContextMenu()
+    {
+        return cmsErrors;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SecondContextMenu(ContextMenuStrip a)
+    {
+        cmsErrors = a;
+    }
+
+    internal virtual ToolStripMenuItem MenuItemG()
+    {
+        return tsmGoToError;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemG(ToolStripMenuItem a)
+    {
+        EventHandler value = OnListItemOpenClick;
+        ToolStripMenuItem tmp = tsmGoToError;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        tsmGoToError = a;
+        tmp = tsmGoToError;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual Timer RefreshTimer()
+    {
+        return timLineNumberRefresh;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void RefreshTimer(Timer a)
+    {
+        timLineNumberRefresh = a;
+    }
+
+    internal virtual ColumnHeader ColumnD()
+    {
+        return colVarName;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnD(ColumnHeader a)
+    {
+        colVarName = a;
+    }
+
+    internal virtual ColumnHeader ColumnE()
+    {
+        return colVarType;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnE(ColumnHeader a)
+    {
+        colVarType = a;
+    }
+
+    internal virtual ColumnHeader ColumnF()
+    {
+        return colValue;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnF(ColumnHeader a)
+    {
+        colValue = a;
+    }
+
+    internal virtual ColumnHeader ColumnG()
+    {
+        return colVarGlobal;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnG(ColumnHeader a)
+    {
+        colVarGlobal = a;
+    }
+
+    internal virtual ColumnHeader ColumnH()
+    {
+        return colVarInfo;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ColumnH(ColumnHeader a)
+    {
+        colVarInfo = a;
+    }
+
+    internal virtual TableLayoutPanel LayoutMain()
+    {
+        return TableLayoutPanel4;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void LayoutMain(TableLayoutPanel a)
+    {
+        TableLayoutPanel4 = a;
+    }
+
+    internal virtual ToolStrip SecondaryToolStrip()
+    {
+        return ToolStrip5;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SecondaryToolStrip(ToolStrip a)
+    {
+        ToolStrip5 = a;
+    }
+
+    internal virtual ToolStripButton FourthButton()
+    {
+        return tspIlfOptions;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FourthButton(ToolStripButton a)
+    {
+        EventHandler value = OnOptionsMenuClick;
+        ToolStripButton tmp = tspIlfOptions;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        tspIlfOptions = a;
+        tmp = tspIlfOptions;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemQ()
+    {
+        return SettingsInlineFormsToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemQ(ToolStripMenuItem a)
+    {
+        EventHandler value = OnSettingsButtonClick;
+        ToolStripMenuItem tmp = SettingsInlineFormsToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        SettingsInlineFormsToolStripMenuItem = a;
+        tmp = SettingsInlineFormsToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripButton FifthButton()
+    {
+        return PdatToolStripButton;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FifthButton(ToolStripButton a)
+    {
+        EventHandler value = OnRenameMenuClick;
+        ToolStripButton tmp = PdatToolStripButton;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        PdatToolStripButton = a;
+        tmp = PdatToolStripButton;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemS()
+    {
+        return PdatRenameToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemS(ToolStripMenuItem a)
+    {
+        EventHandler value = OnRenameButtonClick;
+        ToolStripMenuItem tmp = PdatRenameToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        PdatRenameToolStripMenuItem = a;
+        tmp = PdatRenameToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripButton SixthButton()
+    {
+        return OpenSPSToolStripButton;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SixthButton(ToolStripButton a)
+    {
+        EventHandler value = NumberButtonClick;
+        ToolStripButton tmp = OpenSPSToolStripButton;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        OpenSPSToolStripButton = a;
+        tmp = OpenSPSToolStripButton;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemU()
+    {
+        return ToggleAllSPSToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemU(ToolStripMenuItem a)
+    {
+        EventHandler value = OnOpenExplorerClick;
+        ToolStripMenuItem tmp = ToggleAllSPSToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        ToggleAllSPSToolStripMenuItem = a;
+        tmp = ToggleAllSPSToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripSeparator FifthSeparator()
+    {
+        return ToolStripMenuItem16Separator;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FifthSeparator(ToolStripSeparator a)
+    {
+        ToolStripMenuItem16Separator = a;
+    }
+
+    internal virtual ToolStripMenuItem MenuItemV()
+    {
+        return OpenFolderInExplorerToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemV(ToolStripMenuItem a)
+    {
+        EventHandler value = OnOpenNodeClick;
+        ToolStripMenuItem tmp = OpenFolderInExplorerToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        OpenFolderInExplorerToolStripMenuItem = a;
+        tmp = OpenFolderInExplorerToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripButton SeventhButton()
+    {
+        return ToolBaseOverviewToolStripButton;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SeventhButton(ToolStripButton a)
+    {
+        EventHandler value = OnToolOverviewMenuClick;
+        ToolStripButton tmp = ToolBaseOverviewToolStripButton;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        ToolBaseOverviewToolStripButton = a;
+        tmp = ToolBaseOverviewToolStripButton;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemZ()
+    {
+        return ToolBaseOverviewToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemZ(ToolStripMenuItem a)
+    {
+        EventHandler value = OnToolOverviewButtonClick;
+        ToolStripMenuItem tmp = ToolBaseOverviewToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        ToolBaseOverviewToolStripMenuItem = a;
+        tmp = ToolBaseOverviewToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual TableLayoutPanel LayoutSecondary()
+    {
+        return TableLayoutPanel3;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void LayoutSecondary(TableLayoutPanel a)
+    {
+        TableLayoutPanel3 = a;
+    }
+
+    internal virtual FlowLayoutPanel ThirdFlowPanelB()
+    {
+        return FlowLayoutPanel14;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ThirdFlowPanelB(FlowLayoutPanel a)
+    {
+        FlowLayoutPanel14 = a;
+    }
+
+    internal virtual Button ActionButton()
+    {
+        return btnCompile1;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ActionButton(Button a)
+    {
+        btnCompile1 = a;
+    }
+
+    internal virtual Krc4Label FirstKrcLabel()
+    {
+        return lblSubmit1;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void FirstKrcLabel(Krc4Label a)
+    {
+        lblSubmit1 = a;
+    }
+
+    internal virtual Krc4Label SecondKrcLabel()
+    {
+        return lblDrives1;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void SecondKrcLabel(Krc4Label a)
+    {
+        lblDrives1 = a;
+    }
+
+    internal virtual Krc4Label ThirdKrcLabel()
+    {
+        return lblRob1;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void ThirdKrcLabel(Krc4Label a)
+    {
+        lblRob1 = a;
+    }
+
+    internal virtual Button CancelButton()
+    {
+        return btnStart1;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void CancelButton(Button a)
+    {
+        btnStart1 = a;
+    }
+
+    internal virtual Button OkButton()
+    {
+        return btnStop1;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void OkButton(Button a)
+    {
+        btnStop1 = a;
+    }
+
+    internal virtual ToolStripMenuItem MenuItemC()
+    {
+        return SearchAllReferencesToolStripMenuItem;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemC(ToolStripMenuItem a)
+    {
+        EventHandler value = FindReferencesClick;
+        ToolStripMenuItem tmp = SearchAllReferencesToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        SearchAllReferencesToolStripMenuItem = a;
+        tmp = SearchAllReferencesToolStripMenuItem;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual ToolStripMenuItem MenuItemI()
+    {
+        return OpenFolderInExplorerToolStripMenuItem1;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    internal virtual void MenuItemI(ToolStripMenuItem a)
+    {
+        EventHandler value = OnShowFileInExplorerClick;
+        ToolStripMenuItem tmp = OpenFolderInExplorerToolStripMenuItem1;
+        if (tmp != null)
+        {
+            tmp.Click -= value;
+        }
+
+        OpenFolderInExplorerToolStripMenuItem1 = a;
+        tmp = OpenFolderInExplorerToolStripMenuItem1;
+        if (tmp != null)
+        {
+            tmp.Click += value;
+        }
+    }
+
+    internal virtual global::CoverPictureBox GetCoverPictureBox()
+    {
+        return PictureBoxCover1;
+    }
+}
+}

@@ -1,0 +1,911 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Resources;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+using TorriRen;
+
+[global::Microsoft.VisualBasic.CompilerServices.StandardModule]
+sealed class FormTranslator
+{
+    public static string CurrentLanguage;
+
+    public static string[,] TranslationTable = new string[1025, 2];
+
+    public static string Translate(string key, string arg1, string arg2, string arg3, string arg4)
+    {
+        string result = key;
+        if (Operators.CompareString(arg1, "", false) != 0)
+        {
+            result = result.Replace(StringTable.axp(291658932), arg1);
+            if (Operators.CompareString(arg2, "", false) != 0)
+            {
+                result = result.Replace(StringTable.axp(291658941), arg2);
+                if (Operators.CompareString(arg3, "", false) != 0)
+                {
+                    result = result.Replace(StringTable.axp(291658826), arg3);
+                    if (Operators.CompareString(arg4, "", false) != 0)
+                    {
+                        result = result.Replace(StringTable.axp(291658835), arg4);
+                    }
+                }
+            }
+        }
+        string language = CurrentLanguage;
+        int column;
+        if (Operators.CompareString(language, StringTable.axp(291701037), false) == 0)
+        {
+            column = 0;
+        }
+        else
+        {
+            column = 1;
+        }
+        int index = 0;
+        do
+        {
+            if (Operators.CompareString(TranslationTable[index, 0], key, false) == 0)
+            {
+                result = TranslationTable[index, column];
+                if (Operators.CompareString(arg1, "", false) != 0)
+                {
+                    result = result.Replace(StringTable.axp(291658932), arg1);
+                    if (Operators.CompareString(arg2, "", false) != 0)
+                    {
+                        result = result.Replace(StringTable.axp(291658941), arg2);
+                        if (Operators.CompareString(arg3, "", false) != 0)
+                        {
+                            result = result.Replace(StringTable.axp(291658826), arg3);
+                            if (Operators.CompareString(arg4, "", false) != 0)
+                            {
+                                result = result.Replace(StringTable.axp(291658835), arg4);
+                            }
+                        }
+                    }
+                }
+                break;
+            }
+            index = checked(index + 1);
+        } while (index <= 1024);
+        result = Strings.Replace(result, StringTable.axp(291722781), StringTable.axp(291722781), 1, -1, CompareMethod.Text);
+        return result;
+    }
+
+    public static void ApplyLanguage(string language)
+    {
+        if (Operators.CompareString(language, StringTable.axp(291701037), false) != 0)
+        {
+            LoadTranslationFile(language);
+        }
+        TranslateMainForm(language);
+        TranslateFileAttributesDialog(language);
+        TranslateSettingsDialog(language);
+        TranslatePosTransformationForm(language);
+        TranslateMirrorForm(language);
+        TranslateAdjustSTForm(language);
+        TranslateBlockEditForm(language);
+        TranslateDatCleanForm(language);
+        TranslateDatSortForm(language);
+        TranslatePositionRenameForm(language);
+        TranslatePdatRenameForm(language);
+        TranslateNewDialog(language);
+        TranslateNewRobotDialog(language);
+        TranslateReverseForm(language);
+        TranslateIndentCodeForm(language);
+        TranslateArrayForm(language);
+        TranslateEnvironmentForm(language);
+    }
+
+    public static void TranslateMainForm(string language)
+    {
+        CurrentLanguage = language;
+        FormMain form = AppGlobals.GetForms().ejj();
+        form.FileMenuItem().Text = Translate(StringTable.axp(291658840), "", "", "", "");
+        form.MenuItem12().Text = Translate(StringTable.axp(291658852), "", "", "", "");
+        form.MenuItem13().Text = Translate(StringTable.axp(291658867), "", "", "", "");
+        form.__nddba083ebaccf037c58390f9().Text = Translate(StringTable.axp(291658879), "", "", "", "");
+        form.__n722f7fec7c4bacc6e2bd4691().Text = Translate(StringTable.axp(291709001), "", "", "", "");
+        form.__nad760c2ce0ac7cfb5c9b7d84().Text = Translate(StringTable.axp(291658763), "", "", "", "");
+        form.__n5b6f14560e936ff5ffb7bce2().Text = Translate(StringTable.axp(291658778), "", "", "", "");
+        form.MenuItem48().Text = Translate(StringTable.axp(291658793), "", "", "", "");
+        form.__nd6f52586c1f323142d9178da().Text = Translate(StringTable.axp(291658810), "", "", "", "");
+        form.MenuItem49().Text = Translate(StringTable.axp(291659209), "", "", "", "");
+        form.__nf0644e433543ffe72405e8cf().Text = Translate(StringTable.axp(291718768), "", "", "", "");
+        form.__n033fa8eb8dde0f50e5da6a8f().Text = Translate(StringTable.axp(291758550), "", "", "", "");
+        form.MenuItem18().Text = Translate(StringTable.axp(291659225), "", "", "", "");
+        form.MenuItem19().Text = Translate(StringTable.axp(291659242), "", "", "", "");
+        form.MenuItemOne().Text = Translate(StringTable.axp(291659253), "", "", "", "");
+        form.MenuItem21().Text = Translate(StringTable.axp(291659146), "", "", "", "");
+        form.MenuItem22().Text = Translate(StringTable.axp(291659158), "", "", "", "");
+        form.MenuItem23().Text = Translate(StringTable.axp(291659170), "", "", "", "");
+        form.MenuItem24().Text = Translate(StringTable.axp(291659182), "", "", "", "");
+        form.__n415bc0ff64bdd6fabd6c5f18().Text = Translate(StringTable.axp(291659194), "", "", "", "");
+        form.MenuItem27().Text = Translate(StringTable.axp(291659073), "", "", "", "");
+        form.MenuItem28().Text = Translate(StringTable.axp(291659085), "", "", "", "");
+        form.__nd031358d518deab4eb624c12().Text = Translate(StringTable.axp(291659102), "", "", "", "");
+        form.__nf4605b985a397368fac25309().Text = Translate(StringTable.axp(291659116), "", "", "", "");
+        form.__n1e900d7994f436d7db778f69().Text = Translate(StringTable.axp(291659128), "", "", "", "");
+        form.GetEditMenuItem().Text = Translate(StringTable.axp(291659019), "", "", "", "");
+        form.__nf06ac618f4c46d150b350daf().Text = Translate(StringTable.axp(291659039), "", "", "", "");
+        form.__n5e08fa1a0a1e448076b3a9a3().Text = Translate(StringTable.axp(291659068), "", "", "", "");
+        form.__nb61aaa3f0bced8f14316d7c5().Text = Translate(StringTable.axp(291707665), "", "", "", "");
+        form.__n1e4d7e9997bd0370ed4a617b().Text = Translate(StringTable.axp(291658460), "", "", "", "");
+        form.__n20e690870c466794db96e259().Text = Translate(StringTable.axp(291658476), "", "", "", "");
+        form.__nccce2a07f88e6e8198ada8f5().Text = Translate(StringTable.axp(291658492), "", "", "", "");
+        form.__na610622028fc8838aac74df7().Text = Translate(StringTable.axp(291658393), "", "", "", "");
+        form.MenuItem30().Text = Translate(StringTable.axp(291658425), "", "", "", "");
+        form.MenuItem52().Text = Translate(StringTable.axp(291658319), "", "", "", "");
+        form.__n8657e5a50fc9f0cdb5247457().Text = Translate(StringTable.axp(291658331), "", "", "", "");
+        form.__nf48acdcf65107bfd02f67a71().Text = Translate(StringTable.axp(291658356), "", "", "", "");
+        form.MenuItemU().Text = Translate(StringTable.axp(291658259), "", "", "", "");
+        form.__n65556d02b0543a74e1ad7afe().Text = Translate(StringTable.axp(291658291), "", "", "", "");
+        form.__n86389a76180f8e89124c2a62().Text = Translate(StringTable.axp(291658691), "", "", "", "");
+        form.__nefe68e62c0105e555890e3ad().Text = Translate(StringTable.axp(291658705), "", "", "", "");
+        form.__n70600d11b802a63fd5669dc3().Text = Translate(StringTable.axp(291746141), "", "", "", "");
+        form.__nafef49f630372ba08668ae55().Text = Translate(StringTable.axp(291746094), "", "", "", "");
+        form.__n4cfe212c390b38d62f5e3720().Text = Translate(StringTable.axp(291658727), "", "", "", "");
+        form.__n0c729be671cc26b0ef1efa1a().Text = Translate(StringTable.axp(291658742), "", "", "", "");
+        form.__n80c0a3408a79c525c5ff6308().Text = Translate(StringTable.axp(291658634), "", "", "", "");
+        form.MenuItem31().Text = Translate(StringTable.axp(291658654), "", "", "", "");
+        form.__n8e29f5cf2374f3ff5f73ed2f().Text = Translate(StringTable.axp(291658664), "", "", "", "");
+        form.__nd817063b59e33eeb60e4eede().Text = Translate(StringTable.axp(291658568), "", "", "", "");
+        form.MenuItemS().Text = Translate(StringTable.axp(291658595), "", "", "", "");
+        form.MenuItemSeven().Text = Translate(StringTable.axp(291744191), "", "", "", "");
+        form.MenuItemTwentyFive().Text = Translate(StringTable.axp(291658622), "", "", "", "");
+        form.__na1703e54fdb38597c423e22f().Text = Translate(StringTable.axp(291658511), "", "", "", "");
+        form.__n227389f85a4b96cef45723d3().Text = Translate(StringTable.axp(291744600), "", "", "", "");
+        form.MenuItemTwentyThree().Text = Translate(StringTable.axp(291658527), "", "", "", "");
+        form.__ndb8fd0f2ceb70bbd7aeaceec().Text = Translate(StringTable.axp(291734287), "", "", "", "");
+        form.MenuItemTwentySix().Text = Translate(StringTable.axp(291658550), "", "", "", "");
+        form.MenuItemTwentyTwo().Text = Translate(StringTable.axp(291657930), "", "", "", "");
+        form.GetUndoMenuItem().Text = Translate(StringTable.axp(291657948), "", "", "", "");
+        form.__nb22f94debdc37b0a8c12ff00().Text = Translate(StringTable.axp(291725327), "", "", "", "");
+        form.__n1a156b8fedf13f9114d48fa7().Text = Translate(StringTable.axp(291705887), "", "", "", "");
+        form.__n2a688e0d7a6084e96d68982a().Text = Translate(StringTable.axp(291657975), "", "", "", "");
+        form.MenuItem32().Text = Translate(StringTable.axp(291657863), "", "", "", "");
+        form.__nb6636962e6c6eb72f00add70().Text = Translate(StringTable.axp(291657878), "", "", "", "");
+        form.__nece64516d915411adffef5e1().Text = Translate(StringTable.axp(291657890), "", "", "", "");
+        form.GetLicenceOverviewMenuItem().Text = Translate(StringTable.axp(291764830), "", "", "", "");
+        form.ToolButton54().Text = Translate(StringTable.axp(291658852), "", "", "", "");
+        form.ToolButton36().Text = Translate(StringTable.axp(291658867), "", "", "", "");
+        form.ToolButton37().Text = Translate(StringTable.axp(291658879), "", "", "", "");
+        form.ToolButton55().Text = Translate(StringTable.axp(291658763), "", "", "", "");
+        form.ToolButton38().Text = Translate(StringTable.axp(291659225), "", "", "", "");
+        form.ToolButton53().Text = Translate(StringTable.axp(291659170), "", "", "", "");
+        form.ToolButton57().Text = Translate(StringTable.axp(291659182), "", "", "", "");
+        form.GetOpenButton2().Text = Translate(StringTable.axp(291746538), "", "", "", "");
+        form.GetSaveButton().Text = Translate(StringTable.axp(291746469), "", "", "", "");
+        form.ToolButton39().Text = Translate(StringTable.axp(291659194), "", "", "", "");
+        form.ToolButton40().Text = Translate(StringTable.axp(291659073), "", "", "", "");
+        form.__nffe6b396dc9b0b2916e65156().Text = Translate(StringTable.axp(291659085), "", "", "", "");
+        form.ToolButton56().Text = Translate(StringTable.axp(291659116), "", "", "", "");
+        form.__n039c55144854d8194d1729ce().Text = Translate(StringTable.axp(291659039), "", "", "", "");
+        form.__neb24b36fb1dc19adead53790().Text = Translate(StringTable.axp(291659068), "", "", "", "");
+        form.ToolbarButtonTen().Text = Translate(StringTable.axp(291707665), "", "", "", "");
+        form.__n11876081575c4c127974b26a().Text = Translate(StringTable.axp(291658331), "", "", "", "");
+        form.__n1ad7b7dc393cf92fe16fbbf4().Text = Translate(StringTable.axp(291658356), "", "", "", "");
+        form.SixthButton().Text = Translate(StringTable.axp(291658259), "", "", "", "");
+        form.__nb0a950857ef207be334e02bf().Text = Translate(StringTable.axp(291658291), "", "", "", "");
+        form.__nf38aa5781fae83033013dabc().Text = Translate(StringTable.axp(291658691), "", "", "", "");
+        form.__nd729439e68b70358dc5e7cb0().Text = Translate(StringTable.axp(291658705), "", "", "", "");
+        form.__n4e864f12629e59bb815fc83f().Text = Translate(StringTable.axp(291658664), "", "", "", "");
+        form.ToolButton58().Text = Translate(StringTable.axp(291658568), "", "", "", "");
+        form.__neea5b15ca1f04d10db7cf7ba().Text = Translate(StringTable.axp(291658595), "", "", "", "");
+        form.ToolbarButtonEight().Text = Translate(StringTable.axp(291744191), "", "", "", "");
+        form.ToolbarButtonFourteen().Text = Translate(StringTable.axp(291658622), "", "", "", "");
+        form.__nfef6eb1923b15938d704f3eb().Text = Translate(StringTable.axp(291658511), "", "", "", "");
+        form.__nfe1b70604cae407a9dc3a638().Text = Translate(StringTable.axp(291744600), "", "", "", "");
+        form.ToolbarButtonTwelve().Text = Translate(StringTable.axp(291658527), "", "", "", "");
+        form.ToolbarButtonThirteen().Text = Translate(StringTable.axp(291734287), "", "", "", "");
+        form.ToolbarButtonFifteen().Text = Translate(StringTable.axp(291658550), "", "", "", "");
+        form.ToolbarButtonEleven().Text = Translate(StringTable.axp(291657930), "", "", "", "");
+        form.SeventhButton().Text = Translate(StringTable.axp(291657906), "", "", "", "");
+        form.MenuItemZ().Text = Translate(StringTable.axp(291657906), "", "", "", "");
+        form.GetCopyButton2().Text = Translate(StringTable.axp(291657948), "", "", "", "");
+        form.__n5e1a90af8b0eb9e6c07de3d4().Text = Translate(StringTable.axp(291725327), "", "", "", "");
+        form.__n521634c2113b6c1e386e9ffc().Text = Translate(StringTable.axp(291658634), "", "", "", "");
+        form.GetCutButton().Text = Translate(StringTable.axp(291705887), "", "", "", "");
+        form.ToolButton42().Text = Translate(StringTable.axp(291657878), "", "", "", "");
+        form.__nc6ed58b47910c34b9d7118c4().Text = Translate(StringTable.axp(291658793), "", "", "", "");
+        form.GetMyHmiDesignerMenuItem().Text = Translate(StringTable.axp(291657810), "", "", "", "");
+        form.GetMyHmiButton().Text = Translate(StringTable.axp(291657810), "", "", "", "");
+        form.__nfae01e5fc6dff6efab8786a0().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.__nadddf37d04748d299dcfeadb().Text = Translate(StringTable.axp(291658810), "", "", "", "");
+        form.__n3a4795c77e7d864aeac01b4d().Text = Translate(StringTable.axp(291659209), "", "", "", "");
+        form.MenuItem46().Text = Translate(StringTable.axp(291718768), "", "", "", "");
+        form.__nccac91974cd8b48861f1357d().Text = Translate(StringTable.axp(291758550), "", "", "", "");
+        form.GetEditInlineMenuItem().Text = Translate(StringTable.axp(291658664), "", "", "", "");
+        form.__n0cbc0f444a99eea390f77cee().Text = Translate(StringTable.axp(291711950), "", "", "", "");
+        form.__ncedbf4444d9ab285699ad83c().Text = Translate(StringTable.axp(291706187), "", "", "", "");
+        form.__na421d738e9b9c860e1fdf870().Text = Translate(StringTable.axp(291711643), "", "", "", "");
+        form.__n3629babc8a2078f320c61bd2().Text = Translate(StringTable.axp(291657270), "", "", "", "");
+        form.__n7961087b0a88f58dfeddfcb4().Text = Translate(StringTable.axp(291659102), "", "", "", "");
+        form.__nade224bb60186b71373bfe73().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.__n90101922611d55824941d2c6().Text = Translate(StringTable.axp(291659039), "", "", "", "");
+        form.__n9b2d2af4c52d7285c2d27d33().Text = Translate(StringTable.axp(291659068), "", "", "", "");
+        form.__n5ef30289f22788103d23f362().Text = Translate(StringTable.axp(291658460), "", "", "", "");
+        form.__nf1ca9bb4896d53d8858a2b5c().Text = Translate(StringTable.axp(291658476), "", "", "", "");
+        form.__n97e774b9a85b2d9e462be29a().Text = Translate(StringTable.axp(291658492), "", "", "", "");
+        form.__n9727f3630edbd97d8bde3a52().Text = Translate(StringTable.axp(291658393), "", "", "", "");
+        form.GetMainMenuItem().Text = Translate(StringTable.axp(291657844), "", "", "", "");
+        form.MenuItemC().Text = Translate(StringTable.axp(291657743), "", "", "", "");
+        form.__n3ca759382c47f23ffab62c24().Text = Translate(StringTable.axp(291713940), "", "", "", "");
+        form.GetOpenButton().Text = Translate(StringTable.axp(291764133), "", "", "", "");
+        form.__n4249792ea00be4bffeb9d4d3().Text = Translate(StringTable.axp(291657765), "", "", "", "");
+        form.GetCopyButton().Text = Translate(StringTable.axp(291758550), "", "", "", "");
+        form.MainSplitButton().Text = Translate(StringTable.axp(291762149), "", "", "", "");
+        form.MenuItemW().Text = Translate(StringTable.axp(291762149), "", "", "", "");
+        form.MenuItemX().Text = Translate(StringTable.axp(291762078), "", "", "", "");
+        form.ToolbarButtonThree().Text = Translate(StringTable.axp(291658178), "", "", "", "");
+        form.ToolbarButtonFour().Text = Translate(StringTable.axp(291658193), "", "", "", "");
+        form.ToolbarButtonFive().Text = Translate(StringTable.axp(291658223), "", "", "", "");
+        form.ToolbarButtonSeven().Text = Translate(StringTable.axp(291764133), "", "", "", "");
+        form.ToolbarButtonSix().Text = Translate(StringTable.axp(291657765), "", "", "", "");
+        form.GetSaveMenuItem().Text = Translate(StringTable.axp(291764243), "", "", "", "");
+        form.MenuItemTwo().Text = Translate(StringTable.axp(291658178), "", "", "", "");
+        form.MenuItemThree().Text = Translate(StringTable.axp(291658193), "", "", "", "");
+        form.__n8edadbaf46237cc42a111026().Text = Translate(StringTable.axp(291658223), "", "", "", "");
+        form.MenuItemY().Text = Translate(StringTable.axp(291658238), "", "", "", "");
+        form.MenuItemFive().Text = Translate(StringTable.axp(291657765), "", "", "", "");
+        form.MenuItemSix().Text = Translate(StringTable.axp(291764133), "", "", "", "");
+        form.MenuItemE().Text = Translate(StringTable.axp(291658124), "", "", "", "");
+        form.MenuItemV().Text = Translate(StringTable.axp(291658152), "", "", "", "");
+        form.__nfed2f2269b12060446ce4677().Text = Translate(StringTable.axp(291658152), "", "", "", "");
+        form.__n7c00fe55e9873418d22501b4().Text = Translate(StringTable.axp(291658063), "", "", "", "");
+        form.__nfa10da71434d5dc3018eef9b().Text = Translate(StringTable.axp(291658087), "", "", "", "");
+        form.__ne57eb1aa3bbedf9a16465db1().Text = StringTable.axp(291709639) + Translate(StringTable.axp(291751326), "", "", "", "");
+        form.GetFooterLabel().Text = StringTable.axp(291709639) + Translate(StringTable.axp(291658634), "", "", "", "");
+        form.GetCloseTabLabel().Text = StringTable.axp(291709639) + Translate(StringTable.axp(291658110), "", "", "", "");
+        form.GetSecondResultColumn().Text = Translate(StringTable.axp(291741595), "", "", "", "");
+        form.GetThirdResultColumn().Text = Translate(StringTable.axp(291724156), "", "", "", "");
+        form.GetFourthResultColumn().Text = Translate(StringTable.axp(291721162), "", "", "", "");
+        form.GetFifthResultColumn().Text = Translate(StringTable.axp(291706198), "", "", "", "");
+        form.GetSixthResultColumn().Text = Translate(StringTable.axp(291706205), "", "", "", "");
+        form.__n3b990a5fbec27ac01729bbe5().Text = Translate(StringTable.axp(291737927), "", "", "", "");
+        form.__nb54c1933770d43bbad1dc063().Text = Translate(StringTable.axp(291761662), "", "", "", "");
+        form.ThirdButton().Text = Translate(StringTable.axp(291701887), "", "", "", "");
+        form.InfoLabel().Text = StringTable.axp(291709639) + Translate(StringTable.axp(291709649), "", "", "", "");
+        form.ColumnA().Text = Translate(StringTable.axp(291724156), "", "", "", "");
+        form.ColumnB().Text = Translate(StringTable.axp(291706198), "", "", "", "");
+        form.__nb1ad09bfe8fabebce8d4d310().Text = Translate(StringTable.axp(291706205), "", "", "", "");
+        form.MenuItemG().Text = Translate(StringTable.axp(291657995), "", "", "", "");
+        form.StatusLabel().Text = StringTable.axp(291658005) + Translate(StringTable.axp(291658017), "", "", "", "");
+        form.FourthButton().Text = Translate(StringTable.axp(291708032), "", "", "", "");
+        form.MenuItemQ().Text = Translate(StringTable.axp(291658037), "", "", "", "");
+        form.FirstButton().Text = Translate(StringTable.axp(291653334), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
+        if (Operators.CompareString(CurrentLanguage, StringTable.axp(291720535), false) == 0)
+        {
+            form.FirstButton().Image = (Image)LocalizedResources.GetBitmapResource034();
+        }
+        else
+        {
+            form.FirstButton().Image = (Image)LocalizedResources.GetBitmapResource036();
+        }
+    }
+
+    public static void TranslateSearchForm(string language)
+    {
+        CurrentLanguage = language;
+        FormSearch form = AppGlobals.GetForms().ejr();
+        form.Text = Translate(StringTable.axp(291657270), "", "", "", "");
+        form.SearchTab().Text = Translate(StringTable.axp(291657270), "", "", "", "");
+        form.ReplaceTab().Text = Translate(StringTable.axp(291751263), "", "", "", "");
+        form.SearchInFilesTab().Text = Translate(StringTable.axp(291657645), "", "", "", "");
+        form.SearchLabel1().Text = Translate(StringTable.axp(291653124), "", "", "", "");
+        form.ReplaceTabLabel2().Text = Translate(StringTable.axp(291653124), "", "", "", "");
+        form.SearchInFilesLabel7().Text = Translate(StringTable.axp(291653124), "", "", "", "");
+        form.ReplaceTabLabel3().Text = Translate(StringTable.axp(291653141), "", "", "", "");
+        form.SearchInFilesLabel8().Text = Translate(StringTable.axp(291653141), "", "", "", "");
+        form.SearchLabel4().Text = Translate(StringTable.axp(291653161), "", "", "", "");
+        form.ReplaceTabLabel5().Text = Translate(StringTable.axp(291653161), "", "", "", "");
+        form.SearchInFilesLabel6().Text = Translate(StringTable.axp(291719092), "", "", "", "");
+        form.__nfab9b272388c81f4127dbe7b().Text = Translate(StringTable.axp(291657588), "", "", "", "");
+        form.__ndeef80bf6c55d80434efff2f().Items.Clear();
+        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653587), "", "", "", ""));
+        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653601), "", "", "", ""));
+        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653627), "", "", "", ""));
+        form.__ndeef80bf6c55d80434efff2f().SelectedIndex = 1;
+        form.ReplaceSearchInCombo().Items.Clear();
+        form.ReplaceSearchInCombo().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.ReplaceSearchInCombo().Items.Add(Translate(StringTable.axp(291653587), "", "", "", ""));
+        form.ReplaceSearchInCombo().Items.Add(Translate(StringTable.axp(291653601), "", "", "", ""));
+        form.ReplaceSearchInCombo().Items.Add(Translate(StringTable.axp(291653627), "", "", "", ""));
+        form.ReplaceSearchInCombo().SelectedIndex = 1;
+        form.SearchCheckBox1().Text = Translate(StringTable.axp(291653516), "", "", "", "");
+        form.CaseSensitiveCheck().Text = Translate(StringTable.axp(291653516), "", "", "", "");
+        form.__nabcd1d4f758fc01df0928ba4().Text = Translate(StringTable.axp(291653533), "", "", "", "");
+        form.SearchCheckBox2().Text = Translate(StringTable.axp(291653562), "", "", "", "");
+        form.SearchCheckBox3().Text = Translate(StringTable.axp(291653462), "", "", "", "");
+        form.ReplaceCheckBox4().Text = Translate(StringTable.axp(291653516), "", "", "", "");
+        form.__n272aa9d6227baff543db539a().Text = Translate(StringTable.axp(291653562), "", "", "", "");
+        form.ReplaceCheckBox6().Text = Translate(StringTable.axp(291653462), "", "", "", "");
+        form.SearchCheckBox7().Text = Translate(StringTable.axp(291653489), "", "", "", "");
+        form.ReplaceCheckBox8().Text = Translate(StringTable.axp(291653489), "", "", "", "");
+        form.CountButton().Text = Translate(StringTable.axp(291710267), "", "", "", "");
+        form.SearchMarkButton().Text = Translate(StringTable.axp(291653384), "", "", "", "");
+        form.SearchButton1().Text = Translate(StringTable.axp(291653399), "", "", "", "");
+        form.ReplaceTabSearchButton().Text = Translate(StringTable.axp(291653399), "", "", "", "");
+        form.__na53cd03eeb7d669abee63c76().Text = Translate(StringTable.axp(291751263), "", "", "", "");
+        form.ReplaceAllButton().Text = Translate(StringTable.axp(291653415), "", "", "", "");
+        form.__nfee36bbc0f15731c7ac68467().Text = Translate(StringTable.axp(291657270), "", "", "", "");
+        form.ReplaceInFilesButton().Text = Translate(StringTable.axp(291653415), "", "", "", "");
+    }
+
+    public static void TranslatePosTransformationForm(string language)
+    {
+        CurrentLanguage = language;
+        FormPosTransformation form = AppGlobals.GetForms().ejp();
+        form.Text = Translate(StringTable.axp(291744600), "", "", "", "");
+        form.GroupBox3().Text = Translate(StringTable.axp(291731374), "", "", "", "");
+        form.Label1().Text = Translate(StringTable.axp(291653429), "", "", "", "");
+        form.ComboBox1().Items.Clear();
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
+        form.ComboBox1().Items.Add("");
+        form.GroupBox1().Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.__necee0c5fc4e5b4a697e17e83().Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.__n2775800afac966b4a75b75be().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.__n2775800afac966b4a75b75be().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.__n2775800afac966b4a75b75be().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.Button5().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.__n4c59e926c76f0b9fadcc70ba().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.Label13().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.GroupBox2().Text = Translate(StringTable.axp(291745179), "", "", "", "");
+        form.OK_Button().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.Cancel_Button().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.lblOldBase().Text = Translate(StringTable.axp(291744316), "", "", "", "");
+        form.lblNewBase().Text = Translate(StringTable.axp(291744283), "", "", "", "");
+        form.lblOldTool().Text = Translate(StringTable.axp(291744650), "", "", "", "");
+        form.lblNewTool().Text = Translate(StringTable.axp(291744737), "", "", "", "");
+        form.TabPage1().Text = Translate(StringTable.axp(291726323), "", "", "", "");
+        form.__nfafe2af52ec2a4be228a661f().Text = Translate(StringTable.axp(291731302), "", "", "", "");
+        form.TabPage3().Text = Translate(StringTable.axp(291731291), "", "", "", "");
+        form.LabelEx().Text = Translate(StringTable.axp(291652756), "", "", "", "");
+    }
+
+    public static void TranslateBlockEditForm(string language)
+    {
+        CurrentLanguage = language;
+        FormBlockEdit form = AppGlobals.GetForms().eim();
+        form.Text = Translate(StringTable.axp(291658622), "", "", "", "");
+        form.__n99e5c4a18b9152da373d6d70().Text = Translate(StringTable.axp(291652776), "", "", "", "");
+        form.__n56cdbc13df4c52eb47d1da41().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.__n156bd5d3df1777ed9c684a7e().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.__nb1da5f6bcc974e0af44fd06c().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.__n217264f0105c2f19a050bab8().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.__nfc73c0130319383dd2a7b416().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.__na9cb8c9b2e284fbe15a68a4b().Text = Translate(StringTable.axp(291731885), "", "", "", "");
+    }
+
+    public static void TranslateLongtextForm(string language)
+    {
+        CurrentLanguage = language;
+        FormLongtext form = AppGlobals.GetForms().eji();
+        form.Text = Translate(StringTable.axp(291657948), "", "", "", "");
+        form.GetLoadDefaultButton().Text = Translate(StringTable.axp(291652798), "", "", "", "");
+        form.GetOpenButton().Text = Translate(StringTable.axp(291652715), "", "", "", "");
+        form.GetImportButton().Text = Translate(StringTable.axp(291652612), "", "", "", "");
+        form.GetExportButton().Text = Translate(StringTable.axp(291655702), "", "", "", "");
+        form.GetExportDropDownButton().Text = Translate(StringTable.axp(291655702), "", "", "", "");
+        form.GetExportKrc2MenuItem().Text = Translate(StringTable.axp(291703672), "", "", "", "");
+        form.GetExportKrc4MenuItem().Text = Translate(StringTable.axp(291702996), "", "", "", "");
+        form.GetDeleteButton().Text = Translate(StringTable.axp(291652625), "", "", "", "");
+        form.GetSearchButton().Text = Translate(StringTable.axp(291702813), "", "", "", "");
+        form.GetInputsTabPage().Text = Translate(StringTable.axp(291704711), "", "", "", "");
+        form.GetOutputsTabPage().Text = Translate(StringTable.axp(291704640), "", "", "", "");
+        form.GetAnInputsTabPage().Text = Translate(StringTable.axp(291704628), "", "", "", "");
+        form.GetAnOutputsTabPage().Text = Translate(StringTable.axp(291703980), "", "", "", "");
+        form.GetTimerTabPage().Text = Translate(StringTable.axp(291703850), "", "", "", "");
+        form.__n51dec8f7abfb072334243229().Text = Translate(StringTable.axp(291704217), "", "", "", "");
+        form.GetFlagsTabPage().Text = Translate(StringTable.axp(291704083), "", "", "", "");
+        form.GetCycFlagsTabPage().Text = Translate(StringTable.axp(291703429), "", "", "", "");
+        form.GetInputsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.GetInputsValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetOutputsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.GetOutputsValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetAnInputsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.GetAnInputsValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetAnOutputsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.GetAnOutputsValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetTimerKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.__nb8ff3b3955eade55f6cc0db1().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetCounterKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.GetCounterValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetFlagsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.GetFlagsValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetCycFlagsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
+        form.GetCycFlagsValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+    }
+
+    public static void TranslateEnvironmentForm(string language)
+    {
+        CurrentLanguage = language;
+        FormEnvironment form = AppGlobals.GetForms().eiw();
+        form.Text = Translate(StringTable.axp(291705887), "", "", "", "");
+        form.GetNameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
+        form.__n9becb91468a742c1523429de().Text = Translate(StringTable.axp(291719092), "", "", "", "");
+        form.GetActivateButton().Text = Translate(StringTable.axp(291719233), "", "", "", "");
+        form.__ne1deadb06b63a0c5c81ef010().Text = Translate(StringTable.axp(291705991), "", "", "", "");
+        form.GetCloseButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+    }
+
+    public static void TranslateToolBaseOverviewForm(string language)
+    {
+        CurrentLanguage = language;
+        FormToolBaseOverview form = AppGlobals.GetForms().ejw();
+        form.Text = Translate(StringTable.axp(291657906), "", "", "", "");
+        form.GetToolsTab().Text = Translate(StringTable.axp(291652667), "", "", "", "");
+        form.GetBasesTab().Text = Translate(StringTable.axp(291653074), "", "", "", "");
+        form.GetFilterToolsCheck().Text = Translate(StringTable.axp(291653093), "", "", "", "");
+        form.GetFilterBasesCheck().Text = Translate(StringTable.axp(291652999), "", "", "", "");
+        form.GetExportToolsButton().Text = Translate(StringTable.axp(291653032), "", "", "", "");
+        form.GetExportBasesButton().Text = Translate(StringTable.axp(291653032), "", "", "", "");
+    }
+
+    public static void TranslateMirrorForm(string language)
+    {
+        CurrentLanguage = language;
+        FormMirror form = AppGlobals.GetForms().ejk();
+        form.Text = Translate(StringTable.axp(291658527), "", "", "", "");
+        form.__n37dada788ac9fe49bffef6a5().Text = Translate(StringTable.axp(291731374), "", "", "", "");
+        form.GroupBox2().Text = Translate(StringTable.axp(291743631), "", "", "", "");
+        form.Label1().Text = Translate(StringTable.axp(291653429), "", "", "", "");
+        form.__n47dc00156a2ab5acad9d228e().Text = Translate(StringTable.axp(291742920), "", "", "", "");
+        form.__ndee78928bcf195e443d0df0d().Items.Clear();
+        form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
+        form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
+        form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
+        form.__ndee78928bcf195e443d0df0d().Items.Add("");
+        form.GroupBox1().Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.Label12().Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.ListView1().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.Button5().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.__ne12946adbea49b5eae680101().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.Label13().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.OK_Button().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.__n4bedec2da7ee7547fa7ad87f().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.CheckBox1().Text = Translate(StringTable.axp(291743539), "", "", "", "");
+        form.CheckBox2().Text = Translate(StringTable.axp(291743512), "", "", "", "");
+    }
+
+    public static void TranslateAdjustSTForm(string language)
+    {
+        CurrentLanguage = language;
+        FormAdjustST form = AppGlobals.GetForms().eik();
+        form.Text = Translate(StringTable.axp(291734287), "", "", "", "");
+        form.GroupBox2().Text = Translate(StringTable.axp(291730125), "", "", "", "");
+        form.GroupBox4().Text = Translate(StringTable.axp(291729472), "", "", "", "");
+        form.__n31e3aa5cfedf4a85e434d913().Text = Translate(StringTable.axp(291731374), "", "", "", "");
+        form.Label1().Text = Translate(StringTable.axp(291653429), "", "", "", "");
+        form.ComboBox1().Items.Clear();
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
+        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
+        form.ComboBox1().Items.Add("");
+        form.GroupBox1().Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.Label12().Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.ListView1().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.Button5().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.Button4().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.Label13().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.__nbd9adfe6c888cd321814a13e().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.Cancel_Button().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.lblA1().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291653054);
+        form.__na5ab37c29bacb9537ba07dbd().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652935);
+        form.lblA3().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652940);
+        form.lblA4().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652949);
+        form.lblA5().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652962);
+        form.lblA6().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652971);
+        form.lblBit0().Text = Translate(StringTable.axp(291652976), "", "", "", "");
+        form.lblBit1().Text = Translate(StringTable.axp(291729460), "", "", "", "");
+        form.lblBit2().Text = Translate(StringTable.axp(291729418), "", "", "", "");
+        form.__n4087b1622a47e0cbecde0ba9().Text = Translate(StringTable.axp(291652886), "", "", "", "");
+        form.lblFlip2().Text = Translate(StringTable.axp(291652886), "", "", "", "");
+        form.lblIgnore1().Text = Translate(StringTable.axp(291652893), "", "", "", "");
+        form.lblIgnore2().Text = Translate(StringTable.axp(291652893), "", "", "", "");
+        form.chkDelTurn().Text = Translate(StringTable.axp(291652910), "", "", "", "");
+        form.chkDelStatus().Text = Translate(StringTable.axp(291652292), "", "", "", "");
+    }
+
+    public static void TranslateCalculatorForm(string language)
+    {
+        FormCalculator form = AppGlobals.GetForms().eio();
+        form.Text = Translate(StringTable.axp(291725327), "", "", "", "");
+        form.CalculateButton().Text = Translate(StringTable.axp(291726307), "", "", "", "");
+        form.TransformDescription().Text = Translate(StringTable.axp(291652320), "", "", "", "").Replace(StringTable.axp(291719520), StringTable.axp(291719529));
+        form.InverseDescription().Text = Translate(StringTable.axp(291725544), "", "", "", "");
+        form.TransformTab().Text = Translate(StringTable.axp(291652180), "", "", "", "");
+        form.InverseTab().Text = Translate(StringTable.axp(291725534), "", "", "", "");
+    }
+
+    public static void TranslateObjectBrowserForm(string language)
+    {
+        FormObjectBrowser form = AppGlobals.GetForms().ejl();
+        form.Text = Translate(StringTable.axp(291658634), "", "", "", "");
+        form.ClearSearchButton().Text = Translate(StringTable.axp(291652202), "", "", "", "");
+        form.GotoDefinitionMenuItem().Text = Translate(StringTable.axp(291657844), "", "", "", "");
+    }
+
+    public static void TranslateChangedFiles(string language, ref FormChangedFiles changedFiles)
+    {
+        FormChangedFiles form = changedFiles;
+        form.Text = Translate(StringTable.axp(291652214), "", "", "", "");
+        form.__n8441ca0c823f2dbccab1852b().Text = Translate(StringTable.axp(291652111), "", "", "", "");
+        form.CancelButton().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+        form.__ncddcbd610ae23ccffe707120().Text = Translate(StringTable.axp(291652122), "", "", "", "");
+    }
+
+    public static void TranslateChangedFilesDialog(string language)
+    {
+        FormChangedFilesDialog form = AppGlobals.GetForms().eiq();
+        form.Text = Translate(StringTable.axp(291652214), "", "", "", "");
+        form.SaveArchiveButton().Text = Translate(StringTable.axp(291652510), "", "", "", "");
+        form.SaveFilesButton().Text = Translate(StringTable.axp(291652525), "", "", "", "");
+        form.SaveNothingButton().Text = Translate(StringTable.axp(291652418), "", "", "", "");
+        form.__n475f61cab77c3fdea63e0988().Text = Translate(StringTable.axp(291652433), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
+    }
+
+    public static void TranslateReverseForm(string language)
+    {
+        FormReverse form = AppGlobals.GetForms().ejq();
+        form.Text = Translate(StringTable.axp(291744191), "", "", "", "");
+        form.OptionsGroup().Text = Translate(StringTable.axp(291743856), "", "", "", "");
+        form.OkButton().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.CancelButton().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+    }
+
+    public static void TranslateIndentCodeForm(string language)
+    {
+        FormIndentCode form = AppGlobals.GetForms().ejb();
+        form.Text = Translate(StringTable.axp(291707665), "", "", "", "");
+        form.GetGroupBox1().Text = Translate(StringTable.axp(291651657), "", "", "", "");
+        form.GetLabel1().Text = Translate(StringTable.axp(291651694), "", "", "", "");
+        form.__nfe1870aedc3730f208ccabad().Text = Translate(StringTable.axp(291651594), "", "", "", "");
+        form.__nb84a51f1b4abed0483747326().Text = Translate(StringTable.axp(291651619), "", "", "", "");
+        form.GetLabel4().Text = Translate(StringTable.axp(291651646), "", "", "", "");
+        form.GetLabel5().Text = Translate(StringTable.axp(291652058), "", "", "", "");
+        form.GetLabel6().Text = Translate(StringTable.axp(291652087), "", "", "", "");
+        form.GetLabel7().Text = Translate(StringTable.axp(291651981), "", "", "", "");
+        form.GetChkFolds().Text = Translate(StringTable.axp(291652014), "", "", "", "");
+        form.GetChkComment().Text = Translate(StringTable.axp(291652029), "", "", "", "");
+        form.GetOK_Button().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.GetCancel_Button().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+    }
+
+    public static void TranslateArrayForm(string language)
+    {
+        FormArray form = AppGlobals.GetForms().eil();
+        form.Text = Translate(StringTable.axp(291657930), "", "", "", "");
+        form.InputGroup().Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.IncludeHeaderCheck().Text = Translate(StringTable.axp(291732896), "", "", "", "");
+        form.__n0d78ffea5399e20068174990().Text = Translate(StringTable.axp(291732977), "", "", "", "");
+        form.PrefixLabel().Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.SizeLabel().Text = Translate(StringTable.axp(291732949), "", "", "", "");
+        form.SuffixLabel().Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.OutputGroup().Text = Translate(StringTable.axp(291732909), "", "", "", "");
+        form.CopyButton().Text = Translate(StringTable.axp(291732809), "", "", "", "");
+        form.CancelButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+    }
+
+    public static void TranslateFileAttributesDialog(string language)
+    {
+        DialogFileAttributes form = AppGlobals.GetForms().eie();
+        form.Text = Translate(StringTable.axp(291718768), "", "", "", "");
+        form.__ned93234809a161b0cabb4d0e().Text = Translate(StringTable.axp(291723745), "", "", "", "");
+        form.Label3().Text = Translate(StringTable.axp(291723694), "", "", "", "");
+        form.Label1().Text = Translate(StringTable.axp(291723717), "", "", "", "");
+        form.Label6().Text = Translate(StringTable.axp(291723628), "", "", "", "");
+        form.CheckBox1().Text = Translate(StringTable.axp(291723667), "", "", "", "");
+        form.Label13().Text = Translate(StringTable.axp(291718818), "", "", "", "");
+        form.CheckBox2().Text = Translate(StringTable.axp(291651927), "", "", "", "");
+        form.CheckBox3().Text = Translate(StringTable.axp(291651942), "", "", "", "");
+        form.Label9().Text = Translate(StringTable.axp(291723567), "", "", "", "");
+        form.OKButton().Text = Translate(StringTable.axp(291721373), "", "", "", "");
+        form.__nefa0fe7ef05aee1441b4dfed().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+    }
+
+    public static void TranslateDatCleanForm(string language)
+    {
+        FormDatClean form = AppGlobals.GetForms().eis();
+        form.Text = Translate(StringTable.axp(291651955), "", "", "", "");
+        form.__n60df66bc3f8396dfcee1a860().Text = Translate(StringTable.axp(291742766), "", "", "", "");
+        form.__n6571ac5050e5ef750fe35534().Text = Translate(StringTable.axp(291651844), "", "", "", "");
+        form.__naf92f4fc975bfaeb17e788ec().Text = Translate(StringTable.axp(291727950), "", "", "", "");
+        form.__n0e303a8a247c3b51f04475b6().Text = Translate(StringTable.axp(291651865), "", "", "", "");
+        form.__n877a633909653f3768d79f9b().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.__n25ef4588e228070b6e1817d1().Text = Translate(StringTable.axp(291651902), "", "", "", "");
+        form.__nf79de073dc575036917a174d().Text = Translate(StringTable.axp(291655376), "", "", "", "");
+        form.__nd89529b5a20a023a0172b2ab().Text = Translate(StringTable.axp(291655399), "", "", "", "");
+        form.__nfa73b58e30f875a1634973d4().Text = Translate(StringTable.axp(291655420), "", "", "", "");
+        form.__n4540a41c6c579ebea7df67ac().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.__n72fecfabb25fd92056467b05().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.__n8aeb4759949563753dfa5fd7().Items.Clear();
+        form.__n8aeb4759949563753dfa5fd7().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.__n8aeb4759949563753dfa5fd7().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.__n8aeb4759949563753dfa5fd7().Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
+        form.__n8aeb4759949563753dfa5fd7().Items.Add("");
+        form.__n7d870bbcb09b8e3119be8944().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.__n7d870bbcb09b8e3119be8944().Columns[1].Text = Translate(StringTable.axp(291737987), "", "", "", "");
+        form.__n7d870bbcb09b8e3119be8944().Columns[2].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.__n7d870bbcb09b8e3119be8944().Columns[3].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.__n3b8255e3a7038d49e77315ec().Text = Translate(StringTable.axp(291751700), "", "", "", "");
+        form.__n66b153e90886a909aff949d4().Text = Translate(StringTable.axp(291655326), "", "", "", "");
+        form.__n9330bb5ae276a0988f54eec8().Text = Translate(StringTable.axp(291655339), "", "", "", "");
+        form.__n2227000a5882fc7df3f0724a().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.__n0cbeeef9d27de2663116a78d().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.__n5d83f570bda74fe6458f966b().Items.Clear();
+        form.__n5d83f570bda74fe6458f966b().Items.Add(StringTable.axp(291655351));
+    }
+
+    public static void TranslateDatSortForm(string language)
+    {
+        FormDatSort form = AppGlobals.GetForms().eit();
+        form.Text = Translate(StringTable.axp(291658550), "", "", "", "");
+        form.VariablesGroup().Text = Translate(StringTable.axp(291742766), "", "", "", "");
+        form.SortGroup().Text = Translate(StringTable.axp(291727473), "", "", "", "");
+        form.VarListLabel().Text = Translate(StringTable.axp(291655242), "", "", "", "");
+        form.SelectedLabel().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.SelectAllButton().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.SelectInvertButton().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.VarListCombo().Items.Clear();
+        form.VarListCombo().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.VarListCombo().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.VarListCombo().Items.Add("");
+        form.VarListView().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.VarListView().Columns[1].Text = Translate(StringTable.axp(291737987), "", "", "", "");
+        form.VarListView().Columns[2].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.VarListView().Columns[3].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.ConfirmButton().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.DismissButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.SortRadioOne().Text = Translate(StringTable.axp(291655264), "", "", "", "");
+        form.SortRadioTwo().Text = Translate(StringTable.axp(291655288), "", "", "", "");
+    }
+
+    public static void TranslateSettingsDialog(string language)
+    {
+        DialogSettings form = AppGlobals.GetForms().eih();
+        form.Text = Translate(StringTable.axp(291727950), "", "", "", "");
+        form.TabPage1().Text = Translate(StringTable.axp(291717675), "", "", "", "");
+        form.CheckBox3().Text = Translate(StringTable.axp(291717519), "", "", "", "");
+        form.CheckBox7().Text = Translate(StringTable.axp(291717366), "", "", "", "");
+        form.Label1().Text = Translate(StringTable.axp(291717133), "", "", "", "");
+        form.Label2().Text = Translate(StringTable.axp(291655190), "", "", "", "");
+        form.GroupBox2().Text = Translate(StringTable.axp(291655205), "", "", "", "");
+        form.__n7f97f4fcea90165bec62b71b().Text = Translate(StringTable.axp(291717941), "", "", "", "");
+        form.TabPage2().Text = Translate(StringTable.axp(291718576), "", "", "", "");
+        form.CheckBox1().Text = Translate(StringTable.axp(291717632), "", "", "", "");
+        form.GroupBox1().Text = Translate(StringTable.axp(291718481), "", "", "", "");
+        form.RadioButton1().Text = Translate(StringTable.axp(291717736), "", "", "", "");
+        form.__n52dedc33d04e728d8e10b5a3().Text = Translate(StringTable.axp(291655227), "", "", "", "");
+        form.RadioButton3().Text = Translate(StringTable.axp(291655645), "", "", "", "");
+        form.RadioButton4().Text = Translate(StringTable.axp(291655559), "", "", "", "");
+        form.CheckBox2().Text = Translate(StringTable.axp(291718505), "", "", "", "");
+        form.__n0bfeee4dd7d14b4a31400c59().Text = Translate(StringTable.axp(291717461), "", "", "", "");
+        form.Label4().Text = Translate(StringTable.axp(291720916), "", "", "", "");
+        form.btnExtAdd().Text = Translate(StringTable.axp(291751700), "", "", "", "");
+        form.btnExtDel().Text = Translate(StringTable.axp(291655326), "", "", "", "");
+        form.btnExtRegister().Text = Translate(StringTable.axp(291655604), "", "", "", "");
+        form.__na2a636fe9f63109b4daad240().Text = Translate(StringTable.axp(291721373), "", "", "", "");
+        form.Cancel_Button().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+        form.chkSortFuncList().Text = Translate(StringTable.axp(291718013), "", "", "", "");
+        form.chkPrintLineNumbers().Text = Translate(StringTable.axp(291718077), "", "", "", "");
+        form.chkCloseArchive().Text = Translate(StringTable.axp(291655495), "", "", "", "");
+        form.chkAutoWordSel().Text = Translate(StringTable.axp(291655543), "", "", "", "");
+    }
+
+    public static void TranslatePositionRenameForm(string language)
+    {
+        FormPositionRename form = AppGlobals.GetForms().ejo();
+        form.Text = Translate(StringTable.axp(291658568), "", "", "", "");
+        form.GetGroupBoxPositions().Text = Translate(StringTable.axp(291655451), "", "", "", "");
+        form.GetGroupBoxFilter().Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.GetGroupBoxRenameSettings().Text = Translate(StringTable.axp(291742211), "", "", "", "");
+        form.GetComboBox1().Items.Clear();
+        form.GetComboBox1().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.GetComboBox1().Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
+        form.GetComboBox1().Items.Add("");
+        form.GetLabelListPositionsFrom().Text = Translate(StringTable.axp(291653429), "", "", "", "");
+        form.GetLabelName().Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetLabelPrefix().Text = Translate(StringTable.axp(291655466), "", "", "", "");
+        form.GetLabelIndexStart().Text = Translate(StringTable.axp(291741841), "", "", "", "");
+        form.GetLabelIndexStep().Text = Translate(StringTable.axp(291741928), "", "", "", "");
+        form.GetLabelIndexFormat().Text = Translate(StringTable.axp(291742582), "", "", "", "");
+        form.GetLabelSuffix().Text = Translate(StringTable.axp(291655480), "", "", "", "");
+        form.__nfe9dddaf20b913208ce7c84a().Text = Translate(StringTable.axp(291744966), "", "", "", "") + StringTable.axp(291654857);
+        form.GetLabelInfo().Text = Strings.Replace(Translate(StringTable.axp(291654871), "", "", "", ""), StringTable.axp(291719520), StringTable.axp(291719529), 1, -1, CompareMethod.Binary);
+        form.GetLabelStar().Text = Translate(StringTable.axp(291654723), "", "", "", "");
+        form.GetButtonSelectAll().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.GetButtonSelectInv().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.GetLabelSelected().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.GetOkButton().Text = Translate(StringTable.axp(291721373), "", "", "", "");
+        form.GetCancelButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.GetListView1().Columns[0].Text = Translate(StringTable.axp(291728069), "", "", "", "");
+        form.GetListView1().Columns[1].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetListView1().Columns[2].Text = Translate(StringTable.axp(291654741), "", "", "", "");
+        form.GetListView1().Columns[3].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.GetListView1().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+    }
+
+    public static void TranslatePdatRenameForm(string language)
+    {
+        FormPdatRename form = AppGlobals.GetForms().ejn();
+        form.Text = Translate(StringTable.axp(291658595), "", "", "", "");
+        form.GetGroupBoxPositions().Text = Translate(StringTable.axp(291654756), "", "", "", "");
+        form.GetGroupBoxFilter().Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.GetGroupBoxRenameSettings().Text = Translate(StringTable.axp(291742211), "", "", "", "");
+        form.GetComboBox1().Items.Clear();
+        form.GetComboBox1().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.GetComboBox1().Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
+        form.GetComboBox1().Items.Add("");
+        form.GetLabelListPositionsFrom().Text = Translate(StringTable.axp(291654782), "", "", "", "");
+        form.GetLabelName().Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetLabelPrefix().Text = Translate(StringTable.axp(291654672), "", "", "", "");
+        form.GetLabelPrefixCp().Text = Translate(StringTable.axp(291654698), "", "", "", "");
+        form.GetLabelIndexStart().Text = Translate(StringTable.axp(291741841), "", "", "", "");
+        form.GetLabelIndexStep().Text = Translate(StringTable.axp(291741928), "", "", "", "");
+        form.__nf0103083162835fcce7101f5().Text = Translate(StringTable.axp(291742582), "", "", "", "");
+        form.GetLabelSuffix().Text = Translate(StringTable.axp(291655480), "", "", "", "");
+        form.GetLabel8().Text = Translate(StringTable.axp(291744966), "", "", "", "") + StringTable.axp(291654857);
+        form.GetLabelInfo().Text = Strings.Replace(Translate(StringTable.axp(291654719), "", "", "", ""), StringTable.axp(291719520), StringTable.axp(291719529), 1, -1, CompareMethod.Binary);
+        form.GetLabelStar().Text = Translate(StringTable.axp(291654723), "", "", "", "");
+        form.GetButtonSelectAll().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.GetButtonSelectInv().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.GetLabelSelected().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.GetOkButton().Text = Translate(StringTable.axp(291721373), "", "", "", "");
+        form.GetCancelButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.GetListView1().Columns[0].Text = Translate(StringTable.axp(291728069), "", "", "", "");
+        form.GetListView1().Columns[1].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetListView1().Columns[2].Text = Translate(StringTable.axp(291654741), "", "", "", "");
+        form.GetListView1().Columns[3].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.GetListView1().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.GetCheckBox1().Text = Translate(StringTable.axp(291655071), "", "", "", "");
+    }
+
+    public static void TranslateNewDialog(string language)
+    {
+        DialogNew form = AppGlobals.GetForms().eif();
+        form.Text = Translate(StringTable.axp(291654978), "", "", "", "");
+        form.TemplateLabel().Text = Translate(StringTable.axp(291718679), "", "", "", "");
+        form.__n84ae88affb8c7775aefeff90().Text = Translate(StringTable.axp(291719104), "", "", "", "");
+        form.CommentLabel().Text = Translate(StringTable.axp(291723717), "", "", "", "");
+        form.DirectoryLabel().Text = Translate(StringTable.axp(291719092), "", "", "", "");
+        form.BrowseButton().Text = Translate(StringTable.axp(291719057), "", "", "", "");
+        form.OkButton().Text = Translate(StringTable.axp(291721373), "", "", "", "");
+        form.CancelButton().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+    }
+
+    public static void TranslateNewRobotDialog(string language)
+    {
+        DialogNewRobot form = AppGlobals.GetForms().eig();
+        form.Text = Translate(StringTable.axp(291654978), "", "", "", "");
+        form.__n8b91d6913c3dec8ab00c3e5c().Text = Translate(StringTable.axp(291718679), "", "", "", "");
+        form.NameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
+        form.DirectoryLabel().Text = Translate(StringTable.axp(291719092), "", "", "", "");
+        form.BrowseButton().Text = Translate(StringTable.axp(291719057), "", "", "", "");
+        form.OkButton().Text = Translate(StringTable.axp(291721373), "", "", "", "");
+        form.DismissButton().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+    }
+
+    public static void LoadLanguageList()
+    {
+        try
+        {
+            string[] files = Directory.GetFiles(Application.StartupPath + StringTable.axp(291654991), StringTable.axp(291655000));
+            for (int index = 0; index < files.Length; index = checked(index + 1))
+            {
+                AddLanguageMenuItem(Path.GetFileNameWithoutExtension(files[index]));
+            }
+        }
+        catch (Exception ex)
+        {
+            ProjectData.SetProjectError(ex);
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    public static void OnLanguageMenuClick(object sender, EventArgs e)
+    {
+        ClearTranslationTable();
+        ApplyLanguage(Conversions.ToString(NewLateBinding.LateGet(sender, (Type)null, StringTable.axp(291731334), new object[0], (string[])null, (Type[])null, (bool[])null)));
+    }
+
+    public static void AddLanguageMenuItem(string language)
+    {
+        ToolStripMenuItem item = new ToolStripMenuItem();
+        item.Text = language;
+        item.Click += new EventHandler(OnLanguageMenuClick);
+        AppGlobals.GetForms().ejj().__n2a688e0d7a6084e96d68982a().DropDownItems.Add(item);
+        AppGlobals.GetForms().ejg().__ne84e2f956e1285aa83d5bade().Items.Add(language);
+    }
+
+    private static void LoadTranslationFile(string language)
+    {
+        try
+        {
+            string[] lines;
+            int index;
+            string line;
+            string[] parts;
+            if (Operators.CompareString(language, StringTable.axp(291720535), false) == 0)
+            {
+                lines = Strings.Split(LocalizedResources.GetStringResource002(), StringTable.axp(291732799), -1, CompareMethod.Binary);
+                for (index = 0; index < lines.Length; index = checked(index + 1))
+                {
+                    line = lines[index];
+                    if (line.Contains(StringTable.axp(291655012)))
+                    {
+                        line = line.Replace(StringTable.axp(291655012), StringTable.axp(291655021));
+                    }
+                    if (Operators.CompareString(line, "", false) != 0 && line.Contains(StringTable.axp(291723936)))
+                    {
+                        parts = Strings.Split(line, StringTable.axp(291723936), 3, CompareMethod.Binary);
+                        AddTranslation(parts[0], parts[1]);
+                    }
+                }
+                return;
+            }
+            if (!File.Exists(Application.StartupPath + StringTable.axp(291654991) + language + StringTable.axp(291714596)))
+            {
+                Interaction.MsgBox(StringTable.axp(291655034) + language + StringTable.axp(291654924), MsgBoxStyle.OkOnly, null);
+                return;
+            }
+            string[] fileLines = File.ReadAllLines(Application.StartupPath + StringTable.axp(291654991) + language + StringTable.axp(291714596), Encoding.Default);
+            for (int lineIndex = 0; lineIndex < fileLines.Length; lineIndex = checked(lineIndex + 1))
+            {
+                string fileLine = fileLines[lineIndex];
+                if (Operators.CompareString(fileLine, "", false) != 0 && fileLine.Contains(StringTable.axp(291723936)))
+                {
+                    string[] fileParts = Strings.Split(fileLine, StringTable.axp(291723936), 3, CompareMethod.Binary);
+                    AddTranslation(fileParts[0], fileParts[1]);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            ProjectData.SetProjectError(ex);
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    private static void ClearTranslationTable()
+    {
+        int index = 1;
+        do
+        {
+            TranslationTable[index, 0] = "";
+            TranslationTable[index, 1] = "";
+            index = checked(index + 1);
+        } while (index <= 1024);
+    }
+
+    private static void AddTranslation(string key, string value)
+    {
+        int index = 1;
+        do
+        {
+            if (Operators.CompareString(TranslationTable[index, 0], "", false) == 0)
+            {
+                TranslationTable[index, 0] = key.Replace(StringTable.axp(291655021), StringTable.axp(291655012));
+                TranslationTable[index, 1] = value.Replace(StringTable.axp(291655021), StringTable.axp(291655012));
+                return;
+            }
+            index = checked(index + 1);
+        } while (index <= 1024);
+    }
+}
