@@ -32,7 +32,7 @@ namespace _18CMoveParam
                 if (element.Contains(":"))
                 {
                     string[] paramEntry = element.Split(':');
-                    retDic.Add(paramEntry[0].Trim(), paramEntry[1]);
+                    retDic.Add(paramEntry[0].Trim(), paramEntry[1].Trim());
                 }
             }
             return retDic;

@@ -58,7 +58,7 @@ namespace SyvaRa
         /// <param name="max">Max int value</param>
         /// <param name="value">Int value</param>
         /// <returns><see cref="InlineFormIntField"/></returns>
-        public static InlineFormIntField AddIntField(string key, int min, int max, int value, Action<object, int, int> onChangedAction)
+        public static InlineFormIntField AddIntField(string key, int min, int max, int value, Action<object, int, int> onChangedAction = null)
         {
             if (string.IsNullOrEmpty(key))
                 key = Guid.NewGuid().ToString();
@@ -74,7 +74,7 @@ namespace SyvaRa
         /// <param name="max">Max real value</param>
         /// <param name="value">Real value</param>
         /// <returns><see cref="InlineFormRealField"/></returns>
-        public static InlineFormRealField AddRealField(string key, double min, double max, double value, Action<object, double, double> onChangedAction)
+        public static InlineFormRealField AddRealField(string key, double min, double max, double value, Action<object, double, double> onChangedAction = null)
         {
             if (string.IsNullOrEmpty(key))
                 key = Guid.NewGuid().ToString();
@@ -88,7 +88,7 @@ namespace SyvaRa
         /// <param name="key">The name of the parameter the name field is representing</param>
         /// <param name="value">String value</param>
         /// <returns><see cref="InlineFormNameField"/></returns>
-        public static InlineFormNameField AddNameField(string key, string value, Action<object, string, string> onChangedAction)
+        public static InlineFormNameField AddNameField(string key, string value, Action<object, string, string> onChangedAction = null)
         {
             if (string.IsNullOrEmpty(key))
                 key = Guid.NewGuid().ToString();
@@ -117,7 +117,7 @@ namespace SyvaRa
         /// <param name="items">The items</param>
         /// <param name="value">The selected value</param>
         /// <returns><see cref="InlineFormListField"/></returns>
-        public static InlineFormListField AddListField(string key, Dictionary<string, string> items, string value, Action<object, string, string> onChangedAction)
+        public static InlineFormListField AddListField(string key, Dictionary<string, string> items, string value, Action<object, string, string> onChangedAction = null)
         {
             if (string.IsNullOrEmpty(key))
                 key = Guid.NewGuid().ToString();
@@ -205,7 +205,7 @@ namespace SyvaRa
         /// </summary>
         /// <param name="pointName">Name of point (e.g "P10")</param>
         /// <returns><see cref="InlineFormParameterList"/></returns>
-        public static InlineFormParameterList GetPointParamList(string pointName, bool global)
+        public static InlineFormParameterList GetPointParamList(string pointName, bool global = false)
         {
             bool isGlobal = global && Convert.ToBoolean(IlfUtils.GetProperty("FdatGlobal"));
             bool pointExists = false;

@@ -162,7 +162,7 @@ namespace CMoveKss85
 
             InlineFormParameters parms = new InlineFormParameters();
             parms.Add("IlfProvider", this.IlfProvider);
-            parms.Add("Kuka.IsGlobalPoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value) ;
+            parms.Add("Kuka.isglobalpoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value) ;
             parms.Add("Kuka.PointName", ilfDic["Kuka.PointName"].Value);
             parms.Add("Kuka.BlendingEnabled", (ilfDic["Kuka.BlendingEnabled"].Value == "CONT").ToString()); //Here CONT true is when CONT on the editor, different from before, here parameters depending on the command
             parms.Add("Kuka.MoveDataName", ilfDic["Kuka.MoveDataName"].Value);

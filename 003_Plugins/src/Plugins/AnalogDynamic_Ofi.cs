@@ -188,9 +188,9 @@ namespace _39CAna
 			stb.Append("\r\n");
 			if (ilfDic["Kuka.Analog.OnOff"].Value == "ON")
 			{
-				stb.AppendLine(string.Format("ANOUT {0} {1}={2}*${3}+{4} DELAY={5}",
+				stb.AppendLine(string.Format("ANOUT {0} $ANOUT[{1}]={2}*${3}+{4} DELAY={5}",
 				ilfDic["Kuka.Analog.OnOff"].Value,
-				ilfDic["Kuka.Analog.Channel"].Value,
+				anOutList[ilfDic["Kuka.Analog.Channel"].Value],
 				IlfUtils.Double2String(IlfUtils.String2Double(ilfDic["Kuka.Analog.Value"].Value), "0.0#####"),
 				ilfDic["Kuka.Analog.Control"].Value,
 				IlfUtils.Double2String(IlfUtils.String2Double(ilfDic["Kuka.Analog.Offset"].Value), "0.0#####"),
@@ -198,9 +198,9 @@ namespace _39CAna
 			}
 			else
 			{
-				stb.AppendLine(string.Format("ANOUT {0} {1}",
+				stb.AppendLine(string.Format("ANOUT {0} $ANOUT[{1}]",
 				ilfDic["Kuka.Analog.OnOff"].Value,
-				ilfDic["Kuka.Analog.Channel"].Value));
+				anOutList[ilfDic["Kuka.Analog.Channel"].Value]));
 			}
 
 			stb.Append(";ENDFOLD");

@@ -20,6 +20,15 @@ namespace SyvaRa
 	{
 		Success,
 		Abort,
-		Cancel
+		Cancel,
+		Invalid,
+		// the code was generated: the host writes it into the editor
+		ApplyAndContinue = Success,
+		Ok = Success,
+		OK = Success,
+		None = Success,
+		Generated = Success,
+		UpdateEditorText = Success,
+		Valid_InlineForm = Success
 	}
 }

@@ -85,7 +85,7 @@ namespace CMoveKss85
             // 点設定
             PointParamList = InlineFormGenerator.GetPointParamList(actPointName);
             // Parameterは除く
-            PointParamList.Groups.Remove(IlfUtils.GetLangString("Parameter"));
+            PointParamList.Groups.Remove(IlfUtils.GetLangString("Parameters"));
             ilfControls.Add(InlineFormGenerator.AddParmListButton("PointParamList", PointParamList));
             tempParameters.AddRange(PointParamList.GetParamValues);
             // ______________________ 点設定 _________________
@@ -235,7 +235,7 @@ namespace CMoveKss85
             InlineFormParameters ilfParam = new InlineFormParameters();
 
             ilfParam.Add("IlfProvider", IlfProvider);
-            ilfParam.Add("Kuka.IsGlobalPoint", "False");
+            ilfParam.Add("Kuka.isglobalpoint", "False");
             ilfParam.Add("Kuka.PointName", ilfDic["Kuka.PointName"].Value);
             ilfParam.Add("Kuka.HelpPointName", ilfDic["Kuka.HelpPointName"].Value);
             ilfParam.Add("Kuka.BlendingEnabled",

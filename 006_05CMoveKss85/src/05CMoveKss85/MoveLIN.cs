@@ -193,7 +193,7 @@ namespace CMoveKss85
 
             InlineFormParameters ilfParameters = new InlineFormParameters();
             ilfParameters.Add("IlfProvider", IlfProvider);
-            ilfParameters.Add("Kuka.IsGlobalPoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value);
+            ilfParameters.Add("Kuka.isglobalpoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value);
             ilfParameters.Add(ilfDic["Kuka.PointName"].Key, ilfDic["Kuka.PointName"].Value);
             ilfParameters.Add(ilfDic["Kuka.BlendingEnabled"].Key, (ilfDic["Kuka.BlendingEnabled"].Value == "CONT").ToString());
             ilfParameters.Add(ilfDic["Kuka.MoveDataName"].Key, ilfDic["Kuka.MoveDataName"].Value);

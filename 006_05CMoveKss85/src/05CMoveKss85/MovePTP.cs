@@ -185,7 +185,7 @@ namespace CMoveKss85
                                                        ));
             InlineFormParameters foldParameters = new InlineFormParameters();
             foldParameters.Add("IlfProvider", IlfProvider);
-            foldParameters.Add("Kuka.IsGlobalPoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value);
+            foldParameters.Add("Kuka.isglobalpoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value);
             foldParameters.Add("Kuka.PointName", ilfDic["Kuka.PointName"].Value);
             foldParameters.Add("Kuka.BlendingEnabled", (ilfDic["Kuka.BlendingEnabled"].Value == "CONT").ToString());
             foldParameters.Add("Kuka.MoveDataPtpName", ilfDic["Kuka.MoveDataPtpName"].Value);

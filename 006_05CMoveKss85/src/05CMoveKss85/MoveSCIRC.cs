@@ -36,7 +36,7 @@ namespace CMoveKss85 {
 			ilfControls.Add(InlineFormGenerator.AddNameField("Kuka.PointName", paramPointName, null));
 			
 			PointParamList = InlineFormGenerator.GetPointParamList(paramPointName, false);
-			PointParamList.Groups.Remove(IlfUtils.GetLangString("Parameter"));
+			PointParamList.Groups.Remove(IlfUtils.GetLangString("Parameters"));
 			ilfControls.Add(InlineFormGenerator.AddParmListButton("PointParamList", PointParamList));
 			tempParameters.AddRange(PointParamList.GetParamValues);
 			
@@ -173,7 +173,7 @@ namespace CMoveKss85 {
 			InlineFormParameters newValues = new InlineFormParameters()
 			{
 				{"IlfProvider", this.IlfProvider},
-				{"Kuka.IsGlobalPoint", "False"},
+				{"Kuka.isglobalpoint", "False"},
 				{"Kuka.PointName", ilfDic["Kuka.PointName"].Value},
 				{"Kuka.HelpPointName", ilfDic["Kuka.HelpPointName"].Value},
 				{"Kuka.BlendingEnabled", (ilfDic["Kuka.BlendingEnabled"].Value ==  "CONT").ToString()},
@@ -193,7 +193,7 @@ namespace CMoveKss85 {
 			
 			bld.Append("\r\n");
 			
-			bld.AppendLine(string.Format("SCIRC X{0}, X{1}{2} WITH $VEL = SVEL_CP({3}, , L{4}), $TOOL = STOOL2(F{5}), $BASE = SBASE(F{6}.BASE_NO), $IPO_MODE = SIPO_MODE(F{7}.IPO_FRAME), $LOAD = SLOAD(F{8}.TOOL_NO), $ACC = SACC_CP(L{9}), $ORI_TYPE = SORI_TYP(L{9}), $CIRC_TYPE = SCIRC_TYP(L{10}), $APO = SAPO(L{11}), $CIRC_MODE = SCIRC_M(L{12}), $JERK = SJERK(L{13}), $COLLMON_TOL_PRO[1] = USE_CM_PRO_VALUES(1) {14}",
+			bld.AppendLine(string.Format("SCIRC X{0}, X{1}{2} WITH $VEL = SVEL_CP({3}, , L{4}), $TOOL = STOOL2(F{5}), $BASE = SBASE(F{6}.BASE_NO), $IPO_MODE = SIPO_MODE(F{7}.IPO_FRAME), $LOAD = SLOAD(F{8}.TOOL_NO), $ACC = SACC_CP(L{9}), $ORI_TYPE = SORI_TYP(L{10}), $CIRC_TYPE = SCIRC_TYP(L{11}), $APO = SAPO(L{12}), $CIRC_MODE = SCIRC_M(L{13}), $JERK = SJERK(L{14}), $COLLMON_TOL_PRO[1] = USE_CM_PRO_VALUES(1) {15}",
 			                             newValues["Kuka.HelpPointName"],
 			                             newValues["Kuka.PointName"],
 			                             useAngle ? ", CA " + ilfDic["Kuka.Angle"].Value : "",

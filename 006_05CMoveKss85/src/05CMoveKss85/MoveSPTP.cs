@@ -125,7 +125,7 @@ namespace CMoveKss85{
 
 			InlineFormParameters paramSPTP = new InlineFormParameters();
             paramSPTP.Add("IlfProvider", IlfProvider);
-            paramSPTP.Add("Kuka.IsGlobalPoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value);
+            paramSPTP.Add("Kuka.isglobalpoint", PointParamList.GetControls["Kuka.isglobalpoint"].Value);
             paramSPTP.Add("Kuka.PointName", ilfDic["Kuka.PointName"].Value);
             paramSPTP.Add("Kuka.BlendingEnabled", (ilfDic["Kuka.BlendingEnabled"].Value == "CONT").ToString());
             paramSPTP.Add("Kuka.MoveDataPtpName", ilfDic["Kuka.MoveDataPtpName"].Value);
