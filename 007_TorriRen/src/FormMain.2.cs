@@ -16,7 +16,6 @@ using System.Xml.Linq;
 using Ionic.Zip;
 using System.Xml.XPath;
 using QRCoder;
-using System.Data.SqlServerCe;
 
 namespace TorriRen
 {

@@ -11,21 +11,14 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using System.Data.SqlServerCe;
 using System.Management;
 
 namespace TorriRen
 {
 	public partial class FormMain : Form
 	{
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern int GetScrollPos(IntPtr p0, int p1);
 
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool PostMessageA(IntPtr p0, int p1, int p2, int p3);
 
-		[DllImport("wininet.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int p0, int p1);
 
 		private bool ApplyTextChange(string a, string b)
 		{

@@ -9,14 +9,8 @@ namespace TorriRen;
 
 public partial class FormMain : Form
 {
-	[DllImport("user32.dll", EntryPoint = "GetScrollPos", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-	private static extern int GetScrollPos(nint hWnd, int bar);
 
-	[DllImport("user32.dll", EntryPoint = "PostMessageA", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-	private static extern bool PostMessageA(nint hWnd, int msg, int wParam, int lParam);
 
-	[DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-	private static extern bool InternetGetConnectedState(ref int lPdwFlags, int reserved);
 
 	internal void ApplyDocumentEdit(string name, string filePath, string scope, bool comment, bool reload, bool isBatch)
 	{

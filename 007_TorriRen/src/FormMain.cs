@@ -10,12 +10,6 @@ namespace TorriRen
 {
 	public partial class FormMain : Form
 	{
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern int GetScrollPos(IntPtr hwnd, int nBar);
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool PostMessageA(IntPtr hwnd, int wMsg, int wParam, int lParam);
-		[DllImport("wininet.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int dwflags, int dwReserved);
 		internal void ShowErrorDetails()
 		{
 			try

@@ -12,14 +12,8 @@ namespace TorriRen
 {
 	public partial class FormMain : Form
 	{
-		[DllImport("user32.dll", EntryPoint = "GetScrollPos", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern int GetScrollPos(IntPtr hWnd, int bar);
 
-		[DllImport("user32.dll", EntryPoint = "PostMessageA", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool PostMessageA(IntPtr hWnd, int msg, int wParam, int lParam);
 
-		[DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int flags, int reserved);
 
 		private void LocateItem(string name, string kind, bool option)
 		{

@@ -671,7 +671,7 @@ namespace TorriRen
             FlowLayoutPanel9 = value;
         }
 
-        internal virtual Label GetStatusLabel()
+        internal virtual Label GetMessagesLabel()
         {
             return lblMessages;
         }

@@ -12,12 +12,6 @@ using Microsoft.Win32;
 namespace TorriRen {
     public partial class FormMain : Form {
         #region "DLL-Import"
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-        private static extern int GetScrollPos([In()] [MarshalAs(UnmanagedType.SysUInt)] IntPtr hWnd, [In()] [MarshalAs(UnmanagedType.I4)] int nBar);
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-        private static extern bool PostMessageA([In()] [MarshalAs(UnmanagedType.SysUInt)] IntPtr hWnd, [In()] [MarshalAs(UnmanagedType.I4)] int msg, [In()] [MarshalAs(UnmanagedType.I4)] int wParam, [In()] [MarshalAs(UnmanagedType.I4)] int lParam);
-        [DllImport("wininet.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-        private static extern bool InternetGetConnectedState(ref int flags, int reserved);
         #endregion
         private string HighlightLine(string line, string mode) {
             bool hasCommandWord = default;

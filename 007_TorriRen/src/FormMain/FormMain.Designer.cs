@@ -8,12 +8,6 @@ namespace TorriRen
 {
 	public partial class FormMain : System.Windows.Forms.Form
 	{
-		[DllImport("user32.dll", EntryPoint="GetScrollPos", ExactSpelling=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true)]
-		private static extern int GetScrollPos(IntPtr p0, int p1);
-		[DllImport("user32.dll", EntryPoint="PostMessageA", ExactSpelling=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true)]
-		private static extern bool PostMessageA(IntPtr p0, int p1, int p2, int p3);
-		[DllImport("wininet.dll", EntryPoint="InternetGetConnectedState", ExactSpelling=true, CharSet=System.Runtime.InteropServices.CharSet.Ansi, SetLastError=true)]
-		private static extern bool InternetGetConnectedState(ref int p0, int p1);
 		private string ParseToolLine(string line)
 		{
 			string result = string.Empty;

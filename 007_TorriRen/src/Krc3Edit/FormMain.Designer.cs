@@ -13,14 +13,8 @@ namespace TorriRen
 {
     public partial class FormMain : Form
     {
-        [DllImport("user32.dll", EntryPoint = "GetScrollPos", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int GetScrollPos(IntPtr windowHandleParam, int intOrientationParam);
 
-        [DllImport("user32.dll", EntryPoint = "PostMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool PostMessageA(IntPtr windowHandleParam, int intMessage, int wParam, int lParam);
 
-        [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool InternetGetConnectedState(ref int intDescription, int intReservedValue);
 
         private void LoadEntriesFromFile(string strFile, string strTab)
         {

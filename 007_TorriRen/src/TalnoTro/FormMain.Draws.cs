@@ -13,12 +13,6 @@ namespace TorriRen
 {
     public partial class FormMain
     {
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern int GetScrollPos(IntPtr hWnd, int nBar);
-        [DllImport("user32.dll", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern bool PostMessageA(IntPtr hWnd, int msg, int wParam, int lParam);
-        [DllImport("wininet.dll", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern bool InternetGetConnectedState(ref int flags, int reserved);
 
         private void AdjustTextBoxWidth(object sender, EventArgs e)
         {

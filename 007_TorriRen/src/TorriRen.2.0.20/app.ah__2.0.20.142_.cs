@@ -18,4 +18,9 @@ internal sealed class PluginLoader
 		_type = _assembly.GetType(_name + StringTable.axp(291724138) + classname);
 		_instance = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(System.Activator.CreateInstance(_type));
 	}
+
+	public object CallMethod(string method, object[] args)
+	{
+		return _type.InvokeMember(method, System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static, null, _instance, args);
+	}
 }

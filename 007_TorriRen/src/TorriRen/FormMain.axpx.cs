@@ -11,14 +11,8 @@ namespace TorriRen
 {
 	public partial class FormMain : Form
 	{
-		[DllImport("user32.dll", EntryPoint = "GetScrollPos", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern int GetScrollPos(IntPtr hWnd, int nBar);
 
-		[DllImport("user32.dll", EntryPoint = "PostMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern bool PostMessageA(IntPtr hWnd, int wMsg, int wParam, int lParam);
 
-		[DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int Description, int ReservedValue);
 
 		private void OpenSelectedFile()
 		{

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ionic.Zip;
 using SyvaRa;
-using TorriRen.IlfContract;
 
 namespace TorriRen
 {

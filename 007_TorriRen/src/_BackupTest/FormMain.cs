@@ -6,7 +6,6 @@ using System.Management;
 using Microsoft.VisualBasic;
 using System.Security;
 using System.Data.Common;
-using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using MyHMIDesigner;
 using TorriRen.My;
@@ -16,14 +15,8 @@ namespace TorriRen
 {
 	public partial class FormMain : Form
 	{
-		[DllImport("user32.dll", EntryPoint = "GetScrollPos", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int GetScrollPos([System.Runtime.InteropServices.In] IntPtr hWnd, [System.Runtime.InteropServices.In] int nBar);
 
-        [DllImport("user32.dll", EntryPoint = "PostMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool PostMessageA([System.Runtime.InteropServices.In] IntPtr hWnd, [System.Runtime.InteropServices.In] int wMsg, [System.Runtime.InteropServices.In] int wParam, [System.Runtime.InteropServices.In] int lParam);
 
-        [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool InternetGetConnectedState(ref int flag, [System.Runtime.InteropServices.In] int unassigned);
 
         internal int LastFunctionIndex()
 		{

@@ -6,12 +6,6 @@ namespace TorriRen
 {
     public partial class FormMain:Form
     {
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetScrollPos", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern int GetScrollPos(IntPtr hWnd, int nBar);
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "PostMessageA", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern bool PostMessageA(IntPtr hWnd, int wMsg, int wParam, int lParam);
-        [System.Runtime.InteropServices.DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern bool InternetGetConnectedState(ref int lpdwFlags, int dwReserved);
 
         internal int FindActiveItemIndex(bool bMarkIfSelected)
         {

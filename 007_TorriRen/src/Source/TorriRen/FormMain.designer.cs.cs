@@ -15,14 +15,8 @@ namespace TorriRen
 {
 	public partial class FormMain : Form
 	{
-		[DllImport("user32.dll", EntryPoint = "GetScrollPos", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern int GetScrollPos(IntPtr p0, int p1);
 
-		[DllImport("user32.dll", EntryPoint = "PostMessageA", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool PostMessageA(IntPtr p0, int p1, int p2, int p3);
 
-		[DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int p0, int p1);
 
 		internal void ScrollEditor(int a)
 		{

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Krc4Label;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -14,14 +13,8 @@ namespace TorriRen
 {
     public partial class FormMain : global::System.Windows.Forms.Form
     {
-        [DllImport("user32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern global::System.Int32 GetScrollPos(global::System.IntPtr p0, global::System.Int32 p1);
 
-        [DllImport("user32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern global::System.Boolean PostMessageA(global::System.IntPtr p0, global::System.Int32 p1, global::System.Int32 p2, global::System.Int32 p3);
 
-        [DllImport("wininet.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern global::System.Boolean InternetGetConnectedState(ref global::System.Int32 p0, global::System.Int32 p1);
 
         private void ShowParamListForm(global::System.Object sender, global::System.EventArgs e)
         {

@@ -6,9 +6,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using TorriRen.IlfContract;
 using System.Data.SqlClient;
-using System.Data.SqlServerCe;
 using System.Resources;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -17,12 +15,6 @@ namespace TorriRen
 {
 	public partial class FormMain: Form
 	{
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		static extern int GetScrollPos(IntPtr p0, int idx);
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		static extern bool PostMessageA(IntPtr p0, int wM, int wP, Int32 lP);
-		[DllImport("wininet.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		static extern bool InternetGetConnectedState(ref Int32 eu0, Int32 eu1);
 
 		internal void OpenFile(string path, bool select, bool setDirectory, int selStart, int selLength, bool loadIfMissing, int ctrlNo)
 		{

@@ -2,14 +2,8 @@ namespace TorriRen;
 
 public partial class FormMain : System.Windows.Forms.Form
 {
-  [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetScrollPos", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-  private static extern int GetScrollPos(System.IntPtr hWnd, int nBar);
 
-  [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "PostMessageA", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-  private static extern bool PostMessageA(System.IntPtr hWnd, int msg, int wParam, int lParam);
 
-  [System.Runtime.InteropServices.DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-  private static extern bool InternetGetConnectedState(ref int flags, int reserved);
   internal void LoadConfig()
   {
     try

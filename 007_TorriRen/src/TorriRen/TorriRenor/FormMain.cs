@@ -414,13 +414,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual ToolStripButton GetCutButton()
+	internal virtual ToolStripButton GetDeleteButton()
 	{
 		return ToolStripButtonDelete;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetCutButton(ToolStripButton value)
+	internal virtual void SetDeleteButton(ToolStripButton value)
 	{
 		EventHandler value2 = ToolStripButtonDelete_Click;
 		ToolStripButton toolStripButton = ToolStripButtonDelete;

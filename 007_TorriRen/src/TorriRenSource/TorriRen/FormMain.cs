@@ -3,14 +3,8 @@ namespace TorriRen
 {
 	public partial class FormMain : global::System.Windows.Forms.Form
 	{
-		[global::System.Runtime.InteropServices.DllImport("user32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern int GetScrollPos(global::System.IntPtr hWnd, int nBar);
 		
-		[global::System.Runtime.InteropServices.DllImport("user32.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool PostMessageA(global::System.IntPtr hWnd, int wMsg, int wParam, int lParam);
 		
-		[global::System.Runtime.InteropServices.DllImport("wininet.dll", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int lpdwFlags, int dwReserved);
 		
 		private void RelinkListItem(string a, int b)
 		{

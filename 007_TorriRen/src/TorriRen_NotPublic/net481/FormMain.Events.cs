@@ -856,13 +856,7 @@ namespace TorriRen
 			}
 		}
 
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, EntryPoint = "GetScrollPos", ExactSpelling = true, SetLastError = true)]
-		private static extern int GetScrollPos(IntPtr hWnd, int nBar);
 
-		[DllImport("user32.dll", CharSet = CharSet.Ansi, EntryPoint = "PostMessageA", ExactSpelling = true, SetLastError = true)]
-		private static extern bool PostMessageA(IntPtr hwnd, int Msg, int Wparam, int Lparam);
 
-		[DllImport("wininet.dll", CharSet = CharSet.Ansi, EntryPoint = "InternetGetConnectedState", ExactSpelling = true, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int lngLFlags, int lngEFlags);
 	}
 }

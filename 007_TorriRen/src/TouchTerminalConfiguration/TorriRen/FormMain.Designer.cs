@@ -10,14 +10,8 @@ namespace TorriRen
 {
     public partial class FormMain : System.Windows.Forms.Form
     {
-        [DllImport("user32.dll", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int GetScrollPos(IntPtr nHwnd, int nBar);
 
-        [DllImport("user32.dll", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool PostMessageA(IntPtr nHwnd, int nMsg, int nWParam, int nLParam);
 
-        [DllImport("wininet.dll", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool InternetGetConnectedState(ref int nFlags, int nReserved);
 
         private void EditorMouseUp(object sender, MouseEventArgs e)
         {

@@ -13,14 +13,8 @@ namespace TorriRen
 {
     public partial class FormMain : Form
     {
-        [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, EntryPoint = "GetScrollPos")]
-        private static extern int GetScrollPos(IntPtr hWnd, int bar);
 
-        [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, EntryPoint = "PostMessageA")]
-        private static extern bool PostMessageA(IntPtr hWnd, int message, int wParam, int lParam);
 
-        [DllImport("wininet.dll", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, EntryPoint = "InternetGetConnectedState")]
-        private static extern bool InternetGetConnectedState(ref int flags, int reserved);
 
         private string BuildColorSettings()
         {

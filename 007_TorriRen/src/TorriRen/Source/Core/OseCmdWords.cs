@@ -10,14 +10,8 @@ namespace TorriRen
 {
     partial class FormMain
     {
-        [DllImport("user32.dll", EntryPoint = "GetScrollPos", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int GetScrollPos(IntPtr hWnd, int nBar);
 
-        [DllImport("user32.dll", EntryPoint = "PostMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool PostMessageA(IntPtr hWnd, int wMsg, int wParam, int lParam);
 
-        [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern bool InternetGetConnectedState(ref int lpdwFlags, int dwReserved);
 
         #region IlfParser
         internal void FormatLinesToEditor(string sLines, int iSelectOld)

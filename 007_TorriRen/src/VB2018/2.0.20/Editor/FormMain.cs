@@ -11,14 +11,8 @@ namespace TorriRen
 {
 	public partial class FormMain
 	{
-		[DllImport("user32.dll", EntryPoint = "GetScrollPos", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern int GetScrollPos(IntPtr hWnd, int nBar);
 
-		[DllImport("user32.dll", EntryPoint = "PostMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern bool PostMessageA(IntPtr hWnd, int msg, int wParam, int lParam);
 
-		[DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern bool InternetGetConnectedState(ref int flags, int reserved);
 
 		private void LoadSourceFile(string editorType, string filePath, string caption, string commandId, string defaultValue, string extraInfo, string extraTag)
 		{
