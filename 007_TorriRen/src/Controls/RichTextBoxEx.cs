@@ -1,0 +1,705 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace TorriRen
+{
+	// The KRL editor: one per open file, kept in FormMain.Editor[slot] and reached there mostly by late binding.
+	public class RichTextBoxEx : RichTextBox
+	{
+		public struct KrlError
+		{
+			public int Chr;
+
+			public int Line;
+
+			public int Col;
+
+			public string Description;
+
+			public string DescriptionPar;
+		}
+
+		[DllImport("user32.dll", EntryPoint = "SendMessageA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+		private static extern int SendMessageA(IntPtr hWnd, int msg, int wParam, int lParam);
+
+		private const int WM_SETREDRAW = 11;
+
+		private const int EM_SETMARGINS = 211;
+
+		private const int EC_LEFTMARGIN = 1;
+
+		private List<KrlError> _krlErrors;
+
+		private string _file;
+
+		private int _ctrlNo;
+
+		private string _savedFile;
+
+		private int _updateCount;
+
+		private int _gutterWidth;
+
+		private int _bookmarkBarWidth;
+
+		private bool _browseMode;
+
+		private bool _redrawByMessage;
+
+		// Mono answers the Win32 messages used here with nothing, so there the managed way is taken at once.
+		private static bool _noWin32 = Type.GetType("Mono.Runtime") != null;
+
+		public RichTextBoxEx()
+		{
+			_krlErrors = new List<KrlError>();
+			_file = string.Empty;
+			_savedFile = string.Empty;
+		}
+
+		public List<KrlError> KrlErrors
+		{
+			get
+			{
+				return _krlErrors;
+			}
+			set
+			{
+				_krlErrors = value;
+			}
+		}
+
+		public string File
+		{
+			get
+			{
+				return _file;
+			}
+			set
+			{
+				_file = value;
+			}
+		}
+
+		public int CtrlNo
+		{
+			get
+			{
+				return _ctrlNo;
+			}
+			set
+			{
+				_ctrlNo = value;
+			}
+		}
+
+		// The text as lines separated by "\n" (what the file holds; also read by the find-in-files worker thread); set with RTF or plain text.
+		public string Text2
+		{
+			get
+			{
+				if (InvokeRequired)
+				{
+					return Conversions.ToString(Invoke(new Func<string>(() => Text2)));
+				}
+				return Text.Replace("\r\n", "\n").Replace('\r', '\n');
+			}
+			set
+			{
+				SetContent(value, false);
+			}
+		}
+
+		// Writes the editor's text to a file: a full path, or a bare name ("tmp") used as the extension of a copy in the temp folder.
+		public string SavetoFile
+		{
+			get
+			{
+				return _savedFile;
+			}
+			set
+			{
+				string path = value;
+				if (!Path.IsPathRooted(path))
+				{
+					path = Path.Combine(Path.GetTempPath(), Path.GetFileName(_file) + "." + value);
+				}
+				System.IO.File.WriteAllText(path, Text2.Replace("\n", "\r\n"), Encoding.Default);
+				_savedFile = path;
+			}
+		}
+
+		// The inline-form content: the selection when there is one, else the whole document (RTF). A Boolean sets the selection's protection.
+		public object IlfContent
+		{
+			get
+			{
+				if (SelectionLength > 0)
+				{
+					return SelectedRtf;
+				}
+				return Rtf;
+			}
+			set
+			{
+				if (value is bool)
+				{
+					SelectionProtected = (bool)value;
+					return;
+				}
+				SetContent(Conversions.ToString(value), SelectionLength > 0);
+			}
+		}
+
+		public int hmiRtfBox_SelectionStart
+		{
+			get
+			{
+				return SelectionStart;
+			}
+			set
+			{
+				SelectionStart = value;
+			}
+		}
+
+		public int hmiRtfBox_SelectionLength
+		{
+			get
+			{
+				return SelectionLength;
+			}
+			set
+			{
+				SelectionLength = value;
+			}
+		}
+
+		public string hmiRtfBox_SelectedText
+		{
+			get
+			{
+				return SelectedText;
+			}
+			set
+			{
+				SelectedText = value;
+			}
+		}
+
+		public string hmiRtfBox_SelectedRtf
+		{
+			get
+			{
+				return SelectedRtf;
+			}
+			set
+			{
+				SelectedRtf = value;
+			}
+		}
+
+		public void hmiMakeSelection(int start, int length)
+		{
+			Select(start, length);
+		}
+
+		public void GetClipboardData(DataFormats.Format format)
+		{
+			Paste(format);
+		}
+
+		public float iZoom
+		{
+			get
+			{
+				return ZoomFactor;
+			}
+			set
+			{
+				ZoomFactor = value;
+			}
+		}
+
+		// True while the text may be changed (paste and edit commands check it).
+		public bool isRO
+		{
+			get
+			{
+				return !ReadOnly;
+			}
+		}
+
+		// Caret position under the names the callers save and restore it with.
+		public int MaxLenght
+		{
+			get
+			{
+				return SelectionStart;
+			}
+			set
+			{
+				SelectionStart = value;
+			}
+		}
+
+		public int TextAlign
+		{
+			get
+			{
+				return SelectionStart;
+			}
+			set
+			{
+				SelectionStart = value;
+			}
+		}
+
+		public int RSelectionStart
+		{
+			get
+			{
+				return SelectionStart;
+			}
+			set
+			{
+				SelectionStart = value;
+			}
+		}
+
+		public int LineLastEditedIn
+		{
+			get
+			{
+				return SelectionStart;
+			}
+			set
+			{
+				SelectionStart = value;
+			}
+		}
+
+		public int Scroll_X
+		{
+			get
+			{
+				return SelectionStart;
+			}
+			set
+			{
+				SelectionStart = value;
+			}
+		}
+
+		public string Scroll_X_Pos_In_Line
+		{
+			get
+			{
+				return Text;
+			}
+		}
+
+		public int Scroll(int charIndex)
+		{
+			return GetLineFromCharIndex(charIndex);
+		}
+
+		public int GetLineIndex(int line)
+		{
+			return GetFirstCharIndexFromLine(line);
+		}
+
+		public void SetSelection(int start, int length)
+		{
+			Select(start, length);
+		}
+
+		public string SelText
+		{
+			get
+			{
+				return SelectedText;
+			}
+			set
+			{
+				SelectedText = value;
+			}
+		}
+
+		public int CursorAtMyScreenPoint(Point point)
+		{
+			return GetCharIndexFromPosition(point);
+		}
+
+		// Offset of a character's position from the control's corner.
+		public Size Caret(int charIndex)
+		{
+			Point position = GetPositionFromCharIndex(charIndex);
+			return new Size(position.X, position.Y);
+		}
+
+		public int CurrentLine
+		{
+			get
+			{
+				return GetLineFromCharIndex(SelectionStart);
+			}
+		}
+
+		public int CurrentColumn
+		{
+			get
+			{
+				return checked(SelectionStart - GetFirstCharIndexOfCurrentLine() + 1);
+			}
+		}
+
+		public int FirstVisibleChar
+		{
+			get
+			{
+				return GetCharIndexFromPosition(new Point(1, 1));
+			}
+		}
+
+		public int LastVisibleChar
+		{
+			get
+			{
+				return GetCharIndexFromPosition(new Point(checked(ClientSize.Width - 1), checked(ClientSize.Height - 1)));
+			}
+		}
+
+		public int FirstVisibleLine
+		{
+			get
+			{
+				return GetLineFromCharIndex(FirstVisibleChar);
+			}
+		}
+
+		public int LastVisibleLine
+		{
+			get
+			{
+				return GetLineFromCharIndex(LastVisibleChar);
+			}
+		}
+
+		// Width of the left margin kept free for bookmarks and fold marks (mouse clicks left of it are handled by FormMain).
+		public int ScrollBarWidth
+		{
+			get
+			{
+				return _gutterWidth;
+			}
+			set
+			{
+				_gutterWidth = value;
+				ApplyLeftMargin();
+			}
+		}
+
+		public int BookmarkBarWidth
+		{
+			get
+			{
+				return _bookmarkBarWidth;
+			}
+			set
+			{
+				_bookmarkBarWidth = value;
+			}
+		}
+
+		public string UndoHint
+		{
+			get
+			{
+				if (CanUndo)
+				{
+					return UndoActionName;
+				}
+				return string.Empty;
+			}
+		}
+
+		public string RedoHint
+		{
+			get
+			{
+				if (CanRedo)
+				{
+					return RedoActionName;
+				}
+				return string.Empty;
+			}
+		}
+
+		// Browse mode: with Ctrl held the pointer becomes a hand over the text (Ctrl+click goes to a definition).
+		public bool PathForOpenCode
+		{
+			get
+			{
+				return _browseMode;
+			}
+			set
+			{
+				_browseMode = value;
+				if (!value)
+				{
+					Cursor = Cursors.IBeam;
+				}
+			}
+		}
+
+		public bool wwSpellCheck
+		{
+			get
+			{
+				return PathForOpenCode;
+			}
+			set
+			{
+				PathForOpenCode = value;
+			}
+		}
+
+		public bool OntentSetFocus()
+		{
+			return Focus();
+		}
+
+		public string Code
+		{
+			get
+			{
+				return Text;
+			}
+		}
+
+		public string PropBlock
+		{
+			get
+			{
+				return Text;
+			}
+		}
+
+		public string msg
+		{
+			get
+			{
+				return Text;
+			}
+			set
+			{
+				Text = value;
+			}
+		}
+
+		public string sort
+		{
+			get
+			{
+				return SelectedText;
+			}
+		}
+
+		public string LineToEnd
+		{
+			get
+			{
+				return SelectedText;
+			}
+		}
+
+		public string LocalToGlobalInTestCorrect
+		{
+			get
+			{
+				return SelectedText;
+			}
+		}
+
+		public string PMark
+		{
+			get
+			{
+				return SelectedText;
+			}
+		}
+
+		public string ModuleType
+		{
+			get
+			{
+				return SelectedText;
+			}
+		}
+
+		// The panel (left or right half of the split view) that holds the editor.
+		public Control SelectedItem
+		{
+			get
+			{
+				return Parent;
+			}
+			set
+			{
+				Parent = value;
+			}
+		}
+
+		public void eqcm()
+		{
+			Invalidate();
+		}
+
+		public void BeginUpdate()
+		{
+			_updateCount = checked(_updateCount + 1);
+			if (_updateCount == 1)
+			{
+				_redrawByMessage = SendRedraw(false);
+				if (!_redrawByMessage)
+				{
+					SuspendLayout();
+				}
+			}
+		}
+
+		public void EndUpdate()
+		{
+			if (_updateCount == 0)
+			{
+				return;
+			}
+			_updateCount = checked(_updateCount - 1);
+			if (_updateCount == 0)
+			{
+				if (_redrawByMessage)
+				{
+					SendRedraw(true);
+				}
+				else
+				{
+					ResumeLayout();
+				}
+				Invalidate();
+			}
+		}
+
+		private bool SendRedraw(bool enable)
+		{
+			bool result = false;
+			try
+			{
+				if (!_noWin32 && IsHandleCreated)
+				{
+					SendMessageA(Handle, WM_SETREDRAW, enable ? 1 : 0, 0);
+					result = true;
+				}
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				_noWin32 = true;
+				ProjectData.ClearProjectError();
+			}
+			return result;
+		}
+
+		private void ApplyLeftMargin()
+		{
+			try
+			{
+				if (!_noWin32 && IsHandleCreated)
+				{
+					SendMessageA(Handle, EM_SETMARGINS, EC_LEFTMARGIN, _gutterWidth);
+				}
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				_noWin32 = true;
+				ProjectData.ClearProjectError();
+			}
+		}
+
+		// Replaces the selection or the whole content with RTF or plain text, keeping the caret where it was.
+		private void SetContent(string value, bool selectionOnly)
+		{
+			if (value == null)
+			{
+				value = string.Empty;
+			}
+			int selectionStart = SelectionStart;
+			bool isRtf = value.StartsWith("{\\rtf", StringComparison.Ordinal);
+			BeginUpdate();
+			try
+			{
+				if (selectionOnly)
+				{
+					if (isRtf)
+					{
+						SelectedRtf = value;
+					}
+					else
+					{
+						SelectedText = value;
+					}
+				}
+				else
+				{
+					if (isRtf)
+					{
+						Rtf = value;
+					}
+					else
+					{
+						Text = value;
+					}
+					if (selectionStart <= TextLength)
+					{
+						Select(selectionStart, 0);
+					}
+				}
+			}
+			finally
+			{
+				EndUpdate();
+			}
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (_gutterWidth > 0)
+			{
+				ApplyLeftMargin();
+			}
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			if (_browseMode)
+			{
+				if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
+				{
+					Cursor = Cursors.Hand;
+				}
+				else
+				{
+					Cursor = Cursors.IBeam;
+				}
+			}
+			base.OnMouseMove(e);
+		}
+	}
+}
