@@ -171,6 +171,585 @@ internal sealed class AppGlobals
     {
     }
 
+    // My.Forms: a form is created on first use and again after it was disposed.
+    [DebuggerHidden]
+    private static T Create__Instance__<T>(T Instance) where T : System.Windows.Forms.Form, new()
+    {
+      if ((object) Instance != null && !Instance.IsDisposed)
+        return Instance;
+      if (AppGlobals.FormRegistry.formsBeingCreated != null)
+      {
+        if (AppGlobals.FormRegistry.formsBeingCreated.ContainsKey((object) typeof (T)))
+          throw new InvalidOperationException("The form referred to itself during construction from a default instance, which led to infinite recursion.  Within the Form's constructor refer to the form using 'Me.'");
+      }
+      else
+        AppGlobals.FormRegistry.formsBeingCreated = new Hashtable();
+      AppGlobals.FormRegistry.formsBeingCreated.Add((object) typeof (T), (object) null);
+      try
+      {
+        return new T();
+      }
+      catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null)
+      {
+        throw new InvalidOperationException("An error occurred creating the form. See Exception.InnerException for details.  The error is: " + ex.InnerException.Message, ex.InnerException);
+      }
+      finally
+      {
+        AppGlobals.FormRegistry.formsBeingCreated.Remove((object) typeof (T));
+      }
+    }
+
+    // The setter of a My.Forms property: only Nothing (which disposes the form) or the same form.
+    [DebuggerHidden]
+    private void Dispose__Instance__<T>(ref T instance, T value) where T : System.Windows.Forms.Form
+    {
+      if ((object) value == (object) instance)
+        return;
+      if ((object) value != null)
+        throw new ArgumentException("Property can only be set to Nothing");
+      instance.Dispose();
+      instance = default (T);
+    }
+
+
+    public TorriRen.DialogFileAttributes eie()
+    {
+      if (this.FileAttributesWindow == null || this.FileAttributesWindow.IsDisposed)
+        this.FileAttributesWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormEditorConfiguration>(null);
+      return this.FileAttributesWindow;
+    }
+
+    public TorriRen.DialogNew eif()
+    {
+      this.NewDocumentWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.DialogNew>(this.NewDocumentWindow);
+      return this.NewDocumentWindow;
+    }
+
+    public TorriRen.DialogNewRobot eig()
+    {
+      this.NewRobotWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.DialogNewRobot>(this.NewRobotWindow);
+      return this.NewRobotWindow;
+    }
+
+    public TorriRen.DialogSettings eih()
+    {
+      this.SettingsWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.DialogSettings>(this.SettingsWindow);
+      return this.SettingsWindow;
+    }
+
+    public TorriRen.FormAbout eii()
+    {
+      this.AboutWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormAbout>(this.AboutWindow);
+      return this.AboutWindow;
+    }
+
+    public TorriRen.FormActivation eij()
+    {
+      this.ActivationWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormActivation>(this.ActivationWindow);
+      return this.ActivationWindow;
+    }
+
+    public TorriRen.FormAdjustST eik()
+    {
+      this.AdjustSTWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormAdjustST>(this.AdjustSTWindow);
+      return this.AdjustSTWindow;
+    }
+
+    public TorriRen.FormArray eil()
+    {
+      this.ArrayWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormArray>(this.ArrayWindow);
+      return this.ArrayWindow;
+    }
+
+    public TorriRen.FormBlockEdit eim()
+    {
+      this.BlockEditWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormBlockEdit>(this.BlockEditWindow);
+      return this.BlockEditWindow;
+    }
+
+    public TorriRen.FormBusy ein()
+    {
+      this.BusyWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormBusy>(this.BusyWindow);
+      return this.BusyWindow;
+    }
+
+    public TorriRen.FormCalculator eio()
+    {
+      this.CalculatorWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormCalculator>(this.CalculatorWindow);
+      return this.CalculatorWindow;
+    }
+
+    public TorriRen.FormChangedFiles eip()
+    {
+      this.ChangedFilesWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormChangedFiles>(this.ChangedFilesWindow);
+      return this.ChangedFilesWindow;
+    }
+
+    public TorriRen.FormChangedFilesDialog eiq()
+    {
+      this.ChangedFilesDialogWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormChangedFilesDialog>(this.ChangedFilesDialogWindow);
+      return this.ChangedFilesDialogWindow;
+    }
+
+    public TorriRen.FormCrypt eir()
+    {
+      this.CryptWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormCrypt>(this.CryptWindow);
+      return this.CryptWindow;
+    }
+
+    public TorriRen.FormDatClean eis()
+    {
+      this.DatCleanWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormDatClean>(this.DatCleanWindow);
+      return this.DatCleanWindow;
+    }
+
+    public TorriRen.FormDatSort eit()
+    {
+      this.DatSortWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormDatSort>(this.DatSortWindow);
+      return this.DatSortWindow;
+    }
+
+    public TorriRen.FormDonate eiu()
+    {
+      this.DonateWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormDonate>(this.DonateWindow);
+      return this.DonateWindow;
+    }
+
+    public TorriRen.FormEmail eiv()
+    {
+      this.EmailWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormEmail>(this.EmailWindow);
+      return this.EmailWindow;
+    }
+
+    public TorriRen.FormEnvironment eiw()
+    {
+      this.EnvironmentWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormEnvironment>(this.EnvironmentWindow);
+      return this.EnvironmentWindow;
+    }
+
+    public TorriRen.FormFindResult eix()
+    {
+      this.FindResultWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormFindResult>(this.FindResultWindow);
+      return this.FindResultWindow;
+    }
+
+    public TorriRen.FormFolderNew eiy()
+    {
+      this.FolderNewWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormFolderNew>(this.FolderNewWindow);
+      return this.FolderNewWindow;
+    }
+
+    public TorriRen.FormGoToLine eiz()
+    {
+      this.GoToLineWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormGoToLine>(this.GoToLineWindow);
+      return this.GoToLineWindow;
+    }
+
+    public TorriRen.FormIlfOptions eja()
+    {
+      this.IlfOptionsWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormIlfOptions>(this.IlfOptionsWindow);
+      return this.IlfOptionsWindow;
+    }
+
+    public TorriRen.FormIndentCode ejb()
+    {
+      this.IndentCodeWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormIndentCode>(this.IndentCodeWindow);
+      return this.IndentCodeWindow;
+    }
+
+    public TorriRen.FormIntelli ejc()
+    {
+      this.IntelliWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormIntelli>(this.IntelliWindow);
+      return this.IntelliWindow;
+    }
+
+    public TorriRen.FormKfdAssistent ejd()
+    {
+      this.KfdAssistentWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormKfdAssistent>(this.KfdAssistentWindow);
+      return this.KfdAssistentWindow;
+    }
+
+    public TorriRen.FormKfdDialog eje()
+    {
+      this.KfdDialogWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormKfdDialog>(this.KfdDialogWindow);
+      return this.KfdDialogWindow;
+    }
+
+    public TorriRen.FormKop ejf()
+    {
+      this.KopWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormKop>(this.KopWindow);
+      return this.KopWindow;
+    }
+
+    public TorriRen.FormLanguage ejg()
+    {
+      this.LanguageWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormLanguage>(this.LanguageWindow);
+      return this.LanguageWindow;
+    }
+
+    public TorriRen.FormLicenses ejh()
+    {
+      this.LicensesWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormLicenses>(this.LicensesWindow);
+      return this.LicensesWindow;
+    }
+
+    public TorriRen.FormLongtext eji()
+    {
+      this.LongtextWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormLongtext>(this.LongtextWindow);
+      return this.LongtextWindow;
+    }
+
+    public TorriRen.FormMain ejj()
+    {
+      this.MainWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormMain>(this.MainWindow);
+      return this.MainWindow;
+    }
+
+    public TorriRen.FormMirror ejk()
+    {
+      this.MirrorWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormMirror>(this.MirrorWindow);
+      return this.MirrorWindow;
+    }
+
+    public TorriRen.FormObjectBrowser ejl()
+    {
+      this.ObjectBrowserWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormObjectBrowser>(this.ObjectBrowserWindow);
+      return this.ObjectBrowserWindow;
+    }
+
+    public TorriRen.FormParamList ejm()
+    {
+      this.ParamListWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormParamList>(this.ParamListWindow);
+      return this.ParamListWindow;
+    }
+
+    public TorriRen.FormPdatRename ejn()
+    {
+      this.PdatRenameWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormPdatRename>(this.PdatRenameWindow);
+      return this.PdatRenameWindow;
+    }
+
+    public TorriRen.FormPositionRename ejo()
+    {
+      this.PositionRenameWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormPositionRename>(this.PositionRenameWindow);
+      return this.PositionRenameWindow;
+    }
+
+    public TorriRen.FormPosTransformation ejp()
+    {
+      this.PosTransformationWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormPosTransformation>(this.PosTransformationWindow);
+      return this.PosTransformationWindow;
+    }
+
+    public TorriRen.FormReverse ejq()
+    {
+      this.ReverseWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormReverse>(this.ReverseWindow);
+      return this.ReverseWindow;
+    }
+
+    public TorriRen.FormSearch ejr()
+    {
+      this.SearchWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSearch>(this.SearchWindow);
+      return this.SearchWindow;
+    }
+
+    public TorriRen.FormSelectTPVersion ejs()
+    {
+      this.SelectTPVersionWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSelectTPVersion>(this.SelectTPVersionWindow);
+      return this.SelectTPVersionWindow;
+    }
+
+    public TorriRen.FormSocket ejt()
+    {
+      this.SocketWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSocket>(this.SocketWindow);
+      return this.SocketWindow;
+    }
+
+    public TorriRen.FormSplash2 eju()
+    {
+      this.Splash2Window = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSplash2>(this.Splash2Window);
+      return this.Splash2Window;
+    }
+
+    public TorriRen.FormTextContainer ejv()
+    {
+      this.TextContainerWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormTextContainer>(this.TextContainerWindow);
+      return this.TextContainerWindow;
+    }
+
+    public TorriRen.FormToolBaseOverview ejw()
+    {
+      this.ToolBaseOverviewWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormToolBaseOverview>(this.ToolBaseOverviewWindow);
+      return this.ToolBaseOverviewWindow;
+    }
+
+    public TorriRen.FormUpdate ejx()
+    {
+      this.UpdateWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormUpdate>(this.UpdateWindow);
+      return this.UpdateWindow;
+    }
+
+    public TorriRen.FormEditorConfiguration GetEditorConfigurationForm()
+    {
+      return (TorriRen.FormEditorConfiguration) this.eie();
+    }
+
+    public TorriRen.FormMain GetFormMain()
+    {
+      return this.ejj();
+    }
+
+    public TorriRen.FormMain GetMainForm()
+    {
+      return this.ejj();
+    }
+
+    public TorriRen.FormMain GetParser()
+    {
+      return this.ejj();
+    }
+
+    public TorriRen.FormMain frmMain()
+    {
+      return this.ejj();
+    }
+
+    public TorriRen.FormSearch GetFormSearch()
+    {
+      return this.ejr();
+    }
+
+    public TorriRen.FormSearch GetSearchForm()
+    {
+      return this.ejr();
+    }
+
+    public TorriRen.FormSearch GetFindAllForm()
+    {
+      return this.ejr();
+    }
+
+    public TorriRen.FormReverse GetFormReverse()
+    {
+      return this.ejq();
+    }
+
+    public TorriRen.FormIndentCode GetFormIndentCode()
+    {
+      return this.ejb();
+    }
+
+    public TorriRen.FormArray GetFormArray()
+    {
+      return this.eil();
+    }
+
+    public TorriRen.FormSocket GetFormSocket()
+    {
+      return this.ejt();
+    }
+
+    public TorriRen.FormIlfOptions GetFormOptions()
+    {
+      return this.eja();
+    }
+
+    public TorriRen.FormKop OptionsForm()
+    {
+      return this.ejf();
+    }
+
+    public TorriRen.FormKop GetFormProjectSettings()
+    {
+      return this.ejf();
+    }
+
+    public TorriRen.FormIntelli GetFormIntelli()
+    {
+      return this.ejc();
+    }
+
+    public TorriRen.FormIntelli GetCompletionForm()
+    {
+      return this.ejc();
+    }
+
+    public TorriRen.FormIntelli GetImageForm()
+    {
+      return this.ejc();
+    }
+
+    public TorriRen.FormIntelli GetPopupForm()
+    {
+      return this.ejc();
+    }
+
+    public TorriRen.FormParamList GetFormParamList()
+    {
+      return this.ejm();
+    }
+
+    public TorriRen.FormSelectTPVersion GetChoiceForm()
+    {
+      return this.ejs();
+    }
+
+    public TorriRen.FormChangedFilesDialog GetSaveChangesDialog()
+    {
+      return this.eiq();
+    }
+
+    public TorriRen.DialogNewRobot GetImportForm()
+    {
+      return this.eig();
+    }
+
+    public TorriRen.DialogNew GetNewFileForm()
+    {
+      return this.eif();
+    }
+
+    public TorriRen.FormSplash2 GetSplashForm()
+    {
+      return this.eju();
+    }
+
+    public TorriRen.FormSplash2 GetStartPage()
+    {
+      return this.eju();
+    }
+
+    public TorriRen.FormLongtext GetEditorForm()
+    {
+      return this.eji();
+    }
+
+    public TorriRen.FormToolBaseOverview GetFormToolBaseOverview()
+    {
+      return this.ejw();
+    }
+
+    public TorriRen.FormPdatRename GetFormPdatRename()
+    {
+      return this.ejn();
+    }
+
+    public TorriRen.FormLanguage GetLanguageForm()
+    {
+      return this.ejg();
+    }
+
+    public TorriRen.FormActivation GetFormActivation()
+    {
+      return this.eij();
+    }
+
+    public TorriRen.FormAbout GetFormInfo()
+    {
+      return this.eii();
+    }
+
+    public TorriRen.FormMain FormMain
+    {
+      get
+      {
+        return this.ejj();
+      }
+    }
+
+    public TorriRen.FormEmail FormEmail
+    {
+      get
+      {
+        return this.eiv();
+      }
+    }
+
+    public void aam(TorriRen.FormAdjustST value)
+    {
+      this.Dispose__Instance__<TorriRen.FormAdjustST>(ref this.AdjustSTWindow, value);
+    }
+
+    public void aam(TorriRen.FormBlockEdit value)
+    {
+      this.Dispose__Instance__<TorriRen.FormBlockEdit>(ref this.BlockEditWindow, value);
+    }
+
+    public void aam(TorriRen.FormCalculator value)
+    {
+      this.Dispose__Instance__<TorriRen.FormCalculator>(ref this.CalculatorWindow, value);
+    }
+
+    public void aam(TorriRen.FormDatClean value)
+    {
+      this.Dispose__Instance__<TorriRen.FormDatClean>(ref this.DatCleanWindow, value);
+    }
+
+    public void aam(TorriRen.FormDatSort value)
+    {
+      this.Dispose__Instance__<TorriRen.FormDatSort>(ref this.DatSortWindow, value);
+    }
+
+    public void aam(TorriRen.FormEnvironment value)
+    {
+      this.Dispose__Instance__<TorriRen.FormEnvironment>(ref this.EnvironmentWindow, value);
+    }
+
+    public void aam(TorriRen.FormMirror value)
+    {
+      this.Dispose__Instance__<TorriRen.FormMirror>(ref this.MirrorWindow, value);
+    }
+
+    public void aam(TorriRen.FormPosTransformation value)
+    {
+      this.Dispose__Instance__<TorriRen.FormPosTransformation>(ref this.PosTransformationWindow, value);
+    }
+
+    public void aam(TorriRen.FormPositionRename value)
+    {
+      this.Dispose__Instance__<TorriRen.FormPositionRename>(ref this.PositionRenameWindow, value);
+    }
+
+    public void SetForm(TorriRen.FormArray value)
+    {
+      this.Dispose__Instance__<TorriRen.FormArray>(ref this.ArrayWindow, value);
+    }
+
+    public void SetForm(TorriRen.FormIndentCode value)
+    {
+      this.Dispose__Instance__<TorriRen.FormIndentCode>(ref this.IndentCodeWindow, value);
+    }
+
+    public void SetForm(TorriRen.FormPdatRename value)
+    {
+      this.Dispose__Instance__<TorriRen.FormPdatRename>(ref this.PdatRenameWindow, value);
+    }
+
+    public void SetForm(TorriRen.FormReverse value)
+    {
+      this.Dispose__Instance__<TorriRen.FormReverse>(ref this.ReverseWindow, value);
+    }
+
+    public void SetForm(TorriRen.FormSearch value)
+    {
+      this.Dispose__Instance__<TorriRen.FormSearch>(ref this.SearchWindow, value);
+    }
+
+    public void SetForm(TorriRen.FormSocket value)
+    {
+      this.Dispose__Instance__<TorriRen.FormSocket>(ref this.SocketWindow, value);
+    }
+
+    public void SetForm(TorriRen.FormToolBaseOverview value)
+    {
+      this.Dispose__Instance__<TorriRen.FormToolBaseOverview>(ref this.ToolBaseOverviewWindow, value);
+    }
+
+    public void SetFormParamList(TorriRen.FormParamList value)
+    {
+      this.Dispose__Instance__<TorriRen.FormParamList>(ref this.ParamListWindow, value);
+    }
+
     [EditorBrowsable(EditorBrowsableState.Never)]
     public override bool Equals(object obj)
     {

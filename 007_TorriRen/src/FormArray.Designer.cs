@@ -707,6 +707,8 @@ namespace TorriRen
 			}
 		}
 
+		internal virtual Label __n0d78ffea5399e20068174990() { return VariableTypeLabel; }
+
 		private void FormArray_FormClosed(object a, FormClosedEventArgs b)
 		{
 			FormMain form = AppGlobals.GetForms().ejj();

@@ -26,7 +26,7 @@ public partial class FormMain : Form
 			int index = 0;
 			while (index <= last)
 			{
-				if (Operators.CompareString(Vars[index].Name.ToUpper(), name.ToUpper(), false) == 0 && Operators.CompareString(Vars[index].Version, filePath, false) == 0 && Operators.CompareString(Vars[index].doc, scope, false) == 0)
+				if (Operators.CompareString(Vars[index].Name.ToUpper(), name.ToUpper(), false) == 0 && Operators.CompareString(Vars[index].Version, filePath, false) == 0 && Operators.CompareString(Vars[index].Tag, scope, false) == 0)
 				{
 					found = true;
 					break;
@@ -240,7 +240,7 @@ public partial class FormMain : Form
 				int index = 0;
 				while (index <= last)
 				{
-					if (Operators.CompareString(Vars[index].Name.ToUpper(), name.ToUpper(), false) == 0 && Operators.CompareString(Vars[index].Version, filePath, false) == 0 && Operators.CompareString(Vars[index].doc, scope, false) == 0)
+					if (Operators.CompareString(Vars[index].Name.ToUpper(), name.ToUpper(), false) == 0 && Operators.CompareString(Vars[index].Version, filePath, false) == 0 && Operators.CompareString(Vars[index].Tag, scope, false) == 0)
 					{
 						found = true;
 						break;

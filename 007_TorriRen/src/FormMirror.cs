@@ -164,7 +164,7 @@ namespace TorriRen
 
         private void ListAllProgram()
         {
-            foreach (ListViewItem fileItem in AppGlobals.GetForms().FormMain.FileListView.Items)
+            foreach (ListViewItem fileItem in AppGlobals.GetForms().FormMain.FileListView().Items)
             {
                 if (Operators.CompareString(Path.GetExtension(fileItem.SubItems[2].Text).ToLower(), ".src", false) == 0)
                 {
@@ -175,7 +175,7 @@ namespace TorriRen
 
         private void ListAllTool()
         {
-            foreach (ListViewItem fileItem in AppGlobals.GetForms().FormMain.FileListView.Items)
+            foreach (ListViewItem fileItem in AppGlobals.GetForms().FormMain.FileListView().Items)
             {
                 if (Operators.CompareString(Path.GetExtension(fileItem.SubItems[2].Text).ToLower(), ".", false) == 0)
                 {

@@ -296,6 +296,9 @@ namespace TorriRen
             return this.hintLabel;
         }
 
+        internal virtual ListView GetChoiceList() { return GetVersionList(); }
+        internal virtual Label GetPromptLabel() { return GetHintLabel(); }
+
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetHintLabel(Label WithEventsValue)
         {

@@ -279,6 +279,7 @@ namespace TorriRen
 		{
 			return _TextBoxEmail;
 		}
+		internal virtual TextBox TextBoxEmail => _TextBoxEmail;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetTextBoxEmail(TextBox value)

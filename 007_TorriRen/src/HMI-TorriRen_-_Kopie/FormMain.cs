@@ -82,7 +82,7 @@ namespace TorriRen
 			configManager = new EditorManager();
 			config = new TorriRenConfig();
 			ActivationData = new TorriRenActivation();
-			workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.SetProductId));
+			workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(FormMain.SetProductId));
 			sCommandLine = new string[256];
 			PrintHeaders = new string[10000];
 			IsFoldingOn = true;
@@ -232,7 +232,7 @@ namespace TorriRen
 		{
 			SocketPort = 3;
 			FormMain.ReceiveState stateObject = new FormMain.ReceiveState();
-			stateObject.workSocket = client;
+			stateObject.socket = client;
 			_ = client.BeginReceive(stateObject.buffer, 0, 256, SocketFlags.None, new AsyncCallback(this.OnReceiveComplete), stateObject);
 		}
 
@@ -241,7 +241,7 @@ namespace TorriRen
 			try
 			{
 				FormMain.ReceiveState stateObject = (FormMain.ReceiveState)ar.AsyncState;
-				Socket workSocket = stateObject.workSocket;
+				Socket workSocket = stateObject.socket;
 				int count = workSocket.EndReceive(ar);
 				if (count <= 0)
 				{

@@ -125,12 +125,12 @@ namespace TorriRen
             ((Form)formLicenses).Owner = (Form)this;
             ((Form)formLicenses).StartPosition = FormStartPosition.CenterParent;
             ((Form)formLicenses).Text = global::FormTranslator.Translate(global::StringTable.GetString(291764830), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-            formLicenses.lblTitle().Text = global::FormTranslator.Translate(global::StringTable.GetString(291764849), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-            formLicenses.lblProduct().Text = global::FormTranslator.Translate(global::StringTable.GetString(291764768), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-            formLicenses.lblProductId().Text = global::FormTranslator.Translate(global::StringTable.GetString(291722094), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-            formLicenses.lblActState().Text = global::FormTranslator.Translate(global::StringTable.GetString(291764786), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-            formLicenses.btnActivate1().Text = global::FormTranslator.Translate(global::StringTable.GetString(291719233), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-            formLicenses.btnActivate1().Click += new EventHandler(OnLicenseButtonClick);
+            formLicenses.lblTitle.Text = global::FormTranslator.Translate(global::StringTable.GetString(291764849), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+            formLicenses.lblProduct.Text = global::FormTranslator.Translate(global::StringTable.GetString(291764768), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+            formLicenses.lblProductId.Text = global::FormTranslator.Translate(global::StringTable.GetString(291722094), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+            formLicenses.lblActState.Text = global::FormTranslator.Translate(global::StringTable.GetString(291764786), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+            formLicenses.btnActivate1.Text = global::FormTranslator.Translate(global::StringTable.GetString(291719233), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+            formLicenses.btnActivate1.Click += new EventHandler(OnLicenseButtonClick);
             global::Placeholder activation = new global::Placeholder();
             int iOpen = -1;
             string aDetails = string.Empty;
@@ -138,21 +138,21 @@ namespace TorriRen
             {
                 if (iOpen >= 0)
                 {
-                    formLicenses.btnActivate1().Enabled = true;
-                    formLicenses.lblState1().Text = iOpen.ToString() + global::StringTable.GetString(291724062) + global::FormTranslator.Translate(global::StringTable.GetString(291764798), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+                    formLicenses.btnActivate1.Enabled = true;
+                    formLicenses.lblState1.Text = iOpen.ToString() + global::StringTable.GetString(291724062) + global::FormTranslator.Translate(global::StringTable.GetString(291764798), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
                 }
                 else
                 {
-                    formLicenses.lblState1().Text = global::FormTranslator.Translate(global::StringTable.GetString(291765203), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-                    formLicenses.btnActivate1().Enabled = false;
+                    formLicenses.lblState1.Text = global::FormTranslator.Translate(global::StringTable.GetString(291765203), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+                    formLicenses.btnActivate1.Enabled = false;
                 }
             }
             else
             {
-                formLicenses.lblState1().Text = global::FormTranslator.Translate(global::StringTable.GetString(291765219), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-                formLicenses.btnActivate1().Enabled = true;
+                formLicenses.lblState1.Text = global::FormTranslator.Translate(global::StringTable.GetString(291765219), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+                formLicenses.btnActivate1.Enabled = true;
             }
-            formLicenses.lblProductId1().Text = aDetails;
+            formLicenses.lblProductId1.Text = aDetails;
             ((Form)formLicenses).ShowDialog();
         }
 
@@ -167,19 +167,19 @@ namespace TorriRen
             {
                 if (iOpen >= 0)
                 {
-                    formLicenses.btnActivate1().Enabled = true;
-                    formLicenses.lblState1().Text = iOpen.ToString() + global::StringTable.GetString(291724062) + global::FormTranslator.Translate(global::StringTable.GetString(291764798), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+                    formLicenses.btnActivate1.Enabled = true;
+                    formLicenses.lblState1.Text = iOpen.ToString() + global::StringTable.GetString(291724062) + global::FormTranslator.Translate(global::StringTable.GetString(291764798), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
                 }
                 else
                 {
-                    formLicenses.lblState1().Text = global::FormTranslator.Translate(global::StringTable.GetString(291765203), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-                    formLicenses.btnActivate1().Enabled = false;
+                    formLicenses.lblState1.Text = global::FormTranslator.Translate(global::StringTable.GetString(291765203), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+                    formLicenses.btnActivate1.Enabled = false;
                 }
             }
             else
             {
-                formLicenses.lblState1().Text = global::FormTranslator.Translate(global::StringTable.GetString(291765219), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
-                formLicenses.btnActivate1().Enabled = true;
+                formLicenses.lblState1.Text = global::FormTranslator.Translate(global::StringTable.GetString(291765219), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty), Strings.Trim(string.Empty));
+                formLicenses.btnActivate1.Enabled = true;
             }
         }
 

@@ -506,7 +506,7 @@ namespace TorriRen
 				AppGlobals.GetForms().GetFormReverse().Owner = this;
 				if (AppGlobals.GetForms().GetFormReverse().ShowDialog() == DialogResult.OK)
 				{
-					this.SortBlockLines(AppGlobals.GetForms().GetFormReverse().ReverseOption1().Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption2().Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption6().Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption3().Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption4().Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption5().Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption7().Checked);
+					this.SortBlockLines(AppGlobals.GetForms().GetFormReverse().ReverseOption1.Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption2.Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption6.Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption3.Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption4.Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption5.Checked, AppGlobals.GetForms().GetFormReverse().ReverseOption7.Checked);
 				}
 			}
 		}

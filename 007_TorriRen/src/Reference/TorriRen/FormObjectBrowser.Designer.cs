@@ -875,7 +875,7 @@ namespace TorriRen
 				string sf = mainSelectedItem.SubItems[3].Text;
 				if (Operators.CompareString(sf, "Global variable", false) != 0)
 				{
-					AppGlobals.GetForms().GetParser().OpenFileAtLine(sf, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[7].Text), mainSelectedItem.Text.Length, true, 0);
+					AppGlobals.GetForms().GetParser().OpenFile(sf, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[7].Text), mainSelectedItem.Text.Length, true, 0);
 				}
 			}
 		}
@@ -887,7 +887,7 @@ namespace TorriRen
 				string st3 = mainSelectedItem.SubItems[2].Text;
 				if (Operators.CompareString(st3, "Global variable", false) != 0)
 				{
-					AppGlobals.GetForms().GetParser().OpenFileAtLine(st3, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
+					AppGlobals.GetForms().GetParser().OpenFile(st3, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
 				}
 			}
 		}
@@ -899,7 +899,7 @@ namespace TorriRen
 				string st2 = mainSelectedItem.SubItems[2].Text;
 				if (Operators.CompareString(st2, "Global variable", false) != 0)
 				{
-					AppGlobals.GetForms().GetParser().OpenFileAtLine(st2, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
+					AppGlobals.GetForms().GetParser().OpenFile(st2, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
 				}
 			}
 		}
@@ -911,7 +911,7 @@ namespace TorriRen
 				string st = mainSelectedItem.SubItems[2].Text;
 				if (Operators.CompareString(st, "Global variable", false) != 0)
 				{
-					AppGlobals.GetForms().GetParser().OpenFileAtLine(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
+					AppGlobals.GetForms().GetParser().OpenFile(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
 				}
 			}
 		}
@@ -927,7 +927,7 @@ namespace TorriRen
 							string st = mainSelectedItem.SubItems[2].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
 							{
-								AppGlobals.GetForms().GetParser().OpenFileAtLine(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
+								AppGlobals.GetForms().GetParser().OpenFile(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
 							}
 						}
 						break;
@@ -939,7 +939,7 @@ namespace TorriRen
 							string st = mainSelectedItem.SubItems[3].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
 							{
-								AppGlobals.GetForms().GetParser().OpenFileAtLine(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[7].Text), mainSelectedItem.Text.Length, true, 0);
+								AppGlobals.GetForms().GetParser().OpenFile(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[7].Text), mainSelectedItem.Text.Length, true, 0);
 							}
 						}
 						break;
@@ -951,7 +951,7 @@ namespace TorriRen
 							string st = mainSelectedItem.SubItems[2].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
 							{
-								AppGlobals.GetForms().GetParser().OpenFileAtLine(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
+								AppGlobals.GetForms().GetParser().OpenFile(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
 							}
 						}
 						break;
@@ -963,7 +963,7 @@ namespace TorriRen
 							string st = mainSelectedItem.SubItems[2].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
 							{
-								AppGlobals.GetForms().GetParser().OpenFileAtLine(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
+								AppGlobals.GetForms().GetParser().OpenFile(st, true, true, Conversions.ToInteger(mainSelectedItem.SubItems[5].Text), mainSelectedItem.Text.Length, true, 0);
 							}
 						}
 						break;

@@ -425,7 +425,7 @@ namespace TorriRen
 					if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(sActFileTyp, ".ilf", false) != 0 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(sActFileTyp, ".ilc", false) != 0) {
 						return;
 					}
-					int n = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Editor[iSelected], null, "CurrentLine", new object[0], null, null, null));
+					int n = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Editor[iSelected], null, "GetFirstCharIndexOfCurrentLine", new object[0], null, null, null));
 					int num = GetLineKind(n);
 					if (num == 3) {
 						ExecuteCommand(true);

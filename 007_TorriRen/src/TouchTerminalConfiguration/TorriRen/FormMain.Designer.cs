@@ -122,12 +122,12 @@ namespace TorriRen
 
         private void DecrementColumn(object sender, System.EventArgs e)
         {
-            NewLateBinding.LateSetComplex(NewLateBinding.LateGet(sender, (Type)null, "Tag", new object[]
+            NewLateBinding.LateSetComplex(NewLateBinding.LateGet(sender, (Type)null, "Columns", new object[]
             {
                         0
-            }, null, null, null), (Type)null, "Text", new object[]
+            }, null, null, null), (Type)null, "Width", new object[]
             {
-                        Operators.SubtractObject(NewLateBinding.LateGet(sender, (Type)null, "Text", new object[0], null, null, null), 1)
+                        Operators.SubtractObject(NewLateBinding.LateGet(sender, (Type)null, "Width", new object[0], null, null, null), 1)
             }, null, null, false, true);
         }
 

@@ -1133,6 +1133,8 @@ namespace TorriRen
 				this._CheckBox1.CheckedChanged += value_CheckedChanged;
 			}
 		}
+
+		internal virtual Label __nf0103083162835fcce7101f5() { return GetLabelIndexFormat(); }
 		
 		private void FormPdatRename_FormClosed(object sender, FormClosedEventArgs e)
 		{

@@ -136,7 +136,7 @@ namespace TorriRen
 
         private void ListFromAllDocuments()
         {
-            foreach (ListViewItem file in AppGlobals.GetForms().GetFormMain().FileListView.Items)
+            foreach (ListViewItem file in AppGlobals.GetForms().GetFormMain().FileListView().Items)
             {
                 if (Path.GetExtension(file.SubItems[2].Text).ToLower() == StringTable.GetString(291718248))
                 {
@@ -147,7 +147,7 @@ namespace TorriRen
 
         private void ListAllFromAllDocuments()
         {
-            foreach (ListViewItem file in AppGlobals.GetForms().GetFormMain().FileListView.Items)
+            foreach (ListViewItem file in AppGlobals.GetForms().GetFormMain().FileListView().Items)
             {
                 if (Path.GetExtension(file.SubItems[2].Text).ToLower() == StringTable.GetString(291718146))
                 {
@@ -417,7 +417,7 @@ namespace TorriRen
                 item.SubItems[4].Text = PoseMath.FormatSetpointCommand(item.SubItems[4].Text, setpoint, 0, 0f, chkDelStatus.Checked, chkDelTurn.Checked);
 
                 bool isLast = ProgressBar1.Value >= ProgressBar1.Maximum;
-                AppGlobals.GetForms().GetFormMain().ApplyRecordEdit(item.Text, item.SubItems[4].Text, item.SubItems[5].Text, string.Empty, isLast);
+                AppGlobals.GetForms().GetFormMain().ApplyRecordEdit(item.Text, item.SubItems[4].Text, item.SubItems[5].Text, string.Empty, isLast, true);
                 ListView1.Refresh();
             }
 

@@ -552,7 +552,7 @@ namespace TorriRen
 							catch (Exception ex)
 							{
 								ProjectData.SetProjectError(ex);
-								this.AddEntry(FormTranslator.Localize((string.Intern("DefaultValue must be an integer")), string.Empty, string.Empty, string.Empty, string.Empty), (string.Intern("Error")), 0, 0);
+								this.AddEntry(FormTranslator.Translate((string.Intern("DefaultValue must be an integer")), string.Empty, string.Empty, string.Empty, string.Empty), (string.Intern("Error")), 0, 0);
 								ProjectData.ClearProjectError();
 							}
 						}

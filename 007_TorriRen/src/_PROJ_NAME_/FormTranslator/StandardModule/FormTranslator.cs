@@ -341,34 +341,34 @@ sealed class FormTranslator
         CurrentLanguage = language;
         FormPosTransformation form = AppGlobals.GetForms().ejp();
         form.Text = Translate(StringTable.axp(291744600), "", "", "", "");
-        form.GroupBox3().Text = Translate(StringTable.axp(291731374), "", "", "", "");
-        form.Label1().Text = Translate(StringTable.axp(291653429), "", "", "", "");
-        form.ComboBox1().Items.Clear();
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
-        form.ComboBox1().Items.Add("");
-        form.GroupBox1().Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.GroupBox3.Text = Translate(StringTable.axp(291731374), "", "", "", "");
+        form.Label1.Text = Translate(StringTable.axp(291653429), "", "", "", "");
+        form.ComboBox1.Items.Clear();
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
+        form.ComboBox1.Items.Add("");
+        form.GroupBox1.Text = Translate(StringTable.axp(291730496), "", "", "", "");
         form.__necee0c5fc4e5b4a697e17e83().Text = Translate(StringTable.axp(291731390), "", "", "", "");
         form.__n2775800afac966b4a75b75be().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
         form.__n2775800afac966b4a75b75be().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
         form.__n2775800afac966b4a75b75be().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
-        form.Button5().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.Button5.Text = Translate(StringTable.axp(291657831), "", "", "", "");
         form.__n4c59e926c76f0b9fadcc70ba().Text = Translate(StringTable.axp(291652851), "", "", "", "");
-        form.Label13().Text = Translate(StringTable.axp(291732708), "", "", "", "");
-        form.GroupBox2().Text = Translate(StringTable.axp(291745179), "", "", "", "");
-        form.OK_Button().Text = Translate(StringTable.axp(291652746), "", "", "", "");
-        form.Cancel_Button().Text = Translate(StringTable.axp(291732482), "", "", "", "");
-        form.lblOldBase().Text = Translate(StringTable.axp(291744316), "", "", "", "");
-        form.lblNewBase().Text = Translate(StringTable.axp(291744283), "", "", "", "");
-        form.lblOldTool().Text = Translate(StringTable.axp(291744650), "", "", "", "");
-        form.lblNewTool().Text = Translate(StringTable.axp(291744737), "", "", "", "");
-        form.TabPage1().Text = Translate(StringTable.axp(291726323), "", "", "", "");
+        form.Label13.Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.GroupBox2.Text = Translate(StringTable.axp(291745179), "", "", "", "");
+        form.OK_Button.Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.Cancel_Button.Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.lblOldBase.Text = Translate(StringTable.axp(291744316), "", "", "", "");
+        form.lblNewBase.Text = Translate(StringTable.axp(291744283), "", "", "", "");
+        form.lblOldTool.Text = Translate(StringTable.axp(291744650), "", "", "", "");
+        form.lblNewTool.Text = Translate(StringTable.axp(291744737), "", "", "", "");
+        form.TabPage1.Text = Translate(StringTable.axp(291726323), "", "", "", "");
         form.__nfafe2af52ec2a4be228a661f().Text = Translate(StringTable.axp(291731302), "", "", "", "");
-        form.TabPage3().Text = Translate(StringTable.axp(291731291), "", "", "", "");
-        form.LabelEx().Text = Translate(StringTable.axp(291652756), "", "", "", "");
+        form.TabPage3.Text = Translate(StringTable.axp(291731291), "", "", "", "");
+        form.LabelEx.Text = Translate(StringTable.axp(291652756), "", "", "", "");
     }
 
     public static void TranslateBlockEditForm(string language)
@@ -456,8 +456,8 @@ sealed class FormTranslator
         FormMirror form = AppGlobals.GetForms().ejk();
         form.Text = Translate(StringTable.axp(291658527), "", "", "", "");
         form.__n37dada788ac9fe49bffef6a5().Text = Translate(StringTable.axp(291731374), "", "", "", "");
-        form.GroupBox2().Text = Translate(StringTable.axp(291743631), "", "", "", "");
-        form.Label1().Text = Translate(StringTable.axp(291653429), "", "", "", "");
+        form.GroupBox2.Text = Translate(StringTable.axp(291743631), "", "", "", "");
+        form.Label1.Text = Translate(StringTable.axp(291653429), "", "", "", "");
         form.__n47dc00156a2ab5acad9d228e().Text = Translate(StringTable.axp(291742920), "", "", "", "");
         form.__ndee78928bcf195e443d0df0d().Items.Clear();
         form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
@@ -466,18 +466,18 @@ sealed class FormTranslator
         form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
         form.__ndee78928bcf195e443d0df0d().Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
         form.__ndee78928bcf195e443d0df0d().Items.Add("");
-        form.GroupBox1().Text = Translate(StringTable.axp(291730496), "", "", "", "");
-        form.Label12().Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.ListView1().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.ListView1().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
-        form.ListView1().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
-        form.Button5().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.GroupBox1.Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.Label12.Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1.Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1.Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.ListView1.Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.Button5.Text = Translate(StringTable.axp(291657831), "", "", "", "");
         form.__ne12946adbea49b5eae680101().Text = Translate(StringTable.axp(291652851), "", "", "", "");
-        form.Label13().Text = Translate(StringTable.axp(291732708), "", "", "", "");
-        form.OK_Button().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.Label13.Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.OK_Button.Text = Translate(StringTable.axp(291652746), "", "", "", "");
         form.__n4bedec2da7ee7547fa7ad87f().Text = Translate(StringTable.axp(291732482), "", "", "", "");
-        form.CheckBox1().Text = Translate(StringTable.axp(291743539), "", "", "", "");
-        form.CheckBox2().Text = Translate(StringTable.axp(291743512), "", "", "", "");
+        form.CheckBox1.Text = Translate(StringTable.axp(291743539), "", "", "", "");
+        form.CheckBox2.Text = Translate(StringTable.axp(291743512), "", "", "", "");
     }
 
     public static void TranslateAdjustSTForm(string language)
@@ -485,42 +485,42 @@ sealed class FormTranslator
         CurrentLanguage = language;
         FormAdjustST form = AppGlobals.GetForms().eik();
         form.Text = Translate(StringTable.axp(291734287), "", "", "", "");
-        form.GroupBox2().Text = Translate(StringTable.axp(291730125), "", "", "", "");
-        form.GroupBox4().Text = Translate(StringTable.axp(291729472), "", "", "", "");
+        form.GroupBox2.Text = Translate(StringTable.axp(291730125), "", "", "", "");
+        form.GroupBox4.Text = Translate(StringTable.axp(291729472), "", "", "", "");
         form.__n31e3aa5cfedf4a85e434d913().Text = Translate(StringTable.axp(291731374), "", "", "", "");
-        form.Label1().Text = Translate(StringTable.axp(291653429), "", "", "", "");
-        form.ComboBox1().Items.Clear();
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
-        form.ComboBox1().Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
-        form.ComboBox1().Items.Add("");
-        form.GroupBox1().Text = Translate(StringTable.axp(291730496), "", "", "", "");
-        form.Label12().Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.ListView1().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.ListView1().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
-        form.ListView1().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
-        form.Button5().Text = Translate(StringTable.axp(291657831), "", "", "", "");
-        form.Button4().Text = Translate(StringTable.axp(291652851), "", "", "", "");
-        form.Label13().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.Label1.Text = Translate(StringTable.axp(291653429), "", "", "", "");
+        form.ComboBox1.Items.Clear();
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291742028), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291652819), "", "", "", ""));
+        form.ComboBox1.Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
+        form.ComboBox1.Items.Add("");
+        form.GroupBox1.Text = Translate(StringTable.axp(291730496), "", "", "", "");
+        form.Label12.Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1.Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.ListView1.Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.ListView1.Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.Button5.Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.Button4.Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.Label13.Text = Translate(StringTable.axp(291732708), "", "", "", "");
         form.__nbd9adfe6c888cd321814a13e().Text = Translate(StringTable.axp(291652746), "", "", "", "");
-        form.Cancel_Button().Text = Translate(StringTable.axp(291732482), "", "", "", "");
-        form.lblA1().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291653054);
+        form.Cancel_Button.Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.lblA1.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291653054);
         form.__na5ab37c29bacb9537ba07dbd().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652935);
-        form.lblA3().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652940);
-        form.lblA4().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652949);
-        form.lblA5().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652962);
-        form.lblA6().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652971);
-        form.lblBit0().Text = Translate(StringTable.axp(291652976), "", "", "", "");
-        form.lblBit1().Text = Translate(StringTable.axp(291729460), "", "", "", "");
-        form.lblBit2().Text = Translate(StringTable.axp(291729418), "", "", "", "");
+        form.lblA3.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652940);
+        form.lblA4.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652949);
+        form.lblA5.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652962);
+        form.lblA6.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652971);
+        form.lblBit0.Text = Translate(StringTable.axp(291652976), "", "", "", "");
+        form.lblBit1.Text = Translate(StringTable.axp(291729460), "", "", "", "");
+        form.lblBit2.Text = Translate(StringTable.axp(291729418), "", "", "", "");
         form.__n4087b1622a47e0cbecde0ba9().Text = Translate(StringTable.axp(291652886), "", "", "", "");
-        form.lblFlip2().Text = Translate(StringTable.axp(291652886), "", "", "", "");
-        form.lblIgnore1().Text = Translate(StringTable.axp(291652893), "", "", "", "");
-        form.lblIgnore2().Text = Translate(StringTable.axp(291652893), "", "", "", "");
-        form.chkDelTurn().Text = Translate(StringTable.axp(291652910), "", "", "", "");
-        form.chkDelStatus().Text = Translate(StringTable.axp(291652292), "", "", "", "");
+        form.lblFlip2.Text = Translate(StringTable.axp(291652886), "", "", "", "");
+        form.lblIgnore1.Text = Translate(StringTable.axp(291652893), "", "", "", "");
+        form.lblIgnore2.Text = Translate(StringTable.axp(291652893), "", "", "", "");
+        form.chkDelTurn.Text = Translate(StringTable.axp(291652910), "", "", "", "");
+        form.chkDelStatus.Text = Translate(StringTable.axp(291652292), "", "", "", "");
     }
 
     public static void TranslateCalculatorForm(string language)
@@ -538,8 +538,8 @@ sealed class FormTranslator
     {
         FormObjectBrowser form = AppGlobals.GetForms().ejl();
         form.Text = Translate(StringTable.axp(291658634), "", "", "", "");
-        form.ClearSearchButton().Text = Translate(StringTable.axp(291652202), "", "", "", "");
-        form.GotoDefinitionMenuItem().Text = Translate(StringTable.axp(291657844), "", "", "", "");
+        form.ClearSearchButton.Text = Translate(StringTable.axp(291652202), "", "", "", "");
+        form.GotoDefinitionMenuItem.Text = Translate(StringTable.axp(291657844), "", "", "", "");
     }
 
     public static void TranslateChangedFiles(string language, ref FormChangedFiles changedFiles)
@@ -565,9 +565,9 @@ sealed class FormTranslator
     {
         FormReverse form = AppGlobals.GetForms().ejq();
         form.Text = Translate(StringTable.axp(291744191), "", "", "", "");
-        form.OptionsGroup().Text = Translate(StringTable.axp(291743856), "", "", "", "");
-        form.OkButton().Text = Translate(StringTable.axp(291652746), "", "", "", "");
-        form.CancelButton().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+        form.OptionsGroup.Text = Translate(StringTable.axp(291743856), "", "", "", "");
+        form.OkButton.Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.CancelButton.Text = Translate(StringTable.axp(291721386), "", "", "", "");
     }
 
     public static void TranslateIndentCodeForm(string language)
@@ -592,15 +592,15 @@ sealed class FormTranslator
     {
         FormArray form = AppGlobals.GetForms().eil();
         form.Text = Translate(StringTable.axp(291657930), "", "", "", "");
-        form.InputGroup().Text = Translate(StringTable.axp(291731269), "", "", "", "");
-        form.IncludeHeaderCheck().Text = Translate(StringTable.axp(291732896), "", "", "", "");
+        form.InputGroup.Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.IncludeHeaderCheck.Text = Translate(StringTable.axp(291732896), "", "", "", "");
         form.__n0d78ffea5399e20068174990().Text = Translate(StringTable.axp(291732977), "", "", "", "");
-        form.PrefixLabel().Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.SizeLabel().Text = Translate(StringTable.axp(291732949), "", "", "", "");
-        form.SuffixLabel().Text = Translate(StringTable.axp(291731309), "", "", "", "");
-        form.OutputGroup().Text = Translate(StringTable.axp(291732909), "", "", "", "");
-        form.CopyButton().Text = Translate(StringTable.axp(291732809), "", "", "", "");
-        form.CancelButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.PrefixLabel.Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.SizeLabel.Text = Translate(StringTable.axp(291732949), "", "", "", "");
+        form.SuffixLabel.Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.OutputGroup.Text = Translate(StringTable.axp(291732909), "", "", "", "");
+        form.CopyButton.Text = Translate(StringTable.axp(291732809), "", "", "", "");
+        form.CancelButton.Text = Translate(StringTable.axp(291732482), "", "", "", "");
     }
 
     public static void TranslateFileAttributesDialog(string language)
@@ -608,15 +608,15 @@ sealed class FormTranslator
         DialogFileAttributes form = AppGlobals.GetForms().eie();
         form.Text = Translate(StringTable.axp(291718768), "", "", "", "");
         form.__ned93234809a161b0cabb4d0e().Text = Translate(StringTable.axp(291723745), "", "", "", "");
-        form.Label3().Text = Translate(StringTable.axp(291723694), "", "", "", "");
-        form.Label1().Text = Translate(StringTable.axp(291723717), "", "", "", "");
-        form.Label6().Text = Translate(StringTable.axp(291723628), "", "", "", "");
-        form.CheckBox1().Text = Translate(StringTable.axp(291723667), "", "", "", "");
-        form.Label13().Text = Translate(StringTable.axp(291718818), "", "", "", "");
-        form.CheckBox2().Text = Translate(StringTable.axp(291651927), "", "", "", "");
-        form.CheckBox3().Text = Translate(StringTable.axp(291651942), "", "", "", "");
-        form.Label9().Text = Translate(StringTable.axp(291723567), "", "", "", "");
-        form.OKButton().Text = Translate(StringTable.axp(291721373), "", "", "", "");
+        form.Label3.Text = Translate(StringTable.axp(291723694), "", "", "", "");
+        form.Label1.Text = Translate(StringTable.axp(291723717), "", "", "", "");
+        form.Label6.Text = Translate(StringTable.axp(291723628), "", "", "", "");
+        form.CheckBox1.Text = Translate(StringTable.axp(291723667), "", "", "", "");
+        form.Label13.Text = Translate(StringTable.axp(291718818), "", "", "", "");
+        form.CheckBox2.Text = Translate(StringTable.axp(291651927), "", "", "", "");
+        form.CheckBox3.Text = Translate(StringTable.axp(291651942), "", "", "", "");
+        form.Label9.Text = Translate(StringTable.axp(291723567), "", "", "", "");
+        form.OKButton.Text = Translate(StringTable.axp(291721373), "", "", "", "");
         form.__nefa0fe7ef05aee1441b4dfed().Text = Translate(StringTable.axp(291721386), "", "", "", "");
     }
 
@@ -657,56 +657,56 @@ sealed class FormTranslator
     {
         FormDatSort form = AppGlobals.GetForms().eit();
         form.Text = Translate(StringTable.axp(291658550), "", "", "", "");
-        form.VariablesGroup().Text = Translate(StringTable.axp(291742766), "", "", "", "");
-        form.SortGroup().Text = Translate(StringTable.axp(291727473), "", "", "", "");
-        form.VarListLabel().Text = Translate(StringTable.axp(291655242), "", "", "", "");
-        form.SelectedLabel().Text = Translate(StringTable.axp(291732708), "", "", "", "");
-        form.SelectAllButton().Text = Translate(StringTable.axp(291657831), "", "", "", "");
-        form.SelectInvertButton().Text = Translate(StringTable.axp(291652851), "", "", "", "");
-        form.VarListCombo().Items.Clear();
-        form.VarListCombo().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
-        form.VarListCombo().Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
-        form.VarListCombo().Items.Add("");
-        form.VarListView().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.VarListView().Columns[1].Text = Translate(StringTable.axp(291737987), "", "", "", "");
-        form.VarListView().Columns[2].Text = Translate(StringTable.axp(291731309), "", "", "", "");
-        form.VarListView().Columns[3].Text = Translate(StringTable.axp(291731269), "", "", "", "");
-        form.ConfirmButton().Text = Translate(StringTable.axp(291652746), "", "", "", "");
-        form.DismissButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
-        form.SortRadioOne().Text = Translate(StringTable.axp(291655264), "", "", "", "");
-        form.SortRadioTwo().Text = Translate(StringTable.axp(291655288), "", "", "", "");
+        form.VariablesGroup.Text = Translate(StringTable.axp(291742766), "", "", "", "");
+        form.SortGroup.Text = Translate(StringTable.axp(291727473), "", "", "", "");
+        form.VarListLabel.Text = Translate(StringTable.axp(291655242), "", "", "", "");
+        form.SelectedLabel.Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.SelectAllButton.Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.SelectInvertButton.Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.VarListCombo.Items.Clear();
+        form.VarListCombo.Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.VarListCombo.Items.Add(Translate(StringTable.axp(291728083), "", "", "", ""));
+        form.VarListCombo.Items.Add("");
+        form.VarListView.Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.VarListView.Columns[1].Text = Translate(StringTable.axp(291737987), "", "", "", "");
+        form.VarListView.Columns[2].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.VarListView.Columns[3].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.ConfirmButton.Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.DismissButton.Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.SortRadioOne.Text = Translate(StringTable.axp(291655264), "", "", "", "");
+        form.SortRadioTwo.Text = Translate(StringTable.axp(291655288), "", "", "", "");
     }
 
     public static void TranslateSettingsDialog(string language)
     {
         DialogSettings form = AppGlobals.GetForms().eih();
         form.Text = Translate(StringTable.axp(291727950), "", "", "", "");
-        form.TabPage1().Text = Translate(StringTable.axp(291717675), "", "", "", "");
-        form.CheckBox3().Text = Translate(StringTable.axp(291717519), "", "", "", "");
-        form.CheckBox7().Text = Translate(StringTable.axp(291717366), "", "", "", "");
-        form.Label1().Text = Translate(StringTable.axp(291717133), "", "", "", "");
-        form.Label2().Text = Translate(StringTable.axp(291655190), "", "", "", "");
-        form.GroupBox2().Text = Translate(StringTable.axp(291655205), "", "", "", "");
+        form.TabPage1.Text = Translate(StringTable.axp(291717675), "", "", "", "");
+        form.CheckBox3.Text = Translate(StringTable.axp(291717519), "", "", "", "");
+        form.CheckBox7.Text = Translate(StringTable.axp(291717366), "", "", "", "");
+        form.Label1.Text = Translate(StringTable.axp(291717133), "", "", "", "");
+        form.Label2.Text = Translate(StringTable.axp(291655190), "", "", "", "");
+        form.GroupBox2.Text = Translate(StringTable.axp(291655205), "", "", "", "");
         form.__n7f97f4fcea90165bec62b71b().Text = Translate(StringTable.axp(291717941), "", "", "", "");
-        form.TabPage2().Text = Translate(StringTable.axp(291718576), "", "", "", "");
-        form.CheckBox1().Text = Translate(StringTable.axp(291717632), "", "", "", "");
-        form.GroupBox1().Text = Translate(StringTable.axp(291718481), "", "", "", "");
-        form.RadioButton1().Text = Translate(StringTable.axp(291717736), "", "", "", "");
+        form.TabPage2.Text = Translate(StringTable.axp(291718576), "", "", "", "");
+        form.CheckBox1.Text = Translate(StringTable.axp(291717632), "", "", "", "");
+        form.GroupBox1.Text = Translate(StringTable.axp(291718481), "", "", "", "");
+        form.RadioButton1.Text = Translate(StringTable.axp(291717736), "", "", "", "");
         form.__n52dedc33d04e728d8e10b5a3().Text = Translate(StringTable.axp(291655227), "", "", "", "");
-        form.RadioButton3().Text = Translate(StringTable.axp(291655645), "", "", "", "");
-        form.RadioButton4().Text = Translate(StringTable.axp(291655559), "", "", "", "");
-        form.CheckBox2().Text = Translate(StringTable.axp(291718505), "", "", "", "");
+        form.RadioButton3.Text = Translate(StringTable.axp(291655645), "", "", "", "");
+        form.RadioButton4.Text = Translate(StringTable.axp(291655559), "", "", "", "");
+        form.CheckBox2.Text = Translate(StringTable.axp(291718505), "", "", "", "");
         form.__n0bfeee4dd7d14b4a31400c59().Text = Translate(StringTable.axp(291717461), "", "", "", "");
-        form.Label4().Text = Translate(StringTable.axp(291720916), "", "", "", "");
-        form.btnExtAdd().Text = Translate(StringTable.axp(291751700), "", "", "", "");
-        form.btnExtDel().Text = Translate(StringTable.axp(291655326), "", "", "", "");
-        form.btnExtRegister().Text = Translate(StringTable.axp(291655604), "", "", "", "");
+        form.Label4.Text = Translate(StringTable.axp(291720916), "", "", "", "");
+        form.btnExtAdd.Text = Translate(StringTable.axp(291751700), "", "", "", "");
+        form.btnExtDel.Text = Translate(StringTable.axp(291655326), "", "", "", "");
+        form.btnExtRegister.Text = Translate(StringTable.axp(291655604), "", "", "", "");
         form.__na2a636fe9f63109b4daad240().Text = Translate(StringTable.axp(291721373), "", "", "", "");
-        form.Cancel_Button().Text = Translate(StringTable.axp(291721386), "", "", "", "");
-        form.chkSortFuncList().Text = Translate(StringTable.axp(291718013), "", "", "", "");
-        form.chkPrintLineNumbers().Text = Translate(StringTable.axp(291718077), "", "", "", "");
-        form.chkCloseArchive().Text = Translate(StringTable.axp(291655495), "", "", "", "");
-        form.chkAutoWordSel().Text = Translate(StringTable.axp(291655543), "", "", "", "");
+        form.Cancel_Button.Text = Translate(StringTable.axp(291721386), "", "", "", "");
+        form.chkSortFuncList.Text = Translate(StringTable.axp(291718013), "", "", "", "");
+        form.chkPrintLineNumbers.Text = Translate(StringTable.axp(291718077), "", "", "", "");
+        form.chkCloseArchive.Text = Translate(StringTable.axp(291655495), "", "", "", "");
+        form.chkAutoWordSel.Text = Translate(StringTable.axp(291655543), "", "", "", "");
     }
 
     public static void TranslatePositionRenameForm(string language)

@@ -1,0 +1,1691 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace TorriRen
+{
+    public partial class FormMain : Form
+    {
+        // The "Save as" item of the File menu that has no field in the designer list:
+        // its text is the title of the SaveFileAs dialog, which nothing else calls.
+        [AccessedThroughProperty("SaveModuleAsToolStripMenuItem")]
+        private ToolStripMenuItem SaveModuleAsToolStripMenuItem;
+
+        // Index of the next bookmark set with the mouse (counts down; RobSim markers come with their own).
+        private int cmd;
+
+        internal BackgroundWorker bw
+        {
+            get
+            {
+                return bwGetRoutine;
+            }
+        }
+
+        // File > Save (MenuItem15)
+        internal virtual ToolStripMenuItem __nddba083ebaccf037c58390f9()
+        {
+            return SaveToolStripMenuItem;
+        }
+
+        // File > "Save as" (text of the SaveFileAs dialog title); no field in the list, added above
+        internal virtual ToolStripMenuItem __n722f7fec7c4bacc6e2bd4691()
+        {
+            return SaveModuleAsToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n722f7fec7c4bacc6e2bd4691(ToolStripMenuItem a)
+        {
+            EventHandler value = OnSaveModuleAsClick;
+            ToolStripMenuItem tmp = SaveModuleAsToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            SaveModuleAsToolStripMenuItem = a;
+            tmp = SaveModuleAsToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > Save as... (MenuItem16)
+        internal virtual ToolStripMenuItem __nad760c2ce0ac7cfb5c9b7d84()
+        {
+            return SaveAsToolStripMenuItem;
+        }
+
+        // File > Save all (OpenAllListFiles)
+        internal virtual ToolStripMenuItem __n5b6f14560e936ff5ffb7bce2()
+        {
+            return SaveAllToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n5b6f14560e936ff5ffb7bce2(ToolStripMenuItem a)
+        {
+            EventHandler value = OnNavigateBack;
+            ToolStripMenuItem tmp = SaveAllToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            SaveAllToolStripMenuItem = a;
+            tmp = SaveAllToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > Close module (SyncFileExtension)
+        internal virtual ToolStripMenuItem __nd6f52586c1f323142d9178da()
+        {
+            return CloseModuleToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nd6f52586c1f323142d9178da(ToolStripMenuItem a)
+        {
+            EventHandler value = OnMenuRefreshClick;
+            ToolStripMenuItem tmp = CloseModuleToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CloseModuleToolStripMenuItem = a;
+            tmp = CloseModuleToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > File attributes (ShowSettingsDialog)
+        internal virtual ToolStripMenuItem __nf0644e433543ffe72405e8cf()
+        {
+            return PropertiesToolStripMenuItem2;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nf0644e433543ffe72405e8cf(ToolStripMenuItem a)
+        {
+            EventHandler value = OnOpenPanelClick;
+            ToolStripMenuItem tmp = PropertiesToolStripMenuItem2;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            PropertiesToolStripMenuItem2 = a;
+            tmp = PropertiesToolStripMenuItem2;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > Browse to (vRefreshTreeView)
+        internal virtual ToolStripMenuItem __n033fa8eb8dde0f50e5da6a8f()
+        {
+            return BrowseToToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n033fa8eb8dde0f50e5da6a8f(ToolStripMenuItem a)
+        {
+            EventHandler value = deleteToolStripMenuItem_Click;
+            ToolStripMenuItem tmp = BrowseToToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            BrowseToToolStripMenuItem = a;
+            tmp = BrowseToToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Cut (MenuItem26)
+        internal virtual ToolStripMenuItem __n415bc0ff64bdd6fabd6c5f18()
+        {
+            return CutToolStripMenuItem;
+        }
+
+        // Edit > Delete line
+        internal virtual ToolStripMenuItem __nd031358d518deab4eb624c12()
+        {
+            return DeleteLineToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nd031358d518deab4eb624c12(ToolStripMenuItem a)
+        {
+            DeleteLineToolStripMenuItem = a;
+        }
+
+        // Edit > Find (ShowSearchDialog)
+        internal virtual ToolStripMenuItem __nf4605b985a397368fac25309()
+        {
+            return FindToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nf4605b985a397368fac25309(ToolStripMenuItem a)
+        {
+            EventHandler value = OnShowSearchClick;
+            ToolStripMenuItem tmp = FindToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            FindToolStripMenuItem = a;
+            tmp = FindToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Replace (ShowFindNextDialog)
+        internal virtual ToolStripMenuItem __n1e900d7994f436d7db778f69()
+        {
+            return ReplaceToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n1e900d7994f436d7db778f69(ToolStripMenuItem a)
+        {
+            EventHandler value = OnFindNextClick;
+            ToolStripMenuItem tmp = ReplaceToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ReplaceToolStripMenuItem = a;
+            tmp = ReplaceToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Comment out (AddPrefixToLines)
+        internal virtual ToolStripMenuItem __nf06ac618f4c46d150b350daf()
+        {
+            return CommentOutSelectedToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nf06ac618f4c46d150b350daf(ToolStripMenuItem a)
+        {
+            EventHandler value = OnExportMenuClick;
+            ToolStripMenuItem tmp = CommentOutSelectedToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CommentOutSelectedToolStripMenuItem = a;
+            tmp = CommentOutSelectedToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Uncomment (RemovePrefixFromLines)
+        internal virtual ToolStripMenuItem __n5e08fa1a0a1e448076b3a9a3()
+        {
+            return CommentInSelectedToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n5e08fa1a0a1e448076b3a9a3(ToolStripMenuItem a)
+        {
+            EventHandler value = OnRemovePrefixMenuClick;
+            ToolStripMenuItem tmp = CommentInSelectedToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CommentInSelectedToolStripMenuItem = a;
+            tmp = CommentInSelectedToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Uppercase (RewriteSelectedLines)
+        internal virtual ToolStripMenuItem __n1e4d7e9997bd0370ed4a617b()
+        {
+            return UppercaseToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n1e4d7e9997bd0370ed4a617b(ToolStripMenuItem a)
+        {
+            EventHandler value = BoldMenuClick;
+            ToolStripMenuItem tmp = UppercaseToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            UppercaseToolStripMenuItem1 = a;
+            tmp = UppercaseToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Lowercase (RewriteSelectedLinesFromAltProperty)
+        internal virtual ToolStripMenuItem __n20e690870c466794db96e259()
+        {
+            return LowercaseToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n20e690870c466794db96e259(ToolStripMenuItem a)
+        {
+            EventHandler value = UnderlineMenuClick;
+            ToolStripMenuItem tmp = LowercaseToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            LowercaseToolStripMenuItem = a;
+            tmp = LowercaseToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Capitalize (CapitalizeWords)
+        internal virtual ToolStripMenuItem __nccce2a07f88e6e8198ada8f5()
+        {
+            return CapitalizeToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nccce2a07f88e6e8198ada8f5(ToolStripMenuItem a)
+        {
+            EventHandler value = StrikeMenuClick;
+            ToolStripMenuItem tmp = CapitalizeToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CapitalizeToolStripMenuItem = a;
+            tmp = CapitalizeToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Swap case (InvertLetterCase)
+        internal virtual ToolStripMenuItem __na610622028fc8838aac74df7()
+        {
+            return SwapCaseToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __na610622028fc8838aac74df7(ToolStripMenuItem a)
+        {
+            EventHandler value = ItalicMenuClick;
+            ToolStripMenuItem tmp = SwapCaseToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            SwapCaseToolStripMenuItem = a;
+            tmp = SwapCaseToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > HMI view (MarkDone, view "HMI")
+        internal virtual ToolStripMenuItem ViewModeMenuItem1()
+        {
+            return HmiViewToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void ViewModeMenuItem1(ToolStripMenuItem a)
+        {
+            EventHandler value = OnMarkDoneClick;
+            ToolStripMenuItem tmp = HmiViewToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            HmiViewToolStripMenuItem = a;
+            tmp = HmiViewToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > Mixed view (MarkInProgress, view "MIX")
+        internal virtual ToolStripMenuItem ViewModeMenuItem2()
+        {
+            return MixViewToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void ViewModeMenuItem2(ToolStripMenuItem a)
+        {
+            EventHandler value = OnSaveMenuClick;
+            ToolStripMenuItem tmp = MixViewToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            MixViewToolStripMenuItem = a;
+            tmp = MixViewToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > ASCII view (MarkFailed, view "ASCII")
+        internal virtual ToolStripMenuItem ViewModeMenuItem3()
+        {
+            return AsciiViewToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void ViewModeMenuItem3(ToolStripMenuItem a)
+        {
+            EventHandler value = OnMarkFailedClick;
+            ToolStripMenuItem tmp = AsciiViewToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            AsciiViewToolStripMenuItem = a;
+            tmp = AsciiViewToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > ASCII view
+        internal virtual ToolStripMenuItem __n86389a76180f8e89124c2a62()
+        {
+            return AsciiViewToolStripMenuItem;
+        }
+
+        // View > Mixed view
+        internal virtual ToolStripMenuItem __nefe68e62c0105e555890e3ad()
+        {
+            return MixViewToolStripMenuItem;
+        }
+
+        // View > Open/close all folds (ToggleList)
+        internal virtual ToolStripMenuItem __n8657e5a50fc9f0cdb5247457()
+        {
+            return OpenCloseAllFoldsToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n8657e5a50fc9f0cdb5247457(ToolStripMenuItem a)
+        {
+            EventHandler value = OnRefreshView;
+            ToolStripMenuItem tmp = OpenCloseAllFoldsToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            OpenCloseAllFoldsToolStripMenuItem = a;
+            tmp = OpenCloseAllFoldsToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > Open/close current fold (ApplyEditOperation(-1))
+        internal virtual ToolStripMenuItem __nf48acdcf65107bfd02f67a71()
+        {
+            return OpenCurrentFoldToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nf48acdcf65107bfd02f67a71(ToolStripMenuItem a)
+        {
+            EventHandler value = OnFirstEdit;
+            ToolStripMenuItem tmp = OpenCurrentFoldToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            OpenCurrentFoldToolStripMenuItem = a;
+            tmp = OpenCurrentFoldToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > Folds write-protected
+        internal virtual ToolStripMenuItem __n65556d02b0543a74e1ad7afe()
+        {
+            return FoldsProtectedMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n65556d02b0543a74e1ad7afe(ToolStripMenuItem a)
+        {
+            EventHandler value = OnSelectionToggled;
+            ToolStripMenuItem tmp = FoldsProtectedMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            FoldsProtectedMenuItem = a;
+            tmp = FoldsProtectedMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > Navigate backward (GetReplaceMenuItem)
+        internal virtual ToolStripMenuItem __n70600d11b802a63fd5669dc3()
+        {
+            return NavigateBackwardToolStripMenuItem;
+        }
+
+        // View > Navigate forward (GetFindMenuItem)
+        internal virtual ToolStripMenuItem __nafef49f630372ba08668ae55()
+        {
+            return NavigateForwardToolStripMenuItem;
+        }
+
+        // View > Word wrap
+        internal virtual ToolStripMenuItem __n4cfe212c390b38d62f5e3720()
+        {
+            return WordWrapToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n4cfe212c390b38d62f5e3720(ToolStripMenuItem a)
+        {
+            EventHandler value = OnEnabledToggled;
+            ToolStripMenuItem tmp = WordWrapToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            WordWrapToolStripMenuItem = a;
+            tmp = WordWrapToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // View > Zoom (parent of the zoom levels)
+        internal virtual ToolStripMenuItem __n0c729be671cc26b0ef1efa1a()
+        {
+            return ZoomToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n0c729be671cc26b0ef1efa1a(ToolStripMenuItem a)
+        {
+            ZoomToolStripMenuItem = a;
+        }
+
+        // View > Object browser (FormObjectBrowser)
+        internal virtual ToolStripMenuItem __n80c0a3408a79c525c5ff6308()
+        {
+            return ObjectBrowserToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n80c0a3408a79c525c5ff6308(ToolStripMenuItem a)
+        {
+            EventHandler value = ShowPanelFromMenu;
+            ToolStripMenuItem tmp = ObjectBrowserToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ObjectBrowserToolStripMenuItem = a;
+            tmp = ObjectBrowserToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Tools > Edit inline form (ExecuteCommand)
+        internal virtual ToolStripMenuItem __n8e29f5cf2374f3ff5f73ed2f()
+        {
+            return OpenInlineFormToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n8e29f5cf2374f3ff5f73ed2f(ToolStripMenuItem a)
+        {
+            EventHandler value = OnToggleLayout;
+            ToolStripMenuItem tmp = OpenInlineFormToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            OpenInlineFormToolStripMenuItem = a;
+            tmp = OpenInlineFormToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Tools > Rename positions (ShowPositionRename)
+        internal virtual ToolStripMenuItem __nd817063b59e33eeb60e4eede()
+        {
+            return RenamePositionsToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nd817063b59e33eeb60e4eede(ToolStripMenuItem a)
+        {
+            EventHandler value = ReloadClick;
+            ToolStripMenuItem tmp = RenamePositionsToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            RenamePositionsToolStripMenuItem = a;
+            tmp = RenamePositionsToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Tools > Clean up .dat (ShowDatClean)
+        internal virtual ToolStripMenuItem __na1703e54fdb38597c423e22f()
+        {
+            return ClearDataListToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __na1703e54fdb38597c423e22f(ToolStripMenuItem a)
+        {
+            EventHandler value = OnDatCleanMenuClick;
+            ToolStripMenuItem tmp = ClearDataListToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ClearDataListToolStripMenuItem = a;
+            tmp = ClearDataListToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Tools > Point transformation (FormPosTransformation title)
+        internal virtual ToolStripMenuItem __n227389f85a4b96cef45723d3()
+        {
+            return PointTransformationToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n227389f85a4b96cef45723d3(ToolStripMenuItem a)
+        {
+            EventHandler value = OpenPosTransformationFromMenu;
+            ToolStripMenuItem tmp = PointTransformationToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            PointTransformationToolStripMenuItem = a;
+            tmp = PointTransformationToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Tools > Adjust S/T (FormAdjustST title; MenuItemTwentyFour)
+        internal virtual ToolStripMenuItem __ndb8fd0f2ceb70bbd7aeaceec()
+        {
+            return AdjustStToolStripMenuItem;
+        }
+
+        // Tools > Frame calculator (ShowCalculator)
+        internal virtual ToolStripMenuItem __nb22f94debdc37b0a8c12ff00()
+        {
+            return CalculatorToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nb22f94debdc37b0a8c12ff00(ToolStripMenuItem a)
+        {
+            EventHandler value = OpenCalculatorFromMenu;
+            ToolStripMenuItem tmp = CalculatorToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CalculatorToolStripMenuItem = a;
+            tmp = CalculatorToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Tools > Environment (GetActiveEnvironmentMenuItem)
+        internal virtual ToolStripMenuItem __n1a156b8fedf13f9114d48fa7()
+        {
+            return ActiveEnvironmentToolStripMenuItem;
+        }
+
+        // Tools > Language (parent of the languages)
+        internal virtual ToolStripMenuItem __n2a688e0d7a6084e96d68982a()
+        {
+            return LanguageToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n2a688e0d7a6084e96d68982a(ToolStripMenuItem a)
+        {
+            LanguageToolStripMenuItem = a;
+        }
+
+        // Help (MenuItem33)
+        internal virtual ToolStripMenuItem __nb6636962e6c6eb72f00add70()
+        {
+            return HelpToolStripMenuItem;
+        }
+
+        // Help > About (MenuItem35)
+        internal virtual ToolStripMenuItem __nece64516d915411adffef5e1()
+        {
+            return InfoToolStripMenuItem;
+        }
+
+        // Paste button (ToolButton41)
+        internal virtual ToolStripButton __nffe6b396dc9b0b2916e65156()
+        {
+            return PasteToolStripButton;
+        }
+
+        // Comment out button (AddPrefixToLines)
+        internal virtual ToolStripButton __n039c55144854d8194d1729ce()
+        {
+            return ToolStripButtonComOut;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n039c55144854d8194d1729ce(ToolStripButton a)
+        {
+            EventHandler value = OnExportToolbarClick;
+            ToolStripButton tmp = ToolStripButtonComOut;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripButtonComOut = a;
+            tmp = ToolStripButtonComOut;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Uncomment button (RemovePrefixFromLines)
+        internal virtual ToolStripButton __neb24b36fb1dc19adead53790()
+        {
+            return ToolStripButtonComIn;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __neb24b36fb1dc19adead53790(ToolStripButton a)
+        {
+            EventHandler value = OnRemovePrefixButtonClick;
+            ToolStripButton tmp = ToolStripButtonComIn;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripButtonComIn = a;
+            tmp = ToolStripButtonComIn;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Open/close all folds button (ToggleList)
+        internal virtual ToolStripButton __n11876081575c4c127974b26a()
+        {
+            return FoldAllToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n11876081575c4c127974b26a(ToolStripButton a)
+        {
+            EventHandler value = ListButtonClick;
+            ToolStripButton tmp = FoldAllToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            FoldAllToolStripButton = a;
+            tmp = FoldAllToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Open/close current fold button (ApplyEditOperation(-1))
+        internal virtual ToolStripButton __n1ad7b7dc393cf92fe16fbbf4()
+        {
+            return Fold1ToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n1ad7b7dc393cf92fe16fbbf4(ToolStripButton a)
+        {
+            EventHandler value = OnEditStarted;
+            ToolStripButton tmp = Fold1ToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            Fold1ToolStripButton = a;
+            tmp = Fold1ToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Folds write-protected button
+        internal virtual ToolStripButton __nb0a950857ef207be334e02bf()
+        {
+            return ToolStripButton1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nb0a950857ef207be334e02bf(ToolStripButton a)
+        {
+            EventHandler value = OnSelectionToggled;
+            ToolStripButton tmp = ToolStripButton1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripButton1 = a;
+            tmp = ToolStripButton1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // ASCII view button (MarkFailed)
+        internal virtual ToolStripButton __nf38aa5781fae83033013dabc()
+        {
+            return AsciiViewToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nf38aa5781fae83033013dabc(ToolStripButton a)
+        {
+            EventHandler value = OnShowRecent;
+            ToolStripButton tmp = AsciiViewToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            AsciiViewToolStripButton = a;
+            tmp = AsciiViewToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Mixed view button (MarkInProgress)
+        internal virtual ToolStripButton __nd729439e68b70358dc5e7cb0()
+        {
+            return MixToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nd729439e68b70358dc5e7cb0(ToolStripButton a)
+        {
+            EventHandler value = OnSaveToolbarClick;
+            ToolStripButton tmp = MixToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            MixToolStripButton = a;
+            tmp = MixToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit inline form button (ExecuteCommand)
+        internal virtual ToolStripButton __n4e864f12629e59bb815fc83f()
+        {
+            return OpenInlineFormToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n4e864f12629e59bb815fc83f(ToolStripButton a)
+        {
+            EventHandler value = OnToggleLayout;
+            ToolStripButton tmp = OpenInlineFormToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            OpenInlineFormToolStripButton = a;
+            tmp = OpenInlineFormToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Rename PDAT button (FifthButton)
+        internal virtual ToolStripButton __neea5b15ca1f04d10db7cf7ba()
+        {
+            return PdatToolStripButton;
+        }
+
+        // Clean up .dat button (ShowDatClean)
+        internal virtual ToolStripButton __nfef6eb1923b15938d704f3eb()
+        {
+            return ClearDataListToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nfef6eb1923b15938d704f3eb(ToolStripButton a)
+        {
+            EventHandler value = OnDatCleanToolbarClick;
+            ToolStripButton tmp = ClearDataListToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ClearDataListToolStripButton = a;
+            tmp = ClearDataListToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Point transformation button
+        internal virtual ToolStripButton __nfe1b70604cae407a9dc3a638()
+        {
+            return TransformationToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nfe1b70604cae407a9dc3a638(ToolStripButton a)
+        {
+            EventHandler value = OpenPosTransformationFromToolbar;
+            ToolStripButton tmp = TransformationToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            TransformationToolStripButton = a;
+            tmp = TransformationToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Frame calculator button
+        internal virtual ToolStripButton __n5e1a90af8b0eb9e6c07de3d4()
+        {
+            return CalculatorToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n5e1a90af8b0eb9e6c07de3d4(ToolStripButton a)
+        {
+            EventHandler value = OpenCalculatorFromToolbar;
+            ToolStripButton tmp = CalculatorToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CalculatorToolStripButton = a;
+            tmp = CalculatorToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Object browser button
+        internal virtual ToolStripButton __n521634c2113b6c1e386e9ffc()
+        {
+            return ObjectBrowserToolStripButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n521634c2113b6c1e386e9ffc(ToolStripButton a)
+        {
+            EventHandler value = ShowPanelFromToolbar;
+            ToolStripButton tmp = ObjectBrowserToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ObjectBrowserToolStripButton = a;
+            tmp = ObjectBrowserToolStripButton;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // tool bar button after MyHMI Designer
+        internal virtual ToolStripButton __nfae01e5fc6dff6efab8786a0()
+        {
+            return ToolStripButton2;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nfae01e5fc6dff6efab8786a0(ToolStripButton a)
+        {
+            ToolStripButton2 = a;
+        }
+
+        // zoom drop-down ("100% ")
+        internal virtual ToolStripSplitButton ZoomDropDown()
+        {
+            return ZoomToolStripDropDownButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void ZoomDropDown(ToolStripSplitButton a)
+        {
+            ZoomToolStripDropDownButton = a;
+        }
+
+        // file list > Close (MenuItem44)
+        internal virtual ToolStripMenuItem __nc6ed58b47910c34b9d7118c4()
+        {
+            return CloseToolStripMenuItem;
+        }
+
+        // file list > Close module (SyncFileExtension)
+        internal virtual ToolStripMenuItem __nadddf37d04748d299dcfeadb()
+        {
+            return CloseModuleToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nadddf37d04748d299dcfeadb(ToolStripMenuItem a)
+        {
+            EventHandler value = OnToolbarRefreshClick;
+            ToolStripMenuItem tmp = CloseModuleToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CloseModuleToolStripMenuItem1 = a;
+            tmp = CloseModuleToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // file list > Close all (ProcessAllItems)
+        internal virtual ToolStripMenuItem __n3a4795c77e7d864aeac01b4d()
+        {
+            return CloseAllToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n3a4795c77e7d864aeac01b4d(ToolStripMenuItem a)
+        {
+            EventHandler value = OnHelpClick;
+            ToolStripMenuItem tmp = CloseAllToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CloseAllToolStripMenuItem1 = a;
+            tmp = CloseAllToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // file list > Browse to (vRefreshTreeView)
+        internal virtual ToolStripMenuItem __nccac91974cd8b48861f1357d()
+        {
+            return BrowseToToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nccac91974cd8b48861f1357d(ToolStripMenuItem a)
+        {
+            EventHandler value = createToolStripMenuItem_Click;
+            ToolStripMenuItem tmp = BrowseToToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            BrowseToToolStripMenuItem1 = a;
+            tmp = BrowseToToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // Edit > Indent code (MenuItemTen)
+        internal virtual ToolStripMenuItem __nb61aaa3f0bced8f14316d7c5()
+        {
+            return CodeIndentToolStripMenuItem;
+        }
+
+        // editor > Cut (Cancel, as the Cut button)
+        internal virtual ToolStripMenuItem __n0cbc0f444a99eea390f77cee()
+        {
+            return CopyToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n0cbc0f444a99eea390f77cee(ToolStripMenuItem a)
+        {
+            EventHandler value = OnFirstActionClick;
+            ToolStripMenuItem tmp = CopyToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CopyToolStripMenuItem1 = a;
+            tmp = CopyToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Copy (RunSearch, as the Copy button)
+        internal virtual ToolStripMenuItem __ncedbf4444d9ab285699ad83c()
+        {
+            return CopyToolStripMenuItem2;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __ncedbf4444d9ab285699ad83c(ToolStripMenuItem a)
+        {
+            EventHandler value = OnSecondActionClick;
+            ToolStripMenuItem tmp = CopyToolStripMenuItem2;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CopyToolStripMenuItem2 = a;
+            tmp = CopyToolStripMenuItem2;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Paste (PasteFromClipboard)
+        internal virtual ToolStripMenuItem __na421d738e9b9c860e1fdf870()
+        {
+            return PasteToolStripMenuItem2;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __na421d738e9b9c860e1fdf870(ToolStripMenuItem a)
+        {
+            EventHandler value = OnThirdActionClick;
+            ToolStripMenuItem tmp = PasteToolStripMenuItem2;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            PasteToolStripMenuItem2 = a;
+            tmp = PasteToolStripMenuItem2;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Find (selected text)
+        internal virtual ToolStripMenuItem __n3629babc8a2078f320c61bd2()
+        {
+            return FindToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n3629babc8a2078f320c61bd2(ToolStripMenuItem a)
+        {
+            EventHandler value = SearchSelectedEditor;
+            ToolStripMenuItem tmp = FindToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            FindToolStripMenuItem1 = a;
+            tmp = FindToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Delete line
+        internal virtual ToolStripMenuItem __n7961087b0a88f58dfeddfcb4()
+        {
+            return DeleteLineToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n7961087b0a88f58dfeddfcb4(ToolStripMenuItem a)
+        {
+            DeleteLineToolStripMenuItem1 = a;
+        }
+
+        // editor > Select all
+        internal virtual ToolStripMenuItem __nade224bb60186b71373bfe73()
+        {
+            return SelectAllMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nade224bb60186b71373bfe73(ToolStripMenuItem a)
+        {
+            EventHandler value = OnSendKeysClick;
+            ToolStripMenuItem tmp = SelectAllMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            SelectAllMenuItem = a;
+            tmp = SelectAllMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Comment out (AddPrefixToLines)
+        internal virtual ToolStripMenuItem __n90101922611d55824941d2c6()
+        {
+            return CommentOutSelectedToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n90101922611d55824941d2c6(ToolStripMenuItem a)
+        {
+            EventHandler value = OnAddPrefixButtonClick;
+            ToolStripMenuItem tmp = CommentOutSelectedToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CommentOutSelectedToolStripMenuItem1 = a;
+            tmp = CommentOutSelectedToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Uncomment (RemovePrefixFromLines)
+        internal virtual ToolStripMenuItem __n9b2d2af4c52d7285c2d27d33()
+        {
+            return CommentInSelectedToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n9b2d2af4c52d7285c2d27d33(ToolStripMenuItem a)
+        {
+            EventHandler value = OnRemovePrefixToolClick;
+            ToolStripMenuItem tmp = CommentInSelectedToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CommentInSelectedToolStripMenuItem1 = a;
+            tmp = CommentInSelectedToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Uppercase
+        internal virtual ToolStripMenuItem __n5ef30289f22788103d23f362()
+        {
+            return UppercaseToolStripMenuItem;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n5ef30289f22788103d23f362(ToolStripMenuItem a)
+        {
+            EventHandler value = BoldButtonClick;
+            ToolStripMenuItem tmp = UppercaseToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            UppercaseToolStripMenuItem = a;
+            tmp = UppercaseToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Lowercase
+        internal virtual ToolStripMenuItem __nf1ca9bb4896d53d8858a2b5c()
+        {
+            return LowercaseToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nf1ca9bb4896d53d8858a2b5c(ToolStripMenuItem a)
+        {
+            EventHandler value = UnderlineButtonClick;
+            ToolStripMenuItem tmp = LowercaseToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            LowercaseToolStripMenuItem1 = a;
+            tmp = LowercaseToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Capitalize
+        internal virtual ToolStripMenuItem __n97e774b9a85b2d9e462be29a()
+        {
+            return CapitalizeToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n97e774b9a85b2d9e462be29a(ToolStripMenuItem a)
+        {
+            EventHandler value = StrikeButtonClick;
+            ToolStripMenuItem tmp = CapitalizeToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            CapitalizeToolStripMenuItem1 = a;
+            tmp = CapitalizeToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // editor > Swap case
+        internal virtual ToolStripMenuItem __n9727f3630edbd97d8bde3a52()
+        {
+            return SwapCaseToolStripMenuItem1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __n9727f3630edbd97d8bde3a52(ToolStripMenuItem a)
+        {
+            EventHandler value = ItalicButtonClick;
+            ToolStripMenuItem tmp = SwapCaseToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            SwapCaseToolStripMenuItem1 = a;
+            tmp = SwapCaseToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // explorer tool bar > Refresh (GetNewButton)
+        internal virtual ToolStripButton __n3ca759382c47f23ffab62c24()
+        {
+            return ToolStripButtonRefresh;
+        }
+
+        // explorer tool bar > Delete (GetDeleteButton)
+        internal virtual ToolStripButton __n4249792ea00be4bffeb9d4d3()
+        {
+            return ToolStripButtonDelete;
+        }
+
+        // archive > Add new file (MenuItemFour)
+        internal virtual ToolStripMenuItem __n8edadbaf46237cc42a111026()
+        {
+            return NewFileInArchiveToolStripMenuItem;
+        }
+
+        // Open folder in Explorer, second menu (MenuItemI)
+        internal virtual ToolStripMenuItem __nfed2f2269b12060446ce4677()
+        {
+            return OpenFolderInExplorerToolStripMenuItem1;
+        }
+
+        // TP-user menu > KFD file (MenuItemEight)
+        internal virtual ToolStripMenuItem __n7c00fe55e9873418d22501b4()
+        {
+            return KfdFileToolStripMenuItem;
+        }
+
+        // TP-user menu > Edit (MenuItemNine)
+        internal virtual ToolStripMenuItem __nfa10da71434d5dc3018eef9b()
+        {
+            return EditToolStripMenuItem1;
+        }
+
+        // "Computer" panel title (GetTabTitleLabel)
+        internal virtual Label __ne57eb1aa3bbedf9a16465db1()
+        {
+            return lblComputer;
+        }
+
+        // error list column (ColumnC)
+        internal virtual ColumnHeader __nb1ad09bfe8fabebce8d4d310()
+        {
+            return colErrCol;
+        }
+
+        // message list > Delete all (DeleteAllItem)
+        internal virtual ToolStripMenuItem __n3b990a5fbec27ac01729bbe5()
+        {
+            return DeleteAllToolStripMenuItem;
+        }
+
+        // robots tool bar > add robot (SecondButton)
+        internal virtual ToolStripButton __nb54c1933770d43bbad1dc063()
+        {
+            return btnAddRobot;
+        }
+
+        // inline-form default-value combo (GetLanguageCombo)
+        internal virtual ComboBox __n7e03bc5421b7ebef6cc95f3c()
+        {
+            return ComboIlfCmd;
+        }
+
+        // inline-form default-value combo (GetLanguageCombo)
+        internal virtual ComboBox cboDefaultValue()
+        {
+            return ComboIlfCmd;
+        }
+
+        // print document
+        internal virtual System.Drawing.Printing.PrintDocument __na0b4bbf57d0e28f004db617f()
+        {
+            return PrintDocument1;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __na0b4bbf57d0e28f004db617f(System.Drawing.Printing.PrintDocument a)
+        {
+            System.Drawing.Printing.PrintEventHandler value = ResetPrintPosition;
+            System.Drawing.Printing.PrintPageEventHandler value2 = PrintPageContent;
+            System.Drawing.Printing.PrintDocument tmp = PrintDocument1;
+            if (tmp != null)
+            {
+                tmp.BeginPrint -= value;
+                tmp.PrintPage -= value2;
+            }
+
+            PrintDocument1 = a;
+            tmp = PrintDocument1;
+            if (tmp != null)
+            {
+                tmp.BeginPrint += value;
+                tmp.PrintPage += value2;
+            }
+        }
+
+        // timer stopped when the form closes
+        internal virtual Timer __nd2265f7fb29be379026c60a6()
+        {
+            return TimerRun;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nd2265f7fb29be379026c60a6(Timer a)
+        {
+            TimerRun = a;
+        }
+
+        // WaitMilliseconds timer
+        internal virtual Timer __nd4259cb96cc9efd8abdfe63d()
+        {
+            return TimerSleep;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void __nd4259cb96cc9efd8abdfe63d(Timer a)
+        {
+            EventHandler value = OnWaitTimerTick;
+            Timer tmp = TimerSleep;
+            if (tmp != null)
+            {
+                tmp.Tick -= value;
+            }
+
+            TimerSleep = a;
+            tmp = TimerSleep;
+            if (tmp != null)
+            {
+                tmp.Tick += value;
+            }
+        }
+        private void OnSaveModuleAsClick(object sender, EventArgs e)
+        {
+            SaveFileAs(string.Empty);
+        }
+
+        private void miSyntaxCompletition_Click(object sender, EventArgs e)
+        {
+            toolStripMenuItemSyntaxSearch_Click(sender, e);
+        }
+
+        private void tConnect_Tick(object sender, EventArgs e)
+        {
+            connectionTimer_Tick(sender, e);
+        }
+
+        private void lblComputer_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GetExplorerPanel().Visible = false;
+                GetMainPanel().Visible = true;
+                GetMainPanel().BringToFront();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void lblRobots_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GetMainPanel().Visible = false;
+                GetExplorerPanel().Visible = true;
+                GetExplorerPanel().BringToFront();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void lblIlfBasis_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GetListPanel().Visible = false;
+                GetRecentHost().Visible = false;
+                GetPreviewPanel2().Visible = true;
+                GetPreviewPanel2().BringToFront();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void lblIlfUser_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GetPreviewPanel2().Visible = false;
+                GetRecentHost().Visible = false;
+                GetListPanel().Visible = true;
+                GetListPanel().BringToFront();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void vRefreshListView()
+        {
+            try
+            {
+                TreeNode selectedNode = GetExplorerTree().SelectedNode;
+                if (selectedNode != null)
+                {
+                    selectedNode.EnsureVisible();
+                }
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        // Long texts of the inputs, outputs, timers, counters and flags of the environment.
+        private void getAllVariables()
+        {
+            LoadLanguageText(string.Empty);
+        }
+
+        // Archives and folders opened in an earlier session (marker files in the temp folder).
+        private void getAllImports()
+        {
+            try
+            {
+                vFileOpenNext();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        // KRC, data and TP-user folders of the environment restored by LoadConfig.
+        private void getAllSetFolders()
+        {
+            DetectEnvironmentPaths();
+        }
+    }
+}
