@@ -56,7 +56,7 @@ namespace TorriRen
 			this.ToolButton40(new ToolStripButton());
 			this.ToolButton41(new ToolStripButton());
 			this.ToolButton42(new ToolStripButton());
-			this.ContextMenuFiles = new ContextMenuStrip(this.Components);
+			this.ItemContextMenu(new ContextMenuStrip(this.Components));
 			this.MenuItem44(new ToolStripMenuItem());
 			this.Separator45(new ToolStripSeparator());
 			this.MenuItem46(new ToolStripMenuItem());
@@ -72,25 +72,25 @@ namespace TorriRen
 			this.ToolButton56(new ToolStripButton());
 			this.ToolButton57(new ToolStripButton());
 			this.RenamePositionsToolStripButton = new ToolStripButton();
-			this.ClearDataListToolStripButton = new ToolStripButton();
-			this.FindToolStripMenuItem = new ToolStripMenuItem();
-			this.HmiViewToolStripMenuItem = new ToolStripMenuItem();
-			this.AsciiViewToolStripMenuItem = new ToolStripMenuItem();
+			this.__nfef6eb1923b15938d704f3eb(new ToolStripButton());
+			this.__nf4605b985a397368fac25309(new ToolStripMenuItem());
+			this.ViewModeMenuItem1(new ToolStripMenuItem());
+			this.ViewModeMenuItem3(new ToolStripMenuItem());
 			this.ToolStripSeparator6 = new ToolStripSeparator();
-			this.ZoomToolStripMenuItem = new ToolStripMenuItem();
+			this.__n0c729be671cc26b0ef1efa1a(new ToolStripMenuItem());
 			this.ZoomMToolStripMenuItem = new ToolStripMenuItem();
-			this.RenamePositionsToolStripMenuItem = new ToolStripMenuItem();
-			this.ClearDataListToolStripMenuItem = new ToolStripMenuItem();
-			this.HmiViewToolStripButton = new ToolStripButton();
-			this.AsciiViewToolStripButton = new ToolStripButton();
-			this.OpenCurrentFoldToolStripMenuItem = new ToolStripMenuItem();
-			this.OpenCloseAllFoldsToolStripMenuItem = new ToolStripMenuItem();
+			this.__nd817063b59e33eeb60e4eede(new ToolStripMenuItem());
+			this.__na1703e54fdb38597c423e22f(new ToolStripMenuItem());
+			this.GetInsertModeButton(new ToolStripButton());
+			this.__nf38aa5781fae83033013dabc(new ToolStripButton());
+			this.__nf48acdcf65107bfd02f67a71(new ToolStripMenuItem());
+			this.__n8657e5a50fc9f0cdb5247457(new ToolStripMenuItem());
 			this.ToolStripSeparator7 = new ToolStripSeparator();
-			this.Fold1ToolStripButton = new ToolStripButton();
-			this.FoldAllToolStripButton = new ToolStripButton();
-			this.SaveAllToolStripMenuItem = new ToolStripMenuItem();
-			this.OpenInlineFormToolStripMenuItem = new ToolStripMenuItem();
-			this.ZoomToolStripDropDownButton = new ToolStripSplitButton();
+			this.__n1ad7b7dc393cf92fe16fbbf4(new ToolStripButton());
+			this.__n11876081575c4c127974b26a(new ToolStripButton());
+			this.__n5b6f14560e936ff5ffb7bce2(new ToolStripMenuItem());
+			this.__n8e29f5cf2374f3ff5f73ed2f(new ToolStripMenuItem());
+			this.ZoomDropDown(new ToolStripSplitButton());
 			this.Zoom400ToolStripMenuItem = new ToolStripMenuItem();
 			this.Zoom300ToolStripMenuItem = new ToolStripMenuItem();
 			this.Zoom200ToolStripMenuItem = new ToolStripMenuItem();
@@ -103,79 +103,79 @@ namespace TorriRen
 			this.PasteToolStripMenuItem1 = new ToolStripMenuItem();
 			this.EditCommandToolStripMenuItem = new ToolStripMenuItem();
 			this.OpenKfdWizardToolStripMenuItem = new ToolStripMenuItem();
-			this.SplitListViewFiles = new Panel();
-			this.ToolStripStatusMsgUp = new ToolStripStatusLabel();
-			this.ToolStripStatusMsgDown = new ToolStripStatusLabel();
-			this.ToolStripStatusType = new ToolStripStatusLabel();
-			this.ToolStripStatusTime = new ToolStripStatusLabel();
-			this.ToolStripStatusCursor = new ToolStripStatusLabel();
-			this.TimerRun = new Timer(this.Components);
-			this.OpenInlineFormToolStripButton = new ToolStripButton();
-			this.WordWrapToolStripMenuItem = new ToolStripMenuItem();
+			this.ColumnSplitter(new Panel());
+			this.GetPreviousStatusButton(new ToolStripStatusLabel());
+			this.GetNextStatusButton(new ToolStripStatusLabel());
+			this.StatusIconLabel(new ToolStripStatusLabel());
+			this.StatusLabel1(new ToolStripStatusLabel());
+			this.PositionLabel(new ToolStripStatusLabel());
+			this.__nd2265f7fb29be379026c60a6(new Timer(this.Components));
+			this.__n4e864f12629e59bb815fc83f(new ToolStripButton());
+			this.__n4cfe212c390b38d62f5e3720(new ToolStripMenuItem());
 			this.ToolStripMenuItem5Separator = new ToolStripSeparator();
-			this.FoldsProtectedMenuItem = new ToolStripMenuItem();
-			this.TimerLostFocus = new Timer(this.Components);
-			this.SaveFileDialog1 = new SaveFileDialog();
-			this.TimerStatusMsg = new Timer(this.Components);
+			this.__n65556d02b0543a74e1ad7afe(new ToolStripMenuItem());
+			this.IdleTimer(new Timer(this.Components));
+			this.SaveDialog(new SaveFileDialog());
+			this.FadeTimer(new Timer(this.Components));
 			this.ContextMenuEditor = new ContextMenuStrip(this.Components);
-			this.CopyToolStripMenuItem1 = new ToolStripMenuItem();
-			this.CopyToolStripMenuItem2 = new ToolStripMenuItem();
-			this.PasteToolStripMenuItem2 = new ToolStripMenuItem();
+			this.__n0cbc0f444a99eea390f77cee(new ToolStripMenuItem());
+			this.__ncedbf4444d9ab285699ad83c(new ToolStripMenuItem());
+			this.__na421d738e9b9c860e1fdf870(new ToolStripMenuItem());
 			this.ToolStripMenuItem6Separator = new ToolStripSeparator();
-			this.SelectAllMenuItem = new ToolStripMenuItem();
-			this.FindToolStripMenuItem1 = new ToolStripMenuItem();
+			this.__nade224bb60186b71373bfe73(new ToolStripMenuItem());
+			this.__n3629babc8a2078f320c61bd2(new ToolStripMenuItem());
 			this.ToolStripMenuItem7Separator = new ToolStripSeparator();
-			this.LanguageToolStripMenuItem = new ToolStripMenuItem();
+			this.__n2a688e0d7a6084e96d68982a(new ToolStripMenuItem());
 			this.EnglishToolStripMenuItem = new ToolStripMenuItem();
-			this.DeleteLineToolStripMenuItem = new ToolStripMenuItem();
+			this.__nd031358d518deab4eb624c12(new ToolStripMenuItem());
 			this.RecentlyOpenedToolStripMenuItem = new ToolStripMenuItem();
 			this.ToolStripMenuItem9 = new ToolStripMenuItem();
 			this.ToolStripMenuItem10 = new ToolStripMenuItem();
 			this.ToolStripMenuItem11 = new ToolStripMenuItem();
 			this.ToolStripMenuItem12 = new ToolStripMenuItem();
 			this.ToolStripMenuItem13 = new ToolStripMenuItem();
-			this.ReplaceToolStripMenuItem = new ToolStripMenuItem();
-			this.PrintDialog1 = new PrintDialog();
-			this.PrintDocument1 = new PrintDocument();
-			this.TransformationToolStripButton = new ToolStripButton();
-			this.CalculatorToolStripButton = new ToolStripButton();
+			this.__n1e900d7994f436d7db778f69(new ToolStripMenuItem());
+			this.PrintDialogCtrl(new PrintDialog());
+			this.__na0b4bbf57d0e28f004db617f(new PrintDocument());
+			this.__nfe1b70604cae407a9dc3a638(new ToolStripButton());
+			this.__n5e1a90af8b0eb9e6c07de3d4(new ToolStripButton());
 			this.ToolStripMenuItem8Separator = new ToolStripSeparator();
-			this.ObjectBrowserToolStripMenuItem = new ToolStripMenuItem();
-			this.ObjectBrowserToolStripButton = new ToolStripButton();
-			this.PointTransformationToolStripMenuItem = new ToolStripMenuItem();
-			this.CalculatorToolStripMenuItem = new ToolStripMenuItem();
-			this.PropertiesToolStripMenuItem2 = new ToolStripMenuItem();
-			this.ToolStripButton1 = new ToolStripButton();
-			this.DeleteLineToolStripMenuItem1 = new ToolStripMenuItem();
-			this.CloseModuleToolStripMenuItem = new ToolStripMenuItem();
-			this.CloseAllToolStripMenuItem1 = new ToolStripMenuItem();
-			this.CloseModuleToolStripMenuItem1 = new ToolStripMenuItem();
-			this.ToolStripStatusSelLen = new ToolStripStatusLabel();
-			this.TimerActivation = new Timer(this.Components);
-			this.TimerSleep = new Timer(this.Components);
-			this.MixToolStripButton = new ToolStripButton();
-			this.MixViewToolStripMenuItem = new ToolStripMenuItem();
+			this.__n80c0a3408a79c525c5ff6308(new ToolStripMenuItem());
+			this.__n521634c2113b6c1e386e9ffc(new ToolStripButton());
+			this.__n227389f85a4b96cef45723d3(new ToolStripMenuItem());
+			this.__nb22f94debdc37b0a8c12ff00(new ToolStripMenuItem());
+			this.__nf0644e433543ffe72405e8cf(new ToolStripMenuItem());
+			this.__nb0a950857ef207be334e02bf(new ToolStripButton());
+			this.__n7961087b0a88f58dfeddfcb4(new ToolStripMenuItem());
+			this.__nd6f52586c1f323142d9178da(new ToolStripMenuItem());
+			this.__n3a4795c77e7d864aeac01b4d(new ToolStripMenuItem());
+			this.__nadddf37d04748d299dcfeadb(new ToolStripMenuItem());
+			this.CharIndexLabel(new ToolStripStatusLabel());
+			this.GetStartupTimer(new Timer(this.Components));
+			this.__nd4259cb96cc9efd8abdfe63d(new Timer(this.Components));
+			this.__nd729439e68b70358dc5e7cb0(new ToolStripButton());
+			this.ViewModeMenuItem2(new ToolStripMenuItem());
 			this.ReinitKrcEditorToolStripMenuItem = new ToolStripMenuItem();
-			this.ToolStripButtonComOut = new ToolStripButton();
-			this.ToolStripButtonComIn = new ToolStripButton();
-			this.CommentOutSelectedToolStripMenuItem = new ToolStripMenuItem();
-			this.CommentInSelectedToolStripMenuItem = new ToolStripMenuItem();
+			this.__n039c55144854d8194d1729ce(new ToolStripButton());
+			this.__neb24b36fb1dc19adead53790(new ToolStripButton());
+			this.__nf06ac618f4c46d150b350daf(new ToolStripMenuItem());
+			this.__n5e08fa1a0a1e448076b3a9a3(new ToolStripMenuItem());
 			this.ToolStripMenuItem15Separator = new ToolStripSeparator();
 			this.ToolStripMenuItem14Separator = new ToolStripSeparator();
-			this.CommentOutSelectedToolStripMenuItem1 = new ToolStripMenuItem();
-			this.CommentInSelectedToolStripMenuItem1 = new ToolStripMenuItem();
-			this.UppercaseToolStripMenuItem1 = new ToolStripMenuItem();
-			this.LowercaseToolStripMenuItem = new ToolStripMenuItem();
-			this.CapitalizeToolStripMenuItem = new ToolStripMenuItem();
-			this.SwapCaseToolStripMenuItem = new ToolStripMenuItem();
-			this.UppercaseToolStripMenuItem = new ToolStripMenuItem();
-			this.LowercaseToolStripMenuItem1 = new ToolStripMenuItem();
-			this.CapitalizeToolStripMenuItem1 = new ToolStripMenuItem();
-			this.SwapCaseToolStripMenuItem1 = new ToolStripMenuItem();
-			this.SplitLeft2 = new SplitContainer();
-			this.BrowseToToolStripMenuItem = new ToolStripMenuItem();
-			this.BrowseToToolStripMenuItem1 = new ToolStripMenuItem();
-			this.ToolStripButton2 = new ToolStripButton();
+			this.__n90101922611d55824941d2c6(new ToolStripMenuItem());
+			this.__n9b2d2af4c52d7285c2d27d33(new ToolStripMenuItem());
+			this.__n1e4d7e9997bd0370ed4a617b(new ToolStripMenuItem());
+			this.__n20e690870c466794db96e259(new ToolStripMenuItem());
+			this.__nccce2a07f88e6e8198ada8f5(new ToolStripMenuItem());
+			this.__na610622028fc8838aac74df7(new ToolStripMenuItem());
+			this.__n5ef30289f22788103d23f362(new ToolStripMenuItem());
+			this.__nf1ca9bb4896d53d8858a2b5c(new ToolStripMenuItem());
+			this.__n97e774b9a85b2d9e462be29a(new ToolStripMenuItem());
+			this.__n9727f3630edbd97d8bde3a52(new ToolStripMenuItem());
+			this.DetailSplitContainer(new SplitContainer());
+			this.__n033fa8eb8dde0f50e5da6a8f(new ToolStripMenuItem());
+			this.__nccac91974cd8b48861f1357d(new ToolStripMenuItem());
+			this.__nfae01e5fc6dff6efab8786a0(new ToolStripButton());
 			this.ToolbarButtonOne(new ToolStripButton());
 			this.PrintPreview(new PrintPreviewDialog());
 			this.PageSetup(new PageSetupDialog());
@@ -191,7 +191,7 @@ namespace TorriRen
 			this.MenuItemTwo(new ToolStripMenuItem());
 			this.SeparatorOne(new ToolStripSeparator());
 			this.MenuItemThree(new ToolStripMenuItem());
-			this.ToolStripSeparator14 = new ToolStripSeparator();
+			this.SeparatorTwo(new ToolStripSeparator());
 			this.ToolbarButtonFive(new ToolStripButton());
 			this.ToolbarButtonSix(new ToolStripButton());
 			this.ToolbarButtonSeven(new ToolStripButton());
@@ -374,7 +374,7 @@ namespace TorriRen
 			this.MainSplitButton(new ToolStripSplitButton());
 			this.MenuItemW(new ToolStripMenuItem());
 			this.MenuItemX(new ToolStripMenuItem());
-			this.AddFilesToolStripMenuItem = new ToolStripMenuItem();
+			this.MenuItemY(new ToolStripMenuItem());
 			this.PanelC(new Panel());
 			this.SecondListView(new ListView());
 			this.ThirdListView(new ListView());
@@ -417,6 +417,10 @@ namespace TorriRen
 			this.SetEditInlineMenuItem(new ToolStripMenuItem());
 			this.SetSeparator29(new ToolStripSeparator());
 			this.SetLicenceOverviewMenuItem(new ToolStripMenuItem());
+			this.EditorOnlyMenuItem(new ToolStripMenuItem());
+			this.VerticalLayoutMenuItem(new ToolStripMenuItem());
+			this.StayOpenCheckBox(new CheckBox());
+			this.__n722f7fec7c4bacc6e2bd4691(new ToolStripMenuItem());
 			this.MenuMain.SuspendLayout();
 			this.ToolStripMain.SuspendLayout();
 			this.StatusMain.SuspendLayout();
@@ -454,13 +458,10 @@ namespace TorriRen
 			this.PanelEditorLeft.SuspendLayout();
 			this.IlfPanel.SuspendLayout();
 			this.TableIlfDesignerLeft.SuspendLayout();
-			this.PanelIlfDesignerLeft.SuspendLayout();
 			this.TableEditorRight.SuspendLayout();
 			this.PanelEditorRight.SuspendLayout();
 			this.TableIlfDesignerRight.SuspendLayout();
-			this.PanelIlfDesignerRight.SuspendLayout();
 			this.pIlfBasis.SuspendLayout();
-			this.ToolStripBasis.SuspendLayout();
 			this.FlowLayoutPanel4.SuspendLayout();
 			this.FlowLayoutPanel5.SuspendLayout();
 			this.FlowLayoutPanel6.SuspendLayout();
@@ -495,7 +496,7 @@ namespace TorriRen
 			this.MenuMain.Items.AddRange(new ToolStripItem[] { this.FileToolStripMenuItem, this.EditToolStripMenuItem, this.ViewToolStripMenuItem, this.ToolsToolStripMenuItem, this.HelpToolStripMenuItem });
 			this.MenuMain.Name = "MenuMain";
 			// FileToolStripMenuItem
-			this.FileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.NewToolStripMenuItem, this.OpenToolStripMenuItem, this.RecentlyOpenedToolStripMenuItem, this.ToolStripSeparator, this.SaveToolStripMenuItem, this.SaveAsToolStripMenuItem, this.SaveAllToolStripMenuItem, this.ToolStripSeparator1, this.CloseToolStripMenuItem1, this.CloseModuleToolStripMenuItem, this.CloseAllToolStripMenuItem, this.PropertiesToolStripMenuItem2, this.ToolStripSeparator2, this.PrintToolStripMenuItem, this.PrintPreviewToolStripMenuItem, this.PageSetupToolStripMenuItem, this.ToolStripMenuItem1Separator, this.ExitToolStripMenuItem });
+			this.FileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.NewToolStripMenuItem, this.OpenToolStripMenuItem, this.RecentlyOpenedToolStripMenuItem, this.ToolStripSeparator, this.SaveToolStripMenuItem, this.SaveModuleAsToolStripMenuItem, this.SaveAsToolStripMenuItem, this.SaveAllToolStripMenuItem, this.ToolStripSeparator1, this.CloseToolStripMenuItem1, this.CloseModuleToolStripMenuItem, this.CloseAllToolStripMenuItem, this.PropertiesToolStripMenuItem2, this.BrowseToToolStripMenuItem, this.ToolStripSeparator2, this.PrintToolStripMenuItem, this.PrintPreviewToolStripMenuItem, this.PageSetupToolStripMenuItem, this.PropertiesToolStripSeparator, this.ExitToolStripMenuItem });
 			this.FileToolStripMenuItem.Name = "DateiToolStripMenuItem";
 			this.FileToolStripMenuItem.Text = "&File";
 			// NewToolStripMenuItem
@@ -564,6 +565,9 @@ namespace TorriRen
 			this.SaveToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.S;
 			this.SaveToolStripMenuItem.Name = "SpeichernToolStripMenuItem";
 			this.SaveToolStripMenuItem.Text = "&Save";
+			// SaveModuleAsToolStripMenuItem
+			this.SaveModuleAsToolStripMenuItem.Name = "SaveModuleAsToolStripMenuItem";
+			this.SaveModuleAsToolStripMenuItem.Text = "Save as";
 			// SaveAsToolStripMenuItem
 			this.SaveAsToolStripMenuItem.Name = "SpeichernunterToolStripMenuItem";
 			this.SaveAsToolStripMenuItem.Text = "Save &as...";
@@ -584,6 +588,9 @@ namespace TorriRen
 			// PropertiesToolStripMenuItem2
 			this.PropertiesToolStripMenuItem2.Name = "EigenschaftenToolStripMenuItem2";
 			this.PropertiesToolStripMenuItem2.Text = "File attributes";
+			// BrowseToToolStripMenuItem
+			this.BrowseToToolStripMenuItem.Name = "BrowseToToolStripMenuItem";
+			this.BrowseToToolStripMenuItem.Text = "Browse to";
 			// ToolStripSeparator2
 			this.ToolStripSeparator2.Name = "toolStripSeparator2";
 			// PrintToolStripMenuItem
@@ -596,13 +603,13 @@ namespace TorriRen
 			// PageSetupToolStripMenuItem
 			this.PageSetupToolStripMenuItem.Name = "SeiteEinrichtenToolStripMenuItem";
 			this.PageSetupToolStripMenuItem.Text = "Page set&up...";
-			// ToolStripMenuItem1Separator
-			this.ToolStripMenuItem1Separator.Name = "ToolStripMenuItem1";
+			// PropertiesToolStripSeparator
+			this.PropertiesToolStripSeparator.Name = "EigenschaftenToolStripMenuItem";
 			// ExitToolStripMenuItem
 			this.ExitToolStripMenuItem.Name = "BeendenToolStripMenuItem";
 			this.ExitToolStripMenuItem.Text = "E&xit";
 			// EditToolStripMenuItem
-			this.EditToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.UndoToolStripMenuItem, this.RedoToolStripMenuItem, this.ToolStripSeparator3, this.CutToolStripMenuItem, this.CopyToolStripMenuItem, this.PasteToolStripMenuItem, this.DeleteLineToolStripMenuItem, this.SelectAllToolStripMenuItem, this.ToolStripSeparator4, this.FindToolStripMenuItem, this.ReplaceToolStripMenuItem, this.GoToLineToolStripMenuItem, this.NavigateBackwardToolStripMenuItem, this.NavigateForwardToolStripMenuItem, this.ToolStripSeparator9, this.CommentOutSelectedToolStripMenuItem, this.CommentInSelectedToolStripMenuItem, this.CodeIndentToolStripMenuItem, this.ToolStripMenuItem14Separator, this.UppercaseToolStripMenuItem1, this.LowercaseToolStripMenuItem, this.CapitalizeToolStripMenuItem, this.SwapCaseToolStripMenuItem });
+			this.EditToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.UndoToolStripMenuItem, this.RedoToolStripMenuItem, this.ToolStripSeparator3, this.CutToolStripMenuItem, this.CopyToolStripMenuItem, this.PasteToolStripMenuItem, this.DeleteLineToolStripMenuItem, this.SelectAllToolStripMenuItem, this.ToolStripSeparator4, this.FindToolStripMenuItem, this.ReplaceToolStripMenuItem, this.GoToLineToolStripMenuItem, this.ToolStripSeparator9, this.CommentOutSelectedToolStripMenuItem, this.CommentInSelectedToolStripMenuItem, this.CodeIndentToolStripMenuItem, this.ToolStripMenuItem1Separator, this.UppercaseToolStripMenuItem1, this.LowercaseToolStripMenuItem, this.CapitalizeToolStripMenuItem, this.SwapCaseToolStripMenuItem });
 			this.EditToolStripMenuItem.Name = "BearbeitenToolStripMenuItem";
 			this.EditToolStripMenuItem.Text = "&Edit";
 			// UndoToolStripMenuItem
@@ -642,12 +649,6 @@ namespace TorriRen
 			this.GoToLineToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.G;
 			this.GoToLineToolStripMenuItem.Name = "GoToLineToolStripMenuItem";
 			this.GoToLineToolStripMenuItem.Text = "&Go to line...";
-			// NavigateBackwardToolStripMenuItem
-			this.NavigateBackwardToolStripMenuItem.Name = "NavigateBackwardToolStripMenuItem";
-			this.NavigateBackwardToolStripMenuItem.Text = "Navigate backward";
-			// NavigateForwardToolStripMenuItem
-			this.NavigateForwardToolStripMenuItem.Name = "NavigateForwardToolStripMenuItem";
-			this.NavigateForwardToolStripMenuItem.Text = "Navigate forward";
 			// ToolStripSeparator9
 			this.ToolStripSeparator9.Name = "ToolStripSeparator7";
 			// CommentOutSelectedToolStripMenuItem
@@ -659,8 +660,8 @@ namespace TorriRen
 			// CodeIndentToolStripMenuItem
 			this.CodeIndentToolStripMenuItem.Name = "CodeIndentToolStripMenuItem";
 			this.CodeIndentToolStripMenuItem.Text = "Indent code";
-			// ToolStripMenuItem14Separator
-			this.ToolStripMenuItem14Separator.Name = "ToolStripMenuItem14";
+			// ToolStripMenuItem1Separator
+			this.ToolStripMenuItem1Separator.Name = "ToolStripMenuItem1";
 			// UppercaseToolStripMenuItem1
 			this.UppercaseToolStripMenuItem1.Name = "GroßbuchstabenToolStripMenuItem1";
 			this.UppercaseToolStripMenuItem1.Text = "Uppercase";
@@ -674,7 +675,7 @@ namespace TorriRen
 			this.SwapCaseToolStripMenuItem.Name = "GroßKleinschreibungVertauschenToolStripMenuItem";
 			this.SwapCaseToolStripMenuItem.Text = "Swap case";
 			// ViewToolStripMenuItem
-			this.ViewToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.OpenCloseAllFoldsToolStripMenuItem, this.OpenCurrentFoldToolStripMenuItem, this.ToggleAllSPSToolStripMenuItem, this.FoldsProtectedMenuItem, this.ToolStripSeparator7, this.AsciiViewToolStripMenuItem, this.MixViewToolStripMenuItem, this.HmiViewToolStripMenuItem, this.ToolStripSeparator6, this.WordWrapToolStripMenuItem, this.miSyntaxCompletition, this.ToolStripMenuItem5Separator, this.ZoomToolStripMenuItem, this.ZoomMToolStripMenuItem, this.ToolStripMenuItem8Separator, this.ObjectBrowserToolStripMenuItem });
+			this.ViewToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.OpenCloseAllFoldsToolStripMenuItem, this.OpenCurrentFoldToolStripMenuItem, this.ToggleAllSPSToolStripMenuItem, this.FoldsProtectedMenuItem, this.ToolStripSeparator7, this.AsciiViewToolStripMenuItem, this.MixViewToolStripMenuItem, this.HmiViewToolStripMenuItem, this.ToolStripSeparator6, this.EditorOnlyToolStripMenuItem, this.VerticalLayoutToolStripMenuItem, this.NavigateBackwardToolStripMenuItem, this.NavigateForwardToolStripMenuItem, this.ToolStripMenuItem14Separator, this.WordWrapToolStripMenuItem, this.miSyntaxCompletition, this.ToolStripMenuItem5Separator, this.ZoomToolStripMenuItem, this.ZoomMToolStripMenuItem, this.ToolStripMenuItem8Separator, this.ObjectBrowserToolStripMenuItem });
 			this.ViewToolStripMenuItem.Name = "AnsichtToolStripMenuItem";
 			this.ViewToolStripMenuItem.Text = "&View";
 			// OpenCloseAllFoldsToolStripMenuItem
@@ -702,6 +703,22 @@ namespace TorriRen
 			this.HmiViewToolStripMenuItem.Text = "HMI view";
 			// ToolStripSeparator6
 			this.ToolStripSeparator6.Name = "ToolStripMenuItem2";
+			// EditorOnlyToolStripMenuItem
+			this.EditorOnlyToolStripMenuItem.Checked = true;
+			this.EditorOnlyToolStripMenuItem.CheckState = CheckState.Checked;
+			this.EditorOnlyToolStripMenuItem.Name = "EditorOnlyToolStripMenuItem";
+			this.EditorOnlyToolStripMenuItem.Text = "Editor only";
+			// VerticalLayoutToolStripMenuItem
+			this.VerticalLayoutToolStripMenuItem.Name = "VerticalLayoutToolStripMenuItem";
+			this.VerticalLayoutToolStripMenuItem.Text = "Vertical layout";
+			// NavigateBackwardToolStripMenuItem
+			this.NavigateBackwardToolStripMenuItem.Name = "NavigateBackwardToolStripMenuItem";
+			this.NavigateBackwardToolStripMenuItem.Text = "Navigate backward";
+			// NavigateForwardToolStripMenuItem
+			this.NavigateForwardToolStripMenuItem.Name = "NavigateForwardToolStripMenuItem";
+			this.NavigateForwardToolStripMenuItem.Text = "Navigate forward";
+			// ToolStripMenuItem14Separator
+			this.ToolStripMenuItem14Separator.Name = "ToolStripMenuItem14";
 			// WordWrapToolStripMenuItem
 			this.WordWrapToolStripMenuItem.Name = "ZeilenumbruchToolStripMenuItem";
 			this.WordWrapToolStripMenuItem.Text = "Word wrap";
@@ -815,7 +832,7 @@ namespace TorriRen
 			this.InfoToolStripMenuItem.Name = "InfoToolStripMenuItem";
 			this.InfoToolStripMenuItem.Text = "&About...";
 			// ToolStripMain
-			this.ToolStripMain.Items.AddRange(new ToolStripItem[] { this.NewToolStripButton, this.OpenToolStripButton, this.SaveToolStripButton, this.SaveAsToolStripButton, this.PrintToolStripButton, this.ToolStripButton2, this.tbSplit1, this.UndoToolStripButton, this.RedoToolStripButton, this.NavBwd, this.NavFwd, this.tbSplit2, this.CutToolStripButton, this.CopyToolStripButton, this.PasteToolStripButton, this.FindToolStripButton, this.ToolStripButtonFindInFiles, this.ToolStripTextBox1, this.tbSplit3, this.ToolStripButtonComOut, this.ToolStripButtonComIn, this.CodeIndentToolStripButton, this.tbSplit4, this.FoldAllToolStripButton, this.Fold1ToolStripButton, this.OpenSPSToolStripButton, this.ToolStripButton1, this.tbSplit5, this.AsciiViewToolStripButton, this.MixToolStripButton, this.HmiViewToolStripButton, this.ZoomToolStripDropDownButton, this.tbSplit6, this.OpenInlineFormToolStripButton, this.RenamePositionsToolStripButton, this.PdatToolStripButton, this.ReverseToolStripButton, this.BlockEditToolStripButton, this.ClearDataListToolStripButton, this.TransformationToolStripButton, this.MirrorPositionToolStripButton, this.AdjustStToolStripButton, this.DatSortToolStripButton, this.ToolStripButton5, this.ToolBaseOverviewToolStripButton, this.tbSplit7, this.ToolStripButtonLongtext, this.CalculatorToolStripButton, this.ObjectBrowserToolStripButton, this.ToolStripButtonEnvironment, this.MyHmiToolStripButton, this.ToolStripButton3, this.ToolStripButton9, this.tbSplit8, this.HelpToolStripButton, this.tbSplit9, this.ToolStripSeparator14Second, this.btnDonate });
+			this.ToolStripMain.Items.AddRange(new ToolStripItem[] { this.NewToolStripButton, this.OpenToolStripButton, this.SaveToolStripButton, this.SaveAsToolStripButton, this.PrintToolStripButton, this.tbSplit1, this.UndoToolStripButton, this.RedoToolStripButton, this.NavBwd, this.NavFwd, this.tbSplit2, this.CutToolStripButton, this.CopyToolStripButton, this.PasteToolStripButton, this.FindToolStripButton, this.ToolStripButtonFindInFiles, this.ToolStripTextBox1, this.tbSplit3, this.ToolStripButtonComOut, this.ToolStripButtonComIn, this.CodeIndentToolStripButton, this.tbSplit4, this.FoldAllToolStripButton, this.Fold1ToolStripButton, this.OpenSPSToolStripButton, this.ToolStripButton1, this.tbSplit5, this.AsciiViewToolStripButton, this.MixToolStripButton, this.HmiViewToolStripButton, this.ZoomToolStripDropDownButton, this.tbSplit6, this.OpenInlineFormToolStripButton, this.RenamePositionsToolStripButton, this.PdatToolStripButton, this.ReverseToolStripButton, this.BlockEditToolStripButton, this.ClearDataListToolStripButton, this.TransformationToolStripButton, this.MirrorPositionToolStripButton, this.AdjustStToolStripButton, this.DatSortToolStripButton, this.ToolStripButton5, this.ToolBaseOverviewToolStripButton, this.tbSplit7, this.ToolStripButtonLongtext, this.CalculatorToolStripButton, this.ObjectBrowserToolStripButton, this.ToolStripButtonEnvironment, this.MyHmiToolStripButton, this.ToolStripButton2, this.ToolStripButton9, this.tbSplit8, this.HelpToolStripButton, this.tbSplit9, this.ToolStripSeparator14Second, this.btnDonate });
 			this.ToolStripMain.Name = "ToolStripMain";
 			// NewToolStripButton
 			this.NewToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -837,10 +854,6 @@ namespace TorriRen
 			this.PrintToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.PrintToolStripButton.Name = "DruckenToolStripButton";
 			this.PrintToolStripButton.Text = "&Print...";
-			// ToolStripButton2
-			this.ToolStripButton2.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.ToolStripButton2.Name = "ToolStripButton2";
-			this.ToolStripButton2.Text = "Print preview";
 			// tbSplit1
 			this.tbSplit1.Name = "tbSplit1";
 			// UndoToolStripButton
@@ -1032,14 +1045,13 @@ namespace TorriRen
 			this.MyHmiToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.MyHmiToolStripButton.Name = "MyHMIToolStripButton";
 			this.MyHmiToolStripButton.Text = "MyHMI Designer";
-			// ToolStripButton3
-			this.ToolStripButton3.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.ToolStripButton3.Name = "ToolStripButton3";
-			this.ToolStripButton3.Text = "Page setup";
+			// ToolStripButton2
+			this.ToolStripButton2.DisplayStyle = ToolStripItemDisplayStyle.Image;
+			this.ToolStripButton2.Name = "ToolStripButton2";
 			// ToolStripButton9
 			this.ToolStripButton9.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.ToolStripButton9.Name = "ToolStripButton9";
-			this.ToolStripButton9.Text = "Page setup";
+			this.ToolStripButton9.Text = "Horizontal layout";
 			// tbSplit8
 			this.tbSplit8.Name = "tbSplit8";
 			// HelpToolStripButton
@@ -1079,72 +1091,43 @@ namespace TorriRen
 			// SplitMain
 			this.SplitMain.Panel1.Controls.Add(this.SplitLeft);
 			this.SplitMain.Panel2.Controls.Add(this.SplitMainBottom);
+			this.SplitMain.Dock = DockStyle.Fill;
 			this.SplitMain.FixedPanel = FixedPanel.Panel1;
 			this.SplitMain.Size = new Size(1184, 715);
 			this.SplitMain.SplitterDistance = 280;
 			this.SplitMain.Name = "SplitMain";
 			// SplitLeft
-			this.SplitLeft.Panel1.Controls.Add(this.TableLayoutPanel2);
+			this.SplitLeft.Panel1.Controls.Add(this.pComputer);
+			this.SplitLeft.Panel1.Controls.Add(this.pRobots);
+			this.SplitLeft.Panel1.Controls.Add(this.FlowLayoutPanel3);
 			this.SplitLeft.Panel2.Controls.Add(this.SplitLeft2);
+			this.SplitLeft.Dock = DockStyle.Fill;
 			this.SplitLeft.Orientation = Orientation.Horizontal;
 			this.SplitLeft.Size = new Size(280, 715);
-			this.SplitLeft.SplitterDistance = 470;
+			this.SplitLeft.SplitterDistance = 400;
 			this.SplitLeft.Name = "SplitLeft";
-			// TableLayoutPanel2
-			this.TableLayoutPanel2.ColumnCount = 1;
-			this.TableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-			this.TableLayoutPanel2.Controls.Add(this.FlowLayoutPanel1, 0, 0);
-			this.TableLayoutPanel2.Controls.Add(this.pComputer, 0, 1);
-			this.TableLayoutPanel2.Controls.Add(this.FlowLayoutPanel2, 0, 2);
-			this.TableLayoutPanel2.Controls.Add(this.pRobots, 0, 3);
-			this.TableLayoutPanel2.Controls.Add(this.FlowLayoutPanel5, 0, 4);
-			this.TableLayoutPanel2.Controls.Add(this.pIlfBasis, 0, 5);
-			this.TableLayoutPanel2.Controls.Add(this.FlowLayoutPanel6, 0, 6);
-			this.TableLayoutPanel2.Controls.Add(this.pIlfUser, 0, 7);
-			this.TableLayoutPanel2.Controls.Add(this.FlowLayoutPanel7, 0, 8);
-			this.TableLayoutPanel2.Controls.Add(this.pKrl, 0, 9);
-			this.TableLayoutPanel2.RowCount = 10;
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-			this.TableLayoutPanel2.Dock = DockStyle.Fill;
-			this.TableLayoutPanel2.Name = "TableLayoutPanel2";
-			// FlowLayoutPanel1
-			this.FlowLayoutPanel1.Controls.Add(this.lblComputer);
-			this.FlowLayoutPanel1.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel1.AutoSize = true;
-			this.FlowLayoutPanel1.Margin = new Padding(0);
-			this.FlowLayoutPanel1.Name = "FlowLayoutPanel1";
-			// lblComputer
-			this.lblComputer.AutoSize = true;
-			this.lblComputer.Cursor = Cursors.Hand;
-			this.lblComputer.Name = "lblComputer";
-			this.lblComputer.Text = "  Computer";
 			// pComputer
-			this.pComputer.Controls.Add(this.ExpTree1);
-			this.pComputer.Controls.Add(this.LabelPath);
-			this.pComputer.Controls.Add(this.ToolStrip1);
-			this.pComputer.Controls.Add(this.FlowLayoutPanel3);
+			this.pComputer.Controls.Add(this.TableLayoutPanel2);
 			this.pComputer.Dock = DockStyle.Fill;
 			this.pComputer.Margin = new Padding(0);
 			this.pComputer.Name = "pComputer";
-			// ExpTree1
-			this.ExpTree1.Dock = DockStyle.Fill;
-			this.ExpTree1.ImageList = this.ImageListFile;
-			this.ExpTree1.Name = "ExpTree1";
-			// LabelPath
-			this.LabelPath.Dock = DockStyle.Top;
-			this.LabelPath.Name = "LabelPath";
+			// TableLayoutPanel2
+			this.TableLayoutPanel2.ColumnCount = 1;
+			this.TableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+			this.TableLayoutPanel2.Controls.Add(this.ToolStrip1, 0, 0);
+			this.TableLayoutPanel2.Controls.Add(this.LabelPath, 0, 1);
+			this.TableLayoutPanel2.Controls.Add(this.ExpTree1, 0, 2);
+			this.TableLayoutPanel2.RowCount = 3;
+			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+			this.TableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+			this.TableLayoutPanel2.Dock = DockStyle.Fill;
+			this.TableLayoutPanel2.Margin = new Padding(0);
+			this.TableLayoutPanel2.Name = "TableLayoutPanel2";
 			// ToolStrip1
 			this.ToolStrip1.Items.AddRange(new ToolStripItem[] { this.ToolStripComboPattern, this.ToolStripButtonRefresh, this.ToolStripButtonFolderNew, this.ToolStripButtonDelete, this.ToolStripButtonBrowseTo });
-			this.ToolStrip1.Dock = DockStyle.Top;
+			this.ToolStrip1.Dock = DockStyle.Fill;
+			this.ToolStrip1.Margin = new Padding(0);
 			this.ToolStrip1.Name = "ToolStrip1";
 			// ToolStripComboPattern
 			this.ToolStripComboPattern.Size = new Size(100, 25);
@@ -1165,28 +1148,21 @@ namespace TorriRen
 			this.ToolStripButtonBrowseTo.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.ToolStripButtonBrowseTo.Name = "ToolStripButtonBrowseTo";
 			this.ToolStripButtonBrowseTo.Text = "Browse to";
-			// FlowLayoutPanel3
-			this.FlowLayoutPanel3.Dock = DockStyle.Top;
-			this.FlowLayoutPanel3.AutoSize = true;
-			this.FlowLayoutPanel3.Margin = new Padding(0);
-			this.FlowLayoutPanel3.Name = "FlowLayoutPanel3";
-			this.FlowLayoutPanel3.Visible = false;
-			// FlowLayoutPanel2
-			this.FlowLayoutPanel2.Controls.Add(this.lblRobots);
-			this.FlowLayoutPanel2.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel2.AutoSize = true;
-			this.FlowLayoutPanel2.Margin = new Padding(0);
-			this.FlowLayoutPanel2.Name = "FlowLayoutPanel2";
-			// lblRobots
-			this.lblRobots.AutoSize = true;
-			this.lblRobots.Cursor = Cursors.Hand;
-			this.lblRobots.Name = "lblRobots";
-			this.lblRobots.Text = "  Robots";
+			// LabelPath
+			this.LabelPath.Dock = DockStyle.Fill;
+			this.LabelPath.Margin = new Padding(0);
+			this.LabelPath.Name = "LabelPath";
+			// ExpTree1
+			this.ExpTree1.Dock = DockStyle.Fill;
+			this.ExpTree1.ImageList = this.ImageListFile;
+			this.ExpTree1.Margin = new Padding(0);
+			this.ExpTree1.Name = "ExpTree1";
 			// pRobots
 			this.pRobots.Controls.Add(this.TableLayoutPanel1);
 			this.pRobots.Dock = DockStyle.Fill;
 			this.pRobots.Margin = new Padding(0);
 			this.pRobots.Name = "pRobots";
+			this.pRobots.Visible = false;
 			// TableLayoutPanel1
 			this.TableLayoutPanel1.ColumnCount = 1;
 			this.TableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
@@ -1194,12 +1170,15 @@ namespace TorriRen
 			this.TableLayoutPanel1.Controls.Add(this.ToolStrip2, 0, 1);
 			this.TableLayoutPanel1.Controls.Add(this.LabelPathArchive, 0, 2);
 			this.TableLayoutPanel1.Controls.Add(this.ExpTree2, 0, 3);
-			this.TableLayoutPanel1.RowCount = 4;
+			this.TableLayoutPanel1.Controls.Add(this.TableLayoutPanel3, 0, 4);
+			this.TableLayoutPanel1.RowCount = 5;
 			this.TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 			this.TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 			this.TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 			this.TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+			this.TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 			this.TableLayoutPanel1.Dock = DockStyle.Fill;
+			this.TableLayoutPanel1.Margin = new Padding(0);
 			this.TableLayoutPanel1.Name = "TableLayoutPanel1";
 			// ToolStrip4
 			this.ToolStrip4.Items.AddRange(new ToolStripItem[] { this.btnOpenArchiveRobot, this.ToolStripSeparator13, this.btnAddRobot, this.btnAddKop, this.ToolStripSeparator15, this.tsbRobSim });
@@ -1234,7 +1213,7 @@ namespace TorriRen
 			this.tsbRobSim.Name = "tsbRobSim";
 			this.tsbRobSim.Text = "RobSim";
 			// ToolStrip2
-			this.ToolStrip2.Items.AddRange(new ToolStripItem[] { this.ToolStripButtonSaveArchive, this.ToolStripButtonCloseArchive, this.ToolStripSeparator14, this.ToolStripButtonNewFileArchive, this.ToolStripButtonNewFolderArchive, this.ToolStripButtonDeleteFileArchive });
+			this.ToolStrip2.Items.AddRange(new ToolStripItem[] { this.ToolStripButtonSaveArchive, this.ToolStripButtonCloseArchive, this.ToolStripButton3, this.ToolStripButtonNewFileArchive, this.ToolStripButtonNewFolderArchive, this.ToolStripButtonDeleteFileArchive });
 			this.ToolStrip2.Dock = DockStyle.Fill;
 			this.ToolStrip2.Margin = new Padding(0);
 			this.ToolStrip2.Name = "ToolStrip2";
@@ -1246,8 +1225,10 @@ namespace TorriRen
 			this.ToolStripButtonCloseArchive.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.ToolStripButtonCloseArchive.Name = "ToolStripButtonCloseArchive";
 			this.ToolStripButtonCloseArchive.Text = "Close archive";
-			// ToolStripSeparator14
-			this.ToolStripSeparator14.Name = "ToolStripSeparator14";
+			// ToolStripButton3
+			this.ToolStripButton3.DisplayStyle = ToolStripItemDisplayStyle.Image;
+			this.ToolStripButton3.Name = "ToolStripButton3";
+			this.ToolStripButton3.Text = "Refresh";
 			// ToolStripButtonNewFileArchive
 			this.ToolStripButtonNewFileArchive.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.ToolStripButtonNewFileArchive.Name = "ToolStripButtonNewFileArchive";
@@ -1270,137 +1251,14 @@ namespace TorriRen
 			this.ExpTree2.ImageList = this.ImageListFile;
 			this.ExpTree2.Margin = new Padding(0);
 			this.ExpTree2.Name = "ExpTree2";
-			// FlowLayoutPanel5
-			this.FlowLayoutPanel5.Controls.Add(this.lblIlfBasis);
-			this.FlowLayoutPanel5.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel5.AutoSize = true;
-			this.FlowLayoutPanel5.Margin = new Padding(0);
-			this.FlowLayoutPanel5.Name = "FlowLayoutPanel5";
-			// lblIlfBasis
-			this.lblIlfBasis.AutoSize = true;
-			this.lblIlfBasis.Cursor = Cursors.Hand;
-			this.lblIlfBasis.Name = "lblIlfBasis";
-			this.lblIlfBasis.Text = "  Inline forms (basis)";
-			// pIlfBasis
-			this.pIlfBasis.Controls.Add(this.tlvBasis);
-			this.pIlfBasis.Controls.Add(this.FlowLayoutPanel4);
-			this.pIlfBasis.Dock = DockStyle.Fill;
-			this.pIlfBasis.Margin = new Padding(0);
-			this.pIlfBasis.Name = "pIlfBasis";
-			// tlvBasis
-			this.tlvBasis.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader15, this.ColumnHeader4, this.ColumnHeader7, this.ColumnHeader8, this.ColumnHeader9, this.ColumnHeader10, this.ColumnHeader11, this.ColumnHeader12, this.ColumnHeader13 });
-			this.tlvBasis.Dock = DockStyle.Fill;
-			this.tlvBasis.ContextMenuStrip = this.ContextMenuTpUser;
-			this.tlvBasis.FullRowSelect = true;
-			this.tlvBasis.HeaderStyle = ColumnHeaderStyle.None;
-			this.tlvBasis.HideSelection = false;
-			this.tlvBasis.MultiSelect = false;
-			this.tlvBasis.SmallImageList = this.ImageListIlfList;
-			this.tlvBasis.View = View.Details;
-			this.tlvBasis.Name = "tlvBasis";
-			// FlowLayoutPanel4
-			this.FlowLayoutPanel4.Controls.Add(this.ToolStripBasis);
-			this.FlowLayoutPanel4.Dock = DockStyle.Top;
-			this.FlowLayoutPanel4.AutoSize = true;
-			this.FlowLayoutPanel4.Margin = new Padding(0);
-			this.FlowLayoutPanel4.Name = "FlowLayoutPanel4";
-			// ToolStripBasis
-			this.ToolStripBasis.Dock = DockStyle.Top;
-			this.ToolStripBasis.Name = "ToolStripBasis";
-			this.ToolStripBasis.Visible = false;
-			// FlowLayoutPanel6
-			this.FlowLayoutPanel6.Controls.Add(this.lblIlfUser);
-			this.FlowLayoutPanel6.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel6.AutoSize = true;
-			this.FlowLayoutPanel6.Margin = new Padding(0);
-			this.FlowLayoutPanel6.Name = "FlowLayoutPanel6";
-			// lblIlfUser
-			this.lblIlfUser.AutoSize = true;
-			this.lblIlfUser.Cursor = Cursors.Hand;
-			this.lblIlfUser.Name = "lblIlfUser";
-			this.lblIlfUser.Text = "  Inline forms (user)";
-			// pIlfUser
-			this.pIlfUser.Controls.Add(this.tlvUser);
-			this.pIlfUser.Controls.Add(this.ToolStrip5);
-			this.pIlfUser.Dock = DockStyle.Fill;
-			this.pIlfUser.Margin = new Padding(0);
-			this.pIlfUser.Name = "pIlfUser";
-			// tlvUser
-			this.tlvUser.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader14 });
-			this.tlvUser.Dock = DockStyle.Fill;
-			this.tlvUser.ContextMenuStrip = this.ContextMenuTpUser;
-			this.tlvUser.FullRowSelect = true;
-			this.tlvUser.HeaderStyle = ColumnHeaderStyle.None;
-			this.tlvUser.HideSelection = false;
-			this.tlvUser.MultiSelect = false;
-			this.tlvUser.SmallImageList = this.ImageListIlfList;
-			this.tlvUser.View = View.Details;
-			this.tlvUser.Name = "tlvUser";
-			// ToolStrip5
-			this.ToolStrip5.Items.AddRange(new ToolStripItem[] { this.tspIlfOptions });
-			this.ToolStrip5.Dock = DockStyle.Top;
-			this.ToolStrip5.Name = "ToolStrip5";
-			// tspIlfOptions
-			this.tspIlfOptions.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.tspIlfOptions.Name = "tspIlfOptions";
-			this.tspIlfOptions.Text = "Inline form settings";
-			// FlowLayoutPanel7
-			this.FlowLayoutPanel7.Controls.Add(this.lblKrl);
-			this.FlowLayoutPanel7.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel7.AutoSize = true;
-			this.FlowLayoutPanel7.Margin = new Padding(0);
-			this.FlowLayoutPanel7.Name = "FlowLayoutPanel7";
-			// lblKrl
-			this.lblKrl.AutoSize = true;
-			this.lblKrl.Cursor = Cursors.Hand;
-			this.lblKrl.Name = "lblKrl";
-			this.lblKrl.Text = "  KRL";
-			// pKrl
-			this.pKrl.Controls.Add(this.ListViewKrl);
-			this.pKrl.Dock = DockStyle.Fill;
-			this.pKrl.Margin = new Padding(0);
-			this.pKrl.Name = "pKrl";
-			// ListViewKrl
-			this.ListViewKrl.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader5, this.ColumnHeader6 });
-			this.ListViewKrl.Dock = DockStyle.Fill;
-			this.ListViewKrl.ContextMenuStrip = this.ContextMenuKfd;
-			this.ListViewKrl.FullRowSelect = true;
-			this.ListViewKrl.HeaderStyle = ColumnHeaderStyle.None;
-			this.ListViewKrl.HideSelection = false;
-			this.ListViewKrl.MultiSelect = false;
-			this.ListViewKrl.SmallImageList = this.ImageListIlf;
-			this.ListViewKrl.View = View.Details;
-			this.ListViewKrl.Name = "ListViewKrl";
-			// SplitLeft2
-			this.SplitLeft2.Panel1.Controls.Add(this.SplitListViewFiles);
-			this.SplitLeft2.Panel2.Controls.Add(this.TableLayoutPanel3);
-			this.SplitLeft2.FixedPanel = FixedPanel.Panel2;
-			this.SplitLeft2.Orientation = Orientation.Horizontal;
-			this.SplitLeft2.Size = new Size(280, 241);
-			this.SplitLeft2.SplitterDistance = 180;
-			this.SplitLeft2.Name = "SplitLeft2";
-			// SplitListViewFiles
-			this.SplitListViewFiles.Controls.Add(this.ListViewFiles);
-			this.SplitListViewFiles.Dock = DockStyle.Fill;
-			this.SplitListViewFiles.Name = "SplitListViewFiles";
-			// ListViewFiles
-			this.ListViewFiles.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader1, this.ColumnHeader2 });
-			this.ListViewFiles.Dock = DockStyle.Fill;
-			this.ListViewFiles.ContextMenuStrip = this.ContextMenuFiles;
-			this.ListViewFiles.FullRowSelect = true;
-			this.ListViewFiles.HeaderStyle = ColumnHeaderStyle.None;
-			this.ListViewFiles.HideSelection = false;
-			this.ListViewFiles.MultiSelect = false;
-			this.ListViewFiles.SmallImageList = this.ImageListFile;
-			this.ListViewFiles.View = View.Details;
-			this.ListViewFiles.Name = "ListViewFiles";
 			// TableLayoutPanel3
 			this.TableLayoutPanel3.ColumnCount = 1;
 			this.TableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
 			this.TableLayoutPanel3.Controls.Add(this.FlowLayoutPanel14, 0, 0);
 			this.TableLayoutPanel3.RowCount = 1;
-			this.TableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+			this.TableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 			this.TableLayoutPanel3.Dock = DockStyle.Fill;
+			this.TableLayoutPanel3.Margin = new Padding(0);
 			this.TableLayoutPanel3.Name = "TableLayoutPanel3";
 			// FlowLayoutPanel14
 			this.FlowLayoutPanel14.Controls.Add(this.btnCompile1);
@@ -1410,6 +1268,7 @@ namespace TorriRen
 			this.FlowLayoutPanel14.Controls.Add(this.btnStart1);
 			this.FlowLayoutPanel14.Controls.Add(this.btnStop1);
 			this.FlowLayoutPanel14.Dock = DockStyle.Fill;
+			this.FlowLayoutPanel14.AutoSize = true;
 			this.FlowLayoutPanel14.Margin = new Padding(0);
 			this.FlowLayoutPanel14.Name = "FlowLayoutPanel14";
 			// btnCompile1
@@ -1430,9 +1289,225 @@ namespace TorriRen
 			// btnStop1
 			this.btnStop1.Name = "btnStop1";
 			this.btnStop1.Text = "Stop";
+			// FlowLayoutPanel3
+			this.FlowLayoutPanel3.Controls.Add(this.FlowLayoutPanel1);
+			this.FlowLayoutPanel3.Controls.Add(this.FlowLayoutPanel2);
+			this.FlowLayoutPanel3.Dock = DockStyle.Top;
+			this.FlowLayoutPanel3.AutoSize = true;
+			this.FlowLayoutPanel3.Margin = new Padding(0);
+			this.FlowLayoutPanel3.Name = "FlowLayoutPanel3";
+			// FlowLayoutPanel1
+			this.FlowLayoutPanel1.Controls.Add(this.lblComputer);
+			this.FlowLayoutPanel1.AutoSize = true;
+			this.FlowLayoutPanel1.Margin = new Padding(0);
+			this.FlowLayoutPanel1.Name = "FlowLayoutPanel1";
+			// lblComputer
+			this.lblComputer.AutoSize = true;
+			this.lblComputer.Cursor = Cursors.Hand;
+			this.lblComputer.Name = "lblComputer";
+			this.lblComputer.Text = "  Computer";
+			// FlowLayoutPanel2
+			this.FlowLayoutPanel2.Controls.Add(this.lblRobots);
+			this.FlowLayoutPanel2.AutoSize = true;
+			this.FlowLayoutPanel2.Margin = new Padding(0);
+			this.FlowLayoutPanel2.Name = "FlowLayoutPanel2";
+			// lblRobots
+			this.lblRobots.AutoSize = true;
+			this.lblRobots.Cursor = Cursors.Hand;
+			this.lblRobots.Name = "lblRobots";
+			this.lblRobots.Text = "  Robots";
+			// SplitLeft2
+			this.SplitLeft2.Panel1.Controls.Add(this.SplitListViewFiles);
+			this.SplitLeft2.Panel2.Controls.Add(this.pIlfBasis);
+			this.SplitLeft2.Panel2.Controls.Add(this.pIlfUser);
+			this.SplitLeft2.Panel2.Controls.Add(this.pKrl);
+			this.SplitLeft2.Panel2.Controls.Add(this.FlowLayoutPanel4);
+			this.SplitLeft2.Dock = DockStyle.Fill;
+			this.SplitLeft2.Orientation = Orientation.Horizontal;
+			this.SplitLeft2.Size = new Size(280, 311);
+			this.SplitLeft2.SplitterDistance = 140;
+			this.SplitLeft2.Name = "SplitLeft2";
+			// SplitListViewFiles
+			this.SplitListViewFiles.Controls.Add(this.ListViewFiles);
+			this.SplitListViewFiles.Controls.Add(this.CheckBoxStayOpen);
+			this.SplitListViewFiles.Dock = DockStyle.Fill;
+			this.SplitListViewFiles.Name = "SplitListViewFiles";
+			// ListViewFiles
+			this.ListViewFiles.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader1, this.ColumnHeader2 });
+			this.ListViewFiles.Dock = DockStyle.Fill;
+			this.ListViewFiles.ContextMenuStrip = this.ContextMenuFiles;
+			this.ListViewFiles.FullRowSelect = true;
+			this.ListViewFiles.HeaderStyle = ColumnHeaderStyle.None;
+			this.ListViewFiles.HideSelection = false;
+			this.ListViewFiles.MultiSelect = false;
+			this.ListViewFiles.SmallImageList = this.ImageListFile;
+			this.ListViewFiles.View = View.Details;
+			this.ListViewFiles.Name = "ListViewFiles";
+			// ColumnHeader1
+			this.ColumnHeader1.Text = "Name";
+			this.ColumnHeader1.Width = 160;
+			// ColumnHeader2
+			this.ColumnHeader2.Text = "";
+			this.ColumnHeader2.Width = 80;
+			// CheckBoxStayOpen
+			this.CheckBoxStayOpen.Dock = DockStyle.Bottom;
+			this.CheckBoxStayOpen.AutoSize = true;
+			this.CheckBoxStayOpen.Name = "CheckBoxStayOpen";
+			this.CheckBoxStayOpen.Text = "Stay open";
+			// pIlfBasis
+			this.pIlfBasis.Controls.Add(this.tlvBasis);
+			this.pIlfBasis.Controls.Add(this.ToolStripBasis);
+			this.pIlfBasis.Dock = DockStyle.Fill;
+			this.pIlfBasis.Margin = new Padding(0);
+			this.pIlfBasis.Name = "pIlfBasis";
+			// tlvBasis
+			this.tlvBasis.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader15, this.ColumnHeader4, this.ColumnHeader7, this.ColumnHeader8, this.ColumnHeader9, this.ColumnHeader10, this.ColumnHeader11, this.ColumnHeader12, this.ColumnHeader13 });
+			this.tlvBasis.Dock = DockStyle.Fill;
+			this.tlvBasis.ContextMenuStrip = this.ContextMenuTpUser;
+			this.tlvBasis.FullRowSelect = true;
+			this.tlvBasis.HeaderStyle = ColumnHeaderStyle.None;
+			this.tlvBasis.HideSelection = false;
+			this.tlvBasis.MultiSelect = false;
+			this.tlvBasis.SmallImageList = this.ImageListIlfList;
+			this.tlvBasis.View = View.Details;
+			this.tlvBasis.Name = "tlvBasis";
+			// ColumnHeader15
+			this.ColumnHeader15.Text = "Name";
+			this.ColumnHeader15.Width = 200;
+			// ColumnHeader4
+			this.ColumnHeader4.Text = "";
+			this.ColumnHeader4.Width = 0;
+			// ColumnHeader7
+			this.ColumnHeader7.Text = "";
+			this.ColumnHeader7.Width = 0;
+			// ColumnHeader8
+			this.ColumnHeader8.Text = "";
+			this.ColumnHeader8.Width = 0;
+			// ColumnHeader9
+			this.ColumnHeader9.Text = "";
+			this.ColumnHeader9.Width = 0;
+			// ColumnHeader10
+			this.ColumnHeader10.Text = "";
+			this.ColumnHeader10.Width = 0;
+			// ColumnHeader11
+			this.ColumnHeader11.Text = "";
+			this.ColumnHeader11.Width = 0;
+			// ColumnHeader12
+			this.ColumnHeader12.Text = "";
+			this.ColumnHeader12.Width = 0;
+			// ColumnHeader13
+			this.ColumnHeader13.Text = "";
+			this.ColumnHeader13.Width = 0;
+			// ToolStripBasis
+			this.ToolStripBasis.Dock = DockStyle.Top;
+			this.ToolStripBasis.Name = "ToolStripBasis";
+			this.ToolStripBasis.Visible = false;
+			// pIlfUser
+			this.pIlfUser.Controls.Add(this.TableLayoutPanel4);
+			this.pIlfUser.Dock = DockStyle.Fill;
+			this.pIlfUser.Margin = new Padding(0);
+			this.pIlfUser.Name = "pIlfUser";
+			this.pIlfUser.Visible = false;
+			// TableLayoutPanel4
+			this.TableLayoutPanel4.ColumnCount = 1;
+			this.TableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+			this.TableLayoutPanel4.Controls.Add(this.ToolStrip5, 0, 0);
+			this.TableLayoutPanel4.Controls.Add(this.tlvUser, 0, 1);
+			this.TableLayoutPanel4.RowCount = 2;
+			this.TableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+			this.TableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+			this.TableLayoutPanel4.Dock = DockStyle.Fill;
+			this.TableLayoutPanel4.Margin = new Padding(0);
+			this.TableLayoutPanel4.Name = "TableLayoutPanel4";
+			// ToolStrip5
+			this.ToolStrip5.Items.AddRange(new ToolStripItem[] { this.tspIlfOptions });
+			this.ToolStrip5.Dock = DockStyle.Fill;
+			this.ToolStrip5.Margin = new Padding(0);
+			this.ToolStrip5.Name = "ToolStrip5";
+			// tspIlfOptions
+			this.tspIlfOptions.DisplayStyle = ToolStripItemDisplayStyle.Image;
+			this.tspIlfOptions.Name = "tspIlfOptions";
+			this.tspIlfOptions.Text = "Inline form settings";
+			// tlvUser
+			this.tlvUser.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader14 });
+			this.tlvUser.Dock = DockStyle.Fill;
+			this.tlvUser.ContextMenuStrip = this.ContextMenuTpUser;
+			this.tlvUser.FullRowSelect = true;
+			this.tlvUser.HeaderStyle = ColumnHeaderStyle.None;
+			this.tlvUser.HideSelection = false;
+			this.tlvUser.MultiSelect = false;
+			this.tlvUser.SmallImageList = this.ImageListIlfList;
+			this.tlvUser.View = View.Details;
+			this.tlvUser.Margin = new Padding(0);
+			this.tlvUser.Name = "tlvUser";
+			// ColumnHeader14
+			this.ColumnHeader14.Text = "Name";
+			this.ColumnHeader14.Width = 200;
+			// pKrl
+			this.pKrl.Controls.Add(this.ListViewKrl);
+			this.pKrl.Dock = DockStyle.Fill;
+			this.pKrl.Margin = new Padding(0);
+			this.pKrl.Name = "pKrl";
+			this.pKrl.Visible = false;
+			// ListViewKrl
+			this.ListViewKrl.Columns.AddRange(new ColumnHeader[] { this.ColumnHeader5, this.ColumnHeader6 });
+			this.ListViewKrl.Dock = DockStyle.Fill;
+			this.ListViewKrl.ContextMenuStrip = this.ContextMenuKfd;
+			this.ListViewKrl.FullRowSelect = true;
+			this.ListViewKrl.HeaderStyle = ColumnHeaderStyle.None;
+			this.ListViewKrl.HideSelection = false;
+			this.ListViewKrl.MultiSelect = false;
+			this.ListViewKrl.SmallImageList = this.ImageListIlf;
+			this.ListViewKrl.View = View.Details;
+			this.ListViewKrl.Name = "ListViewKrl";
+			// ColumnHeader5
+			this.ColumnHeader5.Text = "Name";
+			this.ColumnHeader5.Width = 200;
+			// ColumnHeader6
+			this.ColumnHeader6.Text = "";
+			this.ColumnHeader6.Width = 0;
+			// FlowLayoutPanel4
+			this.FlowLayoutPanel4.Controls.Add(this.FlowLayoutPanel5);
+			this.FlowLayoutPanel4.Controls.Add(this.FlowLayoutPanel6);
+			this.FlowLayoutPanel4.Controls.Add(this.FlowLayoutPanel7);
+			this.FlowLayoutPanel4.Dock = DockStyle.Top;
+			this.FlowLayoutPanel4.AutoSize = true;
+			this.FlowLayoutPanel4.Margin = new Padding(0);
+			this.FlowLayoutPanel4.Name = "FlowLayoutPanel4";
+			// FlowLayoutPanel5
+			this.FlowLayoutPanel5.Controls.Add(this.lblIlfBasis);
+			this.FlowLayoutPanel5.AutoSize = true;
+			this.FlowLayoutPanel5.Margin = new Padding(0);
+			this.FlowLayoutPanel5.Name = "FlowLayoutPanel5";
+			// lblIlfBasis
+			this.lblIlfBasis.AutoSize = true;
+			this.lblIlfBasis.Cursor = Cursors.Hand;
+			this.lblIlfBasis.Name = "lblIlfBasis";
+			this.lblIlfBasis.Text = "  Inline forms (basis)";
+			// FlowLayoutPanel6
+			this.FlowLayoutPanel6.Controls.Add(this.lblIlfUser);
+			this.FlowLayoutPanel6.AutoSize = true;
+			this.FlowLayoutPanel6.Margin = new Padding(0);
+			this.FlowLayoutPanel6.Name = "FlowLayoutPanel6";
+			// lblIlfUser
+			this.lblIlfUser.AutoSize = true;
+			this.lblIlfUser.Cursor = Cursors.Hand;
+			this.lblIlfUser.Name = "lblIlfUser";
+			this.lblIlfUser.Text = "  Inline forms (user)";
+			// FlowLayoutPanel7
+			this.FlowLayoutPanel7.Controls.Add(this.lblKrl);
+			this.FlowLayoutPanel7.AutoSize = true;
+			this.FlowLayoutPanel7.Margin = new Padding(0);
+			this.FlowLayoutPanel7.Name = "FlowLayoutPanel7";
+			// lblKrl
+			this.lblKrl.AutoSize = true;
+			this.lblKrl.Cursor = Cursors.Hand;
+			this.lblKrl.Name = "lblKrl";
+			this.lblKrl.Text = "  KRL";
 			// SplitMainBottom
 			this.SplitMainBottom.Panel1.Controls.Add(this.SplitEditor);
 			this.SplitMainBottom.Panel2.Controls.Add(this.SplitBottomV);
+			this.SplitMainBottom.Dock = DockStyle.Fill;
 			this.SplitMainBottom.FixedPanel = FixedPanel.Panel2;
 			this.SplitMainBottom.Orientation = Orientation.Horizontal;
 			this.SplitMainBottom.Size = new Size(900, 715);
@@ -1485,6 +1560,7 @@ namespace TorriRen
 			this.IlfPanel.Name = "IlfPanel";
 			this.IlfPanel.Visible = false;
 			// LabelIlfCmd
+			this.LabelIlfCmd.AutoSize = true;
 			this.LabelIlfCmd.Name = "LabelIlfCmd";
 			// ComboIlfCmd
 			this.ComboIlfCmd.Name = "ComboIlfCmd";
@@ -1561,65 +1637,20 @@ namespace TorriRen
 			this.PanelIlfDesignerRight.Margin = new Padding(0);
 			this.PanelIlfDesignerRight.Name = "PanelIlfDesignerRight";
 			// SplitBottomV
-			this.SplitBottomV.Panel1.Controls.Add(this.TableLayoutPanel4);
+			this.SplitBottomV.Panel1.Controls.Add(this.pMessages);
+			this.SplitBottomV.Panel1.Controls.Add(this.pErrors);
+			this.SplitBottomV.Panel1.Controls.Add(this.pObjectBrowser);
+			this.SplitBottomV.Panel1.Controls.Add(this.FlowLayoutPanel8);
 			this.SplitBottomV.Panel2.Controls.Add(this.pnlAdvertisement);
-			this.SplitBottomV.Panel2.Controls.Add(this.FlowLayoutPanel11);
+			this.SplitBottomV.Panel2.Controls.Add(this.FlowLayoutPanel12);
+			this.SplitBottomV.Dock = DockStyle.Fill;
 			this.SplitBottomV.FixedPanel = FixedPanel.Panel2;
 			this.SplitBottomV.Size = new Size(900, 191);
 			this.SplitBottomV.SplitterDistance = 680;
 			this.SplitBottomV.Name = "SplitBottomV";
-			// TableLayoutPanel4
-			this.TableLayoutPanel4.ColumnCount = 3;
-			this.TableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
-			this.TableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35F));
-			this.TableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
-			this.TableLayoutPanel4.Controls.Add(this.FlowLayoutPanel9, 0, 0);
-			this.TableLayoutPanel4.Controls.Add(this.FlowLayoutPanel13, 1, 0);
-			this.TableLayoutPanel4.Controls.Add(this.FlowLayoutPanel10, 2, 0);
-			this.TableLayoutPanel4.Controls.Add(this.pMessages, 0, 1);
-			this.TableLayoutPanel4.Controls.Add(this.pErrors, 1, 1);
-			this.TableLayoutPanel4.Controls.Add(this.pObjectBrowser, 2, 1);
-			this.TableLayoutPanel4.RowCount = 2;
-			this.TableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-			this.TableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-			this.TableLayoutPanel4.Dock = DockStyle.Fill;
-			this.TableLayoutPanel4.Name = "TableLayoutPanel4";
-			// FlowLayoutPanel9
-			this.FlowLayoutPanel9.Controls.Add(this.lblMessages);
-			this.FlowLayoutPanel9.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel9.AutoSize = true;
-			this.FlowLayoutPanel9.Margin = new Padding(0);
-			this.FlowLayoutPanel9.Name = "FlowLayoutPanel9";
-			// lblMessages
-			this.lblMessages.AutoSize = true;
-			this.lblMessages.Cursor = Cursors.Hand;
-			this.lblMessages.Name = "lblMessages";
-			this.lblMessages.Text = "  Messages";
-			// FlowLayoutPanel13
-			this.FlowLayoutPanel13.Controls.Add(this.lblError);
-			this.FlowLayoutPanel13.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel13.AutoSize = true;
-			this.FlowLayoutPanel13.Margin = new Padding(0);
-			this.FlowLayoutPanel13.Name = "FlowLayoutPanel13";
-			// lblError
-			this.lblError.AutoSize = true;
-			this.lblError.Cursor = Cursors.Hand;
-			this.lblError.Name = "lblError";
-			this.lblError.Text = "  Error list";
-			// FlowLayoutPanel10
-			this.FlowLayoutPanel10.Controls.Add(this.lblObjectBrowser);
-			this.FlowLayoutPanel10.Dock = DockStyle.Fill;
-			this.FlowLayoutPanel10.AutoSize = true;
-			this.FlowLayoutPanel10.Margin = new Padding(0);
-			this.FlowLayoutPanel10.Name = "FlowLayoutPanel10";
-			// lblObjectBrowser
-			this.lblObjectBrowser.AutoSize = true;
-			this.lblObjectBrowser.Cursor = Cursors.Hand;
-			this.lblObjectBrowser.Name = "lblObjectBrowser";
-			this.lblObjectBrowser.Text = "  Object browser";
 			// pMessages
 			this.pMessages.Controls.Add(this.lvMessages);
-			this.pMessages.Controls.Add(this.FlowLayoutPanel8);
+			this.pMessages.Controls.Add(this.ToolStrip3);
 			this.pMessages.Dock = DockStyle.Fill;
 			this.pMessages.Margin = new Padding(0);
 			this.pMessages.Name = "pMessages";
@@ -1632,12 +1663,21 @@ namespace TorriRen
 			this.lvMessages.SmallImageList = this.imgMessages;
 			this.lvMessages.View = View.Details;
 			this.lvMessages.Name = "lvMessages";
-			// FlowLayoutPanel8
-			this.FlowLayoutPanel8.Controls.Add(this.ToolStrip3);
-			this.FlowLayoutPanel8.Dock = DockStyle.Top;
-			this.FlowLayoutPanel8.AutoSize = true;
-			this.FlowLayoutPanel8.Margin = new Padding(0);
-			this.FlowLayoutPanel8.Name = "FlowLayoutPanel8";
+			// ColumnHeader3
+			this.ColumnHeader3.Text = "";
+			this.ColumnHeader3.Width = 20;
+			// colTime
+			this.colTime.Text = "Time";
+			// colDescription
+			this.colDescription.Text = "Description";
+			this.colDescription.Width = 300;
+			// colFile
+			this.colFile.Text = "File";
+			this.colFile.Width = 120;
+			// colLine
+			this.colLine.Text = "Line";
+			// colCol
+			this.colCol.Text = "Column";
 			// ToolStrip3
 			this.ToolStrip3.Items.AddRange(new ToolStripItem[] { this.tsbMessages, this.ToolStripSeparator11, this.tsbErrors, this.ToolStripSeparator12, this.tsbWarnings });
 			this.ToolStrip3.Dock = DockStyle.Top;
@@ -1670,6 +1710,7 @@ namespace TorriRen
 			this.pErrors.Dock = DockStyle.Fill;
 			this.pErrors.Margin = new Padding(0);
 			this.pErrors.Name = "pErrors";
+			this.pErrors.Visible = false;
 			// lvwErrors
 			this.lvwErrors.Columns.AddRange(new ColumnHeader[] { this.colErrDescription, this.colErrLine, this.colErrCol });
 			this.lvwErrors.Dock = DockStyle.Fill;
@@ -1680,6 +1721,13 @@ namespace TorriRen
 			this.lvwErrors.SmallImageList = this.imgMessages;
 			this.lvwErrors.View = View.Details;
 			this.lvwErrors.Name = "lvwErrors";
+			// colErrDescription
+			this.colErrDescription.Text = "Description";
+			this.colErrDescription.Width = 300;
+			// colErrLine
+			this.colErrLine.Text = "Line";
+			// colErrCol
+			this.colErrCol.Text = "Column";
 			// ListView4
 			this.ListView4.Dock = DockStyle.Fill;
 			this.ListView4.Name = "ListView4";
@@ -1689,6 +1737,7 @@ namespace TorriRen
 			this.pObjectBrowser.Dock = DockStyle.Fill;
 			this.pObjectBrowser.Margin = new Padding(0);
 			this.pObjectBrowser.Name = "pObjectBrowser";
+			this.pObjectBrowser.Visible = false;
 			// ListView1
 			this.ListView1.Columns.AddRange(new ColumnHeader[] { this.colVarName, this.colVarType, this.colValue, this.colVarGlobal, this.colVarInfo });
 			this.ListView1.Dock = DockStyle.Fill;
@@ -1696,9 +1745,61 @@ namespace TorriRen
 			this.ListView1.HideSelection = false;
 			this.ListView1.View = View.Details;
 			this.ListView1.Name = "ListView1";
+			// colVarName
+			this.colVarName.Text = "Name";
+			this.colVarName.Width = 120;
+			// colVarType
+			this.colVarType.Text = "Type";
+			this.colVarType.Width = 80;
+			// colValue
+			this.colValue.Text = "Value";
+			this.colValue.Width = 100;
+			// colVarGlobal
+			this.colVarGlobal.Text = "Global";
+			this.colVarGlobal.Width = 50;
+			// colVarInfo
+			this.colVarInfo.Text = "Info";
+			this.colVarInfo.Width = 150;
+			// FlowLayoutPanel8
+			this.FlowLayoutPanel8.Controls.Add(this.FlowLayoutPanel9);
+			this.FlowLayoutPanel8.Controls.Add(this.FlowLayoutPanel13);
+			this.FlowLayoutPanel8.Controls.Add(this.FlowLayoutPanel10);
+			this.FlowLayoutPanel8.Dock = DockStyle.Top;
+			this.FlowLayoutPanel8.AutoSize = true;
+			this.FlowLayoutPanel8.Margin = new Padding(0);
+			this.FlowLayoutPanel8.Name = "FlowLayoutPanel8";
+			// FlowLayoutPanel9
+			this.FlowLayoutPanel9.Controls.Add(this.lblMessages);
+			this.FlowLayoutPanel9.AutoSize = true;
+			this.FlowLayoutPanel9.Margin = new Padding(0);
+			this.FlowLayoutPanel9.Name = "FlowLayoutPanel9";
+			// lblMessages
+			this.lblMessages.AutoSize = true;
+			this.lblMessages.Cursor = Cursors.Hand;
+			this.lblMessages.Name = "lblMessages";
+			this.lblMessages.Text = "  Messages";
+			// FlowLayoutPanel13
+			this.FlowLayoutPanel13.Controls.Add(this.lblError);
+			this.FlowLayoutPanel13.AutoSize = true;
+			this.FlowLayoutPanel13.Margin = new Padding(0);
+			this.FlowLayoutPanel13.Name = "FlowLayoutPanel13";
+			// lblError
+			this.lblError.AutoSize = true;
+			this.lblError.Cursor = Cursors.Hand;
+			this.lblError.Name = "lblError";
+			this.lblError.Text = "  Error list";
+			// FlowLayoutPanel10
+			this.FlowLayoutPanel10.Controls.Add(this.lblObjectBrowser);
+			this.FlowLayoutPanel10.AutoSize = true;
+			this.FlowLayoutPanel10.Margin = new Padding(0);
+			this.FlowLayoutPanel10.Name = "FlowLayoutPanel10";
+			// lblObjectBrowser
+			this.lblObjectBrowser.AutoSize = true;
+			this.lblObjectBrowser.Cursor = Cursors.Hand;
+			this.lblObjectBrowser.Name = "lblObjectBrowser";
+			this.lblObjectBrowser.Text = "  Object browser";
 			// pnlAdvertisement
 			this.pnlAdvertisement.Controls.Add(this.PictureBoxCover1);
-			this.pnlAdvertisement.Controls.Add(this.FlowLayoutPanel12);
 			this.pnlAdvertisement.Controls.Add(this.ListView2);
 			this.pnlAdvertisement.Dock = DockStyle.Fill;
 			this.pnlAdvertisement.Name = "pnlAdvertisement";
@@ -1706,19 +1807,18 @@ namespace TorriRen
 			this.PictureBoxCover1.Dock = DockStyle.Fill;
 			this.PictureBoxCover1.TabStop = false;
 			this.PictureBoxCover1.Name = "PictureBoxCover1";
-			// FlowLayoutPanel12
-			this.FlowLayoutPanel12.Dock = DockStyle.Bottom;
-			this.FlowLayoutPanel12.AutoSize = true;
-			this.FlowLayoutPanel12.Margin = new Padding(0);
-			this.FlowLayoutPanel12.Name = "FlowLayoutPanel12";
-			this.FlowLayoutPanel12.Visible = false;
 			// ListView2
 			this.ListView2.Dock = DockStyle.Fill;
 			this.ListView2.Name = "ListView2";
 			this.ListView2.Visible = false;
+			// FlowLayoutPanel12
+			this.FlowLayoutPanel12.Controls.Add(this.FlowLayoutPanel11);
+			this.FlowLayoutPanel12.Dock = DockStyle.Top;
+			this.FlowLayoutPanel12.AutoSize = true;
+			this.FlowLayoutPanel12.Margin = new Padding(0);
+			this.FlowLayoutPanel12.Name = "FlowLayoutPanel12";
 			// FlowLayoutPanel11
 			this.FlowLayoutPanel11.Controls.Add(this.lblAdvertisement);
-			this.FlowLayoutPanel11.Dock = DockStyle.Top;
 			this.FlowLayoutPanel11.AutoSize = true;
 			this.FlowLayoutPanel11.Margin = new Padding(0);
 			this.FlowLayoutPanel11.Name = "FlowLayoutPanel11";
@@ -1732,7 +1832,7 @@ namespace TorriRen
 			this.ImageListFile.ImageSize = new Size(16, 16);
 			this.ImageListFile.TransparentColor = Color.Transparent;
 			// ContextMenuFiles
-			this.ContextMenuFiles.Items.AddRange(new ToolStripItem[] { this.CloseToolStripMenuItem, this.CloseModuleToolStripMenuItem1, this.CloseAllToolStripMenuItem1, this.PropertiesToolStripSeparator, this.PropertiesToolStripMenuItem, this.BrowseToToolStripMenuItem, this.OpenFolderInExplorerToolStripMenuItem1 });
+			this.ContextMenuFiles.Items.AddRange(new ToolStripItem[] { this.CloseToolStripMenuItem, this.CloseModuleToolStripMenuItem1, this.CloseAllToolStripMenuItem1, this.ToolStripMenuItem6Separator, this.PropertiesToolStripMenuItem, this.BrowseToToolStripMenuItem1, this.OpenFolderInExplorerToolStripMenuItem1 });
 			this.ContextMenuFiles.Name = "ContextMenuFiles";
 			// CloseToolStripMenuItem
 			this.CloseToolStripMenuItem.Name = "SchließenToolStripMenuItem";
@@ -1743,14 +1843,14 @@ namespace TorriRen
 			// CloseAllToolStripMenuItem1
 			this.CloseAllToolStripMenuItem1.Name = "AlleSchließenToolStripMenuItem1";
 			this.CloseAllToolStripMenuItem1.Text = "Close all";
-			// PropertiesToolStripSeparator
-			this.PropertiesToolStripSeparator.Name = "EigenschaftenToolStripMenuItem";
+			// ToolStripMenuItem6Separator
+			this.ToolStripMenuItem6Separator.Name = "ToolStripMenuItem6";
 			// PropertiesToolStripMenuItem
 			this.PropertiesToolStripMenuItem.Name = "EigenschaftenToolStripMenuItem1";
 			this.PropertiesToolStripMenuItem.Text = "File attributes";
-			// BrowseToToolStripMenuItem
-			this.BrowseToToolStripMenuItem.Name = "BrowseToToolStripMenuItem";
-			this.BrowseToToolStripMenuItem.Text = "Browse to";
+			// BrowseToToolStripMenuItem1
+			this.BrowseToToolStripMenuItem1.Name = "BrowseToToolStripMenuItem1";
+			this.BrowseToToolStripMenuItem1.Text = "Browse to";
 			// OpenFolderInExplorerToolStripMenuItem1
 			this.OpenFolderInExplorerToolStripMenuItem1.Name = "OrdnerInDateiExplorerÖffnenToolStripMenuItem1";
 			this.OpenFolderInExplorerToolStripMenuItem1.Text = "Open folder in Explorer";
@@ -1766,12 +1866,8 @@ namespace TorriRen
 			// OpenKfdWizardToolStripMenuItem
 			this.OpenKfdWizardToolStripMenuItem.Name = "KfdAssistentÖffnenToolStripMenuItem";
 			this.OpenKfdWizardToolStripMenuItem.Text = "Open KFD assistant";
-			// TimerRun
-			this.TimerRun.Interval = 1000;
-			// TimerStatusMsg
-			this.TimerStatusMsg.Interval = 5000;
 			// ContextMenuEditor
-			this.ContextMenuEditor.Items.AddRange(new ToolStripItem[] { this.CopyToolStripMenuItem1, this.CopyToolStripMenuItem2, this.PasteToolStripMenuItem2, this.DeleteLineToolStripMenuItem1, this.ToolStripMenuItem6Separator, this.SelectAllMenuItem, this.FindToolStripMenuItem1, this.BrowseToToolStripMenuItem1, this.ToolStripMenuItem7Separator, this.GoToDeclarationToolStripMenuItem, this.SearchAllReferencesToolStripMenuItem, this.ToolStripSeparator8, this.CommentOutSelectedToolStripMenuItem1, this.CommentInSelectedToolStripMenuItem1, this.UppercaseToolStripMenuItem, this.LowercaseToolStripMenuItem1, this.CapitalizeToolStripMenuItem1, this.SwapCaseToolStripMenuItem1, this.ToolStripMenuItem29Separator, this.EditInlineFormToolStripMenuItem });
+			this.ContextMenuEditor.Items.AddRange(new ToolStripItem[] { this.CopyToolStripMenuItem1, this.CopyToolStripMenuItem2, this.PasteToolStripMenuItem2, this.DeleteLineToolStripMenuItem1, this.SelectAllMenuItem, this.FindToolStripMenuItem1, this.ToolStripMenuItem7Separator, this.GoToDeclarationToolStripMenuItem, this.SearchAllReferencesToolStripMenuItem, this.ToolStripSeparator8, this.CommentOutSelectedToolStripMenuItem1, this.CommentInSelectedToolStripMenuItem1, this.UppercaseToolStripMenuItem, this.LowercaseToolStripMenuItem1, this.CapitalizeToolStripMenuItem1, this.SwapCaseToolStripMenuItem1, this.ToolStripMenuItem29Separator, this.EditInlineFormToolStripMenuItem });
 			this.ContextMenuEditor.Name = "ContextMenuEditor";
 			// CopyToolStripMenuItem1
 			this.CopyToolStripMenuItem1.Name = "KopierenToolStripMenuItem1";
@@ -1785,17 +1881,12 @@ namespace TorriRen
 			// DeleteLineToolStripMenuItem1
 			this.DeleteLineToolStripMenuItem1.Name = "ZeileLöschenToolStripMenuItem1";
 			this.DeleteLineToolStripMenuItem1.Text = "Delete line";
-			// ToolStripMenuItem6Separator
-			this.ToolStripMenuItem6Separator.Name = "ToolStripMenuItem6";
 			// SelectAllMenuItem
 			this.SelectAllMenuItem.Name = "AllesAuswählenToolStripMenuItem";
 			this.SelectAllMenuItem.Text = "Select all";
 			// FindToolStripMenuItem1
 			this.FindToolStripMenuItem1.Name = "SuchenToolStripMenuItem1";
 			this.FindToolStripMenuItem1.Text = "Find";
-			// BrowseToToolStripMenuItem1
-			this.BrowseToToolStripMenuItem1.Name = "BrowseToToolStripMenuItem1";
-			this.BrowseToToolStripMenuItem1.Text = "Browse to";
 			// ToolStripMenuItem7Separator
 			this.ToolStripMenuItem7Separator.Name = "ToolStripMenuItem7";
 			// GoToDeclarationToolStripMenuItem
@@ -1837,16 +1928,18 @@ namespace TorriRen
 			// PageSetupDialog1
 			this.PageSetupDialog1.Document = this.PrintDocument1;
 			// ContextMenuArchive
-			this.ContextMenuArchive.Items.AddRange(new ToolStripItem[] { this.SaveArchiveToolStripMenuItem, this.CloseArchiveToolStripMenuItem, this.ToolStripMenuItem17Separator, this.NewFileInArchiveToolStripMenuItem, this.NewFolderInArchiveToolStripMenuItem, this.AddFilesToolStripMenuItem, this.RemoveInArchiveToolStripMenuItem, this.ToolStripMenuItem3Separator, this.SearchInArchiveToolStripMenuItem, this.OpenFolderInExplorerToolStripMenuItem, this.ToolStripSeparator10, this.SetAsActiveEnvironmentToolStripMenuItem });
+			this.ContextMenuArchive.Items.AddRange(new ToolStripItem[] { this.SaveArchiveToolStripMenuItem, this.ToolStripMenuItem17Separator, this.CloseArchiveToolStripMenuItem, this.ToolStripSeparator14, this.NewFileInArchiveToolStripMenuItem, this.NewFolderInArchiveToolStripMenuItem, this.AddFilesToolStripMenuItem, this.RemoveInArchiveToolStripMenuItem, this.ToolStripMenuItem3Separator, this.SearchInArchiveToolStripMenuItem, this.OpenFolderInExplorerToolStripMenuItem, this.ToolStripSeparator10, this.SetAsActiveEnvironmentToolStripMenuItem });
 			this.ContextMenuArchive.Name = "ContextMenuArchive";
 			// SaveArchiveToolStripMenuItem
 			this.SaveArchiveToolStripMenuItem.Name = "ArchivSpeichernToolStripMenuItem";
 			this.SaveArchiveToolStripMenuItem.Text = "Save archive";
+			// ToolStripMenuItem17Separator
+			this.ToolStripMenuItem17Separator.Name = "ToolStripMenuItem17";
 			// CloseArchiveToolStripMenuItem
 			this.CloseArchiveToolStripMenuItem.Name = "ArchiveSchließenToolStripMenuItem";
 			this.CloseArchiveToolStripMenuItem.Text = "Close archive";
-			// ToolStripMenuItem17Separator
-			this.ToolStripMenuItem17Separator.Name = "ToolStripMenuItem17";
+			// ToolStripSeparator14
+			this.ToolStripSeparator14.Name = "ToolStripSeparator14";
 			// NewFileInArchiveToolStripMenuItem
 			this.NewFileInArchiveToolStripMenuItem.Name = "NeueDateiInArchivToolStripMenuItem";
 			this.NewFileInArchiveToolStripMenuItem.Text = "Add new file";
@@ -1890,10 +1983,10 @@ namespace TorriRen
 			this.ImageListFunc.ColorDepth = ColorDepth.Depth32Bit;
 			this.ImageListFunc.ImageSize = new Size(16, 16);
 			this.ImageListFunc.TransparentColor = Color.Transparent;
-			// tConnect
-			this.tConnect.Interval = 1000;
 			// TimerFunctionList
 			this.TimerFunctionList.Interval = 1000;
+			// TimerActivation: runs the start-up sequence (HandleFormLoad) once the window is shown
+			this.TimerActivation.Enabled = true;
 			// ImageListIlfList
 			this.ImageListIlfList.ColorDepth = ColorDepth.Depth32Bit;
 			this.ImageListIlfList.ImageSize = new Size(16, 16);
@@ -1936,13 +2029,11 @@ namespace TorriRen
 			this.TableLayoutPanel4.PerformLayout();
 			this.cmsErrors.ResumeLayout(false);
 			this.pErrors.ResumeLayout(false);
-			this.pErrors.PerformLayout();
 			this.FlowLayoutPanel13.ResumeLayout(false);
 			this.FlowLayoutPanel13.PerformLayout();
 			this.ToolStrip4.ResumeLayout(false);
 			this.ToolStrip4.PerformLayout();
 			this.pnlAdvertisement.ResumeLayout(false);
-			this.pnlAdvertisement.PerformLayout();
 			this.FlowLayoutPanel12.ResumeLayout(false);
 			this.FlowLayoutPanel12.PerformLayout();
 			this.FlowLayoutPanel11.ResumeLayout(false);
@@ -1951,12 +2042,10 @@ namespace TorriRen
 			this.SplitBottomV.Panel2.ResumeLayout(false);
 			this.SplitBottomV.Panel1.ResumeLayout(false);
 			this.pObjectBrowser.ResumeLayout(false);
-			this.pObjectBrowser.PerformLayout();
 			this.cmsMsg.ResumeLayout(false);
 			this.ToolStrip3.ResumeLayout(false);
 			this.ToolStrip3.PerformLayout();
 			this.pMessages.ResumeLayout(false);
-			this.pMessages.PerformLayout();
 			this.FlowLayoutPanel10.ResumeLayout(false);
 			this.FlowLayoutPanel10.PerformLayout();
 			this.FlowLayoutPanel9.ResumeLayout(false);
@@ -1964,41 +2053,28 @@ namespace TorriRen
 			this.FlowLayoutPanel8.ResumeLayout(false);
 			this.FlowLayoutPanel8.PerformLayout();
 			this.pTitleBarRight.ResumeLayout(false);
-			this.pTitleBarRight.PerformLayout();
 			this.pTitleBarLeft.ResumeLayout(false);
-			this.pTitleBarLeft.PerformLayout();
 			this.FlowLayoutPanel7.ResumeLayout(false);
 			this.FlowLayoutPanel7.PerformLayout();
 			this.pIlfUser.ResumeLayout(false);
-			this.pIlfUser.PerformLayout();
 			this.pKrl.ResumeLayout(false);
-			this.pKrl.PerformLayout();
 			this.FlowLayoutPanel6.ResumeLayout(false);
 			this.FlowLayoutPanel6.PerformLayout();
 			this.FlowLayoutPanel5.ResumeLayout(false);
 			this.FlowLayoutPanel5.PerformLayout();
 			this.FlowLayoutPanel4.ResumeLayout(false);
 			this.FlowLayoutPanel4.PerformLayout();
-			this.ToolStripBasis.ResumeLayout(false);
-			this.ToolStripBasis.PerformLayout();
 			this.pIlfBasis.ResumeLayout(false);
-			this.pIlfBasis.PerformLayout();
-			this.PanelIlfDesignerRight.ResumeLayout(false);
-			this.PanelIlfDesignerRight.PerformLayout();
 			this.TableIlfDesignerRight.ResumeLayout(false);
 			this.TableIlfDesignerRight.PerformLayout();
 			this.PanelEditorRight.ResumeLayout(false);
-			this.PanelEditorRight.PerformLayout();
 			this.TableEditorRight.ResumeLayout(false);
 			this.TableEditorRight.PerformLayout();
-			this.PanelIlfDesignerLeft.ResumeLayout(false);
-			this.PanelIlfDesignerLeft.PerformLayout();
 			this.TableIlfDesignerLeft.ResumeLayout(false);
 			this.TableIlfDesignerLeft.PerformLayout();
 			this.IlfPanel.ResumeLayout(false);
 			this.IlfPanel.PerformLayout();
 			this.PanelEditorLeft.ResumeLayout(false);
-			this.PanelEditorLeft.PerformLayout();
 			this.TableEditorLeft.ResumeLayout(false);
 			this.TableEditorLeft.PerformLayout();
 			this.SplitEditor.ResumeLayout(false);
@@ -2008,13 +2084,11 @@ namespace TorriRen
 			this.SplitMainBottom.Panel2.ResumeLayout(false);
 			this.SplitMainBottom.Panel1.ResumeLayout(false);
 			this.pRobots.ResumeLayout(false);
-			this.pRobots.PerformLayout();
 			this.ToolStrip1.ResumeLayout(false);
 			this.ToolStrip1.PerformLayout();
 			this.TableLayoutPanel2.ResumeLayout(false);
 			this.TableLayoutPanel2.PerformLayout();
 			this.pComputer.ResumeLayout(false);
-			this.pComputer.PerformLayout();
 			this.FlowLayoutPanel3.ResumeLayout(false);
 			this.FlowLayoutPanel3.PerformLayout();
 			this.FlowLayoutPanel2.ResumeLayout(false);
@@ -2032,7 +2106,6 @@ namespace TorriRen
 			this.SplitLeft2.Panel1.ResumeLayout(false);
 			this.ContextMenuEditor.ResumeLayout(false);
 			this.SplitListViewFiles.ResumeLayout(false);
-			this.SplitListViewFiles.PerformLayout();
 			this.ContextMenuKfd.ResumeLayout(false);
 			this.ContextMenuFiles.ResumeLayout(false);
 			this.SplitLeft.ResumeLayout(false);
