@@ -36,19 +36,22 @@ namespace TorriRen.Tests
             get
             {
                 if (plugins == null)
-                {
                     plugins = GenericPluginLoader<IIlfPlugin>.LoadPlugins(PluginDir);
-                    IlfUtils.ConnectShowVarAction(ShowVar);
-                    IlfUtils.ConnectGetPropertyAction(prop => "False");
-                    IlfUtils.ConnectGetLangStringAction(text => text);
-                    IlfUtils.ConnectGetLongtextAction((id, type) => type + id);
-                    IlfUtils.ConnectRedeclVarAction((name, value) => { Redeclared.Add(value); return true; });
-                    IlfUtils.ConnectGetMaxToolBaseAction(() => 16, () => 32, name => Enumerable.Range(1, 3).Select(i => name + "[" + i + "]").ToList());
-                    IlfUtils.ConnectChangeCommandAction((parameters, text) => Changed.Add(parameters["IlfProvider"] + "|" + parameters["IlfCommand"]));
-                    IlfUtils.ConnectSendMessageAction((text, type) => { });
-                }
                 return plugins;
             }
+        }
+
+        // the hooks are static: connected again for each form, as other tests connect the editor's
+        static void Connect()
+        {
+            IlfUtils.ConnectShowVarAction(ShowVar);
+            IlfUtils.ConnectGetPropertyAction(prop => "False");
+            IlfUtils.ConnectGetLangStringAction(text => text);
+            IlfUtils.ConnectGetLongtextAction((id, type) => type + id);
+            IlfUtils.ConnectRedeclVarAction((name, value) => { Redeclared.Add(value); return true; });
+            IlfUtils.ConnectGetMaxToolBaseAction(() => 16, () => 32, name => Enumerable.Range(1, 3).Select(i => name + "[" + i + "]").ToList());
+            IlfUtils.ConnectChangeCommandAction((parameters, text) => Changed.Add(parameters["IlfProvider"] + "|" + parameters["IlfCommand"]));
+            IlfUtils.ConnectSendMessageAction((text, type) => { });
         }
 
         static string ShowVar(string name)
@@ -67,6 +70,7 @@ namespace TorriRen.Tests
 
         public static Dictionary<string, InlineFormFieldBase> OpenNew(IIlfPlugin plugin)
         {
+            Connect();
             InlineFormGenerator.New = true;
             IlfUtils.ModuleParameters = new InlineFormParameters();
             return plugin.OnDisplayInlineForm(new InlineFormParameters(), "").ToDictionary(f => f.Key);
@@ -74,6 +78,7 @@ namespace TorriRen.Tests
 
         public static Dictionary<string, InlineFormFieldBase> Reopen(string fold, out IIlfPlugin plugin)
         {
+            Connect();
             InlineFormGenerator.New = false;
             InlineFormParameters parameters = new InlineFormParameters(fold);
             plugin = Plugins.Single(p => p.IsResponsibleIlf(parameters, fold));

@@ -174,7 +174,7 @@ namespace TorriRen
 					isGlobal = false;
 					isSignal = false;
 					bool isDef = false;
-					if (Operators.CompareString(tokens[tokenIndex].ToUpper(), "GLOBAL", TextCompare: false) == 0)
+					if (Operators.CompareString(tokens[tokenIndex].ToUpper(), "DECL", TextCompare: false) == 0)
 					{
 						tokenIndex = 1;
 					}
@@ -419,7 +419,7 @@ namespace TorriRen
 					{
 						line = line.TrimEnd(new char[0]);
 					}
-					string[] tokens = SplitTextByAnyDelimiter(line.Trim(), ",\t".ToCharArray(), -1);
+					string[] tokens = SplitTextByAnyDelimiter(line.Trim(), " ,\t".ToCharArray(), -1);
 					int typeIndex = 0;
 					if (tokens.Length <= 1)
 					{
@@ -427,7 +427,7 @@ namespace TorriRen
 					}
 					if (!isNewProgram)
 					{
-						if (Operators.CompareString(tokens[typeIndex].ToUpper(), "GLOBAL", TextCompare: false) == 0)
+						if (Operators.CompareString(tokens[typeIndex].ToUpper(), "DECL", TextCompare: false) == 0)
 						{
 							typeIndex = 1;
 						}
@@ -473,7 +473,7 @@ namespace TorriRen
 					}
 					else if (Operators.CompareString(tokens[0].ToUpper(), "DEF", TextCompare: false) == 0 && line.Contains("(") && line.Contains(")"))
 					{
-						string name = Strings.Mid(line, checked(Strings.InStr(line, "DEF ", CompareMethod.Text) + 5)).Trim();
+						string name = Strings.Mid(line, checked(Strings.InStr(line, "DEF ", CompareMethod.Text) + 4)).Trim();
 						UpdateFunction(name, string.Empty, sPath, isFirstFunction || isNewProgram, comment, checked(offset + FindTokenIndex(line, name) - 1));
 						isFirstFunction = false;
 						currentFunction = name;

@@ -133,7 +133,7 @@ namespace TorriRen
 		internal string SetCurrentName(string a)
 		{
 			string text = string.Empty;
-			text = "[" + a;
+			text = "\\cf" + a;
 			BackupPath = a;
 			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(text, string.Empty, false) != 0) {
 				IsAutoSave = false;

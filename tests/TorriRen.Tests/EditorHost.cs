@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Reflection;
+using TorriRen;
+
+namespace TorriRen.Tests
+{
+    /// <summary>
+    /// The editor's main window as AppHost creates it (form registry), started the way HandleStartup,
+    /// FormMain_Load and HandleFormLoad start it, up to loading files; the trial and licence checks
+    /// that follow in HandleFormLoad are not run here.
+    /// </summary>
+    internal static class EditorHost
+    {
+        static FormMain form;
+
+        public static FormMain Form
+        {
+            get
+            {
+                if (form == null)
+                {
+                    form = AppGlobals.GetForms().ejj();
+                    AppFileHelper.InitializePaths();
+                    form.LoadImageLists();
+                    form.LoadConfig();
+                    FormTranslator.LoadLanguageList();
+                    FormTranslator.CurrentLanguage = "English";
+                    Call(form, "FormMain_Load", null, EventArgs.Empty);
+                    form.GetStartupTimer().Stop();
+                    foreach (string step in new[] { "ResetBaseTools", "AddDefaultVariableTypes", "LoadOptions", "LoadCommandWords", "LoadCommandAliases", "LoadListViewItems", "LoadPlugins", "LoadDocuments" })
+                        Call(form, step);
+                }
+                return form;
+            }
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            foreach (MethodInfo method in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if (method.Name == name && method.GetParameters().Length == args.Length)
+                    return method.Invoke(target, args);
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
+        }
+
+        public static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+
+        public static string WriteProgram(string name, string src, string dat)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "krl" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, name + ".dat"), dat);
+            File.WriteAllText(Path.Combine(dir, name + ".src"), src);
+            return Path.Combine(dir, name + ".src");
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    public class EditorTests
+    {
+        static string[] Column(FormMain form, string table)
+        {
+            string[,] rows = EditorHost.Field<string[,]>(form, table);
+            return Enumerable.Range(0, rows.GetLength(0)).Select(i => rows[i, 0]).Where(v => !string.IsNullOrEmpty(v)).ToArray();
+        }
+
+        [Fact]
+        public void LoadedProgramShowsItsTextSymbolsAndErrors()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("pick",
+                "DEF pick( )\r\n  DECL E6POS XGRIP\r\n  DECL INT count\r\n  IF count > 0 THEN\r\n    count = 1\r\n  PTP XHOME\r\nEND\r\n",
+                "DEFDAT pick\r\nDECL INT nParts=0\r\nENDDAT\r\n");
+
+            form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
+            form.LoadFile(src, true, true, -1, -1, 0);
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
+                Application.DoEvents();
+            EditorHost.Call(form, "RefreshErrorList", src, true);
+
+            RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+            Assert.Equal(src, editor.File);
+            Assert.Contains("  IF count > 0 THEN\n", editor.Text);
+            Assert.Contains("pick( )", Column(form, "sFunc"));
+            Assert.Contains("XGRIP", Column(form, "sVar"));
+            Assert.Contains("nParts", Column(form, "sVar"));
+            Assert.Contains(form.SecondListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("IF") && item.SubItems[1].Text == "4");
+        }
+    }
+}
