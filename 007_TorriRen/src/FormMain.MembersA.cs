@@ -1009,7 +1009,7 @@ namespace TorriRen
             try
             {
                 this.Plugins = new List<IIlfPlugin>();
-                string path = Path.Combine(Application.StartupPath, "Plugins");
+                string path = Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "Plugins");
                 if (Directory.Exists(path))
                 {
                     ICollection<IIlfPlugin> collection = GenericPluginLoader<IIlfPlugin>.LoadPlugins(path);

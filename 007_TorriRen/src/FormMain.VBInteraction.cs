@@ -24,7 +24,7 @@ namespace TorriRen
 					{
 						return false;
 					}
-					if (Operators.CompareString(sActFileTyp, "vb", false) != 0 && Operators.CompareString(sActFileTyp, "ilo", false) != 0)
+					if (Operators.CompareString(sActFileTyp, ".src", false) != 0 && Operators.CompareString(sActFileTyp, ".sub", false) != 0)
 					{
 						AddEntry(FormTranslator.Translate("FormMain_LanguageStringIssue00000016#Inline forms can only be edited in Visual Basic or in the compiled language (.ilo) of OA-HMI Wince 4.", "", "", "", ""), "FormMain_LanguageStringIssue00000003#Notice", 0, 0);
 						return false;

@@ -99,7 +99,8 @@ namespace TorriRen
 		}
 
 		// The document as RTF. Mono's RTF reader takes neither "\<newline>" as a paragraph nor "\v0" as the end of
-		// hidden text, so there the editor's RTF is handed on with \par and its hidden runs as {\v ...} groups.
+		// hidden text, and it drops hidden text from the document: there the editor's RTF is handed on with \par,
+		// and the text it hides (the folds' lines) stays shown, so that the document keeps all of its text.
 		public new string Rtf
 		{
 			get
@@ -124,64 +125,24 @@ namespace TorriRen
 			}
 		}
 
+		// .NET selects backwards for a negative length, Mono refuses it: the same range is selected.
+		public new void Select(int start, int length)
+		{
+			if (length < 0)
+			{
+				start = checked(start + length);
+				length = checked(-length);
+			}
+			base.Select(start, length);
+		}
+
 		private static string ForReader(string rtf)
 		{
 			if (rtf == null || Type.GetType("Mono.Runtime") == null)
 			{
 				return rtf;
 			}
-			StringBuilder result = new StringBuilder(rtf.Length);
-			bool hidden = false;
-			int i = 0;
-			while (i < rtf.Length)
-			{
-				char c = rtf[i];
-				if (c == '}' && hidden)
-				{
-					result.Append('}');
-					hidden = false;
-				}
-				if (c != '\\' || i + 1 >= rtf.Length)
-				{
-					result.Append(c);
-					i = checked(i + 1);
-					continue;
-				}
-				char next = rtf[i + 1];
-				if (next == '\n')
-				{
-					result.Append("\\par\n");
-					i = checked(i + 2);
-					continue;
-				}
-				if (next != 'v' || (i + 2 < rtf.Length && char.IsLetter(rtf[i + 2])))
-				{
-					result.Append(c).Append(next);
-					i = checked(i + 2);
-					continue;
-				}
-				int end = checked(i + 2);
-				while (end < rtf.Length && char.IsDigit(rtf[end]))
-				{
-					end = checked(end + 1);
-				}
-				bool on = end == i + 2 || rtf.Substring(i + 2, end - i - 2) != "0";
-				if (end < rtf.Length && rtf[end] == ' ')
-				{
-					end = checked(end + 1);
-				}
-				if (on && !hidden)
-				{
-					result.Append("{\\v ");
-				}
-				else if (!on && hidden)
-				{
-					result.Append('}');
-				}
-				hidden = on;
-				i = end;
-			}
-			return result.ToString();
+			return System.Text.RegularExpressions.Regex.Replace(rtf, @"\\\\|\\\n|\\v0? ?(?![a-z])", m => m.Value == @"\\" ? m.Value : m.Value == "\\\n" ? "\\par\n" : string.Empty);
 		}
 
 		// The text as lines separated by "\n" (what the file holds; also read by the find-in-files worker thread); set with RTF or plain text.

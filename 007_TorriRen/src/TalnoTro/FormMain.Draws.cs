@@ -266,13 +266,13 @@ namespace TorriRen
             object editor = Editor[this.iSelected];
             object[] positionArgs = new object[] { NewLateBinding.LateGet(editor, null, "TextAlign", new object[0], null, null, null) };
             bool[] copyBack = new bool[] { true };
-            object position = NewLateBinding.LateGet(editor, null, "Height", positionArgs, null, null, copyBack);
+            object position = NewLateBinding.LateGet(editor, null, "GetPositionFromCharIndex", positionArgs, null, null, copyBack);
             if (copyBack[0])
             {
                 NewLateBinding.LateSetComplex(editor, null, "TextAlign", new object[] { positionArgs[0] }, null, null, true, false);
             }
 
-            this.GetEditorToolbar().Top = Conversions.ToInteger(NewLateBinding.LateGet(position, null, "Top", new object[0], null, null, null));
+            this.GetEditorToolbar().Top = Conversions.ToInteger(NewLateBinding.LateGet(position, null, "Y", new object[0], null, null, null));
             this.GetEditorToolbar().BringToFront();
             this.GetEditorToolbar().Visible = false;
             this.ActivePlugin = plugin;
