@@ -466,7 +466,7 @@ namespace TorriRen
 					}
 					if (Operators.CompareString(tokens[0].ToUpper(), "SIGNAL", TextCompare: false) == 0 && line.Contains("(") && line.Contains(")"))
 					{
-						string name = Strings.Mid(line, checked(Strings.InStr(line, "SIGNAL", CompareMethod.Text) + 4)).Trim();
+						string name = Strings.Mid(line, checked(Strings.InStr(line, "SIGNAL", CompareMethod.Text) + 6)).Trim();
 						UpdateFunction(name, string.Empty, sPath, isFirstFunction || isNewProgram, comment, checked(offset + FindTokenIndex(line, name) - 1));
 						isFirstFunction = false;
 						currentFunction = name;
@@ -480,7 +480,7 @@ namespace TorriRen
 					}
 					else if (Operators.CompareString(tokens[0].ToUpper(), StringTable.axp(291712555), TextCompare: false) == 0 && Operators.CompareString(tokens[1].ToUpper(), "SIGNAL", TextCompare: false) == 0 && line.Contains("(") && line.Contains(")"))
 					{
-						string name = Strings.Mid(line, checked(Strings.InStr(line, "SIGNAL", CompareMethod.Text) + 4)).Trim();
+						string name = Strings.Mid(line, checked(Strings.InStr(line, "SIGNAL", CompareMethod.Text) + 6)).Trim();
 						UpdateFunction(name, string.Empty, sPath, true, comment, checked(offset + FindTokenIndex(line, name) - 1));
 						currentFunction = name;
 					}
