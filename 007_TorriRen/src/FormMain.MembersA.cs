@@ -861,72 +861,47 @@ namespace TorriRen
             this.Label_MouseLeave(sender, e);
         }
 
-        // "KRL" caption: shows its list instead of the ILF lists.
-        private void OnKrlLabelClick(object sender, EventArgs e)
+        // A caption's panel: shown in front, the panels beside it hidden.
+        private void ShowPanel(Control shown, params Control[] hidden)
         {
             try
             {
-                this.GetPreviewPanel2().Visible = false;
-                this.GetListPanel().Visible = false;
-                this.GetRecentHost().Visible = true;
-                this.GetRecentHost().BringToFront();
+                foreach (Control panel in hidden)
+                {
+                    panel.Visible = false;
+                }
+                shown.Visible = true;
+                shown.BringToFront();
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
             }
+        }
+
+        // "KRL" caption: shows its list instead of the ILF lists.
+        private void OnKrlLabelClick(object sender, EventArgs e)
+        {
+            ShowPanel(GetRecentHost(), GetPreviewPanel2(), GetListPanel());
         }
 
         // "Object browser" caption.
         private void ShowFirstPreview()
         {
-            try
-            {
-                this.PanelC().Visible = false;
-                this.GetSidebarPanel().Visible = false;
-                this.TopPanel().Visible = true;
-                this.TopPanel().BringToFront();
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
+            ShowPanel(TopPanel(), PanelC(), GetSidebarPanel());
         }
 
         // "Error list" caption.
         private void ShowPreviousPreview()
         {
-            try
-            {
-                this.TopPanel().Visible = false;
-                this.GetSidebarPanel().Visible = false;
-                this.PanelC().Visible = true;
-                this.PanelC().BringToFront();
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
+            ShowPanel(PanelC(), TopPanel(), GetSidebarPanel());
         }
 
         // "Messages" caption.
         private void ShowLastPreview()
         {
-            try
-            {
-                this.TopPanel().Visible = false;
-                this.PanelC().Visible = false;
-                this.GetSidebarPanel().Visible = true;
-                this.GetSidebarPanel().BringToFront();
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
+            ShowPanel(GetSidebarPanel(), TopPanel(), PanelC());
         }
 
         private void ShowProjectExplorer()

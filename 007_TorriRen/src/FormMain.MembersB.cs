@@ -1585,64 +1585,22 @@ namespace TorriRen
 
         private void lblComputer_Click(object sender, EventArgs e)
         {
-            try
-            {
-                GetExplorerPanel().Visible = false;
-                GetMainPanel().Visible = true;
-                GetMainPanel().BringToFront();
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
+            ShowPanel(GetMainPanel(), GetExplorerPanel());
         }
 
         private void lblRobots_Click(object sender, EventArgs e)
         {
-            try
-            {
-                GetMainPanel().Visible = false;
-                GetExplorerPanel().Visible = true;
-                GetExplorerPanel().BringToFront();
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
+            ShowPanel(GetExplorerPanel(), GetMainPanel());
         }
 
         private void lblIlfBasis_Click(object sender, EventArgs e)
         {
-            try
-            {
-                GetListPanel().Visible = false;
-                GetRecentHost().Visible = false;
-                GetPreviewPanel2().Visible = true;
-                GetPreviewPanel2().BringToFront();
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
+            ShowPanel(GetPreviewPanel2(), GetListPanel(), GetRecentHost());
         }
 
         private void lblIlfUser_Click(object sender, EventArgs e)
         {
-            try
-            {
-                GetPreviewPanel2().Visible = false;
-                GetRecentHost().Visible = false;
-                GetListPanel().Visible = true;
-                GetListPanel().BringToFront();
-            }
-            catch (Exception ex)
-            {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
-            }
+            ShowPanel(GetListPanel(), GetPreviewPanel2(), GetRecentHost());
         }
 
         private void vRefreshListView()

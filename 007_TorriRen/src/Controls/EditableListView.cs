@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -355,55 +354,23 @@ public class EditableListView : ListView
 	// Raised after a row was opened.
 	public void AddExpandRequestedHandler(TreeListViewEventHandler handler)
 	{
-		TreeListViewEventHandler current = expandedHandler;
-		TreeListViewEventHandler oldValue;
-		do
-		{
-			oldValue = current;
-			TreeListViewEventHandler combined = (TreeListViewEventHandler)Delegate.Combine(oldValue, handler);
-			current = Interlocked.CompareExchange(ref expandedHandler, combined, oldValue);
-		}
-		while ((object)current != oldValue);
+		expandedHandler = (TreeListViewEventHandler)Delegate.Combine(expandedHandler, handler);
 	}
 
 	public void RemoveExpandRequestedHandler(TreeListViewEventHandler handler)
 	{
-		TreeListViewEventHandler current = expandedHandler;
-		TreeListViewEventHandler oldValue;
-		do
-		{
-			oldValue = current;
-			TreeListViewEventHandler remaining = (TreeListViewEventHandler)Delegate.Remove(oldValue, handler);
-			current = Interlocked.CompareExchange(ref expandedHandler, remaining, oldValue);
-		}
-		while ((object)current != oldValue);
+		expandedHandler = (TreeListViewEventHandler)Delegate.Remove(expandedHandler, handler);
 	}
 
 	// Raised after a row was closed.
 	public void AddOpenRequestedHandler(TreeListViewEventHandler handler)
 	{
-		TreeListViewEventHandler current = collapsedHandler;
-		TreeListViewEventHandler oldValue;
-		do
-		{
-			oldValue = current;
-			TreeListViewEventHandler combined = (TreeListViewEventHandler)Delegate.Combine(oldValue, handler);
-			current = Interlocked.CompareExchange(ref collapsedHandler, combined, oldValue);
-		}
-		while ((object)current != oldValue);
+		collapsedHandler = (TreeListViewEventHandler)Delegate.Combine(collapsedHandler, handler);
 	}
 
 	public void RemoveOpenRequestedHandler(TreeListViewEventHandler handler)
 	{
-		TreeListViewEventHandler current = collapsedHandler;
-		TreeListViewEventHandler oldValue;
-		do
-		{
-			oldValue = current;
-			TreeListViewEventHandler remaining = (TreeListViewEventHandler)Delegate.Remove(oldValue, handler);
-			current = Interlocked.CompareExchange(ref collapsedHandler, remaining, oldValue);
-		}
-		while ((object)current != oldValue);
+		collapsedHandler = (TreeListViewEventHandler)Delegate.Remove(collapsedHandler, handler);
 	}
 
 	internal void OnItemExpanded(EditableListItem item)
