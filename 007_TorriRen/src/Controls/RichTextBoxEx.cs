@@ -181,6 +181,17 @@ namespace TorriRen
 			}
 		}
 
+		// Mono writes plain text as ASCII with "\n" line ends: there the file is written as the editor reads it (CRLF, the system code page).
+		public new void SaveFile(string path, RichTextBoxStreamType fileType)
+		{
+			if (fileType == RichTextBoxStreamType.PlainText && Type.GetType("Mono.Runtime") != null)
+			{
+				System.IO.File.WriteAllText(path, Text2.Replace("\n", "\r\n"), Encoding.Default);
+				return;
+			}
+			base.SaveFile(path, fileType);
+		}
+
 		// The inline-form content: the selection when there is one, else the whole document (RTF). A Boolean sets the selection's protection.
 		public object IlfContent
 		{

@@ -37,7 +37,7 @@ namespace TorriRen
 				else
 				{
 					object obj = Editor[iSelected];
-					string memberName = "LoadFile";
+					string memberName = "SaveFile";
 					ListViewItem.ListViewSubItem listViewSubItem;
 					object[] array = new object[]
 					{
@@ -117,7 +117,7 @@ namespace TorriRen
 							else
 							{
 								object obj = Editor[checked((int)Math.Round(Conversion.Val(listViewItem.SubItems[3].Text)))];
-								string memberName = "LoadFile";
+								string memberName = "SaveFile";
 								ListViewItem.ListViewSubItem listViewSubItem;
 								object[] array = new object[]
 								{
