@@ -49,7 +49,7 @@ namespace TorriRen
                     string[] SubDirs = Directory.GetDirectories(folderBrowserDialog.SelectedPath, global::StringTable.GetString(291723870), SearchOption.TopDirectoryOnly);
                     for (int i = 0; (i <= unchecked(SubDirs.Length - 1)); i++)
                     {
-                        if (SubDirs[i].EndsWith(global::StringTable.GetString(291701628), StringComparison.OrdinalIgnoreCase) == true) { bProject = true; break; }
+                        if (SubDirs[i].Replace(Path.DirectorySeparatorChar, '\\').EndsWith(global::StringTable.GetString(291701628), StringComparison.OrdinalIgnoreCase) == true) { bProject = true; break; }
                     }
                     if (bProject == false)
                     {
@@ -63,7 +63,7 @@ namespace TorriRen
                         Kind = global::FileTreeView.NodeKind.Project,
                         Text = sDirectory
                     };
-                    string[] dir = sDirectory.Split(new char[] { '\\' });
+                    string[] dir = sDirectory.Split(new char[] { '\\', Path.DirectorySeparatorChar });
                     NavigationTree().AddEntry(DI, true, dir[dir.Length - 1], true, -1);
                     RefreshProjectTree();
                     NavigationTree().Focus();
