@@ -1132,6 +1132,7 @@ namespace TorriRen
 			// ToolStripComboPattern
 			this.ToolStripComboPattern.Size = new Size(100, 25);
 			this.ToolStripComboPattern.Name = "ToolStripComboPattern";
+			this.ToolStripComboPattern.Text = "*.*";
 			// ToolStripButtonRefresh
 			this.ToolStripButtonRefresh.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.ToolStripButtonRefresh.Name = "ToolStripButtonRefresh";

@@ -163,7 +163,7 @@ public sealed partial class FileTreeView : TreeView, IComparable
             string text = a.FullPath;
             if (Strings.InStr(text, ":\\", CompareMethod.Binary) == 0)
             {
-                text = ((a.Tag as NodeData?) ?? default).Text;
+                text = ((a.Tag as NodeData?) ?? default).Text + Strings.Mid(text, checked(Strings.Len(text.Split('\\')[0]) + 1));
             }
             else
             {

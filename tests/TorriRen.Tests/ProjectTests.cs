@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    /// <summary>Projects in the explorer tree: open folder, expand, open a file; import a project.</summary>
+    public class ProjectTests
+    {
+        // clicks the button of the next modal dialog that shows (the dialog's own OK/Cancel)
+        internal static void AnswerNextDialog(string button)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Button ok = Controls(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button && b.Visible);
+                    if (ok == null)
+                        continue;
+                    timer.Stop();
+                    timer.Dispose();
+                    ok.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+
+        static TreeNode Expand(TreeNode parent, string name)
+        {
+            TreeNode node = parent.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+            node.Expand();
+            return node;
+        }
+
+        [Fact]
+        public void OpenFolderListsItsKrcTreeDownToAProgramThatOpens()
+        {
+            FormMain form = EditorHost.Form;
+            string folder = Path.Combine(Path.GetTempPath(), "prj" + Guid.NewGuid().ToString("N"), "Line7");
+            Directory.CreateDirectory(Path.Combine(folder, "KRC", "R1", "Program"));
+            Directory.CreateDirectory(Path.Combine(folder, "KRC", "R1", "System"));
+            File.WriteAllText(Path.Combine(folder, "KRC", "R1", "Program", "weld.src"), "DEF weld( )\r\nEND\r\n");
+            form.sActDir = folder;
+
+            AnswerNextDialog("OK");
+            form.MenuItemX().PerformClick();
+
+            TreeNode project = form.NavigationTree().Nodes.Cast<TreeNode>().Last();
+            Assert.Equal("Line7", project.Text);
+            TreeNode r1 = Expand(Expand(project, "KRC"), "R1");
+            Assert.Equal(new[] { "Program", "System" }, r1.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            TreeNode program = Expand(r1, "Program");
+            TreeNode weld = program.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("weld.src", weld.Text);
+
+            // what the tree raises on a double-click on the file
+            EditorHost.Call(form.NavigationTree(), "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(weld, MouseButtons.Left, 1, 0, 0));
+            EditorHost.Call(form.NavigationTree(), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(weld, MouseButtons.Left, 2, 0, 0));
+            RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+            Assert.Equal(Path.Combine(folder, "KRC", "R1", "Program", "weld.src"), editor.File.Replace('\\', '/'));
+            project.Remove();
+        }
+    }
+}
