@@ -1986,8 +1986,7 @@ namespace TorriRen
 			this.ImageListFunc.TransparentColor = Color.Transparent;
 			// TimerFunctionList
 			this.TimerFunctionList.Interval = 1000;
-			// TimerActivation: runs the start-up sequence (HandleFormLoad) once the window is shown
-			this.TimerActivation.Enabled = true;
+			// TimerActivation: runs the start-up sequence (HandleFormLoad); FormMain_Load starts it once the language is chosen
 			// ImageListIlfList
 			this.ImageListIlfList.ColorDepth = ColorDepth.Depth32Bit;
 			this.ImageListIlfList.ImageSize = new Size(16, 16);

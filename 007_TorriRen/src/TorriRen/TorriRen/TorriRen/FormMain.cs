@@ -145,6 +145,7 @@ namespace TorriRen
 				IdleTimer().Interval = 40000;
 				IdleTimer().Start();
 				SaveConfig();
+				GetStartupTimer().Start();
 				MoveWindow();
 				if (savedWindowState != FormWindowState.Normal)
 				{
