@@ -177,7 +177,7 @@ namespace TorriRen
 			this._SuffixBox.Name = "TextBox2";
 			this._SuffixBox.Size = new Size(410, 20);
 			this._SuffixBox.TabIndex = 17;
-			this._SuffixBox.Text = "Server.";
+			this._SuffixBox.Text = "0";
 			this._SuffixLabel.AutoSize = true;
 			this._SuffixLabel.Location = new Point(6, 72);
 			this._SuffixLabel.Name = "Label4";
@@ -236,7 +236,7 @@ namespace TorriRen
 			this._VariableTypeBox.Size = new Size(100, 21);
 			this._VariableTypeBox.Sorted = true;
 			this._VariableTypeBox.TabIndex = 7;
-			this._VariableTypeBox.Text = "INTEGER";
+			this._VariableTypeBox.Text = "INT";
 			this._IncludeHeaderCheck.AutoSize = true;
 			this._IncludeHeaderCheck.Location = new Point(6, 19);
 			this._IncludeHeaderCheck.Name = "CheckBox1";
@@ -724,12 +724,12 @@ namespace TorriRen
 			{
 				if (Operators.CompareString(this._PrefixBox.Text, string.Empty, TextCompare: false) != 0)
 				{
-					text = "TYPE ";
+					text = "DECL ";
 					if (this._IncludeHeaderCheck.Checked)
 					{
-						text += "CONST64";
+						text += "GLOBAL ";
 					}
-					text = text + this._VariableTypeBox.Text + " : ARRAY [1..";
+					text = text + this._VariableTypeBox.Text + " ";
 					text = text + this._PrefixBox.Text + "[";
 					string text2 = text;
 					decimal value = this._FirstDimensionCount.Value;
@@ -748,7 +748,7 @@ namespace TorriRen
 						value = this._ThirdDimensionCount.Value;
 						text = text5 + text6 + value.ToString();
 					}
-					text += "] OF ";
+					text += "]\r\n";
 					string text7 = string.Empty;
 					if (this._OneDimRadio.Checked)
 					{
@@ -756,7 +756,7 @@ namespace TorriRen
 						int num2 = 1;
 						while (num2 <= num)
 						{
-							text7 = text7 + this._PrefixBox.Text + "[" + num2.ToString() + "] : " + this._SuffixBox.Text + "1;\r\n";
+							text7 = text7 + this._PrefixBox.Text + "[" + num2.ToString() + "]=" + this._SuffixBox.Text + "\r\n";
 							checked
 							{
 								num2++;
@@ -773,7 +773,7 @@ namespace TorriRen
 							int num6 = 1;
 							while (num6 <= num5)
 							{
-								text7 = text7 + this._PrefixBox.Text + "[" + num4.ToString() + "," + num6.ToString() + "] : " + this._SuffixBox.Text + "1;\r\n";
+								text7 = text7 + this._PrefixBox.Text + "[" + num4.ToString() + "," + num6.ToString() + "]=" + this._SuffixBox.Text + "\r\n";
 								checked
 								{
 									num6++;
@@ -799,7 +799,7 @@ namespace TorriRen
 								int num12 = 1;
 								while (num12 <= num11)
 								{
-									text7 = text7 + this._PrefixBox.Text + "[" + num8.ToString() + "," + num10.ToString() + "," + num12.ToString() + "] : " + this._SuffixBox.Text + "1;\r\n";
+									text7 = text7 + this._PrefixBox.Text + "[" + num8.ToString() + "," + num10.ToString() + "," + num12.ToString() + "]=" + this._SuffixBox.Text + "\r\n";
 									checked
 									{
 										num12++;
