@@ -573,7 +573,7 @@ namespace TorriRen
 					this.frmLst.Insert(0, new FrameStruc("Tip " + I.ToString() + " - " + AppGlobals.GetForms().ejj().sBaseToolName[I, 1], AppGlobals.GetForms().ejj().sBaseToolData[I, 1]));
 				}
 			}
-			this.frmLst.Insert(0, new FrameStruc("World", "P[0,0,0,0,0,0]1:World=UFRAME_NUM=0TFRAME_NUM=0;"));
+			this.frmLst.Insert(0, new FrameStruc("World", "P[0,0,0,0,0,0]1:X 0.0,Y 0.0,Z 0.0,A 0.0,B 0.0,C 0.0;"));
 			foreach (FrameStruc s in this.frmLst)
 			{
 				this.TransformInput1Box().Items.Add(s.DisplayName);
