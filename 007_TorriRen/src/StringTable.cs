@@ -120,7 +120,7 @@ internal static class StringTable
         { 291655288, "Label name (index)" },
         { 291655326, "Delete" },
         { 291655339, "Comment" },
-        { 291655351, "DECL" },
+        { 291655351, "*.src" },
         { 291655376, "Delete positions" },
         { 291655399, "Delete FDAT/PDAT" },
         { 291655420, "Delete other declarations" },
