@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    // The position tools of the Tools menu on one .src/.dat pair: three inline-form motion folds,
+    // two plain motions, and a .dat with their points, FDATs, PDATs/LDAT and three unused declarations.
+    public class PositionToolTests
+    {
+        const string Src =
+            "DEF ptools( )\r\n" +
+            ";FOLD PTP P1 CONT Vel=100 % PDAT1 Tool[1] Base[2];%{PE}%R 8.3.40,%MKUKATPBASIS,%CMOVE,%VPTP,%P 1:PTP, 2:P1, 3:C_PTP, 5:100, 7:PDAT1\r\n" +
+            "$BWDSTART=FALSE\r\nPDAT_ACT=PPDAT1\r\nFDAT_ACT=FP1\r\nBAS(#PTP_PARAMS,100)\r\nPTP XP1 C_PTP\r\n;ENDFOLD\r\n" +
+            ";FOLD LIN P2 Vel=2 m/s CPDAT2 Tool[1] Base[2];%{PE}%R 8.3.40,%MKUKATPBASIS,%CMOVE,%VLIN,%P 1:LIN, 2:P2, 3:, 5:2, 7:CPDAT2\r\n" +
+            "$BWDSTART=FALSE\r\nLDAT_ACT=LCPDAT2\r\nFDAT_ACT=FP2\r\nBAS(#CP_PARAMS,2)\r\nLIN XP2\r\n;ENDFOLD\r\n" +
+            ";FOLD PTP P3 Vel=100 % PDAT3 Tool[1] Base[2];%{PE}%R 8.3.40,%MKUKATPBASIS,%CMOVE,%VPTP,%P 1:PTP, 2:P3, 3:, 5:100, 7:PDAT3\r\n" +
+            "$BWDSTART=FALSE\r\nPDAT_ACT=PPDAT3\r\nFDAT_ACT=FP3\r\nBAS(#PTP_PARAMS,100)\r\nPTP XP3\r\n;ENDFOLD\r\n" +
+            "PTP XP1\r\nLIN XP2\r\nEND\r\n";
+
+        const string Dat =
+            "DEFDAT ptools\r\n" +
+            "DECL E6POS XP1={X 100.0,Y 200.0,Z 300.0,A 10.0,B 20.0,C 30.0,S 2,T 35,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\r\n" +
+            "DECL FDAT FP1={TOOL_NO 1,BASE_NO 2,IPO_FRAME #BASE,POINT2[] \" \",TQ_STATE FALSE}\r\n" +
+            "DECL PDAT PPDAT1={VEL 100.0,ACC 100.0,APO_DIST 100.0,APO_MODE #CDIS}\r\n" +
+            "DECL E6POS XP2={X 400.0,Y -50.0,Z 600.0,A 0.0,B 90.0,C 0.0,S 6,T 18,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\r\n" +
+            "DECL FDAT FP2={TOOL_NO 1,BASE_NO 2,IPO_FRAME #BASE,POINT2[] \" \",TQ_STATE FALSE}\r\n" +
+            "DECL LDAT LCPDAT2={VEL 2.0,ACC 100.0,APO_DIST 100.0,APO_FAC 50.0,AXIS_VEL 100.0,AXIS_ACC 100.0,ORI_TYP #VAR,CIRC_TYP #BASE,JERK_FAC 50.0,GEAR_JERK 100.0,EXAX_IGN 0}\r\n" +
+            "DECL E6POS XP3={X 10.0,Y 20.0,Z 30.0,A 0.0,B 0.0,C 0.0,S 2,T 2,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\r\n" +
+            "DECL FDAT FP3={TOOL_NO 3,BASE_NO 1,IPO_FRAME #BASE,POINT2[] \" \",TQ_STATE FALSE}\r\n" +
+            "DECL PDAT PPDAT3={VEL 100.0,ACC 100.0,APO_DIST 100.0,APO_MODE #CDIS}\r\n" +
+            "DECL PDAT PUNUSED={VEL 100.0,ACC 100.0,APO_DIST 100.0,APO_MODE #CDIS}\r\n" +
+            "DECL E6AXIS XAX9={A1 0.0,A2 -90.0,A3 90.0,A4 0.0,A5 0.0,A6 0.0,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\r\n" +
+            "DECL E6POS XUNUSED={X 1.0,Y 2.0,Z 3.0,A 0.0,B 0.0,C 0.0,S 2,T 2,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\r\n" +
+            "ENDDAT\r\n";
+
+        // A fresh copy of the pair, .dat and .src open in the editor, the .src active.
+        static string LoadPair(FormMain form)
+        {
+            string src = EditorHost.WriteProgram("ptools", Src, Dat);
+            form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
+            form.LoadFile(src, true, true, -1, -1, 0);
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
+                Application.DoEvents();
+            return src;
+        }
+
+        static RichTextBoxEx EditorOf(FormMain form, string file) =>
+            (RichTextBoxEx)FormMain.Editor[form.FindItemIdByPath(file, false)];
+
+        static Form Open(string typeName) =>
+            Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
+
+        // Clicks (later, from the message loop) the button with that text on the open form of that type.
+        static bool Press(string typeName, string text)
+        {
+            Form dialog = Open(typeName);
+            Button button = dialog == null ? null : Buttons(dialog).FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == text);
+            if (button == null)
+                return false;
+            dialog.BeginInvoke(new Action(button.PerformClick));
+            return true;
+        }
+
+        static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(Buttons(c)));
+
+        // Runs open (which shows a modal dialog) while a timer works through the steps; each step
+        // returns false until it could do its part. Whatever is still open after 30 s is closed.
+        static void WhileModal(Action open, params Func<bool>[] steps)
+        {
+            int step = 0;
+            DateTime end = DateTime.Now.AddSeconds(30);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (DateTime.Now > end)
+                {
+                    timer.Stop();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        f.Close();
+                    return;
+                }
+                if (step < steps.Length && steps[step]())
+                    step++;
+                if (step >= steps.Length)
+                    timer.Stop();
+            };
+            timer.Start();
+            open();
+            while (timer.Enabled)
+                Application.DoEvents();
+            Assert.Equal(steps.Length, step);
+        }
+
+        [Fact]
+        public void ArrayWizardGivesAKrlDeclarationAndItsInitialisation()
+        {
+            FormMain form = EditorHost.Form;
+            EditorHost.Field<ToolStripMenuItem>(form, "ArrayWizardToolStripMenuItem").PerformClick();
+            FormArray array = AppGlobals.GetForms().eil();
+            try
+            {
+                array.VariableTypeBox.Text = "INT";
+                array.PrefixBox.Text = "Counts";
+                array.FirstDimensionCount.Value = 3;
+                Assert.Equal("DECL INT Counts[3]\r\nCounts[1]=0\r\nCounts[2]=0\r\nCounts[3]=0\r\n", array.OutputBox.Text);
+                array.IncludeHeaderCheck.Checked = true;
+                Assert.StartsWith("DECL GLOBAL INT Counts[3]\r\n", array.OutputBox.Text);
+            }
+            finally
+            {
+                array.Close();
+            }
+        }
+
+        [Fact]
+        public void CalculatorWorldEntryIsTheNullFrame()
+        {
+            FormMain form = EditorHost.Form;
+            EditorHost.Field<ToolStripMenuItem>(form, "CalculatorToolStripMenuItem").PerformClick();
+            FormCalculator calculator = AppGlobals.GetForms().eio();
+            try
+            {
+                calculator.TransformInput1Box().SelectedIndex = 0;
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (calculator.DelayTimer().Enabled && DateTime.Now < end)
+                    Application.DoEvents();
+                Assert.Equal("X 0.0,Y 0.0,Z 0.0,A 0.0,B 0.0,C 0.0", calculator.TransformInput1Box().Text);
+                calculator.TransformInput2Box().Text = "X 10.0,Y 20.0,Z 30.0,A 40.0,B 0.0,C 0.0";
+                calculator.CalculateButton().PerformClick();
+                Assert.Equal(PoseMath.PoseToString(PoseMath.ParsePose("X 10.0,Y 20.0,Z 30.0,A 40.0,B 0.0,C 0.0")), calculator.TransformResultBox().Text);
+            }
+            finally
+            {
+                calculator.Close();
+            }
+        }
+
+        [Fact]
+        public void DatCleanRemovesOnlyTheUnusedDeclarations()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            string dat = src.Replace(".src", ".dat");
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "ClearDataListToolStripMenuItem").PerformClick(),
+                () =>
+                {
+                    FormDatClean clean = (FormDatClean)Open("FormDatClean");
+                    if (clean == null)
+                        return false;
+                    listed = clean.__n7d870bbcb09b8e3119be8944().Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
+                    return true;
+                },
+                () => Press("FormDatClean", "OK"),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Open("FormDatClean") == null || Press("FormDatClean", "Close"));
+            Assert.Equal(new[] { "PUNUSED", "XAX9", "XUNUSED" }, listed);
+            Assert.DoesNotContain("XUNUSED", EditorOf(form, dat).Text);
+            Assert.Contains("DECL E6POS XP1=", EditorOf(form, dat).Text);
+            Assert.Contains("DECL PDAT PPDAT1=", EditorOf(form, dat).Text);
+        }
+    }
+}
