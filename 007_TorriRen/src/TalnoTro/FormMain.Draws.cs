@@ -319,7 +319,7 @@ namespace TorriRen
                 btnSave.Parent.Controls.Add(this.ApplyButton);
 
                 btnSave.Font = new Font("Consolas", 8f, System.Drawing.FontStyle.Regular);
-                btnSave.Text = "Cancel";
+                btnSave.Text = "Save";
                 btnSave.Name = "button1";
                 btnSave.Margin = this.GetApplyButton().Margin;
                 btnSave.Width = 46;
@@ -337,7 +337,7 @@ namespace TorriRen
                 btnCancel.Parent.Controls.Add(this.CancelButton2);
 
                 btnCancel.Font = new Font("Consolas", 8f, System.Drawing.FontStyle.Regular);
-                btnCancel.Text = "Save";
+                btnCancel.Text = "Cancel";
                 btnCancel.Name = "buttonSave";
                 btnCancel.Margin = this.GetApplyButton().Margin;
                 btnCancel.Width = 46;
