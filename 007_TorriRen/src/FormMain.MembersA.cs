@@ -971,6 +971,16 @@ namespace TorriRen
         internal void LoadOptions()
         {
             this.LoadConfig();
+            // the ILF options of the six servoguns, from the options text (none at start: the defaults)
+            for (int gun = 0; gun <= 5; gun = checked(gun + 1))
+            {
+                if (this.SGFCOptions.Count <= gun)
+                {
+                    this.SGFCOptions.Add(new SGOptions());
+                }
+                this.LoadFcOptions(gun);
+                this.ParseOptionLine(gun);
+            }
         }
 
         private void SaveOptions()
@@ -1085,7 +1095,11 @@ namespace TorriRen
         // Servogun TC options of the inline form (the TC twin of LoadFcOptions).
         private void ParseOptionLine()
         {
-            int index = checked(Conversions.ToInteger(this.GetEntryValue("TCANZAHL", 5)) - 1);
+            this.ParseOptionLine(checked(Conversions.ToInteger(this.GetEntryValue("TCANZAHL", 5)) - 1));
+        }
+
+        private void ParseOptionLine(int index)
+        {
             SGOptions options = new SGOptions();
             options.ProgSelect = this.TimerText.Contains("SHOW_TC_EXT_NR");
             if (!options.ProgSelect)

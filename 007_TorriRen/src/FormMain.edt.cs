@@ -9,7 +9,11 @@ namespace TorriRen
     {
         private void LoadFcOptions()
         {
-            int index = checked(Conversions.ToInteger(this.GetEntryValue("FCANZAHL", 5)) - 1);
+            this.LoadFcOptions(checked(Conversions.ToInteger(this.GetEntryValue("FCANZAHL", 5)) - 1));
+        }
+
+        private void LoadFcOptions(int index)
+        {
             var options = new SGOptions();
             options.ProgSelect = TimerText.Contains("SHOW_FC_EXT_NR");
             if (!options.ProgSelect)
