@@ -58,7 +58,7 @@ namespace TorriRen
                         }
 
                         // ===  Split the generated code
-                        var tempSplitStrings = Strings.Split(tempInlineFormResult.GeneratedKrlCode, StringTable.Get(291732799), -1, CompareMethod.Binary);
+                        var tempSplitStrings = Strings.Split(tempInlineFormResult.GeneratedKrlCode.Replace(StringTable.Get(291732799), StringTable.Get(291719529)), StringTable.Get(291719529), -1, CompareMethod.Binary);
 
                         // ===  Modify all strings
                         NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291713359), new object[] { false }, null, null);
