@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using SyvaRa;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    /// <summary>Inline forms in the editor: the panel's buttons, the fold written back, ILF options.</summary>
+    public class InlineFormTests
+    {
+        const string Program = "DEF lines( )\r\n  PTP HOME\r\nEND\r\n";
+
+        static RichTextBoxEx Open(FormMain form, string src)
+        {
+            form.LoadFile(EditorHost.WriteProgram("lines", src, "DEFDAT lines\r\nENDDAT\r\n"), true, true, -1, -1, 0);
+            return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+        }
+
+        // a new Off fold of the loaded collision plug-in in the panel, the caret on the line of END
+        static RichTextBoxEx ShowNewOffForm(FormMain form)
+        {
+            EditorHost.Call(form, "ResetPanel");
+            RichTextBoxEx editor = Open(form, Program);
+            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+            EditorHost.Call(form, "ShowInlineForm", "kukaroboter.basistech.inlineforms.colldetect.off", "Off", string.Empty, null);
+            return editor;
+        }
+
+        // the panel's own buttons come after its template buttons (OK, Cancel)
+        static Button Button(FormMain form, string text) =>
+            form.GetEditorToolbar().Controls.OfType<Button>().Last(b => b.Text == text);
+
+        // the main window is not shown here, so PerformClick would not click: raise the button's Click as a click does
+        static void Click(Button button) => EditorHost.Call(button, "OnClick", EventArgs.Empty);
+
+        [Fact]
+        public void SaveButtonRunsOkAndCancelButtonClosesThePanel()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = ShowNewOffForm(form);
+
+            // "Save" is the button ProcessInlineForm works with; without activation it writes nothing and closes the panel
+            Assert.Same(EditorHost.Field<Button>(form, "ApplyButton"), Button(form, "Save"));
+            Click(Button(form, "Save"));
+            Assert.Null(EditorHost.Field<IIlfPlugin>(form, "ActivePlugin"));
+            Assert.Equal("DEF lines( )\n  PTP HOME\nEND\n", editor.Text);
+
+            ShowNewOffForm(form);
+            Assert.Same(EditorHost.Field<Button>(form, "CancelButton2"), Button(form, "Cancel"));
+            Click(Button(form, "Cancel"));
+            Assert.Empty(form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>());
+        }
+
+        [Fact]
+        public void IlfOptionsOpensWithTheServogunsOptions()
+        {
+            FormMain form = EditorHost.Form;
+            FormIlfOptions options = AppGlobals.GetForms().GetFormOptions();
+            decimal digits = -1;
+            bool force = false;
+            options.Shown += (s, e) => options.BeginInvoke(new Action(() =>
+            {
+                digits = options.DigitsTcBox.Value;
+                force = options.ForceFcCheck.Checked;
+                options.Close();
+            }));
+
+            form.FourthButton().PerformClick();
+
+            Assert.Equal(7m, digits);
+            Assert.True(force);
+        }
+    }
+}
