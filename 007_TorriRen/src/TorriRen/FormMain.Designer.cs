@@ -20,7 +20,7 @@ namespace TorriRen
 			try
 			{
 				string[] lines;
-				if (Strings.InStr(Path.GetFileName(sPath), "-Offset_", CompareMethod.Binary) == 1)
+				if (Strings.InStr(Path.GetFileName(sPath), "$config.dat", CompareMethod.Binary) == 1)
 				{
 					isOffsetFile = true;
 				}
@@ -92,7 +92,7 @@ namespace TorriRen
 					}
 					if (isOffsetFile && Operators.CompareString(line, string.Empty, TextCompare: false) != 0 && line.Contains(StringTable.axp(291725526)))
 					{
-						if (line.ToUpper().StartsWith(";FOLD BASETOOL"))
+						if (line.ToUpper().StartsWith("TOOL_NAME["))
 						{
 							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, StringTable.axp(291720718), CompareMethod.Binary) - 11)));
 							string value = Strings.Mid(line, checked(Strings.InStr(line, StringTable.axp(291725526), CompareMethod.Binary) + 1)).Trim('"').Trim();
@@ -102,7 +102,7 @@ namespace TorriRen
 							}
 							sBaseToolName[index, 1] = value;
 						}
-						else if (line.ToUpper().StartsWith(";FOLD USERBASE"))
+						else if (line.ToUpper().StartsWith("BASE_NAME["))
 						{
 							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, StringTable.axp(291720718), CompareMethod.Binary) - 11)));
 							string value = Strings.Mid(line, checked(Strings.InStr(line, StringTable.axp(291725526), CompareMethod.Binary) + 1)).Trim('"').Trim();
@@ -112,9 +112,9 @@ namespace TorriRen
 							}
 							sBaseToolName[index, 0] = value;
 						}
-						else if (line.ToUpper().StartsWith(";FOLD BASETOOL="))
+						else if (line.ToUpper().StartsWith("TOOL_DATA["))
 						{
-							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, ";", CompareMethod.Binary) - 11)));
+							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, "]", CompareMethod.Binary) - 11)));
 							string value = Strings.Mid(line, checked(Strings.InStr(line, StringTable.axp(291725526), CompareMethod.Binary) + 1));
 							if (Operators.CompareString(value, string.Empty, TextCompare: false) != 0 && Operators.CompareString(value, StringTable.axp(291724062), TextCompare: false) != 0)
 							{
@@ -122,18 +122,18 @@ namespace TorriRen
 									.Trim();
 							}
 						}
-						else if (line.ToUpper().StartsWith(";FOLD TYPE ="))
+						else if (line.ToUpper().StartsWith("TOOL_TYPE["))
 						{
-							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, ";", CompareMethod.Binary) - 11)));
+							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, "]", CompareMethod.Binary) - 11)));
 							string value = Strings.Mid(line, checked(Strings.InStr(line, StringTable.axp(291725526), CompareMethod.Binary) + 1));
 							if (Operators.CompareString(value, string.Empty, TextCompare: false) != 0 && Operators.CompareString(value, StringTable.axp(291724062), TextCompare: false) != 0)
 							{
 								sBaseToolType[index, 1] = value.Trim();
 							}
 						}
-						else if (line.ToUpper().StartsWith(";FOLD LOAD ="))
+						else if (line.ToUpper().StartsWith("LOAD_DATA["))
 						{
-							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, ";", CompareMethod.Binary) - 11)));
+							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, "]", CompareMethod.Binary) - 11)));
 							string value = Strings.Mid(line, checked(Strings.InStr(line, StringTable.axp(291725526), CompareMethod.Binary) + 1));
 							if (Operators.CompareString(value, string.Empty, TextCompare: false) != 0 && Operators.CompareString(value, StringTable.axp(291724062), TextCompare: false) != 0)
 							{
@@ -141,9 +141,9 @@ namespace TorriRen
 									.Trim();
 							}
 						}
-						else if (line.ToUpper().StartsWith(";FOLD SELECT BASETOOL="))
+						else if (line.ToUpper().StartsWith("BASE_DATA["))
 						{
-							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, ";", CompareMethod.Binary) - 11)));
+							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, "]", CompareMethod.Binary) - 11)));
 							string value = Strings.Mid(line, checked(Strings.InStr(line, StringTable.axp(291725526), CompareMethod.Binary) + 1));
 							if (Operators.CompareString(value, string.Empty, TextCompare: false) != 0 && Operators.CompareString(value, StringTable.axp(291724062), TextCompare: false) != 0)
 							{
@@ -151,9 +151,9 @@ namespace TorriRen
 									.Trim();
 							}
 						}
-						else if (line.ToUpper().StartsWith(";FOLD SELECT TYPE ="))
+						else if (line.ToUpper().StartsWith("BASE_TYPE["))
 						{
-							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, ";", CompareMethod.Binary) - 11)));
+							int index = Conversions.ToInteger(Strings.Mid(line, 11, checked(Strings.InStr(line, "]", CompareMethod.Binary) - 11)));
 							string value = Strings.Mid(line, checked(Strings.InStr(line, StringTable.axp(291725526), CompareMethod.Binary) + 1));
 							if (Operators.CompareString(value, string.Empty, TextCompare: false) != 0 && Operators.CompareString(value, StringTable.axp(291724062), TextCompare: false) != 0)
 							{
@@ -187,11 +187,11 @@ namespace TorriRen
 					{
 						tokenIndex++;
 					}
-					if (Operators.CompareString(tokens[tokenIndex].ToUpper(), "SIGNAL", TextCompare: false) == 0)
+					if (Operators.CompareString(tokens[tokenIndex].ToUpper(), "STRUC", TextCompare: false) == 0)
 					{
 						isSignal = true;
 					}
-					if (Operators.CompareString(tokens[tokenIndex].ToUpper(), "DEF", TextCompare: false) == 0)
+					if (Operators.CompareString(tokens[tokenIndex].ToUpper(), "ENUM", TextCompare: false) == 0)
 					{
 						isDef = true;
 					}
@@ -206,8 +206,8 @@ namespace TorriRen
 					if (isSignal)
 					{
 						string signalName = tokens[tokenIndex + 1].Trim();
-						string[] parts = Strings.Split(Strings.Mid(line, checked(Strings.InStr(line, "SIGNAL", CompareMethod.Text) + 6 + Strings.Len(signalName))), StringTable.axp(291720718), -1, CompareMethod.Binary);
-						AddVariableType(signalName, sPath, isGlobal, "SIGNAL");
+						string[] parts = Strings.Split(Strings.Mid(line, checked(Strings.InStr(line, "STRUC", CompareMethod.Text) + 6 + Strings.Len(signalName))), StringTable.axp(291720718), -1, CompareMethod.Binary);
+						AddVariableType(signalName, sPath, isGlobal, "STRUC");
 						int lastPart = checked(parts.Length - 1);
 						for (int j = 0; j <= lastPart; j++)
 						{
@@ -238,7 +238,7 @@ namespace TorriRen
 							definition = definition + "DEF " + parts[k] + "\n";
 						}
 						AddEnum(defName, definition.TrimEnd(new char[0]).TrimEnd(new char[1] { ',' }), sPath, isGlobal, comment, checked(offset + FindTokenIndex(line, defName) - 1));
-						AddVariableType(defName, sPath, isGlobal, "DEF");
+						AddVariableType(defName, sPath, isGlobal, "ENUM");
 					}
 					else
 					{
@@ -478,15 +478,15 @@ namespace TorriRen
 						isFirstFunction = false;
 						currentFunction = name;
 					}
-					else if (Operators.CompareString(tokens[0].ToUpper(), StringTable.axp(291712555), TextCompare: false) == 0 && Operators.CompareString(tokens[1].ToUpper(), "SIGNAL", TextCompare: false) == 0 && line.Contains("(") && line.Contains(")"))
+					else if (Operators.CompareString(tokens[0].ToUpper(), StringTable.axp(291712555), TextCompare: false) == 0 && Operators.CompareString(tokens[1].ToUpper(), "DEF", TextCompare: false) == 0 && line.Contains("(") && line.Contains(")"))
 					{
-						string name = Strings.Mid(line, checked(Strings.InStr(line, "SIGNAL", CompareMethod.Text) + 6)).Trim();
+						string name = Strings.Mid(line, checked(Strings.InStr(line, "DEF ", CompareMethod.Text) + 4)).Trim();
 						UpdateFunction(name, string.Empty, sPath, true, comment, checked(offset + FindTokenIndex(line, name) - 1));
 						currentFunction = name;
 					}
 					else
 					{
-						if (Operators.CompareString(tokens[0].ToUpper(), "ENUM", TextCompare: false) == 0 || Operators.CompareString(tokens[0].ToUpper(), "STRUC", TextCompare: false) == 0)
+						if (Operators.CompareString(tokens[0].ToUpper(), "DEFFCT", TextCompare: false) == 0 || Operators.CompareString(tokens[0].ToUpper(), "STRUC", TextCompare: false) == 0)
 						{
 							if (line.Contains("(") && line.Contains(")"))
 							{
@@ -497,7 +497,7 @@ namespace TorriRen
 								continue;
 							}
 						}
-						if (Operators.CompareString(tokens[0].ToUpper(), StringTable.axp(291712555), TextCompare: false) == 0 && Operators.CompareString(tokens[1].ToUpper(), "ENUM", TextCompare: false) == 0 && line.Contains("(") && line.Contains(")"))
+						if (Operators.CompareString(tokens[0].ToUpper(), StringTable.axp(291712555), TextCompare: false) == 0 && Operators.CompareString(tokens[1].ToUpper(), "DEFFCT", TextCompare: false) == 0 && line.Contains("(") && line.Contains(")"))
 						{
 							string name = Strings.Mid(line, checked(Strings.InStr(line, tokens[2], CompareMethod.Text) + Strings.Len(tokens[2]))).Trim();
 							UpdateFunction(name, tokens[2].Trim(), sPath, true, comment, checked(offset + FindTokenIndex(line, name) - 1));

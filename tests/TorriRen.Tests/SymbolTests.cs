@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    /// <summary>
+    /// Symbols: the .src/.dat parsers, the tools and bases of $config.dat, the environment, the function list,
+    /// go to definition, find references and the object browser's export, on a robot project folder of its own.
+    /// </summary>
+    public class SymbolTests
+    {
+        const string ProgSrc =
+            "DEF prog1( )\r\n  DECL INT count\r\n  PTP XP1\r\n  mycol = #red\r\n  count = twice(count)\r\nEND\r\n\r\n" +
+            "DEF helper( )\r\n  DECL REAL h\r\nEND\r\n\r\n" +
+            "DEFFCT INT twice(n:IN)\r\n  INT n\r\n  DECL INT fctlocal\r\n  RETURN n*2\r\nENDFCT\r\n";
+
+        const string ProgDat =
+            "DEFDAT prog1\r\nSTRUC PAIR_T INT LEFT, RIGHT, REAL RATIO\r\nENUM COLOR_T red, green, blue\r\n" +
+            "DECL COLOR_T mycol=#red\r\nDECL PAIR_T pair={LEFT 1,RIGHT 2,RATIO 0.5}\r\nDECL INT nParts=0\r\nENDDAT\r\n";
+
+        const string ConfigDat =
+            "DEFDAT $CONFIG\r\nDECL GLOBAL INT cellcount=0\r\n" +
+            "GLOBAL STRUC E6POS REAL X, Y, Z, A, B, C, E1, E2, E3, E4, E5, E6, INT S, T\r\n" +
+            "GLOBAL ENUM SHAPE_T round, square\r\nDECL GLOBAL SHAPE_T shape=#round\r\n" +
+            "TOOL_NAME[1,]=\"Gripper\"\r\nTOOL_NAME[2,]=\"Welder\"\r\nTOOL_DATA[1]={X 10.0,Y 0.0,Z 150.0,A 0.0,B 0.0,C 0.0}\r\n" +
+            "BASE_NAME[1,]=\"Table\"\r\nBASE_NAME[3,]=\"Fixture\"\r\nBASE_DATA[3]={X 1000.0,Y 0.0,Z 500.0,A 0.0,B 0.0,C 0.0}\r\nENDDAT\r\n";
+
+        const string EnvlibSrc =
+            "GLOBAL DEF envproc(p:IN)\r\n  INT p\r\n  DECL INT envlocal\r\nEND\r\n\r\n" +
+            "GLOBAL DEFFCT REAL envfct(x:IN)\r\n  REAL x\r\n  DECL REAL fctvar\r\n  RETURN x\r\nENDFCT\r\n";
+
+        /// <summary>a robot project folder: KRC/R1/System/$config.dat, KRC/R1/Program/envlib.src/.dat, DATA, KRC/TP</summary>
+        internal static string WriteProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "proj" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "KRC", "R1", "System"));
+            Directory.CreateDirectory(Path.Combine(dir, "KRC", "R1", "Program"));
+            Directory.CreateDirectory(Path.Combine(dir, "KRC", "TP"));
+            Directory.CreateDirectory(Path.Combine(dir, "DATA"));
+            File.WriteAllText(Path.Combine(dir, "DATA", "KUKATPBASIS.KFD"), "");
+            File.WriteAllText(Path.Combine(dir, "KRC", "R1", "System", "$config.dat"), ConfigDat);
+            File.WriteAllText(Path.Combine(dir, "KRC", "R1", "Program", "envlib.src"), EnvlibSrc);
+            File.WriteAllText(Path.Combine(dir, "KRC", "R1", "Program", "envlib.dat"), "DEFDAT envlib PUBLIC\r\nENDDAT\r\n");
+            File.WriteAllText(Path.Combine(dir, "KRC", "R1", "Program", "prog1.src"), ProgSrc);
+            File.WriteAllText(Path.Combine(dir, "KRC", "R1", "Program", "prog1.dat"), ProgDat);
+            return dir;
+        }
+
+        internal static string[][] Rows(FormMain form, string table)
+        {
+            string[,] rows = EditorHost.Field<string[,]>(form, table);
+            return Enumerable.Range(0, rows.GetLength(0)).Where(i => !string.IsNullOrEmpty(rows[i, 0]))
+                .Select(i => Enumerable.Range(0, rows.GetLength(1)).Select(j => rows[i, j]).ToArray()).ToArray();
+        }
+
+        // opens the file in the editor as a user does and waits for the parser
+        internal static RichTextBoxEx Open(FormMain form, string file)
+        {
+            form.LoadFile(file, true, true, -1, -1, 0);
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
+                Application.DoEvents();
+            return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+        }
+
+        [Fact]
+        public void DatGivesItsStrucEnumAndDeclsAndSrcItsFunctionsWithScopes()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("prog1", ProgSrc, ProgDat);
+            Open(form, src.Replace(".src", ".dat"));
+            Open(form, src);
+
+            Assert.Contains(Rows(form, "sStruc"), r => r[0] == "PAIR_T" && r[1] == "LEFT" && r[2] == "INT");
+            Assert.Contains(Rows(form, "sStruc"), r => r[0] == "PAIR_T" && r[1] == "RATIO" && r[2] == "REAL");
+            Assert.Contains(Rows(form, "sEnum"), r => r[0] == "COLOR_T");
+            Assert.Contains(Rows(form, "sVarType"), r => r[0] == "COLOR_T" && r[3] == "ENUM");
+            Assert.Contains(Rows(form, "sVarType"), r => r[0] == "PAIR_T" && r[3] == "STRUC");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "mycol" && r[1] == "COLOR_T");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "pair" && r[1] == "PAIR_T");
+            Assert.Contains(Rows(form, "sFunc"), r => r[0] == "twice(n:IN)" && r[1] == "INT");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "fctlocal" && r[7] == "twice");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "h" && r[7] == "helper");
+        }
+
+        [Fact]
+        public void GlobalDefAndDeffctAreGlobalFunctionsWithTheirLocals()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            Open(form, Path.Combine(dir, "KRC", "R1", "Program", "envlib.src"));
+
+            Assert.Contains(Rows(form, "sFunc"), r => r[0] == "envproc(p:IN)" && r[4] == "True");
+            Assert.Contains(Rows(form, "sFunc"), r => r[0] == "envfct(x:IN)" && r[1] == "REAL" && r[4] == "True");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "envlocal" && r[7] == "envproc");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "fctvar" && r[7] == "envfct");
+        }
+
+        [Fact]
+        public void ConfigDatGivesTheNamedToolsAndBases()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            Open(form, Path.Combine(dir, "KRC", "R1", "System", "$config.dat"));
+
+            List<string> tools = (List<string>)EditorHost.Call(form, "GetToolBaseList", "Tool");
+            List<string> bases = (List<string>)EditorHost.Call(form, "GetToolBaseList", "Base");
+            Assert.Equal("Tool[1]:Gripper", tools[0]);
+            Assert.Equal("Tool[2]:Welder", tools[1]);
+            Assert.Equal("Base[1]:Table", bases[0]);
+            Assert.Equal("Base[3]:Fixture", bases[2]);
+            Assert.StartsWith("X 10.0", EditorHost.Field<string[,]>(form, "sBaseToolData")[1, 1]);
+            Assert.StartsWith("X 1000.0", EditorHost.Field<string[,]>(form, "sBaseToolData")[3, 0]);
+        }
+    }
+}
