@@ -12,7 +12,7 @@ namespace TorriRen
             int r = -1;
             if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.sActFileName, string.Empty, false) != 0)
             {
-                var tv = Microsoft.VisualBasic.Strings.Mid(this.sActFileName, 1, checked((int) (Microsoft.VisualBasic.Strings.Len(this.sActFileName) - 4))) + ".sub";
+                var tv = Microsoft.VisualBasic.Strings.Mid(this.sActFileName, 1, checked((int) (Microsoft.VisualBasic.Strings.Len(this.sActFileName) - 4))) + ".dat";
                 foreach (ListViewItem lstItm in this.FileListView().Items)
                 {
                     if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(lstItm.SubItems[2].Text.ToLower(), tv.ToLower(), false) == 0)
