@@ -535,7 +535,7 @@ namespace TorriRen
 
                 string[] lines = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], (Type)null, "PropBlock", new object[0], null, null, null), (Type)null, "Split", new object[]
                 {
-                    "#~cr"
+                    "\n"
                 }, null, null, null);
                 int lastLine = checked(lines.Length - 1);
                 int line = 0;
@@ -545,28 +545,28 @@ namespace TorriRen
                 int part;
                 while (line <= lastLine)
                 {
-                    marker = Strings.InStr(lines[line], "~", CompareMethod.Binary);
+                    marker = Strings.InStr(lines[line], ";", CompareMethod.Binary);
                     if (marker == 0)
                     {
                         marker = Strings.Len(lines[line]);
                     }
 
                     head = Strings.Mid(lines[line], 1, marker);
-                    if (Strings.InStr(head, "@" + parts[0] + ";", CompareMethod.Text) > 0 || Strings.InStr(head, "@" + parts[0] + "@", CompareMethod.Text) > 0)
+                    if (Strings.InStr(head, " " + parts[0] + "=", CompareMethod.Text) > 0 || Strings.InStr(head, " " + parts[0] + " ", CompareMethod.Text) > 0)
                     {
                         if (parts.Length == 1)
                         {
-                            lines[line] = Strings.Replace(lines[line], Strings.Mid(head, checked(Strings.InStr(head, ";", CompareMethod.Binary) + 1)).Trim(), value, 1, -1, CompareMethod.Binary);
+                            lines[line] = Strings.Replace(lines[line], Strings.Mid(head, checked(Strings.InStr(head, "=", CompareMethod.Binary) + 1)).Trim(), value, 1, -1, CompareMethod.Binary);
                         }
                         else
                         {
-                            head = Strings.Mid(head, checked(Strings.InStr(head, ";", CompareMethod.Binary) + 1)).Trim();
+                            head = Strings.Mid(head, checked(Strings.InStr(head, "=", CompareMethod.Binary) + 1)).Trim();
                             lastPart = checked(parts.Length - 1);
                             part = 1;
                             while (part <= lastPart)
                             {
                                 string current = ExtractParameter(head, parts[part]);
-                                lines[line] = Strings.Replace(lines[line], parts[part] + "@" + current, parts[part] + "@" + value, 1, -1, CompareMethod.Binary);
+                                lines[line] = Strings.Replace(lines[line], parts[part] + " " + current, parts[part] + " " + value, 1, -1, CompareMethod.Binary);
                                 checked { ++part; }
                             }
                         }
