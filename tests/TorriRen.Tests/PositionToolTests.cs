@@ -64,6 +64,16 @@ namespace TorriRen.Tests
             return true;
         }
 
+        // Calls (later, from the message loop) what the open form of that type is given.
+        static bool Do(string typeName, Action<Form> action)
+        {
+            Form dialog = Open(typeName);
+            if (dialog == null)
+                return false;
+            dialog.BeginInvoke(new Action(() => action(dialog)));
+            return true;
+        }
+
         static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(Buttons(c)));
 
@@ -163,6 +173,24 @@ namespace TorriRen.Tests
             Assert.DoesNotContain("XUNUSED", EditorOf(form, dat).Text);
             Assert.Contains("DECL E6POS XP1=", EditorOf(form, dat).Text);
             Assert.Contains("DECL PDAT PPDAT1=", EditorOf(form, dat).Text);
+        }
+    
+        [Fact]
+        public void BlockEditWritesTheNewVelocityIntoFoldsAndPdats()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "BlockEditToolStripMenuItem").PerformClick(),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormBlockEdit", f => { ((FormBlockEdit)f).txtPtpVel.Text = "50"; ((FormBlockEdit)f).OK_Button.PerformClick(); }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormBlockEdit", f => f.Close()));
+            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
+            Assert.Contains("DECL PDAT PPDAT1={VEL 50.000,ACC 100.0", dat);
+            Assert.Contains("DECL PDAT PPDAT3={VEL 50.000,ACC 100.0", dat);
+            Assert.Contains("DECL PDAT PUNUSED={VEL 100.0,", dat);
+            Assert.Contains("PTP P1 CONT Vel=50 % PDAT1", EditorOf(form, src).Text);
         }
     }
 }
