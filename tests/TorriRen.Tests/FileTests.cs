@@ -30,5 +30,47 @@ namespace TorriRen.Tests
             Assert.Contains("DEF saveme( )\r\n  count = 7\r\nEND", File.ReadAllText(src));
             Assert.Contains("  count = 7\n", editor.Text);
         }
+
+        [Fact]
+        public void SaveAsWritesTheNewFile()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("original", "DEF original( )\r\n  PTP HOME\r\nEND\r\n", "DEFDAT original\r\nENDDAT\r\n");
+            Open(form, src);
+            string copy = Path.Combine(Path.GetDirectoryName(src), "copy.src");
+
+            EditorHost.Call(form, "SaveFileAs", copy);
+
+            Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
+            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == copy && item.Text == "copy.src");
+        }
+
+        [Fact]
+        public void AttributesDialogReadsTheHeaderAndOkWritesTheComment()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("header", "&ACCESS RVP\r\n&REL 3\r\n&COMMENT old text\r\nDEF header( )\r\nEND\r\n", "DEFDAT header\r\nENDDAT\r\n");
+            RichTextBoxEx editor = Open(form, src);
+            FormEditorConfiguration dialog = AppGlobals.GetForms().GetEditorConfigurationForm();
+            string[] shown = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!dialog.Visible)
+                    return;
+                timer.Stop();
+                shown = new[] { dialog.ExeFffTextBox().Text, dialog.PwdTextBox().Text, dialog.ExtendedCheckBox().Checked.ToString() };
+                dialog.ExeFffTextBox().Text = "new text";
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+
+            form.__nf0644e433543ffe72405e8cf().PerformClick();
+
+            timer.Dispose();
+            Assert.Equal(new[] { "old text", "3", "True" }, shown);
+            Assert.Contains("&COMMENT new text\n", editor.Text);
+            Assert.Contains("&REL 3\n", editor.Text);
+        }
     }
 }

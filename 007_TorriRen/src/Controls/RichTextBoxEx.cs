@@ -181,6 +181,34 @@ namespace TorriRen
 			}
 		}
 
+		// The text as the code reads it: Document.StringLines(separator), the lines split at the separator.
+		public class EditorDocument
+		{
+			private RichTextBoxEx _owner;
+
+			internal EditorDocument(RichTextBoxEx owner)
+			{
+				_owner = owner;
+			}
+
+			[System.Runtime.CompilerServices.IndexerName("StringLines")]
+			public string[] this[string separator]
+			{
+				get
+				{
+					return _owner.Text2.Split(new string[] { separator }, StringSplitOptions.None);
+				}
+			}
+		}
+
+		public EditorDocument Document
+		{
+			get
+			{
+				return new EditorDocument(this);
+			}
+		}
+
 		// Mono writes plain text as ASCII with "\n" line ends: there the file is written as the editor reads it (CRLF, the system code page).
 		public new void SaveFile(string path, RichTextBoxStreamType fileType)
 		{

@@ -213,7 +213,7 @@ namespace TorriRen
 				{
 					StringTable.axp(291719529)
 				}, null, null, null);
-				sBereich = ";" + sBereich + StringTable.axp(291724062);
+				sBereich = "&" + sBereich + StringTable.axp(291724062);
 				int num = checked(unchecked(stringLines.Length) - 1);
 				int num2 = 0;
 				while (num2 <= num)
@@ -223,7 +223,7 @@ namespace TorriRen
 						stringLines[num2] = sBereich + sWert;
 						break;
 					}
-					else if (Operators.CompareString(Strings.Mid(stringLines[num2].TrimStart(new char[0]), 1, 1), ";", false) != 0)
+					else if (Operators.CompareString(Strings.Mid(stringLines[num2].TrimStart(new char[0]), 1, 1), "&", false) != 0)
 					{
 						stringLines = (string[])Utils.CopyArray(stringLines, new string[checked(unchecked(stringLines.Length) + 1)]);
 						int num3 = checked(unchecked(stringLines.Length) - 1);
@@ -284,7 +284,7 @@ namespace TorriRen
 				{
 					StringTable.axp(291719529)
 				}, null, null, null);
-				sBereich = ";" + sBereich + StringTable.axp(291724062);
+				sBereich = "&" + sBereich + StringTable.axp(291724062);
 				int num = checked(unchecked(stringLines.Length) - 1);
 				int num2 = 0;
 				while (num2 <= num)
@@ -294,7 +294,7 @@ namespace TorriRen
 						result = stringLines[num2].Replace(sBereich, string.Empty);
 						break;
 					}
-					else if (Operators.CompareString(Strings.Mid(stringLines[num2].TrimStart(new char[0]), 1, 1), ";", false) != 0)
+					else if (Operators.CompareString(Strings.Mid(stringLines[num2].TrimStart(new char[0]), 1, 1), "&", false) != 0)
 					{
 						result = string.Empty;
 						break;

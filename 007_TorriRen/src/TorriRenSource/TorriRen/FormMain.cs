@@ -15,7 +15,7 @@ namespace TorriRen
 					Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(Editor[iSelected], null, "FileName", new object[]{a}, null, null);
 				}
 				else {
-					string[] d = (string[])Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Editor[c], null, "Lines", new object[0], null, null, null), null, "ToArray", new object[]{"\n"}, null, null, null);
+					string[] d = (string[])Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Editor[c], null, "Document", new object[0], null, null, null), null, "StringLines", new object[]{"\n"}, null, null, null);
 					{
 						var _a1 = d.Length - 1;
 						for (int e = 0; e <= _a1; e++) {
@@ -43,9 +43,9 @@ namespace TorriRen
 						}
 					}
 					UpdateFileRegistry(FileListView().Items[b].SubItems[2].Text);
-					Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(Editor[c], null, "Text", new object[]{FormatFoldedText(d, 0, 0, true, FileListView().Items[b].SubItems[4].Text)}, null, null);
+					Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(Editor[c], null, "Rtf", new object[]{FormatFoldedText(d, 0, 0, true, FileListView().Items[b].SubItems[4].Text)}, null, null);
 					object OpenFile = Editor[c];
-					string OpenFile2 = "LoadFile";
+					string OpenFile2 = "SaveFile";
 					object[] args = new object[]{a, global::System.Windows.Forms.RichTextBoxStreamType.PlainText};
 					object[] OpenFile3 = args;
 					bool[] argsCopyBack = new bool[]{true, false};
@@ -54,7 +54,7 @@ namespace TorriRen
 					if (OpenFile4[0]) {
 						a = (string)Microsoft.VisualBasic.CompilerServices.Conversions.ChangeType(OpenFile3[0], typeof(string));
 					}
-					Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(Editor[c], null, "Modified", new object[]{a}, null, null);
+					Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(Editor[c], null, "File", new object[]{a}, null, null);
 				}
 				FileListView().Items[b].ToolTipText = a;
 				FileListView().Items[b].SubItems[2].Text = a;
