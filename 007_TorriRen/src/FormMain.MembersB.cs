@@ -1542,7 +1542,19 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void __nd2265f7fb29be379026c60a6(Timer a)
         {
+            EventHandler value = OnFormClosed;
+            Timer tmp = TimerRun;
+            if (tmp != null)
+            {
+                tmp.Tick -= value;
+            }
+
             TimerRun = a;
+            tmp = TimerRun;
+            if (tmp != null)
+            {
+                tmp.Tick += value;
+            }
         }
 
         // WaitMilliseconds timer

@@ -513,7 +513,7 @@ namespace TorriRen
 		private void AddPreviewFile(string fileName)
 		{
 			try {
-				if (Operators.CompareString(Path.GetExtension(fileName).ToLower(), Convert.ToString("bmp"), false) == 0 || Operators.CompareString(Path.GetExtension(fileName).ToLower(), Convert.ToString("gif"), false) == 0 || Operators.CompareString(Path.GetExtension(fileName).ToLower(), Convert.ToString("png"), false) == 0) {
+				if (Operators.CompareString(Path.GetExtension(fileName).ToLower(), Convert.ToString(".bmp"), false) == 0 || Operators.CompareString(Path.GetExtension(fileName).ToLower(), Convert.ToString(".gif"), false) == 0 || Operators.CompareString(Path.GetExtension(fileName).ToLower(), Convert.ToString(".png"), false) == 0) {
 					string[] array = Encoding.UTF8.GetString(Convert.FromBase64String(Path.GetFileNameWithoutExtension(fileName))).Split(new char[]
 					{
 						','
