@@ -1384,7 +1384,7 @@ internal static class StringTable
         { 291749924, "\\TP\\USER" },
         { 291749955, "*.src" },
         { 291749967, "KRC files loaded." },
-        { 291750004, "\\KRC\\ROBOTER\\KRC" },
+        { 291750004, "\\KRC\\R1" },
         { 291750050, "File list refreshed." },
         { 291750091, "Thank you for using TorriRen." },
         { 291750175, "SubItems" },

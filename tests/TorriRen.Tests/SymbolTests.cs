@@ -115,5 +115,34 @@ namespace TorriRen.Tests
             Assert.StartsWith("X 10.0", EditorHost.Field<string[,]>(form, "sBaseToolData")[1, 1]);
             Assert.StartsWith("X 1000.0", EditorHost.Field<string[,]>(form, "sBaseToolData")[3, 0]);
         }
+
+        [Fact]
+        public void EnvironmentFindsTheProjectsKrcDataAndTpFolders()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            int logged = form.GetResultList().Items.Count;
+            string[] labels = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                FormEnvironment env = AppGlobals.GetForms().eiw();
+                env.GetDirTextBox().Text = dir;
+                env.GetActivateButton().PerformClick();
+                labels = new[] { env.GetR1PathLabel().Text, env.GetDataPathLabel().Text, env.GetUserTechPathLabel().Text };
+                env.Close();
+            };
+            timer.Start();
+            EditorHost.Field<ToolStripButton>(form, "ToolStripButtonEnvironment").PerformClick();
+
+            char sep = Path.DirectorySeparatorChar;
+            Assert.Equal(new[] { sep + "KRC", sep + "DATA", sep + "KRC" + sep + "TP" }, labels);
+            Assert.DoesNotContain(form.GetResultList().Items.Cast<ListViewItem>().Skip(logged), item => item.SubItems[2].Text.StartsWith("Error:"));
+            Assert.Contains("Tool[2]:Welder", (List<string>)EditorHost.Call(form, "GetToolBaseList", "Tool"));
+            Assert.Contains(Rows(form, "sVarType"), r => r[0] == "E6POS" && r[3] == "STRUC");
+            Assert.Contains(Rows(form, "sFunc"), r => r[0] == "envproc(p:IN)");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "pair" && r[1] == "PAIR_T");
+        }
     }
 }

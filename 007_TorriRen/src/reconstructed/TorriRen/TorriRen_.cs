@@ -313,6 +313,12 @@ namespace TorriRen
       }
     }
 
+    // directory names come back with the system's separator (/ under Mono): the folder literals are compared in that form
+    private static string EnvDir(int id)
+    {
+      return StringTable.axp(id).Replace('\\', Path.DirectorySeparatorChar);
+    }
+
     private void DetectEnvironmentPaths()
     {
       try
@@ -324,14 +330,14 @@ namespace TorriRen
         for (int index = 0; index < directories.Length; ++index)
         {
           string str = directories[index];
-          if (str.EndsWith(StringTable.axp(291750004), StringComparison.CurrentCultureIgnoreCase))
-            this.sEnvPathKrc = Strings.Replace(str, StringTable.axp(291750004), StringTable.axp(291714920), 1, -1, CompareMethod.Text);
-          else if (str.EndsWith(StringTable.axp(291749894), StringComparison.CurrentCultureIgnoreCase))
+          if (str.EndsWith(EnvDir(291750004), StringComparison.CurrentCultureIgnoreCase))
+            this.sEnvPathKrc = Strings.Replace(str, EnvDir(291750004), EnvDir(291714920), 1, -1, CompareMethod.Text);
+          else if (str.EndsWith(EnvDir(291749894), StringComparison.CurrentCultureIgnoreCase))
           {
             if (System.IO.File.Exists(Path.Combine(str, StringTable.axp(291749905))))
               this.sEnvPathData = str;
           }
-          else if (str.EndsWith(StringTable.axp(291749924), StringComparison.CurrentCultureIgnoreCase) || str.EndsWith(StringTable.axp(291714819), StringComparison.CurrentCultureIgnoreCase))
+          else if (str.EndsWith(EnvDir(291749924), StringComparison.CurrentCultureIgnoreCase) || str.EndsWith(EnvDir(291714819), StringComparison.CurrentCultureIgnoreCase))
             this.sEnvPathTpUser = str;
           if (Operators.CompareString(this.sEnvPathKrc, string.Empty, false) != 0 && Operators.CompareString(this.sEnvPathData, string.Empty, false) != 0 && Operators.CompareString(this.sEnvPathTpUser, string.Empty, false) != 0)
             break;
@@ -342,7 +348,7 @@ namespace TorriRen
           for (int index = 0; index < strArray.Length; ++index)
           {
             string path1 = strArray[index];
-            if (path1.EndsWith(StringTable.axp(291750336), StringComparison.CurrentCultureIgnoreCase))
+            if (path1.EndsWith(EnvDir(291750336), StringComparison.CurrentCultureIgnoreCase))
               this.sEnvPathTpUser = path1;
           }
         }
@@ -352,7 +358,7 @@ namespace TorriRen
           for (int index = 0; index < strArray.Length; ++index)
           {
             string path1 = strArray[index];
-            if (path1.EndsWith(StringTable.axp(291714935), StringComparison.CurrentCultureIgnoreCase) && System.IO.File.Exists(Path.Combine(path1, StringTable.axp(291749905))))
+            if (path1.EndsWith(EnvDir(291714935), StringComparison.CurrentCultureIgnoreCase) && System.IO.File.Exists(Path.Combine(path1, StringTable.axp(291749905))))
               this.sEnvPathData = path1;
           }
         }
@@ -364,7 +370,7 @@ namespace TorriRen
           this.AddEntry(FormTranslator.Translate(StringTable.axp(291750360), StringTable.axp(291750304), string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
         if (Operators.CompareString(this.sEnvPathData, string.Empty, false) != 0)
           return;
-        this.sEnvPathData = Application.StartupPath + StringTable.axp(291714935);
+        this.sEnvPathData = Application.StartupPath + EnvDir(291714935);
         this.AddEntry(FormTranslator.Translate(StringTable.axp(291750320), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
       }
       catch (Exception ex)
