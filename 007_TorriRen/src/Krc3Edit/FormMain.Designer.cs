@@ -58,7 +58,7 @@ namespace TorriRen
                 {
                     string text = array3[i];
                     text = text.Trim();
-                    bool flag6 = Strings.InStr(text, "#ENDE", CompareMethod.Binary) == Strings.Len(text);
+                    bool flag6 = Strings.InStr(text, "_", CompareMethod.Binary) == Strings.Len(text);
                     if (flag6)
                     {
                         strError += text.Trim(new char[]
@@ -69,7 +69,7 @@ namespace TorriRen
                     else
                     {
                         text = strError + text;
-                        bool flag7 = Operators.CompareString(Strings.Mid(text, 1, 6).ToUpper(), "#HISTO", false) == 0;
+                        bool flag7 = Operators.CompareString(Strings.Mid(text, 1, 6).ToUpper(), "#NEXT ", false) == 0;
                         if (flag7)
                         {
                             bool flag8 = Strings.InStr(text, ";", CompareMethod.Text) > 0;
@@ -90,7 +90,7 @@ namespace TorriRen
                         }
                         else
                         {
-                            bool flag9 = Operators.CompareString(Strings.Mid(text, 1, 16).ToLower(), "+      history", false) == 0;
+                            bool flag9 = Operators.CompareString(Strings.Mid(text, 1, 14).ToLower(), "+      history", false) == 0;
                             if (flag9)
                             {
                                 strTypeSecond = Strings.Mid(text, 16, Strings.InStr(text, ";", CompareMethod.Text) - 16).Trim(new char[]
@@ -164,7 +164,7 @@ namespace TorriRen
                     }
                 }
 
-                bool flag18 = Operators.CompareString(strTab, "Dell", false) == 0;
+                bool flag18 = Operators.CompareString(strTab, "OELEEDITTREEVIEW", false) == 0;
                 if (flag18)
                 {
                     this.GetDocumentTabs().GetItems().Add(tag_His);

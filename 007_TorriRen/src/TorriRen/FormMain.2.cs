@@ -40,7 +40,7 @@ namespace TorriRen
 				else if (Operators.CompareString(ErrorLines[0], string.Empty, false) == 0) {
 					return;
 				}
-				else if (Operators.CompareString(sActFileTyp, Conversions.ToString('X'), false) != 0) {
+				else if (Operators.CompareString(sActFileTyp, Convert.ToString(".src"), false) != 0) {
 					this.AddEntry(global::FormTranslator.Translate(Convert.ToString("kstexecslcthree"), string.Empty, string.Empty, string.Empty, string.Empty), Convert.ToString("10"), 0, 0);
 				}
 				else if (Operators.CompareString(FindViewName(-1), Convert.ToString("2013"), false) == 0) {
@@ -53,7 +53,7 @@ namespace TorriRen
 					this.SyncEditorPosition();
 					NewLateBinding.LateSet(Editor[iSelected], null, Convert.ToString("SavetoFile"), (object[])(new object[]{Convert.ToString("tmp")}), null, null);
 					this.ClearEntryTable();
-					if (string.Compare(ErrorLines[2], Convert.ToString("file"), true) == 0 && string.Compare(Path.GetExtension(ErrorLines[1]), Conversions.ToString('e'), true) == 0) {
+					if (string.Compare(ErrorLines[2], Convert.ToString("file"), true) == 0 && string.Compare(Path.GetExtension(ErrorLines[1]), Convert.ToString(".kfd"), true) == 0) {
 						if (isDirty) {
 							this.ResetPanel();
 						}
@@ -65,7 +65,7 @@ namespace TorriRen
 						}
 						this.ShowInlineForm(string.Empty, ErrorLines[7], false);
 					}
-					else if (string.Compare(Path.GetExtension(ErrorLines[1]), Conversions.ToString('e'), true) == 0) {
+					else if (string.Compare(Path.GetExtension(ErrorLines[1]), Convert.ToString(".kfd"), true) == 0) {
 						this.ShowInlineForm(ErrorLines[2], ErrorLines[3], string.Empty, null);
 					}
 					else {
@@ -83,7 +83,7 @@ namespace TorriRen
 		private void CaptureFileItemSelection(object sender, ListViewItemSelectionChangedEventArgs e)
 		{
 			try {
-				ErrorLines[0] = Convert.ToString("");
+				ErrorLines[0] = Convert.ToString("OELEEDITTREEVIEW");
 				ErrorLines[1] = e.Item.SubItems[1].Text;
 				ErrorLines[2] = e.Item.SubItems[2].Text;
 				ErrorLines[3] = e.Item.SubItems[3].Text;
@@ -117,7 +117,7 @@ namespace TorriRen
 					e.Item().ImageKey = Convert.ToString("iFolderClose");
 				}
 				else {
-					if (Operators.CompareString(sActFileTyp, Conversions.ToString('X'), false) != 0) {
+					if (Operators.CompareString(sActFileTyp, Convert.ToString(".src"), false) != 0) {
 						this.AddEntry(global::FormTranslator.Translate(Convert.ToString("kstexecslcthree"), string.Empty, string.Empty, string.Empty, string.Empty), Convert.ToString("10"), 0, 0);
 						return;
 					}
@@ -148,7 +148,7 @@ namespace TorriRen
 					e.Item().ImageKey = Convert.ToString("iFolderOpen");
 				}
 				else {
-					if (Operators.CompareString(sActFileTyp, Conversions.ToString('X'), false) != 0) {
+					if (Operators.CompareString(sActFileTyp, Convert.ToString(".src"), false) != 0) {
 						this.AddEntry(global::FormTranslator.Translate(Convert.ToString("kstexecslcthree"), string.Empty, string.Empty, string.Empty, string.Empty), Convert.ToString("10"), 0, 0);
 						return;
 					}
