@@ -30,7 +30,7 @@ namespace TorriRen
 				}, null, null, null, true);
 				NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "SelText", new object[]
 				{
-					"\\\r\n"
+					"\n"
 				}, null, null);
 			}
 			catch (Exception ex)
@@ -49,7 +49,7 @@ namespace TorriRen
 				}, null, null, null, true);
 				NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "SelText", new object[]
 				{
-					"\\\r\n"
+					"\n"
 				}, null, null);
 				ProjectData.ClearProjectError();
 			}
