@@ -55,6 +55,38 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void KfdEntryOpensItsPluginsFormOnANewLine()
+        {
+            FormMain form = EditorHost.Form;
+            string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "env" + Guid.NewGuid().ToString("N"), "DATA");
+            System.IO.Directory.CreateDirectory(data);
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(data, "forms.kfd"), new[]
+            {
+                "#NEXT kukaroboter.basistech.inlineforms.colldetect.setlimits",
+                "+      history SetLimits; VERSION \"Collision limits\"",
+            });
+            // the environment's data folder, as the environment scan sets it
+            typeof(FormMain).GetField("sEnvPathData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(form, data);
+            EditorHost.Call(form, "LoadDocuments");
+            EditableListItem group = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
+            EditorHost.Call(form, "ResetPanel");
+            RichTextBoxEx editor = Open(form, Program);
+            editor.Select(editor.GetFirstCharIndexFromLine(1) + 3, 0);
+
+            // a double-click on the entry: selected, then toggled
+            group.Expand();
+            EditableListItem entry = group.GetChildren().Cast<EditableListItem>().Single();
+            entry.Selected = true;
+            entry.Toggle();
+
+            Assert.Equal("Collision limits", entry.Text);
+            Assert.Contains(form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>(), f => f.Key == "CollDetect.Axis1");
+            Assert.Equal("DEF lines( )\n  PTP HOME\n\nEND\n", editor.Text);
+            Click(Button(form, "Cancel"));
+            Assert.Equal("DEF lines( )\n  PTP HOME\nEND\n", editor.Text);
+        }
+
+        [Fact]
         public void IlfOptionsOpensWithTheServogunsOptions()
         {
             FormMain form = EditorHost.Form;
