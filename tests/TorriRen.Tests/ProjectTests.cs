@@ -10,7 +10,7 @@ namespace TorriRen.Tests
     public class ProjectTests
     {
         // clicks the button of the next modal dialog that shows (the dialog's own OK/Cancel)
-        internal static void AnswerNextDialog(string button)
+        internal static void AnswerNextDialog(string button, Action<Form> fill = null)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -22,6 +22,7 @@ namespace TorriRen.Tests
                         continue;
                     timer.Stop();
                     timer.Dispose();
+                    fill?.Invoke(dialog);
                     ok.PerformClick();
                     return;
                 }
@@ -65,6 +66,40 @@ namespace TorriRen.Tests
             EditorHost.Call(form.NavigationTree(), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(weld, MouseButtons.Left, 2, 0, 0));
             RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
             Assert.Equal(Path.Combine(folder, "KRC", "R1", "Program", "weld.src"), editor.File.Replace('\\', '/'));
+            project.Remove();
+        }
+
+        [Fact]
+        public void ImportingTheShippedTemplateAddsTheProject()
+        {
+            FormMain form = EditorHost.Form;
+            string target = Path.Combine(Path.GetTempPath(), "imp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(target);
+            // the editor reads its data from the start-up folder, which is the test host's here: the built Robots folder goes there
+            string robots = Path.Combine(Application.StartupPath, "Robots");
+            bool staged = !Directory.Exists(robots);
+            Directory.CreateDirectory(robots);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "Robots", "KRC4.zip"), Path.Combine(robots, "KRC4.zip"), true);
+
+            string listed = null;
+            AnswerNextDialog("OK", dialog =>
+            {
+                if (!(dialog is DialogNewRobot robot))
+                    return;
+                listed = string.Join(",", robot.GetArchiveList().Items.Cast<ListViewItem>().Select(i => i.Text));
+                robot.GetProjectNameBox().Text = "Cell1";
+                robot.GetTargetFolderBox().Text = target;
+            });
+            form.SecondButton().PerformClick();
+            if (staged)
+                Directory.Delete(robots, true);
+
+            Assert.Equal("KRC4.zip", listed);
+            Assert.True(Directory.Exists(Path.Combine(target, "Cell1", "KRC", "R1", "Program")));
+            Assert.Contains("DEFDAT $CONFIG", File.ReadAllText(Path.Combine(target, "Cell1", "KRC", "R1", "System", "$config.dat")));
+            TreeNode project = form.NavigationTree().Nodes.Cast<TreeNode>().Last();
+            Assert.Equal("Cell1", project.Text);
+            Assert.Equal(new[] { "KRC" }, project.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
             project.Remove();
         }
     }

@@ -666,7 +666,7 @@ namespace TorriRen
 		{
 			try {
 				if (global::AppGlobals.GetForms().GetImportForm().ShowDialog() == DialogResult.OK) {
-					string fileName = Application.StartupPath + Conversions.ToString('\\') + global::AppGlobals.GetForms().GetImportForm().GetArchiveList().SelectedItems[0].Text;
+					string fileName = Application.StartupPath + Convert.ToString("\\Robots\\") + global::AppGlobals.GetForms().GetImportForm().GetArchiveList().SelectedItems[0].Text;
 					string text = global::AppGlobals.GetForms().GetImportForm().GetTargetFolderBox().Text.TrimEnd(new char[]
 					{
 						Conversions.ToChar("\\")

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace TorriRen
 {
-	// New robot: a robot template (a folder under Templates\), the name and the folder of the new robot.
+	// New robot: a robot template (a zip archive under Robots\), the name and the folder of the new robot.
 	public partial class DialogNewRobot : Form
 	{
 		public DialogNewRobot() : base()
@@ -52,10 +52,10 @@ namespace TorriRen
 			TemplateListView().Items.Clear();
 			try
 			{
-				string templates = Path.Combine(Application.StartupPath, "Templates");
+				string templates = Path.Combine(Application.StartupPath, "Robots");
 				if (Directory.Exists(templates))
 				{
-					foreach (string folder in Directory.GetDirectories(templates))
+					foreach (string folder in Directory.GetFiles(templates, "*.zip"))
 					{
 						TemplateListView().Items.Add(Path.GetFileName(folder));
 					}
@@ -79,7 +79,7 @@ namespace TorriRen
 		{
 			if (e.IsSelected && Operators.CompareString(NameTextBox().Text, string.Empty, false) == 0)
 			{
-				NameTextBox().Text = e.Item.Text;
+				NameTextBox().Text = Path.GetFileNameWithoutExtension(e.Item.Text);
 			}
 		}
 
