@@ -129,11 +129,11 @@ namespace TorriRen
 			this.EnglishToolStripMenuItem = new ToolStripMenuItem();
 			this.__nd031358d518deab4eb624c12(new ToolStripMenuItem());
 			this.RecentlyOpenedToolStripMenuItem = new ToolStripMenuItem();
-			this.ToolStripMenuItem9 = new ToolStripMenuItem();
-			this.ToolStripMenuItem10 = new ToolStripMenuItem();
-			this.ToolStripMenuItem11 = new ToolStripMenuItem();
-			this.ToolStripMenuItem12 = new ToolStripMenuItem();
-			this.ToolStripMenuItem13 = new ToolStripMenuItem();
+			this.RecentFileMenuItem1(new ToolStripMenuItem());
+			this.RecentFileMenuItem2(new ToolStripMenuItem());
+			this.RecentFileMenuItem3(new ToolStripMenuItem());
+			this.RecentFileMenuItem4(new ToolStripMenuItem());
+			this.RecentFileMenuItem5(new ToolStripMenuItem());
 			this.__n1e900d7994f436d7db778f69(new ToolStripMenuItem());
 			this.PrintDialogCtrl(new PrintDialog());
 			this.__na0b4bbf57d0e28f004db617f(new PrintDocument());

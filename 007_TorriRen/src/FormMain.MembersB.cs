@@ -132,6 +132,126 @@ namespace TorriRen
             }
         }
 
+        // File > Recently opened, entry 1 (UpdateRecentFileMenu, OnOpenRecentFirst)
+        internal virtual ToolStripMenuItem RecentFileMenuItem1()
+        {
+            return ToolStripMenuItem9;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void RecentFileMenuItem1(ToolStripMenuItem a)
+        {
+            EventHandler value = OnOpenRecentFirst;
+            ToolStripMenuItem tmp = ToolStripMenuItem9;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripMenuItem9 = a;
+            tmp = ToolStripMenuItem9;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > Recently opened, entry 2 (UpdateRecentFileMenu, OnOpenRecentSecond)
+        internal virtual ToolStripMenuItem RecentFileMenuItem2()
+        {
+            return ToolStripMenuItem10;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void RecentFileMenuItem2(ToolStripMenuItem a)
+        {
+            EventHandler value = OnOpenRecentSecond;
+            ToolStripMenuItem tmp = ToolStripMenuItem10;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripMenuItem10 = a;
+            tmp = ToolStripMenuItem10;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > Recently opened, entry 3 (UpdateRecentFileMenu, OnOpenRecentThird)
+        internal virtual ToolStripMenuItem RecentFileMenuItem3()
+        {
+            return ToolStripMenuItem11;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void RecentFileMenuItem3(ToolStripMenuItem a)
+        {
+            EventHandler value = OnOpenRecentThird;
+            ToolStripMenuItem tmp = ToolStripMenuItem11;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripMenuItem11 = a;
+            tmp = ToolStripMenuItem11;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > Recently opened, entry 4 (UpdateRecentFileMenu, OnOpenRecentFourth)
+        internal virtual ToolStripMenuItem RecentFileMenuItem4()
+        {
+            return ToolStripMenuItem12;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void RecentFileMenuItem4(ToolStripMenuItem a)
+        {
+            EventHandler value = OnOpenRecentFourth;
+            ToolStripMenuItem tmp = ToolStripMenuItem12;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripMenuItem12 = a;
+            tmp = ToolStripMenuItem12;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
+        // File > Recently opened, entry 5 (UpdateRecentFileMenu, OnOpenRecentFifth)
+        internal virtual ToolStripMenuItem RecentFileMenuItem5()
+        {
+            return ToolStripMenuItem13;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void RecentFileMenuItem5(ToolStripMenuItem a)
+        {
+            EventHandler value = OnOpenRecentFifth;
+            ToolStripMenuItem tmp = ToolStripMenuItem13;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
+            ToolStripMenuItem13 = a;
+            tmp = ToolStripMenuItem13;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
+        }
+
         // File > Browse to (vRefreshTreeView)
         internal virtual ToolStripMenuItem __n033fa8eb8dde0f50e5da6a8f()
         {

@@ -72,5 +72,21 @@ namespace TorriRen.Tests
             Assert.Contains("&COMMENT new text\n", editor.Text);
             Assert.Contains("&REL 3\n", editor.Text);
         }
+
+        [Fact]
+        public void RecentFileEntryReopensItsFile()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("recent", "DEF recent( )\r\nEND\r\n", "DEFDAT recent\r\nENDDAT\r\n");
+            Open(form, src);
+            Assert.NotEqual(IntPtr.Zero, form.FileListView().Handle); // Mono lists the selected items of a list with a window only
+            form.MenuItem48().PerformClick();
+            Assert.DoesNotContain(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == src);
+
+            Assert.Equal("recent.src", form.RecentFileMenuItem1().Text);
+            form.RecentFileMenuItem1().PerformClick();
+
+            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == src);
+        }
     }
 }

@@ -680,27 +680,27 @@ namespace TorriRen
 
 		private void OnOpenRecentFirst(object sender, EventArgs e)
 		{
-			this.LoadFile(this.FourthButton().ToolTipText, true, true, -1, -1, 0);
+			this.LoadFile(this.RecentFileMenuItem1().ToolTipText, true, true, -1, -1, 0);
 		}
 
 		private void OnOpenRecentSecond(object sender, EventArgs e)
 		{
-			this.LoadFile(this.FifthButton().ToolTipText, true, true, -1, -1, 0);
+			this.LoadFile(this.RecentFileMenuItem2().ToolTipText, true, true, -1, -1, 0);
 		}
 
 		private void OnOpenRecentThird(object sender, EventArgs e)
 		{
-			this.LoadFile(this.SixthButton().ToolTipText, true, true, -1, -1, 0);
+			this.LoadFile(this.RecentFileMenuItem3().ToolTipText, true, true, -1, -1, 0);
 		}
 
 		private void OnOpenRecentFourth(object sender, EventArgs e)
 		{
-			this.LoadFile(this.SeventhButton().ToolTipText, true, true, -1, -1, 0);
+			this.LoadFile(this.RecentFileMenuItem4().ToolTipText, true, true, -1, -1, 0);
 		}
 
 		private void OnOpenRecentFifth(object sender, EventArgs e)
 		{
-			this.LoadFile(this.MyHmiButton().ToolTipText, true, true, -1, -1, 0);
+			this.LoadFile(this.RecentFileMenuItem5().ToolTipText, true, true, -1, -1, 0);
 		}
 
 		private void OnFindNextClick(object sender, EventArgs e)

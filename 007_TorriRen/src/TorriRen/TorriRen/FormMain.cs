@@ -354,42 +354,42 @@ public partial class FormMain : System.Windows.Forms.Form
   {
     if (!string.IsNullOrEmpty(this.BackupNames[0]))
     {
-      FourthButton().Visible = true;
-      FourthButton().Text = System.IO.Path.GetFileName(this.BackupNames[0]);
-      FourthButton().ToolTipText = this.BackupNames[0];
-      FourthButton().Image = IconImageList().Images[this.GetIconIndex(this.BackupNames[0])];
+      RecentFileMenuItem1().Visible = true;
+      RecentFileMenuItem1().Text = System.IO.Path.GetFileName(this.BackupNames[0]);
+      RecentFileMenuItem1().ToolTipText = this.BackupNames[0];
+      RecentFileMenuItem1().Image = IconImageList().Images[this.GetIconIndex(this.BackupNames[0])];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[1]))
     {
       int uni = this.GetIconIndex(this.BackupNames[1]);
-      FifthButton().Visible = true;
-      FifthButton().Text = System.IO.Path.GetFileName(this.BackupNames[1]);
-      FifthButton().ToolTipText = this.BackupNames[1];
-      FifthButton().Image = IconImageList().Images[uni];
+      RecentFileMenuItem2().Visible = true;
+      RecentFileMenuItem2().Text = System.IO.Path.GetFileName(this.BackupNames[1]);
+      RecentFileMenuItem2().ToolTipText = this.BackupNames[1];
+      RecentFileMenuItem2().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[2]))
     {
       int uni = this.GetIconIndex(this.BackupNames[2]);
-      SixthButton().Visible = true;
-      SixthButton().Text = System.IO.Path.GetFileName(this.BackupNames[2]);
-      SixthButton().ToolTipText = this.BackupNames[2];
-      SixthButton().Image = IconImageList().Images[uni];
+      RecentFileMenuItem3().Visible = true;
+      RecentFileMenuItem3().Text = System.IO.Path.GetFileName(this.BackupNames[2]);
+      RecentFileMenuItem3().ToolTipText = this.BackupNames[2];
+      RecentFileMenuItem3().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[3]))
     {
       int uni = this.GetIconIndex(this.BackupNames[3]);
-      SeventhButton().Visible = true;
-      SeventhButton().Text = System.IO.Path.GetFileName(this.BackupNames[3]);
-      SeventhButton().ToolTipText = this.BackupNames[3];
-      SeventhButton().Image = IconImageList().Images[uni];
+      RecentFileMenuItem4().Visible = true;
+      RecentFileMenuItem4().Text = System.IO.Path.GetFileName(this.BackupNames[3]);
+      RecentFileMenuItem4().ToolTipText = this.BackupNames[3];
+      RecentFileMenuItem4().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[4]))
     {
       int uni = this.GetIconIndex(this.BackupNames[4]);
-      GetMyHmiButton().Visible = true;
-      GetMyHmiButton().Text = System.IO.Path.GetFileName(this.BackupNames[4]);
-      GetMyHmiButton().ToolTipText = this.BackupNames[4];
-      GetMyHmiButton().Image = IconImageList().Images[uni];
+      RecentFileMenuItem5().Visible = true;
+      RecentFileMenuItem5().Text = System.IO.Path.GetFileName(this.BackupNames[4]);
+      RecentFileMenuItem5().ToolTipText = this.BackupNames[4];
+      RecentFileMenuItem5().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[5]))
     {
