@@ -1403,11 +1403,11 @@ internal sealed class PoseMath
 					{
 						value6 = Conversions.ToDouble(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator));
 					}
-					if (Operators.CompareString(tokens[i].ToLower(), "t", false) == 0)
+					if (Operators.CompareString(tokens[i].ToLower(), "s", false) == 0)
 					{
 						mode = Conversions.ToInteger(tokens[i + 1]);
 					}
-					if (Operators.CompareString(tokens[i].ToLower(), "s", false) == 0)
+					if (Operators.CompareString(tokens[i].ToLower(), "t", false) == 0)
 					{
 						flags = Conversions.ToInteger(tokens[i + 1]);
 					}
@@ -1457,96 +1457,96 @@ internal sealed class PoseMath
 				tokens[i].Trim();
 				if (Operators.CompareString(tokens[i].ToLower(), "x", false) == 0)
 				{
-					string prefix = StringTable.axp(291654364);
+					string prefix = "X ";
 					float value = (float)pose.X;
 					xText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "y", false) == 0)
 				{
-					string prefix = " Y-Axis = ";
+					string prefix = "Y ";
 					float value = (float)pose.Y;
 					yText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "z", false) == 0)
 				{
-					string prefix = " Z-Axis = ";
+					string prefix = "Z ";
 					float value = (float)pose.Z;
 					zText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "a", false) == 0)
 				{
-					string prefix = "A-Axis = ";
+					string prefix = "A ";
 					float value = (float)pose.Rx;
 					aText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "b", false) == 0)
 				{
-					string prefix = " B-Axis = ";
+					string prefix = "B ";
 					float value = (float)pose.Ry;
 					bText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "c", false) == 0)
 				{
-					string prefix = " C-Axis = ";
+					string prefix = "C ";
 					float value = (float)pose.Rz;
 					cText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "t", false) == 0)
-				{
-					turnText = " Turn = " + tokens[i + 1];
-				}
 				if (Operators.CompareString(tokens[i].ToLower(), "s", false) == 0)
 				{
-					shiftText = " Shift = " + tokens[i + 1];
+					turnText = "S " + tokens[i + 1];
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical1", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "t", false) == 0)
+				{
+					shiftText = "T " + tokens[i + 1];
+				}
+				if (Operators.CompareString(tokens[i].ToLower(), "e1", false) == 0)
 				{
 					if (articleIndex == 1)
 					{
 						float value = Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator));
 						tokens[i + 1] = Conversions.ToString(value + increment);
 					}
-					article1Text = "Artical1 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article1Text = "E1 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical2", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e2", false) == 0)
 				{
 					if (articleIndex == 2)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article2Text = "Artical2 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article2Text = "E2 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical3", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e3", false) == 0)
 				{
 					if (articleIndex == 3)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article3Text = "Artical3 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article3Text = "E3 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical4", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e4", false) == 0)
 				{
 					if (articleIndex == 4)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article4Text = "Artical4 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article4Text = "E4 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical5", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e5", false) == 0)
 				{
 					if (articleIndex == 5)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article5Text = "Artical5 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article5Text = "E5 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical6", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e6", false) == 0)
 				{
 					if (articleIndex == 6)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article6Text = "Artical6 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article6Text = "E6 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 			}
 			string command = "{" + xText + separator + yText + separator + zText + separator + aText + separator + bText + separator + cText;
@@ -1613,96 +1613,96 @@ internal sealed class PoseMath
 				tokens[i].Trim();
 				if (Operators.CompareString(tokens[i].ToLower(), "x", false) == 0)
 				{
-					string prefix = StringTable.axp(291654364);
+					string prefix = "X ";
 					float value = (float)setpoint.Value1;
 					xText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "y", false) == 0)
 				{
-					string prefix = " Y-Axis = ";
+					string prefix = "Y ";
 					float value = (float)setpoint.Value2;
 					yText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "z", false) == 0)
 				{
-					string prefix = " Z-Axis = ";
+					string prefix = "Z ";
 					float value = (float)setpoint.Value3;
 					zText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "a", false) == 0)
 				{
-					string prefix = "A-Axis = ";
+					string prefix = "A ";
 					float value = (float)setpoint.Value4;
 					aText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "b", false) == 0)
 				{
-					string prefix = " B-Axis = ";
+					string prefix = "B ";
 					float value = (float)setpoint.Value5;
 					bText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 				if (Operators.CompareString(tokens[i].ToLower(), "c", false) == 0)
 				{
-					string prefix = " C-Axis = ";
+					string prefix = "C ";
 					float value = (float)setpoint.Value6;
 					cText = prefix + value.ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "t", false) == 0)
-				{
-					turnText = " Turn = " + Conversions.ToString(setpoint.Mode);
-				}
 				if (Operators.CompareString(tokens[i].ToLower(), "s", false) == 0)
 				{
-					shiftText = " Shift = " + Conversions.ToString(setpoint.Flags);
+					turnText = "S " + Conversions.ToString(setpoint.Mode);
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical1", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "t", false) == 0)
+				{
+					shiftText = "T " + Conversions.ToString(setpoint.Flags);
+				}
+				if (Operators.CompareString(tokens[i].ToLower(), "e1", false) == 0)
 				{
 					if (articleIndex == 1)
 					{
 						float value = Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator));
 						tokens[i + 1] = Conversions.ToString(value + increment);
 					}
-					article1Text = "Artical1 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article1Text = "E1 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical2", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e2", false) == 0)
 				{
 					if (articleIndex == 2)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article2Text = "Artical2 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article2Text = "E2 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical3", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e3", false) == 0)
 				{
 					if (articleIndex == 3)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article3Text = "Artical3 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article3Text = "E3 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical4", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e4", false) == 0)
 				{
 					if (articleIndex == 4)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article4Text = "Artical4 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article4Text = "E4 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical5", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e5", false) == 0)
 				{
 					if (articleIndex == 5)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article5Text = "Artical5 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article5Text = "E5 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
-				if (Operators.CompareString(tokens[i].ToLower(), "Artical6", false) == 0)
+				if (Operators.CompareString(tokens[i].ToLower(), "e6", false) == 0)
 				{
 					if (articleIndex == 6)
 					{
 						tokens[i + 1] = Conversions.ToString(Conversions.ToSingle(tokens[i + 1].Replace(".", PoseMath.DecimalSeparator)) + increment);
 					}
-					article6Text = "Artical6 = " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
+					article6Text = "E6 " + tokens[i + 1].ToString().Replace(PoseMath.DecimalSeparator, ".");
 				}
 			}
 			string command = "{" + xText + separator + yText + separator + zText + separator + aText + separator + bText + separator + cText;
