@@ -74,15 +74,35 @@ namespace TorriRen
             AddEntry(a, b, c, d);
         }
 
-        // Rename/replace of a record in a batch (name, new text, file, scope, reload at the last one).
+        // New value of a record in a batch (name, new value, file, scope, reload at the last one): the value
+        // that follows the name's declaration in the file's editor is replaced (ApplyRecordEdit renames).
         internal void dcr(string a, string b, string c, string d, bool e)
         {
-            ApplyRecordEdit(a, b, c, d, e, true);
+            int editorIndex = FindItemIdByPath(c, false);
+            int last = GetLastVariableIndex();
+            for (int index = 0; editorIndex >= 0 && index <= last; index = checked(index + 1))
+            {
+                if (Operators.CompareString(sVar[index, 0], a, true) == 0 && Operators.CompareString(sVar[index, 3], c, false) == 0 && Operators.CompareString(sVar[index, 7], d, false) == 0)
+                {
+                    RichTextBoxEx richTextBoxEx = (RichTextBoxEx)Editor[editorIndex];
+                    string text = richTextBoxEx.Text;
+                    int start = text.IndexOf(sVar[index, 2], Conversions.ToInteger(sVar[index, 6]), StringComparison.Ordinal);
+                    richTextBoxEx.TextChanged -= OnTextChanged;
+                    richTextBoxEx.Text = text.Remove(start, sVar[index, 2].Length).Insert(start, b);
+                    ParseToolList(editorIndex, c, richTextBoxEx.Text);
+                    richTextBoxEx.TextChanged += OnTextChanged;
+                    if (e)
+                    {
+                        ReloadEditor(editorIndex);
+                    }
+                    break;
+                }
+            }
         }
 
         internal void LoadNCFile(string a, string b, string c, string d, bool e)
         {
-            ApplyRecordEdit(a, b, c, d, e, true);
+            dcr(a, b, c, d, e);
         }
 
         // splits into the tokens between blanks and the separator b

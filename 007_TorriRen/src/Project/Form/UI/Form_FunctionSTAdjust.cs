@@ -417,7 +417,7 @@ namespace TorriRen
                 item.SubItems[4].Text = PoseMath.FormatSetpointCommand(item.SubItems[4].Text, setpoint, 0, 0f, chkDelStatus.Checked, chkDelTurn.Checked);
 
                 bool isLast = ProgressBar1.Value >= ProgressBar1.Maximum;
-                AppGlobals.GetForms().GetFormMain().ApplyRecordEdit(item.Text, item.SubItems[4].Text, item.SubItems[5].Text, string.Empty, isLast, true);
+                AppGlobals.GetForms().GetFormMain().dcr(item.Text, item.SubItems[4].Text, item.SubItems[5].Text, string.Empty, isLast);
                 ListView1.Refresh();
             }
 
