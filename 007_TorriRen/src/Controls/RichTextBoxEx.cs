@@ -609,6 +609,14 @@ namespace TorriRen
 		{
 			get
 			{
+				return Text;
+			}
+		}
+
+		public string rtb
+		{
+			get
+			{
 				return SelectedText;
 			}
 		}

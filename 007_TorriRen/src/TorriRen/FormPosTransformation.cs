@@ -2032,17 +2032,17 @@ namespace TorriRen
             {
                 string wFileName = AppGlobals.GetForms().ejj().GetFileNameByIndex(pEditNum);
                 string wFile = Strings.Mid(wFileName, 1, checked(Strings.Len(wFileName) - 4)) + ".dat";
-                string[] arrFileContent = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[pEditNum], null, "LineToEnd", new object[0], null, null, null), null, "Split", new object[] { "\r" }, null, null, null);
+                string[] arrFileContent = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[pEditNum], null, "LineToEnd", new object[0], null, null, null), null, "Split", new object[] { "\n" }, null, null, null);
                 foreach (string wLineValue in arrFileContent)
                 {
                     string[] wParts = AppGlobals.GetForms().ejj().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
                     if (wParts.Length < 4)
                     {
-                        if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "CIRR", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPLINE", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
+                        if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPTP", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SLIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
                         {
                             PopulateListForFrame(wParts[1], wFile);
                         }
-                        else if (string.Equals(wParts[0].ToUpper(), "CIR", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PAL", StringComparison.Ordinal))
+                        else if (string.Equals(wParts[0].ToUpper(), "CIRC", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SCIRC", StringComparison.Ordinal))
                         {
                             int i = 1;
                             do
@@ -2067,15 +2067,15 @@ namespace TorriRen
             {
                 string wFileName = AppGlobals.GetForms().ejj().GetFileNameByIndex(pEditNum);
                 string wFile = Strings.Mid(wFileName, 1, checked(Strings.Len(wFileName) - 4)) + ".dat";
-                string[] arrFileContent = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[pEditNum], null, "LocalToGlobalInTestCorrect", new object[0], null, null, null), null, "Split", new object[] { "\r" }, null, null, null);
+                string[] arrFileContent = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[pEditNum], null, "LocalToGlobalInTestCorrect", new object[0], null, null, null), null, "Split", new object[] { "\n" }, null, null, null);
                 foreach (string wLineValue in arrFileContent)
                 {
                     string[] wParts = AppGlobals.GetForms().ejj().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
-                    if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "CIRR", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPLINE", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
+                    if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPTP", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SLIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
                     {
                         PopulateListForFrame(wParts[1], wFile);
                     }
-                    else if (string.Equals(wParts[0].ToUpper(), "CIR", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PAL", StringComparison.Ordinal))
+                    else if (string.Equals(wParts[0].ToUpper(), "CIRC", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SCIRC", StringComparison.Ordinal))
                     {
                         int i = 1;
                         do
@@ -2107,7 +2107,7 @@ namespace TorriRen
         {
             foreach (System.Windows.Forms.ListViewItem wItem in AppGlobals.GetForms().ejj().FileListView().Items)
             {
-                if (string.Equals(Path.GetExtension(wItem.SubItems[2].Text).ToLower(), ".tab", StringComparison.Ordinal))
+                if (string.Equals(Path.GetExtension(wItem.SubItems[2].Text).ToLower(), ".src", StringComparison.Ordinal))
                 {
                     PopulateListForToolsOrBase(checked((int)Math.Round(Conversion.Val(wItem.SubItems[3].Text))));
                 }
@@ -2147,7 +2147,7 @@ namespace TorriRen
                         var loopTo1 = AppGlobals.GetForms().ejj().GetLastVariableIndex();
                         for (int k = 0; k <= loopTo1; k++)
                         {
-                            if (string.Equals(AppGlobals.GetForms().ejj().sVar[k, 0].ToLower(), "$tool" + Strings.Mid(AppGlobals.GetForms().ejj().sVar[j, 0], 2).ToLower(), StringComparison.Ordinal))
+                            if (string.Equals(AppGlobals.GetForms().ejj().sVar[k, 0].ToLower(), "f" + Strings.Mid(AppGlobals.GetForms().ejj().sVar[j, 0], 2).ToLower(), StringComparison.Ordinal))
                             {
                                 if (!string.Equals(AppGlobals.GetForms().ejj().sVar[k, 3].ToLower(), pFileName.ToLower(), StringComparison.Ordinal))
                                 {
@@ -2156,10 +2156,10 @@ namespace TorriRen
                                         continue;
                                     }
                                 }
-                                if (string.Equals(AppGlobals.GetForms().ejj().sVar[k, 1].ToLower(), "tool", StringComparison.Ordinal))
+                                if (string.Equals(AppGlobals.GetForms().ejj().sVar[k, 1].ToLower(), "fdat", StringComparison.Ordinal))
                                 {
-                                    tToolName = PoseMath.FindTokenValue("Tool_", AppGlobals.GetForms().ejj().sVar[k, 2]);
-                                    tBaseName = PoseMath.FindTokenValue("Base_", AppGlobals.GetForms().ejj().sVar[k, 2]);
+                                    tToolName = PoseMath.FindTokenValue("TOOL_NO", AppGlobals.GetForms().ejj().sVar[k, 2]);
+                                    tBaseName = PoseMath.FindTokenValue("BASE_NO", AppGlobals.GetForms().ejj().sVar[k, 2]);
                                     break;
                                 }
                             }
@@ -2200,7 +2200,7 @@ namespace TorriRen
         {
             pInfoType = pInfoType.ToLower();
             bool retFFileExistInLine;
-            if (string.Equals(pInfoType, "ptp", StringComparison.Ordinal) || string.Equals(pInfoType, "lin", StringComparison.Ordinal) || string.Equals(pInfoType, "spline", StringComparison.Ordinal) || string.Equals(pInfoType, "spl", StringComparison.Ordinal))
+            if (string.Equals(pInfoType, "e6pos", StringComparison.Ordinal) || string.Equals(pInfoType, "pos", StringComparison.Ordinal) || string.Equals(pInfoType, "frame", StringComparison.Ordinal))
             {
                 retFFileExistInLine = true;
             }
