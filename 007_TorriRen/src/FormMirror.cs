@@ -78,8 +78,8 @@ namespace TorriRen
             if (argindex >= 0)
             {
                 string iLogName = AppGlobals.GetForms().FormMain.GetFileNameByIndex(argindex);
-                string pathA = Strings.Mid(iLogName, 1, checked(Strings.Len(iLogName) - 4)) + ".";
-                var arrbComm = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[argindex], null, "rtb", new object[] { }, null, null, null), null, "Lines", new object[] { "\n" }, null, null, null);
+                string pathA = Strings.Mid(iLogName, 1, checked(Strings.Len(iLogName) - 4)) + ".dat";
+                var arrbComm = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[argindex], null, "rtb", new object[] { }, null, null, null), null, "Split", new object[] { "\n" }, null, null, null);
                 int arrayindex = 0;
                 int arrayindexUpperBound = arrbComm.Length;
                 for (;
@@ -87,14 +87,14 @@ namespace TorriRen
                     arrayindex++)
                 {
                     string A = arrbComm[arrayindex];
-                    string[] asfString = AppGlobals.GetForms().FormMain.SplitNonEmpty(A.Replace(',', ' '), " \n\r");
+                    string[] asfString = AppGlobals.GetForms().FormMain.SplitNonEmpty(A.Replace(',', ' '), " ");
                     if (asfString.Length < 4)
                     {
-                        if (Operators.CompareString(asfString[0].ToUpper(), "L", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "C", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "A", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPL", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "MP", false) == 0)
+                        if (Operators.CompareString(asfString[0].ToUpper(), "PTP", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "LIN", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPTP", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPL", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SLIN", false) == 0)
                         {
                             ListPath(asfString[1], pathA);
                         }
-                        else if (Operators.CompareString(asfString[0].ToUpper(), "CR", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "EU", false) == 0)
+                        else if (Operators.CompareString(asfString[0].ToUpper(), "CIRC", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SCIRC", false) == 0)
                         {
                             int iIndex = 1;
                             do
@@ -119,7 +119,7 @@ namespace TorriRen
             if (argindex >= 0)
             {
                 string iLogName = AppGlobals.GetForms().FormMain.GetFileNameByIndex(argindex);
-                string pathA = Strings.Mid(iLogName, 1, checked(Strings.Len(iLogName) - 4)) + ".";
+                string pathA = Strings.Mid(iLogName, 1, checked(Strings.Len(iLogName) - 4)) + ".dat";
                 ListPath(string.Empty, pathA);
             }
         }
@@ -131,8 +131,8 @@ namespace TorriRen
             if (argindex >= 0)
             {
                 string iLogName = AppGlobals.GetForms().FormMain.GetFileNameByIndex(argindex);
-                string pathA = Strings.Mid(iLogName, 1, checked(Strings.Len(iLogName) - 4)) + ".";
-                var arrbComm = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[argindex], null, "rtb", new object[] { }, null, null, null), null, "Lines", new object[] { "\n" }, null, null, null);
+                string pathA = Strings.Mid(iLogName, 1, checked(Strings.Len(iLogName) - 4)) + ".dat";
+                var arrbComm = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[argindex], null, "Text", new object[] { }, null, null, null), null, "Split", new object[] { "\n" }, null, null, null);
                 int arrayindex = 0;
                 int arrayindexUpperBound = arrbComm.Length;
                 for (;
@@ -140,12 +140,12 @@ namespace TorriRen
                     arrayindex++)
                 {
                     string A = arrbComm[arrayindex];
-                    string[] asfString = AppGlobals.GetForms().FormMain.SplitNonEmpty(A.Replace(',', ' '), " \n\r");
-                    if (Operators.CompareString(asfString[0].ToUpper(), "L", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "C", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "A", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPL", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "MP", false) == 0)
+                    string[] asfString = AppGlobals.GetForms().FormMain.SplitNonEmpty(A.Replace(',', ' '), " ");
+                    if (Operators.CompareString(asfString[0].ToUpper(), "PTP", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "LIN", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPTP", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPL", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SLIN", false) == 0)
                     {
                         ListPath(asfString[1], pathA);
                     }
-                    else if (Operators.CompareString(asfString[0].ToUpper(), "CR", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "EU", false) == 0)
+                    else if (Operators.CompareString(asfString[0].ToUpper(), "CIRC", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SCIRC", false) == 0)
                     {
                         int iIndex = 1;
                         do
@@ -177,7 +177,7 @@ namespace TorriRen
         {
             foreach (ListViewItem fileItem in AppGlobals.GetForms().FormMain.FileListView().Items)
             {
-                if (Operators.CompareString(Path.GetExtension(fileItem.SubItems[2].Text).ToLower(), ".", false) == 0)
+                if (Operators.CompareString(Path.GetExtension(fileItem.SubItems[2].Text).ToLower(), ".dat", false) == 0)
                 {
                     ListCurrentBase(checked((int)Math.Round(Conversion.Val(fileItem.SubItems[3].Text))));
                 }
@@ -207,10 +207,10 @@ namespace TorriRen
                         int iFinder = AppGlobals.GetForms().FormMain.GetLastVariableIndex();
                         for (int iFinder2 = 0; iFinder2 <= iFinder; iFinder2 = checked(iFinder2 + 1))
                         {
-                            if (Operators.CompareString(AppGlobals.GetForms().FormMain.sVar[iFinder2, 0].ToLower(), "tc_" + Strings.Mid(AppGlobals.GetForms().FormMain.sVar[iIndex, 0], 2).ToLower(), false) == 0 && Operators.CompareString(AppGlobals.GetForms().FormMain.sVar[iFinder2, 3].ToLower(), argPath.ToLower(), false) == 0 && Operators.CompareString(AppGlobals.GetForms().FormMain.sVar[iFinder2, 1].ToLower(), "deb", false) == 0)
+                            if (Operators.CompareString(AppGlobals.GetForms().FormMain.sVar[iFinder2, 0].ToLower(), "f" + Strings.Mid(AppGlobals.GetForms().FormMain.sVar[iIndex, 0], 2).ToLower(), false) == 0 && Operators.CompareString(AppGlobals.GetForms().FormMain.sVar[iFinder2, 3].ToLower(), argPath.ToLower(), false) == 0 && Operators.CompareString(AppGlobals.GetForms().FormMain.sVar[iFinder2, 1].ToLower(), "fdat", false) == 0)
                             {
-                                prgCoord = PoseMath.FindTokenValue("$P_NUM=", AppGlobals.GetForms().FormMain.sVar[iFinder2, 2]);
-                                baseCoord = PoseMath.FindTokenValue("$P_BASE=", AppGlobals.GetForms().FormMain.sVar[iFinder2, 2]);
+                                prgCoord = PoseMath.FindTokenValue("TOOL_NO", AppGlobals.GetForms().FormMain.sVar[iFinder2, 2]);
+                                baseCoord = PoseMath.FindTokenValue("BASE_NO", AppGlobals.GetForms().FormMain.sVar[iFinder2, 2]);
                                 break;
                             }
                         }
@@ -254,7 +254,7 @@ namespace TorriRen
         {
             argFile = argFile.ToLower();
             bool IsValidFileRet = default;
-            if (Operators.CompareString(argFile, "mpf", false) == 0 || Operators.CompareString(argFile, "spf", false) == 0 || Operators.CompareString(argFile, "src", false) == 0 || Operators.CompareString(argFile, "sub", false) == 0)
+            if (Operators.CompareString(argFile, "e6pos", false) == 0 || Operators.CompareString(argFile, "pos", false) == 0 || Operators.CompareString(argFile, "e6axis", false) == 0 || Operators.CompareString(argFile, "axis", false) == 0)
             {
                 IsValidFileRet = true;
             }
@@ -443,17 +443,17 @@ namespace TorriRen
                         PoseMath.Setpoint setpoint = PoseMath.ParseSetpoint(Item.SubItems[4].Text);
                         if (RadioButton1.Checked)
                         {
-                            mirrored = PoseMath.ApplyAxisFlip(setpoint, "X&&Y", CheckBox1.Checked, CheckBox2.Checked);
+                            mirrored = PoseMath.ApplyAxisFlip(setpoint, "HC", CheckBox1.Checked, CheckBox2.Checked);
                         }
 
                         if (RadioButton2.Checked)
                         {
-                            mirrored = PoseMath.ApplyAxisFlip(setpoint, "Y&&Z", CheckBox1.Checked, CheckBox2.Checked);
+                            mirrored = PoseMath.ApplyAxisFlip(setpoint, "H", CheckBox1.Checked, CheckBox2.Checked);
                         }
 
                         if (RadioButton3.Checked)
                         {
-                            mirrored = PoseMath.ApplyAxisFlip(setpoint, "X&&Z", CheckBox1.Checked, CheckBox2.Checked);
+                            mirrored = PoseMath.ApplyAxisFlip(setpoint, "V", CheckBox1.Checked, CheckBox2.Checked);
                         }
 
                         Item.SubItems[4].Text = PoseMath.FormatSetpointCommand(Item.SubItems[4].Text, mirrored, 0, 0f, false, false);
