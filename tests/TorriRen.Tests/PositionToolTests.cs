@@ -36,10 +36,25 @@ namespace TorriRen.Tests
             "DECL E6POS XUNUSED={X 1.0,Y 2.0,Z 3.0,A 0.0,B 0.0,C 0.0,S 2,T 2,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\r\n" +
             "ENDDAT\r\n";
 
-        // A fresh copy of the pair, .dat and .src open in the editor, the .src active.
+        // The robot's point types, tools and bases, in a $config.dat beside the pair.
+        const string Config =
+            "DEFDAT $CONFIG\r\n" +
+            "GLOBAL STRUC E6POS REAL X, Y, Z, A, B, C, E1, E2, E3, E4, E5, E6, INT S, T\r\n" +
+            "GLOBAL STRUC E6AXIS REAL A1, A2, A3, A4, A5, A6, E1, E2, E3, E4, E5, E6\r\n" +
+            "GLOBAL STRUC FDAT INT TOOL_NO, BASE_NO, BOOL TQ_STATE\r\n" +
+            "GLOBAL STRUC PDAT REAL VEL, ACC, APO_DIST\r\n" +
+            "GLOBAL STRUC LDAT REAL VEL, ACC, APO_DIST, APO_FAC, AXIS_VEL, AXIS_ACC\r\n" +
+            "TOOL_NAME[1,]=\"Gripper\"\r\nTOOL_DATA[1]={X 0.0,Y 0.0,Z 200.0,A 0.0,B 0.0,C 0.0}\r\n" +
+            "TOOL_NAME[3,]=\"Welder\"\r\nTOOL_DATA[3]={X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0}\r\n" +
+            "BASE_NAME[1,]=\"Table\"\r\nBASE_DATA[1]={X 500.0,Y 0.0,Z 0.0,A 0.0,B 0.0,C 0.0}\r\n" +
+            "BASE_NAME[2,]=\"Fixture\"\r\nBASE_DATA[2]={X 1000.0,Y 0.0,Z 500.0,A 90.0,B 0.0,C 0.0}\r\nENDDAT\r\n";
+
+        // A fresh copy of the pair and its $config.dat, all three open in the editor, the .src active.
         static string LoadPair(FormMain form)
         {
             string src = EditorHost.WriteProgram("ptools", Src, Dat);
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(src), "$config.dat"), Config);
+            form.LoadFile(Path.Combine(Path.GetDirectoryName(src), "$config.dat"), false, false, -1, -1, 0);
             form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
             form.LoadFile(src, true, true, -1, -1, 0);
             while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
@@ -191,6 +206,79 @@ namespace TorriRen.Tests
             Assert.Contains("DECL PDAT PPDAT3={VEL 50.000,ACC 100.0", dat);
             Assert.Contains("DECL PDAT PUNUSED={VEL 100.0,", dat);
             Assert.Contains("PTP P1 CONT Vel=50 % PDAT1", EditorOf(form, src).Text);
+        }
+    
+        [Fact]
+        public void PointTransformationMovesTheProgramsPoints()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "PointTransformationToolStripMenuItem").PerformClick(),
+                () => Do("FormPosTransformation", f =>
+                {
+                    FormPosTransformation t = (FormPosTransformation)f;
+                    listed = t.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text + "/" + i.SubItems[3].Text).Distinct().ToArray();
+                    t.NumericUpDown1.Value = 10;
+                    t.NumericUpDown3.Value = -5;
+                    t.OK_Button.PerformClick();
+                }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormPosTransformation", f => f.Close()));
+            Assert.Equal(new[] { "XP1 1/2", "XP2 1/2", "XP3 3/1" }, listed);
+            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
+            Assert.Contains("DECL E6POS XP1={X 110,Y 200,Z 295,A 10,B 20,C 30,S 2,T 35,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\n", dat);
+            Assert.Contains("DECL E6POS XP3={X 20,Y 20,Z 25,A 0,B 0,C 0,S 2,T 2,", dat);
+            Assert.Contains("DECL E6POS XUNUSED={X 1.0,Y 2.0,Z 3.0,", dat);
+        }
+
+        [Fact]
+        public void MirrorMirrorsThePointsAtTheYzPlane()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "MirrorPositionToolStripMenuItem").PerformClick(),
+                () => Do("FormMirror", f =>
+                {
+                    FormMirror m = (FormMirror)f;
+                    listed = m.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text + "/" + i.SubItems[3].Text).Distinct().ToArray();
+                    m.OK_Button.PerformClick();
+                }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormMirror", f => f.Close()));
+            Assert.Equal(new[] { "XP1 1/2", "XP2 1/2", "XP3 3/1" }, listed);
+            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
+            // X, A and B change sign; T: A6's and A1's turn bits toggled (35 -> 2)
+            Assert.Contains("DECL E6POS XP1={X -100,Y 200,Z 300,A -10,B -20,C 30,S 2,T 2,E1 0.0,", dat);
+            Assert.Contains("DECL E6POS XP2={X -400,Y -50,Z 600,A 0,B -90,C 0,S 6,T 51,", dat);
+        }
+
+        [Fact]
+        public void AdjustStWritesTheNewStatusAndTurn()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "AdjustStToolStripMenuItem").PerformClick(),
+                () => Do("FormAdjustST", f =>
+                {
+                    FormAdjustST a = (FormAdjustST)f;
+                    listed = a.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text + "/" + i.SubItems[3].Text).Distinct().ToArray();
+                    a.RadioButton8.Checked = true;
+                    a.RadioButton27.Checked = true;
+                    a.OK_Button.PerformClick();
+                }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormAdjustST", f => f.Close()));
+            Assert.Equal(new[] { "XP1 1/2", "XP2 1/2", "XP3 3/1" }, listed);
+            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
+            // A2's turn bit cleared (35 -> 33), status bit 0 set (2 -> 3)
+            Assert.Contains("DECL E6POS XP1={X 100,Y 200,Z 300,A 10,B 20,C 30,S 3,T 33,E1 0.0,", dat);
+            Assert.Contains("DECL E6POS XP3={X 10,Y 20,Z 30,A 0,B 0,C 0,S 3,T 0,", dat);
         }
     }
 }
