@@ -755,7 +755,7 @@ namespace TorriRen
 		{
 			if (this.HasListItems(true))
 			{
-				this.LoadRtfContent(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "\x0003", new object[0], null, null, null)));
+				this.LoadRtfContent(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "Rtf", new object[0], null, null, null)));
 				this.PrintDocumentCtrl().DocumentName = Path.GetFileName(sActFileName);
 				if (this.PrintDialogCtrl().ShowDialog() == DialogResult.OK)
 				{
@@ -768,7 +768,7 @@ namespace TorriRen
 		{
 			if (this.HasListItems(true))
 			{
-				this.LoadRtfContent(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "\x0003", new object[0], null, null, null)));
+				this.LoadRtfContent(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "Rtf", new object[0], null, null, null)));
 				this.PrintDocumentCtrl().DocumentName = Path.GetFileName(sActFileName);
 				this.PrintPreview().ShowDialog();
 			}
@@ -778,7 +778,7 @@ namespace TorriRen
 		{
 			if (this.HasListItems(true))
 			{
-				this.LoadRtfContent(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "\x0003", new object[0], null, null, null)));
+				this.LoadRtfContent(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "Rtf", new object[0], null, null, null)));
 				this.PrintDocumentCtrl().DocumentName = Path.GetFileName(sActFileName);
 				if (this.PrintDialogCtrl().ShowDialog() == DialogResult.OK)
 				{
@@ -790,7 +790,7 @@ namespace TorriRen
 		private void LoadRtfContent(string text)
 		{
 			this.RichTextBoxPrintCtrl().WordWrap = false;
-			this.RichTextBoxPrintCtrl().Rtf = Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "\x0003", new object[0], null, null, null));
+			this.RichTextBoxPrintCtrl().Rtf = Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, "Rtf", new object[0], null, null, null));
 			if (bPrintShowLineNumbers)
 			{
 				int lineFromCharIndex = this.RichTextBoxPrintCtrl().GetLineFromCharIndex(this.RichTextBoxPrintCtrl().TextLength);
