@@ -113,6 +113,9 @@ namespace TorriRen
 			}
 		}
 
+		// Mono ends the first of several inserted paragraphs without splitting the line it goes into (the rest of that
+		// line joins it), keeps a last paragraph without \par as a line of its own and fails to place the caret at the end
+		// of the text: there the line is split first, every paragraph is ended and the one newline too many is taken out.
 		public new string SelectedRtf
 		{
 			get
@@ -121,7 +124,27 @@ namespace TorriRen
 			}
 			set
 			{
-				base.SelectedRtf = ForReader(value);
+				value = ForReader(value);
+				if (value == null || Type.GetType("Mono.Runtime") == null || !System.Text.RegularExpressions.Regex.IsMatch(value, @"\\par\b"))
+				{
+					base.SelectedRtf = value;
+					return;
+				}
+				SelectedText = "\n";
+				int start = checked(SelectionStart - 1);
+				int length = TextLength;
+				base.Select(start, 0);
+				try
+				{
+					base.SelectedRtf = value.Insert(value.LastIndexOf('}'), "\\par ");
+				}
+				catch (NullReferenceException ex)
+				{
+					ProjectData.SetProjectError(ex);
+					ProjectData.ClearProjectError();
+				}
+				base.Select(checked(start + TextLength - length), 1);
+				SelectedText = string.Empty;
 			}
 		}
 

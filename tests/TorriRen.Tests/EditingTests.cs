@@ -1,0 +1,49 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    /// <summary>Editing commands of the editor (issue 13), through FormMain's menu items.</summary>
+    public class EditingTests
+    {
+        const string Program = "DEF edit( )\r\n  INT I\r\n  I = 1\r\n  PTP HOME\r\n  LIN P1\r\n  CIRC P2, P3\r\nEND\r\n";
+
+        static RichTextBoxEx Open(FormMain form, string src)
+        {
+            // the file list keeps its selection (the current file, which the edit commands check) once its window exists, as in the shown main window
+            _ = form.FileListView().Handle;
+            form.LoadFile(EditorHost.WriteProgram("edit", src, "DEFDAT edit\r\nENDDAT\r\n"), true, true, -1, -1, 0);
+            return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+        }
+
+        // from the start of the first line into the last one, as a user drags over them
+        static void SelectLines(RichTextBoxEx editor, int first, int last) =>
+            editor.Select(editor.GetFirstCharIndexFromLine(first), editor.GetFirstCharIndexFromLine(last) + 2 - editor.GetFirstCharIndexFromLine(first));
+
+        static void Click(FormMain form, string item) => EditorHost.Field<ToolStripMenuItem>(form, item).PerformClick();
+
+        [Fact]
+        public void MultiLineEditsKeepTheSurroundingLines()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program);
+
+            Clipboard.SetText("  DECL INT count\n  count = 0\n");
+            editor.Select(editor.GetFirstCharIndexFromLine(6), 0);
+            Click(form, "PasteToolStripMenuItem2");
+            Assert.Contains("  CIRC P2, P3\n  DECL INT count\n  count = 0\nEND\n", editor.Text);
+
+            SelectLines(editor, 1, 2);
+            Click(form, "CommentOutSelectedToolStripMenuItem");
+            Assert.Contains("DEF edit( )\n;  INT I\n;  I = 1\n  PTP HOME\n", editor.Text);
+
+            SelectLines(editor, 3, 5);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { timer.Stop(); AppGlobals.GetForms().GetFormReverse().OkButton.PerformClick(); };
+            timer.Start();
+            Click(form, "ReverseOrderToolStripMenuItem");
+            Assert.Contains(";  I = 1\n  CIRC P2, P3\n  LIN P1\n  PTP HOME\n  DECL INT count\n", editor.Text);
+        }
+    }
+}
