@@ -86,6 +86,43 @@ namespace TorriRen.Tests
             Assert.Equal("DEF lines( )\n  PTP HOME\nEND\n", editor.Text);
         }
 
+        // the fields of the pop-up a parameter-list button shows
+        static InlineFormFieldBase[] PopUpFields(InlineFormParamListButton button)
+        {
+            Click(button.Controls.OfType<Button>().Single());
+            return Application.OpenForms.Cast<Form>().Last().Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>()
+                .SelectMany(page => page.Controls[0].Controls.Cast<InlineFormFieldBase>()).ToArray();
+        }
+
+        [Fact]
+        public void PointAndMotionPopUpsShowAndApplyTheirValues()
+        {
+            FormMain form = EditorHost.Form;
+            SymbolTests.Open(form, System.IO.Path.Combine(SymbolTests.WriteProject(), "KRC", "R1", "System", "$config.dat"));
+            EditorHost.Call(form, "ResetPanel");
+            string src = EditorHost.WriteProgram("lines", Program, "DEFDAT lines\r\nENDDAT\r\n");
+            form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
+            form.LoadFile(src, true, true, -1, -1, 0);
+            RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+            EditorHost.Call(form, "ShowInlineForm", "kukaroboter.basistech.inlineforms.movement.old", "PTP", string.Empty, null);
+            InlineFormParamListButton[] buttons = form.GetEditorToolbar().Controls.OfType<InlineFormParamListButton>().ToArray();
+
+            // the point's frames: the tools and bases of $config.dat; the motion parameters
+            ComboBox tools = PopUpFields(buttons[0]).Single(f => f.Key == "Kuka.FrameData.tool_no").Controls.OfType<ComboBox>().Single();
+            Assert.Equal(new object[] { "Tool[0]", "Tool[1]:Gripper", "Tool[2]:Welder" }, tools.Items.Cast<object>());
+            tools.SelectedItem = "Tool[2]:Welder";
+            PopUpFields(buttons[1]).Single(f => f.Key == "Kuka.MovementData.acc").Value = "50";
+
+            InlineFormResult result = EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").OnInlineFormOk();
+            string dat = ((RichTextBoxEx)FormMain.Editor[(int)EditorHost.Call(form, "FindActiveItemIndex", false)]).Text;
+            EditorHost.Call(form, "ResetPanel");
+
+            Assert.StartsWith(";FOLD PTP P1 Vel=100 % PDAT1 Tool[2]:Welder Base[0];%{PE}", result.GeneratedKrlCode);
+            Assert.Contains("DECL FDAT FP1={TOOL_NO 2,BASE_NO 0,IPO_FRAME #BASE", dat);
+            Assert.Contains("DECL PDAT PPDAT1={VEL 100.000,ACC 50.0000,", dat);
+        }
+
         [Fact]
         public void IlfOptionsOpensWithTheServogunsOptions()
         {
