@@ -44,10 +44,11 @@ namespace TorriRen.Tests
             "GLOBAL STRUC FDAT INT TOOL_NO, BASE_NO, BOOL TQ_STATE\r\n" +
             "GLOBAL STRUC PDAT REAL VEL, ACC, APO_DIST\r\n" +
             "GLOBAL STRUC LDAT REAL VEL, ACC, APO_DIST, APO_FAC, AXIS_VEL, AXIS_ACC\r\n" +
-            "TOOL_NAME[1,]=\"Gripper\"\r\nTOOL_DATA[1]={X 0.0,Y 0.0,Z 200.0,A 0.0,B 0.0,C 0.0}\r\n" +
-            "TOOL_NAME[3,]=\"Welder\"\r\nTOOL_DATA[3]={X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0}\r\n" +
-            "BASE_NAME[1,]=\"Table\"\r\nBASE_DATA[1]={X 500.0,Y 0.0,Z 0.0,A 0.0,B 0.0,C 0.0}\r\n" +
-            "BASE_NAME[2,]=\"Fixture\"\r\nBASE_DATA[2]={X 1000.0,Y 0.0,Z 500.0,A 90.0,B 0.0,C 0.0}\r\nENDDAT\r\n";
+            "TOOL_NAME[1,]=\"Gripper\"\r\nTOOL_DATA[1]={X 0.0,Y 0.0,Z 200.0,A 0.0,B 0.0,C 0.0}\r\nTOOL_TYPE[1]=#TCP\r\n" +
+            "LOAD_DATA[1]={M 12.5,CM {X 0.0,Y 0.0,Z 80.0,A 0.0,B 0.0,C 0.0},J {X 0.1,Y 0.1,Z 0.2}}\r\n" +
+            "TOOL_NAME[3,]=\"Welder\"\r\nTOOL_DATA[3]={X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0}\r\nTOOL_TYPE[3]=#TCP\r\n" +
+            "BASE_NAME[1,]=\"Table\"\r\nBASE_DATA[1]={X 500.0,Y 0.0,Z 0.0,A 0.0,B 0.0,C 0.0}\r\nBASE_TYPE[1]=#BASE\r\n" +
+            "BASE_NAME[2,]=\"Fixture\"\r\nBASE_DATA[2]={X 1000.0,Y 0.0,Z 500.0,A 90.0,B 0.0,C 0.0}\r\nBASE_TYPE[2]=#BASE\r\nENDDAT\r\n";
 
         // A fresh copy of the pair and its $config.dat, all three open in the editor, the .src active.
         static string LoadPair(FormMain form)
@@ -88,6 +89,9 @@ namespace TorriRen.Tests
             dialog.BeginInvoke(new Action(() => action(dialog)));
             return true;
         }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(Buttons(c)));
@@ -279,6 +283,37 @@ namespace TorriRen.Tests
             // A2's turn bit cleared (35 -> 33), status bit 0 set (2 -> 3)
             Assert.Contains("DECL E6POS XP1={X 100,Y 200,Z 300,A 10,B 20,C 30,S 3,T 33,E1 0.0,", dat);
             Assert.Contains("DECL E6POS XP3={X 10,Y 20,Z 30,A 0,B 0,C 0,S 3,T 0,", dat);
+        }
+    
+        [Fact]
+        public void ToolBaseOverviewListsTheConfigsToolsAndBases()
+        {
+            FormMain form = EditorHost.Form;
+            LoadPair(form);
+            EditorHost.Field<ToolStripMenuItem>(form, "ToolBaseOverviewToolStripMenuItem").PerformClick();
+            FormToolBaseOverview overview = AppGlobals.GetForms().ejw();
+            try
+            {
+                string[] tools = overview.GetToolsList().Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();
+                string[] bases = overview.GetBasesList().Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();
+                Assert.Contains("1 Gripper X 0.0,Y 0.0,Z 200.0,A 0.0,B 0.0,C 0.0", tools);
+                Assert.Contains("3 Welder X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0", tools);
+                Assert.Contains("2 Fixture X 1000.0,Y 0.0,Z 500.0,A 90.0,B 0.0,C 0.0", bases);
+                string csv = Path.Combine(Path.GetTempPath(), "tools" + Guid.NewGuid().ToString("N") + ".csv");
+                WhileModal(() => overview.GetExportToolsButton().PerformClick(),
+                    () => Do("DialogForm", d =>
+                    {
+                        All(d).Where(c => c.GetType() == typeof(ComboBox)).Last().Text = csv;
+                        Buttons(d).First(b => b.Text == "Save").PerformClick();
+                    }));
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Contains(lines, l => l.StartsWith("1;Gripper;#TCP;0.0;0.0;200.0;0.0;0.0;0.0;12.5"));
+                Assert.Contains(lines, l => l.StartsWith("3;Welder;#TCP;10.0;0.0;300.0;0.0;90.0;0.0"));
+            }
+            finally
+            {
+                overview.Close();
+            }
         }
     }
 }
