@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,6 +9,15 @@ namespace TorriRen.Tests
     public class EditingTests
     {
         const string Program = "DEF edit( )\r\n  INT I\r\n  I = 1\r\n  PTP HOME\r\n  LIN P1\r\n  CIRC P2, P3\r\nEND\r\n";
+
+        const string Folded = "DEF fold( )\r\n  DECL INT I\r\n;FOLD PTP HOME Vel=100 % DEFAULT;%{PE}%R 8.3.31,%MKUKATPBASIS,%CMOVE,%VPTP,%P 1:PTP, 2:HOME, 3:, 5:100, 7:DEFAULT\r\n" +
+            "$BWDSTART = FALSE\r\nPTP XHOME\r\n;ENDFOLD\r\n  FOR I = 1 TO 3\r\n    $OUT[1] = TRUE\r\n  ENDFOR\r\nEND\r\n";
+
+        static Color ColorOf(RichTextBoxEx editor, string word)
+        {
+            editor.Select(editor.Text.IndexOf(word), 1);
+            return editor.SelectionColor;
+        }
 
         static RichTextBoxEx Open(FormMain form, string src)
         {
@@ -44,6 +54,33 @@ namespace TorriRen.Tests
             timer.Start();
             Click(form, "ReverseOrderToolStripMenuItem");
             Assert.Contains(";  I = 1\n  CIRC P2, P3\n  LIN P1\n  PTP HOME\n  DECL INT count\n", editor.Text);
+        }
+    
+        [Fact]
+        public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Folded);
+
+            Assert.Equal(form.Colors.ColorFoldLevel1Cls.ToArgb(), ColorOf(editor, ";FOLD").ToArgb());
+            Assert.Equal(form.Colors.ColorVarTyp.ToArgb(), ColorOf(editor, "INT").ToArgb());
+            Assert.NotEqual(form.Colors.ColorText.ToArgb(), ColorOf(editor, "FOR").ToArgb());
+            Assert.Equal(ColorOf(editor, "FOR").ToArgb(), ColorOf(editor, "ENDFOR").ToArgb());
+        }
+
+        [Fact]
+        public void OpenCloseAllFoldsTogglesTheFolds()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Folded);
+            Color closed = ColorOf(editor, ";FOLD");
+
+            Click(form, "OpenCloseAllFoldsToolStripMenuItem");
+            Assert.NotEqual(closed.ToArgb(), ColorOf(editor, ";FOLD").ToArgb());
+            Assert.Contains("PTP XHOME\n;ENDFOLD\n  FOR I = 1 TO 3\n", editor.Text);
+
+            Click(form, "OpenCloseAllFoldsToolStripMenuItem");
+            Assert.Equal(closed.ToArgb(), ColorOf(editor, ";FOLD").ToArgb());
         }
     }
 }

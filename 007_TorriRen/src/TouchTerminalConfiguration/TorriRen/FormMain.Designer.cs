@@ -199,17 +199,17 @@ namespace TorriRen
                 nEditorNoSelChange = true;
                 busyFlags[iSelected] = true;
                 var text = NewLateBinding.LateGet(Editor[iSelected], null, "Text", new object[0], null, null, null);
-                var lines = (string[])NewLateBinding.LateGet(text, null, "Split", new object[] { "\r" }, null, null, null);
+                var lines = (string[])NewLateBinding.LateGet(text, null, "Split", new object[] { "\n" }, null, null, null);
                 if (ItemFlagged[iSelected])
                 {
-                    NewLateBinding.LateSet(Editor[iSelected], null, "<format-property>", new object[]
+                    NewLateBinding.LateSet(Editor[iSelected], null, "Rtf", new object[]
                     {
                         FormatFoldedText(lines, 0, 0, true, string.Empty)
                     }, null, null);
                 }
                 else
                 {
-                    NewLateBinding.LateSet(Editor[iSelected], null, "<format-property>", new object[]
+                    NewLateBinding.LateSet(Editor[iSelected], null, "Rtf", new object[]
                     {
                         FormatFoldedText(lines, 0, 999, true, string.Empty)
                     }, null, null);
@@ -228,17 +228,17 @@ namespace TorriRen
                 nEditorNoSelChange = true;
                 busyFlags[iSelected] = true;
                 var text = NewLateBinding.LateGet(Editor[iSelected], null, "Text", new object[0], null, null, null);
-                var lines = (string[])NewLateBinding.LateGet(text, null, "Split", new object[] { "\r" }, null, null, null);
+                var lines = (string[])NewLateBinding.LateGet(text, null, "Split", new object[] { "\n" }, null, null, null);
                 if (ItemFlagged[iSelected])
                 {
-                    NewLateBinding.LateSet(Editor[iSelected], null, "<format-property>", new object[]
+                    NewLateBinding.LateSet(Editor[iSelected], null, "Rtf", new object[]
                     {
                         FormatFoldedText(lines, 0, 0, true, string.Empty)
                     }, null, null);
                 }
                 else
                 {
-                    NewLateBinding.LateSet(Editor[iSelected], null, "<format-property>", new object[]
+                    NewLateBinding.LateSet(Editor[iSelected], null, "Rtf", new object[]
                     {
                         FormatFoldedText(lines, 0, -1, true, string.Empty)
                     }, null, null);
