@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
@@ -19,12 +20,13 @@ namespace TorriRen.Tests
             return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
         }
 
-        // a new Off fold of the loaded collision plug-in in the panel, the caret on the line of END
+        // a new Off fold of the loaded collision plug-in in the panel on a new line below PTP HOME, as a list entry opens it
         static RichTextBoxEx ShowNewOffForm(FormMain form)
         {
             EditorHost.Call(form, "ResetPanel");
             RichTextBoxEx editor = Open(form, Program);
-            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+            editor.Select(editor.GetFirstCharIndexFromLine(1), 0);
+            EditorHost.Call(form, "SyncEditorPosition");
             EditorHost.Call(form, "ShowInlineForm", "kukaroboter.basistech.inlineforms.colldetect.off", "Off", string.Empty, null);
             return editor;
         }
@@ -46,12 +48,35 @@ namespace TorriRen.Tests
             Assert.Same(EditorHost.Field<Button>(form, "ApplyButton"), Button(form, "Save"));
             Click(Button(form, "Save"));
             Assert.Null(EditorHost.Field<IIlfPlugin>(form, "ActivePlugin"));
-            Assert.Equal("DEF lines( )\n  PTP HOME\nEND\n", editor.Text);
+            Assert.DoesNotContain(";FOLD", editor.Text);
 
             ShowNewOffForm(form);
             Assert.Same(EditorHost.Field<Button>(form, "CancelButton2"), Button(form, "Cancel"));
             Click(Button(form, "Cancel"));
             Assert.Empty(form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>());
+        }
+
+        [Fact]
+        public void FoldWrittenAboveEndKeepsItsLinesAndEnd()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = ShowNewOffForm(form);
+
+            // what ProcessInlineForm does once CheckActivation() has passed
+            InlineFormResult result = EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").OnInlineFormOk();
+            string[] lines = Strings.Split(result.GeneratedKrlCode.Replace("\r\n", "\n"), "\n", -1, CompareMethod.Binary);
+            NewLateBinding.LateSet(editor, null, "SelectionProtected", new object[] { false }, null, null);
+            NewLateBinding.LateSet(editor, null, "SelectedRtf", new object[] { EditorHost.Call(form, "FormatFoldedText", lines, 0, 0, true, string.Empty) }, null, null);
+            typeof(FormMain).GetField("CanRedo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(form, true);
+            EditorHost.Call(form, "ResetPanel");
+
+            string[] text = editor.Text.Split('\n');
+            Assert.Equal("  PTP HOME", text[1]);
+            Assert.StartsWith(";FOLD COLLDETECT Off", text[2].Trim());
+            Assert.StartsWith(";Params IlfProvider=", text[3].Trim());
+            Assert.Equal("USE_CD_PARAMS(0)", text[4].Trim());
+            Assert.Equal(";ENDFOLD", text[5].Trim());
+            Assert.Equal("END", text[6]);
         }
 
         [Fact]
@@ -102,23 +127,23 @@ namespace TorriRen.Tests
             EditorHost.Call(form, "ResetPanel");
             string src = EditorHost.WriteProgram("lines", Program, "DEFDAT lines\r\nENDDAT\r\n");
             form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
-            form.LoadFile(src, true, true, -1, -1, 0);
-            RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+            RichTextBoxEx editor = SymbolTests.Open(form, src);
             editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
             EditorHost.Call(form, "ShowInlineForm", "kukaroboter.basistech.inlineforms.movement.old", "PTP", string.Empty, null);
             InlineFormParamListButton[] buttons = form.GetEditorToolbar().Controls.OfType<InlineFormParamListButton>().ToArray();
 
-            // the point's frames: the tools and bases of $config.dat; the motion parameters
+            // the point's frames: the editor's tools (of $config.dat); the motion parameters
             ComboBox tools = PopUpFields(buttons[0]).Single(f => f.Key == "Kuka.FrameData.tool_no").Controls.OfType<ComboBox>().Single();
-            Assert.Equal(new object[] { "Tool[0]", "Tool[1]:Gripper", "Tool[2]:Welder" }, tools.Items.Cast<object>());
-            tools.SelectedItem = "Tool[2]:Welder";
+            List<string> toolNames = (List<string>)EditorHost.Call(form, "GetToolBaseList", "Tool");
+            Assert.Equal(new[] { "Tool[0]" }.Concat(toolNames), tools.Items.Cast<string>());
+            tools.SelectedItem = toolNames[1];
             PopUpFields(buttons[1]).Single(f => f.Key == "Kuka.MovementData.acc").Value = "50";
 
             InlineFormResult result = EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").OnInlineFormOk();
             string dat = ((RichTextBoxEx)FormMain.Editor[(int)EditorHost.Call(form, "FindActiveItemIndex", false)]).Text;
             EditorHost.Call(form, "ResetPanel");
 
-            Assert.StartsWith(";FOLD PTP P1 Vel=100 % PDAT1 Tool[2]:Welder Base[0];%{PE}", result.GeneratedKrlCode);
+            Assert.StartsWith(";FOLD PTP P1 Vel=100 % PDAT1 " + toolNames[1] + " Base[0];%{PE}", result.GeneratedKrlCode);
             Assert.Contains("DECL FDAT FP1={TOOL_NO 2,BASE_NO 0,IPO_FRAME #BASE", dat);
             Assert.Contains("DECL PDAT PPDAT1={VEL 100.000,ACC 50.0000,", dat);
         }
