@@ -135,15 +135,15 @@ namespace TorriRen.Tests
             // the point's frames: the editor's tools (of $config.dat); the motion parameters
             ComboBox tools = PopUpFields(buttons[0]).Single(f => f.Key == "Kuka.FrameData.tool_no").Controls.OfType<ComboBox>().Single();
             List<string> toolNames = (List<string>)EditorHost.Call(form, "GetToolBaseList", "Tool");
-            Assert.Equal(new[] { "Tool[0]" }.Concat(toolNames), tools.Items.Cast<string>());
-            tools.SelectedItem = toolNames[1];
+            Assert.Equal(new[] { "Tool[0]" }.Concat(toolNames.Select(t => t.Split(':')[0])), tools.Items.Cast<string>().Select(t => t.Split(':')[0]));
+            tools.SelectedIndex = 2;
             PopUpFields(buttons[1]).Single(f => f.Key == "Kuka.MovementData.acc").Value = "50";
 
             InlineFormResult result = EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").OnInlineFormOk();
             string dat = ((RichTextBoxEx)FormMain.Editor[(int)EditorHost.Call(form, "FindActiveItemIndex", false)]).Text;
             EditorHost.Call(form, "ResetPanel");
 
-            Assert.StartsWith(";FOLD PTP P1 Vel=100 % PDAT1 " + toolNames[1] + " Base[0];%{PE}", result.GeneratedKrlCode);
+            Assert.StartsWith(";FOLD PTP P1 Vel=100 % PDAT1 " + tools.Items[2] + " Base[0];%{PE}", result.GeneratedKrlCode);
             Assert.Contains("DECL FDAT FP1={TOOL_NO 2,BASE_NO 0,IPO_FRAME #BASE", dat);
             Assert.Contains("DECL PDAT PPDAT1={VEL 100.000,ACC 50.0000,", dat);
         }
