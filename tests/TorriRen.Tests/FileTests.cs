@@ -88,5 +88,20 @@ namespace TorriRen.Tests
 
             Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == src);
         }
+
+        [Fact]
+        public void HmiFileOpensItsDesignerAndBecomesTheCurrentFile()
+        {
+            FormMain form = EditorHost.Form;
+            string hmi = Path.Combine(Path.GetDirectoryName(EditorHost.WriteProgram("panel", "DEF panel( )\r\nEND\r\n", "DEFDAT panel\r\nENDDAT\r\n")), "panel.hmi");
+            File.WriteAllText(hmi, "<HMIDesigner>\r\n<Label Text=\"speed\"/>\r\n</HMIDesigner>\r\n");
+
+            form.LoadFile(hmi, true, true, -1, -1, 0);
+
+            object designer = FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+            Assert.IsType<MyHMIDesigner.Form1>(designer);
+            Assert.Contains("panel.hmi - ", form.Text);
+            Assert.Same(form.GetEditorHost(), ((Control)designer).Parent);
+        }
     }
 }

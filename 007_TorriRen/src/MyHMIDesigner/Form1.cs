@@ -201,6 +201,46 @@ namespace MyHMIDesigner
             }
         }
 
+        // The panel (left or right half of the split view) that holds the view, as on the editor control (late bound by ActivateItem).
+        public Control SelectedItem
+        {
+            get
+            {
+                return Parent;
+            }
+            set
+            {
+                Parent = value;
+            }
+        }
+
+        // The file shown, as on the editor control (late bound by LoadCachedFile for every open editor).
+        public string File
+        {
+            get
+            {
+                return sFileName;
+            }
+        }
+
+        // The text of the file shown (late bound by ActivateItem, as on the editor control).
+        public string Code
+        {
+            get
+            {
+                if (Operators.CompareString(sFileName, string.Empty, false) != 0 && System.IO.File.Exists(sFileName))
+                {
+                    return System.IO.File.ReadAllText(sFileName, Encoding.Default);
+                }
+                return string.Empty;
+            }
+        }
+
+        public bool OntentSetFocus()
+        {
+            return Focus();
+        }
+
         // Two letters of the editor language ("DE", "EN", ...).
         public void SetLanguage(string language)
         {
@@ -227,7 +267,7 @@ namespace MyHMIDesigner
         public void SetVarlist(string[,] varList)
         {
             sVarList = varList;
-            if (Operators.CompareString(sFileName, string.Empty, false) != 0 && File.Exists(sFileName))
+            if (Operators.CompareString(sFileName, string.Empty, false) != 0 && System.IO.File.Exists(sFileName))
             {
                 OpenFile(sFileName);
             }
@@ -240,12 +280,12 @@ namespace MyHMIDesigner
             try
             {
                 ElementListView().Items.Clear();
-                if (!File.Exists(path))
+                if (!System.IO.File.Exists(path))
                 {
                     return;
                 }
                 Dictionary<string, int> variables = BuildVariableIndex();
-                string[] lines = File.ReadAllLines(path, Encoding.Default);
+                string[] lines = System.IO.File.ReadAllLines(path, Encoding.Default);
                 for (int index = 0; index < lines.Length; index = checked(index + 1))
                 {
                     string line = lines[index].Trim();
