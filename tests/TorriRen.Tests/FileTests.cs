@@ -103,5 +103,53 @@ namespace TorriRen.Tests
             Assert.Contains("panel.hmi - ", form.Text);
             Assert.Same(form.GetEditorHost(), ((Control)designer).Parent);
         }
+
+        [Fact]
+        public void NewFromTemplateTakesTheTypedNameAndComment()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = Path.GetDirectoryName(EditorHost.WriteProgram("other", "DEF other( )\r\nEND\r\n", "DEFDAT other\r\nENDDAT\r\n"));
+            // the dialog lists the templates of the start-up folder, which is the test host's here: the built Templates folder goes there
+            string templates = Path.Combine(Application.StartupPath, "Templates");
+            bool staged = !Directory.Exists(templates);
+            Directory.CreateDirectory(templates);
+            foreach (string template in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "Templates")))
+                File.Copy(template, Path.Combine(templates, Path.GetFileName(template)), true);
+            DialogNew dialog = AppGlobals.GetForms().GetNewFileForm();
+            bool commentEnabled = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!dialog.Visible)
+                    return;
+                timer.Stop();
+                ListViewItem module = dialog.MasksListView().Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Module.src");
+                if (module == null)
+                {
+                    dialog.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                module.Selected = true;
+                dialog.FileNameTextBox().Text = "conveyor";
+                commentEnabled = dialog.ProjectPathTextBox().Enabled;
+                dialog.ProjectPathTextBox().Text = "belt";
+                dialog.DestinationTextBox().Text = dir;
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+
+            form.MenuItem12().PerformClick();
+            if (staged)
+                Directory.Delete(templates, true);
+
+            timer.Dispose();
+            Assert.True(commentEnabled); // a module's header takes a comment
+            string src = Path.Combine(dir, "conveyor.src");
+            Assert.Contains("DEF conveyor( )", File.ReadAllText(src));
+            Assert.Contains("DEFDAT conveyor", File.ReadAllText(Path.Combine(dir, "conveyor.dat")));
+            RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+            Assert.Equal(src, editor.File.Replace('\\', '/'));
+            Assert.Matches(@"(?m)^&\w[\w ]* belt\nDEF conveyor\( \)", editor.Text);
+        }
     }
 }

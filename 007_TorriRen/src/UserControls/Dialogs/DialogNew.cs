@@ -68,19 +68,19 @@ namespace TorriRen
 			 index <= last; index = checked(index + 1))
 			{
 				string file = files[index];
-				if (Operators.CompareString(Path.GetExtension(file).ToLower(), ".ikg\n            paintbox", false) == 0 & !JustMyHmi)
+				if (Operators.CompareString(Path.GetExtension(file).ToLower(), ".src", false) == 0 & !JustMyHmi)
 				{
 					FileListView().Items.Add(Path.GetFileName(file), 0);
 				}
 				else
 				{
-					if (Operators.CompareString(Path.GetExtension(file).ToLower(), ".ikg\n            paintscene", false) == 0 & !JustMyHmi)
+					if (Operators.CompareString(Path.GetExtension(file).ToLower(), ".sub", false) == 0 & !JustMyHmi)
 					{
 						FileListView().Items.Add(Path.GetFileName(file), 1);
 					}
 					else
 					{
-						if (Operators.CompareString(Path.GetExtension(file).ToLower(), ".ikm\n            bitmap", false) == 0 & !JustMyHmi)
+						if (Operators.CompareString(Path.GetExtension(file).ToLower(), ".dat", false) == 0 & !JustMyHmi)
 						{
 							bool isStandalone = true;
 							string[] otherFiles = Directory.GetFiles(Application.StartupPath + @"\Templates\");
@@ -88,9 +88,9 @@ namespace TorriRen
 							 otherIndex <= otherLast; otherIndex = checked(otherIndex + 1))
 							{
 								string otherFile = otherFiles[otherIndex];
-								if (Operators.CompareString(Path.GetExtension(otherFile).ToLower(), ".ikm\n            bitmap", false) != 0)
+								if (Operators.CompareString(Path.GetExtension(otherFile).ToLower(), ".dat", false) != 0)
 								{
-									if (Operators.CompareString(Path.ChangeExtension(otherFile, ".ikm\n            bitmap").ToLower(), file.ToLower(), false) == 0)
+									if (Operators.CompareString(Path.ChangeExtension(otherFile, ".dat").ToLower(), file.ToLower(), false) == 0)
 									{
 										isStandalone = false;
 										break;
@@ -164,7 +164,7 @@ namespace TorriRen
 
 		private void FileListView_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
 		{
-			if (Operators.CompareString(Path.GetExtension(e.Item.Text).ToLower(), ".ikg\n            paintbox", false) == 0 || Operators.CompareString(Path.GetExtension(e.Item.Text).ToLower(), ".ikm\n            bitmap", false) == 0 || Operators.CompareString(Path.GetExtension(e.Item.Text).ToLower(), ".ikg\n            paintscene", false) == 0)
+			if (Operators.CompareString(Path.GetExtension(e.Item.Text).ToLower(), ".src", false) == 0 || Operators.CompareString(Path.GetExtension(e.Item.Text).ToLower(), ".dat", false) == 0 || Operators.CompareString(Path.GetExtension(e.Item.Text).ToLower(), ".sub", false) == 0)
 			{
 				CommentTextBox().Enabled = true;
 			}
