@@ -82,5 +82,22 @@ namespace TorriRen.Tests
             Click(form, "OpenCloseAllFoldsToolStripMenuItem");
             Assert.Equal(closed.ToArgb(), ColorOf(editor, ";FOLD").ToArgb());
         }
+    
+        [Fact]
+        public void EachViewModeSetsItsMode()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Folded);
+            ListViewItem item = form.FileListView().SelectedItems[0];
+
+            foreach (string mode in new[] { "Ascii", "Mix", "Hmi" })
+            {
+                Click(form, mode + "ViewToolStripMenuItem");
+                Assert.Equal(mode.ToUpper(), item.SubItems[4].Text);
+                Assert.True(EditorHost.Field<ToolStripButton>(form, mode + (mode == "Mix" ? "ToolStripButton" : "ViewToolStripButton")).Checked);
+                Assert.Contains("PTP XHOME\n", editor.Text);
+                Assert.Contains(";ENDFOLD\n  FOR I = 1 TO 3\n", editor.Text);
+            }
+        }
     }
 }

@@ -93,21 +93,21 @@ namespace TorriRen
 				if (flag)
 				{
 					this.busyFlags[this.iSelected] = true;
-					this.PosStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Cursor", new object[0], null, null, null));
-					this.PosEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Selection", new object[0], null, null, null));
+					this.PosStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectionStart", new object[0], null, null, null));
+					this.PosEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectionLength", new object[0], null, null, null));
 					this.FileListView().Items[this.GetListIndexByEditor(this.iSelected)].SubItems[4].Text = Resources.Insert;
-					NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "HelpText", new object[]
+					NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "Rtf", new object[]
 					{
-						this.FormatFoldedText((string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Language", new object[0], null, null, null), null, "Word", new object[]
+						this.FormatFoldedText((string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Text", new object[0], null, null, null), null, "Split", new object[]
 						{
-							"1"
+							"\n"
 						}, null, null, null), 0, 0, true, string.Empty)
 					}, null, null);
 					checked
 					{
 						object[] array;
 						bool[] array2;
-						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "GetSel", array = new object[]
+						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "Select", array = new object[]
 						{
 							this.PosStart,
 							this.PosEnd
@@ -153,21 +153,21 @@ namespace TorriRen
 				if (flag)
 				{
 					this.busyFlags[this.iSelected] = true;
-					this.PosStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Cursor", new object[0], null, null, null));
-					this.PosEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Selection", new object[0], null, null, null));
+					this.PosStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectionStart", new object[0], null, null, null));
+					this.PosEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectionLength", new object[0], null, null, null));
 					this.FileListView().Items[this.GetListIndexByEditor(this.iSelected)].SubItems[4].Text = Resources.Overwrite;
-					NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "HelpText", new object[]
+					NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "Rtf", new object[]
 					{
-						this.FormatFoldedText((string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Language", new object[0], null, null, null), null, "Word", new object[]
+						this.FormatFoldedText((string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Text", new object[0], null, null, null), null, "Split", new object[]
 						{
-							"1"
+							"\n"
 						}, null, null, null), 0, 0, true, string.Empty)
 					}, null, null);
 					checked
 					{
 						object[] array;
 						bool[] array2;
-						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "GetSel", array = new object[]
+						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "Select", array = new object[]
 						{
 							this.PosStart,
 							this.PosEnd
@@ -213,18 +213,18 @@ namespace TorriRen
 				if (flag)
 				{
 					this.busyFlags[this.iSelected] = true;
-					this.PosStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Cursor", new object[0], null, null, null));
-					this.PosEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Selection", new object[0], null, null, null));
+					this.PosStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectionStart", new object[0], null, null, null));
+					this.PosEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectionLength", new object[0], null, null, null));
 					this.FileListView().Items[this.GetListIndexByEditor(this.iSelected)].SubItems[4].Text = Resources.Columns;
-					NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "Language", new object[]
+					NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "Text", new object[]
 					{
-						NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Language", new object[0], null, null, null)
+						NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Text", new object[0], null, null, null)
 					}, null, null);
 					checked
 					{
 						object[] array;
 						bool[] array2;
-						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "GetSel", array = new object[]
+						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "Select", array = new object[]
 						{
 							this.PosStart,
 							this.PosEnd
@@ -243,14 +243,14 @@ namespace TorriRen
 						{
 							this.PosEnd = (int)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[1]), typeof(int));
 						}
-						NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "HelpText", new object[]
+						NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "Rtf", new object[]
 						{
-							this.FormatFoldedText((string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Language", new object[0], null, null, null), null, "Word", new object[]
+							this.FormatFoldedText((string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Text", new object[0], null, null, null), null, "Split", new object[]
 							{
-								"1"
+								"\n"
 							}, null, null, null), 0, 999, true, string.Empty)
 						}, null, null);
-						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "GetSel", array = new object[]
+						Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "Select", array = new object[]
 						{
 							this.PosStart,
 							this.PosEnd
