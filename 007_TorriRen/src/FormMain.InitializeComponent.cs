@@ -1867,6 +1867,7 @@ namespace TorriRen
 			// OpenKfdWizardToolStripMenuItem
 			this.OpenKfdWizardToolStripMenuItem.Name = "KfdAssistentÖffnenToolStripMenuItem";
 			this.OpenKfdWizardToolStripMenuItem.Text = "Open KFD assistant";
+			this.OpenKfdWizardToolStripMenuItem.Click += new System.EventHandler(this.OpenKfdWizardMenu_Click);
 			// ContextMenuEditor
 			this.ContextMenuEditor.Items.AddRange(new ToolStripItem[] { this.CopyToolStripMenuItem1, this.CopyToolStripMenuItem2, this.PasteToolStripMenuItem2, this.DeleteLineToolStripMenuItem1, this.SelectAllMenuItem, this.FindToolStripMenuItem1, this.ToolStripMenuItem7Separator, this.GoToDeclarationToolStripMenuItem, this.SearchAllReferencesToolStripMenuItem, this.ToolStripSeparator8, this.CommentOutSelectedToolStripMenuItem1, this.CommentInSelectedToolStripMenuItem1, this.UppercaseToolStripMenuItem, this.LowercaseToolStripMenuItem1, this.CapitalizeToolStripMenuItem1, this.SwapCaseToolStripMenuItem1, this.ToolStripMenuItem29Separator, this.EditInlineFormToolStripMenuItem });
 			this.ContextMenuEditor.Name = "ContextMenuEditor";
@@ -1970,7 +1971,6 @@ namespace TorriRen
 			this.ContextMenuTpUser.Items.AddRange(new ToolStripItem[] { this.KfdFileToolStripMenuItem, this.EditToolStripMenuItem1 });
 			this.ContextMenuTpUser.Name = "ContextMenuTpUser";
 			// KfdFileToolStripMenuItem
-			this.KfdFileToolStripMenuItem.Enabled = false;
 			this.KfdFileToolStripMenuItem.Name = "KfdfileToolStripMenuItem";
 			this.KfdFileToolStripMenuItem.Text = "KFD file";
 			// EditToolStripMenuItem1

@@ -33,5 +33,31 @@ namespace TorriRen.Tests
             Assert.Single(preview.GetPreviewPageInfo());
             Assert.Equal(form.RichTextBoxPrintCtrl().TextLength, EditorHost.Field<int>(form, "ScrollPosition"));
         }
+
+        [Fact]
+        public void KfdAssistantAndDialogOpenFromTheirMenuItems()
+        {
+            FormMain form = EditorHost.Form;
+            EditorHost.Field<ToolStripMenuItem>(form, "OpenKfdWizardToolStripMenuItem").PerformClick();
+            FormKfdAssistent assistant = AppGlobals.GetForms().ejd();
+            try
+            {
+                Assert.True(assistant.Visible);
+                assistant.FirstSideButton().PerformClick();
+                Assert.Equal(6, assistant.DataGrid().Rows.Count);
+                Assert.Equal("STRING", assistant.DataGrid()[1, 0].Value);
+                assistant.FifthSideButton().PerformClick();
+                Assert.Equal(10, assistant.DataGrid().Rows.Count);
+                Assert.Equal("INTEGER", assistant.DataGrid()[1, 0].Value);
+            }
+            finally
+            {
+                assistant.Close();
+            }
+
+            ProjectTests.AnswerNextDialog("Button2");
+            form.MenuItemEight().PerformClick();
+            Assert.Equal(2, AppGlobals.GetForms().eje().iAnswer);
+        }
     }
 }

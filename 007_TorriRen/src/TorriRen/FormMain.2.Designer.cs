@@ -492,7 +492,28 @@ namespace TorriRen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void MenuItemEight(ToolStripMenuItem a)
         {
+            EventHandler b = new EventHandler(KfdFileMenu_Click);
+            ToolStripMenuItem c = this.KfdFileToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click -= b;
+            }
             this.KfdFileToolStripMenuItem = a;
+            c = this.KfdFileToolStripMenuItem;
+            if (c != null)
+            {
+                c.Click += b;
+            }
+        }
+
+        private void KfdFileMenu_Click(object sender, EventArgs e)
+        {
+            AppGlobals.GetForms().eje().ShowDialog();
+        }
+
+        private void OpenKfdWizardMenu_Click(object sender, EventArgs e)
+        {
+            AppGlobals.GetForms().ejd().Show();
         }
 
         internal virtual ToolStripMenuItem MenuItemNine()
