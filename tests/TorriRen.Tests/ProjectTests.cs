@@ -75,11 +75,13 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form;
             string target = Path.Combine(Path.GetTempPath(), "imp" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(target);
-            // the editor reads its data from the start-up folder, which is the test host's here: the built Robots folder goes there
+            // the editor reads its data from the start-up folder, which is the test host's here (shared by runs at the same time): the built template goes there
             string robots = Path.Combine(Application.StartupPath, "Robots");
-            bool staged = !Directory.Exists(robots);
             Directory.CreateDirectory(robots);
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "Robots", "KRC4.zip"), Path.Combine(robots, "KRC4.zip"), true);
+            string copy = Path.Combine(robots, Guid.NewGuid().ToString("N"));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "Robots", "KRC4.zip"), copy);
+            try { File.Move(copy, Path.Combine(robots, "KRC4.zip")); }
+            catch (IOException) { File.Delete(copy); }
 
             string listed = null;
             AnswerNextDialog("OK", dialog =>
@@ -91,8 +93,6 @@ namespace TorriRen.Tests
                 robot.GetTargetFolderBox().Text = target;
             });
             form.SecondButton().PerformClick();
-            if (staged)
-                Directory.Delete(robots, true);
 
             Assert.Equal("KRC4.zip", listed);
             Assert.True(Directory.Exists(Path.Combine(target, "Cell1", "KRC", "R1", "Program")));
