@@ -399,7 +399,7 @@ namespace TorriRen
 
 		internal string GetWordAt(int index)
 		{
-			string delimiters = "{[(";
+			string delimiters = " \t,;=+-*/<>()[]{}.:#";
 			bool found = false;
 			string result;
 			try
@@ -419,6 +419,10 @@ namespace TorriRen
 					position = (int)Conversions.ChangeType(lineArgs[0], typeof(int));
 				}
 				int line = Conversions.ToInteger(lineValue);
+				position = Conversions.ToInteger(NewLateBinding.LateGet(Editor[index], null, "getLineIndex", new object[]
+				{
+					line
+				}, null, null, null));
 				int lineEnd = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(Editor[index], null, "getLineIndex", new object[]
 				{
 					checked(line + 1)

@@ -102,7 +102,7 @@ namespace TorriRen
 							{
 								entryName = entryName.Substring(0, entryName.IndexOf("(")).Trim();
 							}
-							if (Operators.CompareString(sVar[i, 3], sActFileName, false) == 0 || Operators.CompareString(sVar[i, 3].ToLower(), Path.ChangeExtension(sActFileName, "exs").ToLower(), false) == 0)
+							if (Operators.CompareString(sVar[i, 3], sActFileName, false) == 0 || Operators.CompareString(sVar[i, 3].ToLower(), Path.ChangeExtension(sActFileName, ".dat").ToLower(), false) == 0)
 							{
 								if (Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0 && Operators.CompareString(sVar[i, 7], "", false) == 0)
 								{
@@ -293,7 +293,7 @@ namespace TorriRen
 						entryName = sStruc[i, 0];
 						if (Operators.CompareString(entryName, "", false) != 0)
 						{
-							if (Operators.CompareString(sStruc[i, 3], sActFileName, false) == 0 || Operators.CompareString(sStruc[i, 3].ToLower(), Path.ChangeExtension(sActFileName, "exs").ToLower(), false) == 0)
+							if (Operators.CompareString(sStruc[i, 3], sActFileName, false) == 0 || Operators.CompareString(sStruc[i, 3].ToLower(), Path.ChangeExtension(sActFileName, ".dat").ToLower(), false) == 0)
 							{
 								if (Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
 								{
@@ -389,7 +389,7 @@ namespace TorriRen
 						entryName = sEnum[i, 0];
 						if (Operators.CompareString(entryName, "", false) != 0)
 						{
-							if (Operators.CompareString(sEnum[i, 2], sActFileName, false) == 0 || Operators.CompareString(sEnum[i, 2].ToLower(), Path.ChangeExtension(sActFileName, "exs").ToLower(), false) == 0)
+							if (Operators.CompareString(sEnum[i, 2], sActFileName, false) == 0 || Operators.CompareString(sEnum[i, 2].ToLower(), Path.ChangeExtension(sActFileName, ".dat").ToLower(), false) == 0)
 							{
 								if (Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
 								{

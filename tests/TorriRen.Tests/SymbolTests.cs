@@ -144,5 +144,56 @@ namespace TorriRen.Tests
             Assert.Contains(Rows(form, "sFunc"), r => r[0] == "envproc(p:IN)");
             Assert.Contains(Rows(form, "sVar"), r => r[0] == "pair" && r[1] == "PAIR_T");
         }
+
+        // moves the caret as a user does and waits for the scope worker the selection starts (the editor on the
+        // screen has its window: Mono raises SelectionChanged only then)
+        static void Caret(FormMain form, RichTextBoxEx editor, int position)
+        {
+            IntPtr window = editor.Handle;
+            while (form.GetBackgroundWorker().IsBusy)
+                Application.DoEvents();
+            editor.Select(position, 0);
+            Application.DoEvents();
+            while (form.GetBackgroundWorker().IsBusy)
+                Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void FunctionListMovesTheCaretAndFollowsTheScope()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.dat"));
+            RichTextBoxEx editor = Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.src"));
+            ComboIcon list = form.GetEncodingIcon().Items.Count > 0 ? form.GetEncodingIcon() : form.GetLineEndingIcon();
+            Assert.Equal(new[] { "prog1( )", "helper( )", "twice(n:IN)" }, list.Items.Cast<object>().Select(i => i.ToString()).ToArray());
+
+                       list.SelectedIndex = 1;
+            Assert.Equal(editor.Text.IndexOf("helper( )"), editor.SelectionStart);
+
+            Caret(form, editor, editor.Text.IndexOf("DECL REAL h"));
+            Assert.Equal("helper", EditorHost.Field<string>(form, "CurrentScope"));
+            Caret(form, editor, editor.Text.IndexOf("RETURN n*2"));
+            Assert.Equal("twice", EditorHost.Field<string>(form, "CurrentScope"));
+            Assert.Equal("twice(n:IN)", list.SelectedItem.ToString());
+        }
+
+        [Fact]
+        public void GoToDefinitionMovesTheCaretToTheDeclInTheDat()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            RichTextBoxEx dat = Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.dat"));
+            RichTextBoxEx src = Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.src"));
+            Caret(form, src, src.Text.IndexOf("mycol = #red") + 2);
+
+            Assert.Equal("mycol", form.GetWordAt(EditorHost.Field<int>(form, "iSelected")));
+            form.GetMainMenuItem().PerformClick();
+
+            Assert.Same(dat, FormMain.Editor[EditorHost.Field<int>(form, "iSelected")]);
+            Assert.Equal(dat.Text.IndexOf("mycol=#red"), dat.SelectionStart);
+            Assert.Equal("mycol", dat.SelectedText);
+        }
     }
 }

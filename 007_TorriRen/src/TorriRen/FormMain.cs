@@ -357,21 +357,21 @@ namespace TorriRen
                     {
                         if (Operators.CompareString(SPLIT_learn[0].ToUpper(), "DEFFCT", false) == 0 | Operators.CompareString(SPLIT_learn[0].ToUpper(), "DEF", false) == 0 | (Operators.CompareString(SPLIT_learn[0].ToUpper(), "GLOBAL", false) == 0 & (Operators.CompareString(SPLIT_learn[1].ToUpper(), "DEFFCT", false) == 0 | Operators.CompareString(SPLIT_learn[1].ToUpper(), "DEF", false) == 0)))
                         {
-                            if (array[num37].IndexOf(" (") > 0 && array[num37].IndexOf(")") > 0)
+                            if (array[num37].IndexOf("(") > 0 && array[num37].IndexOf(")") > 0)
                             {
                                 array[num37] = Strings.Replace(array[num37], "GLOBAL", string.Empty, 1, 1, CompareMethod.Text).Trim();
-                                if (array[num37].StartsWith("DEFFCT", StringComparison.OrdinalIgnoreCase))
+                                if (array[num37].StartsWith("DEF", StringComparison.OrdinalIgnoreCase))
                                 {
                                     var array2 = Strings.Split(array[num37], " ", 2, CompareMethod.Binary);
                                     if (array2.Length > 1)
-                                        CurrentScope = array2[1].Substring(0, array2[1].IndexOf(" (")).Trim();
+                                        CurrentScope = array2[1].Substring(0, array2[1].IndexOf("(")).Trim();
                                 }
 
-                                if (array[num37].StartsWith("DEF", StringComparison.OrdinalIgnoreCase))
+                                if (array[num37].StartsWith("DEFFCT", StringComparison.OrdinalIgnoreCase))
                                 {
                                     var array2 = Strings.Split(array[num37], " ", 3, CompareMethod.Binary);
                                     if (array2.Length > 2)
-                                        CurrentScope = array2[2].Substring(0, array2[2].IndexOf(" (")).Trim();
+                                        CurrentScope = array2[2].Substring(0, array2[2].IndexOf("(")).Trim();
                                 }
                             }
 
@@ -513,7 +513,7 @@ namespace TorriRen
 
                 IsSelectingItem = true;
                 ComboIcon cComboIcon;
-                if (NewLateBinding.LateGet(Editor[iSelected], null, "WordWrap", new object[0], null, null, null) == (object)GetEditorHost())
+                if (NewLateBinding.LateGet(Editor[iSelected], null, "SelectedItem", new object[0], null, null, null) == (object)GetEditorHost())
                     cComboIcon = GetEncodingIcon();
                 else
                     cComboIcon = GetLineEndingIcon();
@@ -521,7 +521,7 @@ namespace TorriRen
                 var i = 0;
                 while (i <= num)
                 {
-                    if (Conversions.ToBoolean(Conversions.ToBoolean(NewLateBinding.LateGet(NewLateBinding.LateGet(cComboIcon.Items[i], null, "Text", new object[0], null, null, null), null, "StartsWith", new object[] { CurrentScope + " (" }, null, null, null)) || Conversions.ToBoolean(NewLateBinding.LateGet(NewLateBinding.LateGet(cComboIcon.Items[i], null, "Text", new object[0], null, null, null), null, "StartsWith", new object[] { CurrentScope + " =" }, null, null, null))))
+                    if (Conversions.ToBoolean(Conversions.ToBoolean(NewLateBinding.LateGet(NewLateBinding.LateGet(cComboIcon.Items[i], null, "Text", new object[0], null, null, null), null, "StartsWith", new object[] { CurrentScope + "(" }, null, null, null)) || Conversions.ToBoolean(NewLateBinding.LateGet(NewLateBinding.LateGet(cComboIcon.Items[i], null, "Text", new object[0], null, null, null), null, "StartsWith", new object[] { CurrentScope + " =" }, null, null, null))))
                     {
                         cComboIcon.SelectedIndex = i;
                         break;

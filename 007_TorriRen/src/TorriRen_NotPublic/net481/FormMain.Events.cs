@@ -80,14 +80,14 @@ namespace TorriRen
 				if (sender == (object)this.GetEncodingIcon())
 				{
 					this.IsConnected = true;
-					this.LocateItem(this.GetEncodingIcon().SelectedItem.ToString().Substring(0, this.GetEncodingIcon().SelectedItem.ToString().IndexOf(" - ")).Trim(), "ReadString", false);
-					NewLateBinding.LateCall(Editor[this.iSelected], null, "$3", new object[0], null, null, null, true);
+					this.LocateItem(this.GetEncodingIcon().SelectedItem.ToString().Substring(0, this.GetEncodingIcon().SelectedItem.ToString().IndexOf("(")).Trim(), StringTable.axp(291756946), false);
+					NewLateBinding.LateCall(Editor[this.iSelected], null, "Focus", new object[0], null, null, null, true);
 				}
 				else
 				{
 					this.IsConnected = true;
-					this.LocateItem(this.GetLineEndingIcon().SelectedItem.ToString().Substring(0, this.GetLineEndingIcon().SelectedItem.ToString().IndexOf(" - ")).Trim(), "ReadString", false);
-					NewLateBinding.LateCall(Editor[this.RowIndex], null, "$3", new object[0], null, null, null, true);
+					this.LocateItem(this.GetLineEndingIcon().SelectedItem.ToString().Substring(0, this.GetLineEndingIcon().SelectedItem.ToString().IndexOf("(")).Trim(), StringTable.axp(291756946), false);
+					NewLateBinding.LateCall(Editor[this.RowIndex], null, "Focus", new object[0], null, null, null, true);
 				}
 			}
 			catch (Exception ex)
