@@ -195,5 +195,29 @@ namespace TorriRen.Tests
             Assert.Equal(dat.Text.IndexOf("mycol=#red"), dat.SelectionStart);
             Assert.Equal("mycol", dat.SelectedText);
         }
+
+        [Fact]
+        public void FindReferencesListsEachUse()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            form.SetEnvironment(dir, string.Empty, false, string.Empty);
+            string dat = Path.Combine(dir, "KRC", "R1", "Program", "prog1.dat");
+            Open(form, dat);
+            RichTextBoxEx src = Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.src"));
+            Caret(form, src, src.Text.IndexOf("mycol = #red") + 2);
+
+            form.MenuItemC().PerformClick();
+            FormFindResult found = Application.OpenForms.OfType<FormFindResult>().Last();
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(found, "_searchWorker").IsBusy)
+                Application.DoEvents();
+            Application.DoEvents();
+            // the project's files and the files open in the editor (other programs of the run use the name too)
+            string[][] hits = found.GetResultList().Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[3].Text, i.SubItems[1].Text })
+                .Where(hit => hit[0].StartsWith(dir)).ToArray();
+            found.Close();
+
+            Assert.Equal(new[] { new[] { dat, "4" }, new[] { src.File, "4" } }, hits.OrderBy(hit => hit[0]));
+        }
     }
 }

@@ -128,7 +128,7 @@ namespace TorriRen
                         }
                     default:
                         {
-                            AddEntry(FormTranslator.Translate(Strings.Chr(34).ToString() + "{0}" + Strings.Chr(34).ToString() + "{1}" + Strings.Chr(34).ToString() + "{2}" + Strings.Chr(34).ToString() + "{3}" + Strings.Chr(34).ToString() + "{4}" + Strings.Chr(34).ToString(), cControl, string.Empty, string.Empty, string.Empty), "Search4Var", 0, 0);
+                            AddEntry(FormTranslator.Translate(StringTable.axp(291756859), cControl, string.Empty, string.Empty, string.Empty), "Search4Var", 0, 0);
                             break;
                         }
                 }
@@ -136,7 +136,7 @@ namespace TorriRen
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                AddEntry(FormTranslator.Translate(Strings.Chr(34).ToString() + "{0}" + Strings.Chr(34).ToString() + "{1}" + Strings.Chr(34).ToString() + "{2}" + Strings.Chr(34).ToString() + "{3}" + Strings.Chr(34).ToString() + "{4}" + Strings.Chr(34).ToString(), cControl, string.Empty, string.Empty, string.Empty), "Search4Var", 0, 0);
+                AddEntry(FormTranslator.Translate(StringTable.axp(291756859), cControl, string.Empty, string.Empty, string.Empty), "Search4Var", 0, 0);
                 ProjectData.ClearProjectError();
             }
         }
@@ -197,7 +197,7 @@ namespace TorriRen
                 {
                     if (text.Contains(" ="))
                         text = text.Substring(0, text.IndexOf(" =")).Trim();
-                    if (Operators.CompareString(sVar[num, 4], ".dat", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
+                    if (Operators.CompareString(sVar[num, 4], "False", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
                     {
                         if (Operators.CompareString(sVar[num, 3], "$CONFIG.DAT", false) == 0)
                         {
@@ -220,7 +220,7 @@ namespace TorriRen
             var n4 = LastFunctionIndex();
             for (num = 0; num <= n4; num = checked(num + 1))
             {
-                if (Operators.CompareString(sFunc[num, 3], sActFileName, false) == 0 && Operators.CompareString(sFunc[num, 0].Substring(0, sFunc[num, 0].IndexOf(" (")).Trim().ToLower(), cVarName.ToLower(), false) == 0)
+                if (Operators.CompareString(sFunc[num, 3], sActFileName, false) == 0 && Operators.CompareString(sFunc[num, 0].Substring(0, sFunc[num, 0].IndexOf("(")).Trim().ToLower(), cVarName.ToLower(), false) == 0)
                 {
                     cRTBFileName = sFunc[num, 3];
                     cLine = Conversions.ToInteger(sFunc[num, 6]);
@@ -233,7 +233,7 @@ namespace TorriRen
             var n5 = LastFunctionIndex();
             for (num = 0; num <= n5; num = checked(num + 1))
             {
-                if (Operators.CompareString(sFunc[num, 4], ".dat", false) == 0 && Operators.CompareString(sFunc[num, 0].Substring(0, sFunc[num, 0].IndexOf(" (")).Trim().ToLower(), cVarName.ToLower(), false) == 0)
+                if (Operators.CompareString(sFunc[num, 4], ".dat", false) == 0 && Operators.CompareString(sFunc[num, 0].Substring(0, sFunc[num, 0].IndexOf("(")).Trim().ToLower(), cVarName.ToLower(), false) == 0)
                 {
                     if (Operators.CompareString(sFunc[num, 3], "$CONFIG.DAT", false) == 0)
                     {
