@@ -68,9 +68,10 @@ internal sealed class DocumentArchive : IDisposable
     }
   }
 
+  // The name the caller shows the document under and names its environment with (the file name when empty): the archive's comment.
   public string GetPassword()
   {
-    return password;
+    return zip == null || zip.Comment == null ? string.Empty : zip.Comment.Trim();
   }
 
   public List<PackedFile> GetFiles()

@@ -93,7 +93,7 @@ namespace TorriRen
                 string sPass = bvc.GetPassword();
                 bvc.Dispose();
                 this.sActDir = Path.GetDirectoryName(a);
-                File.WriteAllText(b + "\\ACTPATH.CFG", a + ":" + sPass);
+                File.WriteAllText(b + "\\ACTPATH.CFG", a);
                 AppGlobals.GetForms().GetStartPage().Hide();
                 this.ShowProjectExplorer();
                 this.BringToFront();

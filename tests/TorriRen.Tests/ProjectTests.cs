@@ -102,5 +102,30 @@ namespace TorriRen.Tests
             Assert.Equal(new[] { "KRC" }, project.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
             project.Remove();
         }
+
+        [Fact]
+        public void DocumentIsShownUnderItsNameAndRemembersItsPath()
+        {
+            FormMain form = EditorHost.Form;
+            string document = Path.Combine(Path.GetTempPath(), "doc" + Guid.NewGuid().ToString("N") + ".srf");
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.Password = "secret";
+                zip.AddEntry("KRC/R1/Program/cell.src", "DEF cell( )\r\nEND\r\n").Attributes = FileAttributes.Hidden;
+                zip.Comment = "Cell 7";
+                zip.Save(document);
+            }
+
+            AnswerNextDialog("OK", dialog => { foreach (TextBox box in Controls(dialog).OfType<TextBox>()) box.Text = "secret"; });
+            AnswerNextDialog("No");
+            form.LoadFile(document, true, true, -1, -1, 0);
+
+            TreeNode node = form.NavigationTree().Nodes.Cast<TreeNode>().Last();
+            string folder = ((FileTreeView.NodeData)node.Tag).Text;
+            node.Remove();
+            Assert.Equal("Cell 7", node.Text);
+            Assert.Equal(document, File.ReadAllText(Path.Combine(folder, "ACTPATH.CFG")));
+            Assert.Contains("DEF cell", File.ReadAllText(Path.Combine(folder, "KRC", "R1", "Program", "cell.src")));
+        }
     }
 }
