@@ -286,7 +286,7 @@ namespace TorriRen {
                     dbPath = path;
                 }
 
-                if (!File.Exists(sEnvPathData + StringTable.axp(291713340))) {
+                if (!File.Exists(dbPath)) {
                     return;
                 }
 
@@ -313,7 +313,7 @@ namespace TorriRen {
                     dbPath = path;
                 }
 
-                if (!File.Exists(sEnvPathData + StringTable.axp(291713340))) {
+                if (!File.Exists(dbPath)) {
                     return;
                 }
 
