@@ -733,6 +733,7 @@ namespace TorriRen
 			// ZoomMToolStripMenuItem
 			this.ZoomMToolStripMenuItem.Name = "ZoommToolStripMenuItem";
 			this.ZoomMToolStripMenuItem.Text = "Zoom out";
+			this.ZoomMToolStripMenuItem.Click += this.ZoomOutClick;
 			// ToolStripMenuItem8Separator
 			this.ToolStripMenuItem8Separator.Name = "ToolStripMenuItem8";
 			// ObjectBrowserToolStripMenuItem

@@ -678,7 +678,7 @@ namespace TorriRen
             }
         }
 
-        // View > Zoom (parent of the zoom levels)
+        // View > Zoom in
         internal virtual ToolStripMenuItem __n0c729be671cc26b0ef1efa1a()
         {
             return ZoomToolStripMenuItem;
@@ -687,7 +687,19 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void __n0c729be671cc26b0ef1efa1a(ToolStripMenuItem a)
         {
+            EventHandler value = ZoomInClick;
+            ToolStripMenuItem tmp = ZoomToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
             ZoomToolStripMenuItem = a;
+            tmp = ZoomToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
         }
 
         // View > Object browser (FormObjectBrowser)
@@ -1191,7 +1203,22 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void ZoomDropDown(ToolStripSplitButton a)
         {
+            EventHandler value = NavigateStartClick;
+            ToolStripItemClickedEventHandler value2 = ZoomItemClicked;
+            ToolStripSplitButton tmp = ZoomToolStripDropDownButton;
+            if (tmp != null)
+            {
+                tmp.ButtonClick -= value;
+                tmp.DropDownItemClicked -= value2;
+            }
+
             ZoomToolStripDropDownButton = a;
+            tmp = ZoomToolStripDropDownButton;
+            if (tmp != null)
+            {
+                tmp.ButtonClick += value;
+                tmp.DropDownItemClicked += value2;
+            }
         }
 
         // file list > Close (MenuItem44)

@@ -99,5 +99,23 @@ namespace TorriRen.Tests
                 Assert.Contains(";ENDFOLD\n  FOR I = 1 TO 3\n", editor.Text);
             }
         }
+    
+        [Fact]
+        public void ZoomItemsSetTheZoom()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program);
+
+            Click(form, "Zoom150ToolStripMenuItem");
+            Assert.Equal(1.5f, editor.ZoomFactor, 2);
+            Assert.Equal("150% ", form.ZoomDropDown().Text);
+            Click(form, "ZoomToolStripMenuItem");
+            Assert.Equal(1.6f, editor.ZoomFactor, 2);
+            Click(form, "ZoomMToolStripMenuItem");
+            Click(form, "ZoomMToolStripMenuItem");
+            Assert.Equal(1.4f, editor.ZoomFactor, 2);
+            form.ZoomDropDown().PerformButtonClick();
+            Assert.Equal(1f, editor.ZoomFactor, 2);
+        }
     }
 }

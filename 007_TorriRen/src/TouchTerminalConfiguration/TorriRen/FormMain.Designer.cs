@@ -260,6 +260,22 @@ namespace TorriRen
             SetZoom(-100);
         }
 
+        // zoom drop-down: a percentage item ("150%") sets that zoom
+        private void ZoomItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            SetZoom(Conversions.ToInteger(e.ClickedItem.Text.Replace("%", string.Empty)));
+        }
+
+        private void ZoomInClick(object sender, System.EventArgs e)
+        {
+            SetZoom(checked((int)Math.Round(CharWidth) + 10));
+        }
+
+        private void ZoomOutClick(object sender, System.EventArgs e)
+        {
+            SetZoom(checked((int)Math.Round(CharWidth) - 10));
+        }
+
         private void ReloadClick(object sender, System.EventArgs e)
         {
             ShowPositionRename();
