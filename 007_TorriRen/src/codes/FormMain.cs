@@ -249,7 +249,7 @@ namespace TorriRen
                         this.GetBackgroundWorker().RunWorkerAsync();
                     }
                     this.RebuildFunctionList();
-                    this.RefreshErrorList(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Code", new object[] {
+                    this.RefreshErrorList(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "File", new object[] {
                     }, null, null, null)), true);
                 }
                 else if (Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectedItem", new object[] {
