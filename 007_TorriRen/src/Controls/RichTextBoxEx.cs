@@ -159,6 +159,40 @@ namespace TorriRen
 			base.Select(start, length);
 		}
 
+		// .NET selects the text Find found (unless NoHighlight is given), Mono only returns its position: it is selected here.
+		// Mono also ends a whole word only at blanks and brackets: a match is taken as a whole word when no letter, digit or _ touches it.
+		public new int Find(string str, int start, int end, RichTextBoxFinds options)
+		{
+			int found = base.Find(str, start, end, options & ~RichTextBoxFinds.WholeWord);
+			while (found >= 0 && (options & RichTextBoxFinds.WholeWord) != 0 && (IsWordChar(checked(found - 1)) || IsWordChar(checked(found + str.Length))))
+			{
+				if ((options & RichTextBoxFinds.Reverse) != 0)
+				{
+					end = checked(found + str.Length - 1);
+				}
+				else
+				{
+					start = checked(found + 1);
+				}
+				found = base.Find(str, start, end, options & ~RichTextBoxFinds.WholeWord);
+			}
+			if (found >= 0 && (options & RichTextBoxFinds.NoHighlight) == 0)
+			{
+				Select(found, str.Length);
+			}
+			return found;
+		}
+
+		public new int Find(string str, int start, RichTextBoxFinds options)
+		{
+			return Find(str, start, -1, options);
+		}
+
+		private bool IsWordChar(int index)
+		{
+			return index >= 0 && index < TextLength && (char.IsLetterOrDigit(Text[index]) || Text[index] == '_');
+		}
+
 		private static string ForReader(string rtf)
 		{
 			if (rtf == null || Type.GetType("Mono.Runtime") == null)
