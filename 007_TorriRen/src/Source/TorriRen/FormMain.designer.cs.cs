@@ -589,6 +589,11 @@ namespace TorriRen
 				FormMain.ClassEntry entry = new FormMain.ClassEntry();
 				entry.name = a;
 				entry.path = b;
+				// Kinds other than W, I and E are kept under the kind they stand for: errors (Exception, ...Error, "10" from failed steps) or infos.
+				if (Operators.CompareString(b, "W", false) != 0 && Operators.CompareString(b, "I", false) != 0 && Operators.CompareString(b, "E", false) != 0)
+				{
+					entry.path = (b.Contains("Error") || Operators.CompareString(b, "Exception", false) == 0 || Operators.CompareString(b, "10", false) == 0) ? "E" : "I";
+				}
 				entry.start = c;
 				entry.length = d;
 				entry.text = Strings.Format(DateAndTime.TimeOfDay.Hour, "00") + ":" + Strings.Format(DateAndTime.TimeOfDay.Minute, "00") + ":" + Strings.Format(DateAndTime.TimeOfDay.Second, "00");
