@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    public class CheckAndSearchTests
+    {
+        static RichTextBoxEx Open(FormMain form, string name, string src)
+        {
+            string path = EditorHost.WriteProgram(name, src, "DEFDAT " + name + "\r\nENDDAT\r\n");
+            form.LoadFile(path, true, true, -1, -1, 0);
+            return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+        }
+
+        static string LastMessage(FormMain form) =>
+            form.GetResultList().Items[form.GetResultList().Items.Count - 1].SubItems[2].Text;
+
+        [Fact]
+        public void JumpToPutsTheCaretOnTheErrorsLine()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "jump", "DEF jump( )\r\n  INT i\r\n  i = 1\r\n  ENDWHILE\r\nEND\r\n");
+            for (DateTime end = DateTime.Now.AddSeconds(30); (editor.KrlErrors.Count == 0 || EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy) && DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+            // the file is chosen in the file list, as a user does to see its errors
+            EditorHost.Call(form, "ActivateItem", form.FileListView().Items.Cast<ListViewItem>().First(item => item.SubItems[2].Text == editor.File).Index, true, false);
+            ListViewItem error = form.SecondListView().Items.Cast<ListViewItem>().First(item => item.Text.Contains("ENDWHILE"));
+            Assert.Equal(editor.File, error.SubItems[4].Text);
+            editor.Select(0, 0);
+            error.Selected = true;
+            form.MenuItemG().PerformClick();
+            Assert.Equal(3, editor.GetLineFromCharIndex(editor.SelectionStart));
+        }
+
+        [Fact]
+        public void LoggedErrorStaysListedAndTheErrorCountEqualsTheList()
+        {
+            FormMain form = EditorHost.Form;
+            try
+            {
+                throw new InvalidOperationException("logged by ShowErrorDetails");
+            }
+            catch (Exception ex)
+            {
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
+                form.ShowErrorDetails();
+                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+            }
+            // hiding and showing the infos refreshes the list
+            form.GetItalicButton().PerformClick();
+            form.GetItalicButton().PerformClick();
+            ListViewItem[] errors = form.GetResultList().Items.Cast<ListViewItem>().Where(item => item.ImageIndex == 2).ToArray();
+            Assert.Contains(errors, item => item.SubItems[2].Text.Contains("logged by ShowErrorDetails"));
+            Assert.Equal(errors.Length + " Errors", form.GetBoldButton().Text);
+        }
+
+        [Fact]
+        public void FindCountAndReplaceAllGoThroughEveryMatch()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "cnt", "DEF cnt( )\r\n  INT count, Count\r\n  count = count + 1\r\n  recount = Count\r\nEND\r\n");
+            form.__nf4605b985a397368fac25309().PerformClick();
+            FormSearch search = AppGlobals.GetForms().GetFormSearch();
+            try
+            {
+                search.SearchForCombo1().Text = "count";
+                editor.Select(0, 0);
+                int[] starts = Enumerable.Range(0, 6).Select(i => { search.SearchButton1().PerformClick(); return editor.SelectionStart; }).ToArray();
+                Assert.Equal(new[] { 17, 24, 32, 40, 54, 62 }, starts);
+                Assert.Equal(5, editor.SelectionLength);
+
+                search.CountButton().PerformClick();
+                Assert.StartsWith("6 ", LastMessage(form));
+                search.SearchCheckBox1().Checked = true;
+                search.CountButton().PerformClick();
+                Assert.StartsWith("4 ", LastMessage(form));
+                search.SearchCheckBox2().Checked = true;
+                search.CountButton().PerformClick();
+                Assert.StartsWith("3 ", LastMessage(form));
+
+                form.__n1e900d7994f436d7db778f69().PerformClick();
+                search.SearchForCombo2().Text = "count";
+                search.ReplaceWithCombo().Text = "n";
+                search.ReplaceAllButton().PerformClick();
+                Assert.Equal("DEF cnt( )\n  INT n, n\n  n = n + 1\n  ren = n\nEND\n", editor.Text);
+            }
+            finally
+            {
+                search.SearchCheckBox1().Checked = false;
+                search.SearchCheckBox2().Checked = false;
+                search.Hide();
+            }
+        }
+    }
+}
