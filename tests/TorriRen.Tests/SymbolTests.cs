@@ -219,5 +219,46 @@ namespace TorriRen.Tests
 
             Assert.Equal(new[] { new[] { dat, "4" }, new[] { src.File, "4" } }, hits.OrderBy(hit => hit[0]));
         }
+
+        [Fact]
+        public void ObjectBrowserExportWritesTheGlobalSymbols()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            Open(form, Path.Combine(dir, "KRC", "R1", "System", "$config.dat"));
+            Open(form, Path.Combine(dir, "KRC", "R1", "Program", "envlib.src"));
+            string target = Path.Combine(dir, "export");
+            Directory.CreateDirectory(target);
+            EditorHost.Field<ToolStripMenuItem>(form, "ObjectBrowserToolStripMenuItem").PerformClick();
+            FormObjectBrowser browser = AppGlobals.GetForms().ejl();
+            try
+            {
+                // the folder dialog (Mono's, modal): the folder is picked and OK clicked
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (o, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    FolderBrowserDialog owner = (FolderBrowserDialog)dialog.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+                    owner.SelectedPath = target;
+                    All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+                };
+                timer.Start();
+                EditorHost.Field<TextBox>(browser, "_SearchBox").Text = "Export";
+            }
+            finally
+            {
+                browser.Close();
+            }
+
+            Assert.Contains("envproc(p:IN)", File.ReadAllLines(Path.Combine(target, "GlobalFunctions.txt")));
+            Assert.Contains("cellcount", File.ReadAllLines(Path.Combine(target, "GlobalVariables.txt")));
+            Assert.Contains("E6POS", File.ReadAllLines(Path.Combine(target, "GlobalStructures.txt")));
+            Assert.Contains("SHAPE_T", File.ReadAllLines(Path.Combine(target, "GlobalEnumerates.txt")));
+        }
+
+        static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
     }
 }

@@ -801,7 +801,7 @@ namespace TorriRen
 					StringBuilder sb = new StringBuilder();
 					foreach (ListViewItem itm in FunctionsList.Items)
 					{
-						if (Operators.CompareString(itm.SubItems[2].Text, "Global variable", false) == 0)
+						if (Operators.CompareString(itm.SubItems[3].Text, "True", false) == 0)
 						{
 							sb.AppendLine(itm.Text);
 						}
@@ -810,7 +810,7 @@ namespace TorriRen
 					sb = new StringBuilder();
 					foreach (ListViewItem itm in VariablesList.Items)
 					{
-						if (Operators.CompareString(itm.SubItems[3].Text, "Global variable", false) == 0)
+						if (Operators.CompareString(itm.SubItems[5].Text, "True", false) == 0)
 						{
 							sb.AppendLine(itm.Text);
 						}
@@ -819,7 +819,7 @@ namespace TorriRen
 					sb = new StringBuilder();
 					foreach (ListViewItem itm in StructsList.Items)
 					{
-						if (Operators.CompareString(itm.SubItems[2].Text, "Global variable", false) == 0)
+						if (Operators.CompareString(itm.SubItems[3].Text, "True", false) == 0)
 						{
 							sb.AppendLine(itm.Text);
 						}
@@ -828,7 +828,7 @@ namespace TorriRen
 					sb = new StringBuilder();
 					foreach (ListViewItem itm in EnumsList.Items)
 					{
-						if (Operators.CompareString(itm.SubItems[2].Text, "Global variable", false) == 0)
+						if (Operators.CompareString(itm.SubItems[3].Text, "True", false) == 0)
 						{
 							sb.AppendLine(itm.Text);
 						}
