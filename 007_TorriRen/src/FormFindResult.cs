@@ -730,7 +730,7 @@ namespace TorriRen
 						object[] editors = FormMain.Editor;
 						for (int j = 0; j < editors.Length; j++)
 						{
-							RichTextBoxEx editor = (RichTextBoxEx) editors[j];
+							RichTextBoxEx editor = editors[j] as RichTextBoxEx;
 							if (editor != null && Operators.CompareString(editor.File, file, false) == 0)
 							{
 								lines = editor.Text2.Split(new char[1] { '\n' });

@@ -110,7 +110,7 @@ namespace TorriRen
                             var i = 0;
                             while (i < array.Length)
                             {
-                                var rtb = (RichTextBoxEx)array[i];
+                                var rtb = array[i] as RichTextBoxEx;
                                 if (rtb != null && Operators.CompareString(rtb.File, string.Empty, false) != 0)
                                 {
                                     var extension = Path.GetExtension(rtb.File).ToLower();
