@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using SyvaRa;
 using TorriRen;
 
 namespace TorriRen.Tests
@@ -31,9 +32,20 @@ namespace TorriRen.Tests
                     foreach (string step in new[] { "ResetBaseTools", "AddDefaultVariableTypes", "LoadOptions", "LoadCommandWords", "LoadCommandAliases", "LoadListViewItems", "LoadPlugins", "LoadDocuments" })
                         Call(form, step);
                 }
+                // the SDK's hooks are static and the plug-in tests (PluginHost) connect their own: the editor's again, as FormMain_Load does
+                IlfUtils.ConnectSendMessageAction(Hook<Action<string, string>>("doJump"));
+                IlfUtils.ConnectChangeCommandAction(Hook<Action<InlineFormParameters, string>>("ShowFormWithFallback"));
+                IlfUtils.ConnectShowVarAction(Hook<Func<string, string>>("LookupValue"));
+                IlfUtils.ConnectRedeclVarAction(Hook<Func<string, string, bool>>("ApplyTextChange"));
+                IlfUtils.ConnectGetLangStringAction(Hook<Func<string, string>>("GetLangString"));
+                IlfUtils.ConnectGetMaxToolBaseAction(Hook<Func<int>>("GetMaxTools"), Hook<Func<int>>("GetMaxBases"), Hook<Func<string, System.Collections.Generic.List<string>>>("GetToolBaseList"));
+                IlfUtils.ConnectGetLongtextAction(Hook<Func<int, string, string>>("GetLongText"));
+                IlfUtils.ConnectGetPropertyAction(Hook<Func<string, string>>("GetProperty"));
                 return form;
             }
         }
+
+        static T Hook<T>(string method) where T : class => (T)(object)Delegate.CreateDelegate(typeof(T), form, method);
 
         public static object Call(object target, string name, params object[] args)
         {
