@@ -528,6 +528,8 @@ namespace TorriRen
                     UpdateSelectedCount();
                     break;
             }
+            // Mono raises no ItemChecked for items added checked
+            UpdateSelectedCount();
         }
 
         private void LabelAdd(int _dat)
@@ -540,7 +542,7 @@ namespace TorriRen
             if (_dat >= 0)
             {
                 string da = MainForm.GetFileNameByIndex(_dat);
-                string db = Strings.Mid(da, 1, Strings.Len(da) - 4) + "_";
+                string db = Strings.Mid(da, 1, Strings.Len(da) - 4) + ".dat";
 
                 _dat = MainForm.FindActiveItemIndex(false);
 
@@ -548,7 +550,7 @@ namespace TorriRen
                 {
                     string[] sLab = (string[])NewLateBinding.LateGet(
                         NewLateBinding.LateGet(FormMain.Editor[_dat], null, "msg", new object[0], null, null, null),
-                        null, "Split", new object[] {"\r\n"}, null, null, null);
+                        null, "Split", new object[] {"\n"}, null, null, null);
 
                     int bVar = MainForm.GetLastVariableIndex();
                     string orgTextFull = null;
@@ -563,10 +565,10 @@ namespace TorriRen
                                 orgTextFull = a1;
                                 string newTextFull = a1;
 
-                                if (newTextFull.IndexOf(" ", StringComparison.Ordinal) >= 0)
+                                if (newTextFull.IndexOf("=", StringComparison.Ordinal) >= 0)
                                 {
                                     newTextFull =
-                                        newTextFull.Substring(0, newTextFull.IndexOf(" ", StringComparison.Ordinal) + 1);
+                                        newTextFull.Substring(0, newTextFull.IndexOf("=", StringComparison.Ordinal) + 1);
                                 }
 
                                 newTextFull = ' ' + newTextFull.Replace('[', ' ').Replace(']', ' ').Replace('=', ' ')
@@ -607,7 +609,7 @@ namespace TorriRen
             if (_dat >= 0)
             {
                 string da = MainForm.GetFileNameByIndex(_dat);
-                string db = Strings.Mid(da, 1, Strings.Len(da) - 4) + "_";
+                string db = Strings.Mid(da, 1, Strings.Len(da) - 4) + ".dat";
 
                 _dat = MainForm.FindActiveItemIndex(false);
 
@@ -615,7 +617,7 @@ namespace TorriRen
                 {
                     string[] sLab = (string[])NewLateBinding.LateGet(
                         NewLateBinding.LateGet(FormMain.Editor[_dat], null, "sort", new object[0], null, null, null),
-                        null, "Split", new object[] {"\r\n"}, null, null, null);
+                        null, "Split", new object[] {"\n"}, null, null, null);
 
                     int bVar = MainForm.GetLastVariableIndex();
                     string orgTextFull = null;
@@ -630,10 +632,10 @@ namespace TorriRen
                                 orgTextFull = a1;
                                 string newTextFull = a1;
 
-                                if (newTextFull.IndexOf(" ", StringComparison.Ordinal) >= 0)
+                                if (newTextFull.IndexOf("=", StringComparison.Ordinal) >= 0)
                                 {
                                     newTextFull =
-                                        newTextFull.Substring(0, newTextFull.IndexOf(" ", StringComparison.Ordinal) + 1);
+                                        newTextFull.Substring(0, newTextFull.IndexOf("=", StringComparison.Ordinal) + 1);
                                 }
 
                                 newTextFull = ' ' + newTextFull.Replace('[', ' ').Replace(']', ' ').Replace('=', ' ')
@@ -794,7 +796,7 @@ namespace TorriRen
                         if (string.Compare(lv.SubItems[1].Text, sk, false) != 0)
                         {
                             sk = lv.SubItems[1].Text;
-                            sTextLabelNew += "#DATEI: " + sk + "\r\n";
+                            sTextLabelNew += ";" + sk + "\r\n";
                         }
                     }
 
@@ -805,22 +807,22 @@ namespace TorriRen
 
                 int iT = Strings.InStrRev(
                     Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[iLib], null, "msg", new object[0], null, null, null)),
-                    "\r\n", -1, CompareMethod.Text);
+                    "ENDDAT", -1, CompareMethod.Text);
                 object sHead = NewLateBinding.LateGet(
                     NewLateBinding.LateGet(FormMain.Editor[iLib], null, "msg", new object[0], null, null, null),
-                    null, "set", new object[] {0, iT - 1}, null, null, null);
+                    null, "Substring", new object[] {0, iT - 1}, null, null, null);
                 NewLateBinding.LateSet(FormMain.Editor[iLib], null, "msg",
                     new object[]
                     {
                         Operators.ConcatenateObject(
-                            Operators.ConcatenateObject(Operators.ConcatenateObject(sHead, sTextLabelNew), "\r\n"),
+                            Operators.ConcatenateObject(Operators.ConcatenateObject(sHead, sTextLabelNew), "ENDDAT"),
                             "\r\n")
                     }, null, null);
 
                 MainForm.SetEditorLines(iLib,
                     (string[])NewLateBinding.LateGet(
                         NewLateBinding.LateGet(FormMain.Editor[iLib], null, "msg", new object[0], null, null, null),
-                        null, "Split", new object[] {"\r\n"}, null, null, null), true);
+                        null, "Split", new object[] {"\n"}, null, null, null), true);
 
                 MainForm.UpdateFileRegistry(MainForm.GetFileNameByIndex(iLib));
                 MainForm.ParseToolList(iLib, MainForm.GetFileNameByIndex(iLib), string.Empty);
@@ -879,7 +881,7 @@ namespace TorriRen
                 // Alle .dat-Labels? sonst nur bearbeitetes .lab-Label
                 if (Operators.ConditionalCompareObjectNotEqual(
                         NewLateBinding.LateGet(FormMain.Editor[MainForm.iSelected], null, "sort", new object[0], null, null, null),
-                        string.Empty, false) && string.Compare(MainForm.sActFileTyp, ".lab", false) == 0)
+                        string.Empty, false) && string.Compare(MainForm.sActFileTyp, ".dat", false) == 0)
                 {
                     VarListCombo.SelectedIndex = 0;
                 }
