@@ -315,5 +315,29 @@ namespace TorriRen.Tests
                 overview.Close();
             }
         }
+    
+        [Fact]
+        public void DatSortWritesTheDeclarationsInNameOrder()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "DatSortToolStripMenuItem").PerformClick(),
+                () => Do("FormDatSort", f =>
+                {
+                    FormDatSort d = (FormDatSort)f;
+                    listed = d.VarListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    d.SortRadioTwo.Checked = true;
+                    d.ConfirmButton.PerformClick();
+                }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormDatSort", f => f.Close()));
+            Assert.Equal(12, listed.Length);
+            string[] lines = EditorOf(form, src.Replace(".src", ".dat")).Text.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
+            Assert.Equal(new[] { "DEFDAT ptools", "FP1", "FP2", "FP3", "LCPDAT2", "PPDAT1", "PPDAT3", "PUNUSED", "XAX9", "XP1", "XP2", "XP3", "XUNUSED", "ENDDAT" },
+                lines.Select(l => l.StartsWith("DECL ") ? l.Split(' ')[2].Split('=')[0] : l).ToArray());
+            Assert.Contains("DECL E6POS XP1={X 100.0,Y 200.0,Z 300.0,A 10.0,B 20.0,C 30.0,S 2,T 35,", lines[9]);
+        }
     }
 }
