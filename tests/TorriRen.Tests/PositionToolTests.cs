@@ -36,7 +36,8 @@ namespace TorriRen.Tests
             "DECL E6POS XUNUSED={X 1.0,Y 2.0,Z 3.0,A 0.0,B 0.0,C 0.0,S 2,T 2,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\r\n" +
             "ENDDAT\r\n";
 
-        // The robot's point types, tools and bases, in a $config.dat beside the pair.
+        // The robot's point types, tools and bases, in a $config.dat beside the pair (the tools and bases
+        // of the shared editor are those of SymbolTests' $config.dat, which other tests count on).
         const string Config =
             "DEFDAT $CONFIG\r\n" +
             "GLOBAL STRUC E6POS REAL X, Y, Z, A, B, C, E1, E2, E3, E4, E5, E6, INT S, T\r\n" +
@@ -44,11 +45,11 @@ namespace TorriRen.Tests
             "GLOBAL STRUC FDAT INT TOOL_NO, BASE_NO, BOOL TQ_STATE\r\n" +
             "GLOBAL STRUC PDAT REAL VEL, ACC, APO_DIST\r\n" +
             "GLOBAL STRUC LDAT REAL VEL, ACC, APO_DIST, APO_FAC, AXIS_VEL, AXIS_ACC\r\n" +
-            "TOOL_NAME[1,]=\"Gripper\"\r\nTOOL_DATA[1]={X 0.0,Y 0.0,Z 200.0,A 0.0,B 0.0,C 0.0}\r\nTOOL_TYPE[1]=#TCP\r\n" +
+            "TOOL_NAME[1,]=\"Gripper\"\r\nTOOL_DATA[1]={X 10.0,Y 0.0,Z 150.0,A 0.0,B 0.0,C 0.0}\r\nTOOL_TYPE[1]=#TCP\r\n" +
             "LOAD_DATA[1]={M 12.5,CM {X 0.0,Y 0.0,Z 80.0,A 0.0,B 0.0,C 0.0},J {X 0.1,Y 0.1,Z 0.2}}\r\n" +
-            "TOOL_NAME[3,]=\"Welder\"\r\nTOOL_DATA[3]={X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0}\r\nTOOL_TYPE[3]=#TCP\r\n" +
+            "TOOL_NAME[2,]=\"Welder\"\r\nTOOL_DATA[2]={X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0}\r\nTOOL_TYPE[2]=#TCP\r\n" +
             "BASE_NAME[1,]=\"Table\"\r\nBASE_DATA[1]={X 500.0,Y 0.0,Z 0.0,A 0.0,B 0.0,C 0.0}\r\nBASE_TYPE[1]=#BASE\r\n" +
-            "BASE_NAME[2,]=\"Fixture\"\r\nBASE_DATA[2]={X 1000.0,Y 0.0,Z 500.0,A 90.0,B 0.0,C 0.0}\r\nBASE_TYPE[2]=#BASE\r\nENDDAT\r\n";
+            "BASE_NAME[3,]=\"Fixture\"\r\nBASE_DATA[3]={X 1000.0,Y 0.0,Z 500.0,A 0.0,B 0.0,C 0.0}\r\nBASE_TYPE[3]=#BASE\r\nENDDAT\r\n";
 
         // A fresh copy of the pair and its $config.dat, all three open in the editor, the .src active.
         static string LoadPair(FormMain form)
@@ -296,9 +297,9 @@ namespace TorriRen.Tests
             {
                 string[] tools = overview.GetToolsList().Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();
                 string[] bases = overview.GetBasesList().Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();
-                Assert.Contains("1 Gripper X 0.0,Y 0.0,Z 200.0,A 0.0,B 0.0,C 0.0", tools);
-                Assert.Contains("3 Welder X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0", tools);
-                Assert.Contains("2 Fixture X 1000.0,Y 0.0,Z 500.0,A 90.0,B 0.0,C 0.0", bases);
+                Assert.Contains("1 Gripper X 10.0,Y 0.0,Z 150.0,A 0.0,B 0.0,C 0.0", tools);
+                Assert.Contains("2 Welder X 10.0,Y 0.0,Z 300.0,A 0.0,B 90.0,C 0.0", tools);
+                Assert.Contains("3 Fixture X 1000.0,Y 0.0,Z 500.0,A 0.0,B 0.0,C 0.0", bases);
                 string csv = Path.Combine(Path.GetTempPath(), "tools" + Guid.NewGuid().ToString("N") + ".csv");
                 WhileModal(() => overview.GetExportToolsButton().PerformClick(),
                     () => Do("DialogForm", d =>
@@ -307,8 +308,8 @@ namespace TorriRen.Tests
                         Buttons(d).First(b => b.Text == "Save").PerformClick();
                     }));
                 string[] lines = File.ReadAllLines(csv);
-                Assert.Contains(lines, l => l.StartsWith("1;Gripper;#TCP;0.0;0.0;200.0;0.0;0.0;0.0;12.5"));
-                Assert.Contains(lines, l => l.StartsWith("3;Welder;#TCP;10.0;0.0;300.0;0.0;90.0;0.0"));
+                Assert.Contains(lines, l => l.StartsWith("1;Gripper;#TCP;10.0;0.0;150.0;0.0;0.0;0.0;12.5"));
+                Assert.Contains(lines, l => l.StartsWith("2;Welder;#TCP;10.0;0.0;300.0;0.0;90.0;0.0"));
             }
             finally
             {
