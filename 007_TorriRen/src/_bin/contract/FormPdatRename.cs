@@ -1169,7 +1169,7 @@ namespace TorriRen
 
 					Str = item.SubItems[6].Text; //Filename
 
-					AppGlobals.GetForms().GetFormMain().ApplyRecordEdit(item.SubItems[1].Text, "Container: " + item.SubItems[1].Text, item.SubItems[6].Text, string.Empty, false, true);
+					AppGlobals.GetForms().GetFormMain().ApplyRecordEdit(item.SubItems[1].Text, "Container:" + item.SubItems[1].Text, item.SubItems[6].Text, string.Empty, false, true);
 
 					Application.DoEvents();
 				}
@@ -1180,9 +1180,9 @@ namespace TorriRen
 					Str = item.SubItems[6].Text;
 
 					if (string.Compare(item.Text, "Sg", false) == 0 || string.Compare(item.Text, "Sg_rd", false) == 0) {
-						AppGlobals.GetForms().GetFormMain().ApplyTaggedEdit("Container: " + item.SubItems[1].Text, item.SubItems[2].Text, "SAR_DS S_P1_IO1 " + item.SubItems[2].Text + StringTable.GetString(291725526) + item.SubItems[4].Text, item.SubItems[6].Text, string.Empty, false);
+						AppGlobals.GetForms().GetFormMain().ApplyTaggedEdit("Container:" + item.SubItems[1].Text, item.SubItems[2].Text, "SAR_DS S_P1_IO1 " + item.SubItems[2].Text + StringTable.GetString(291725526) + item.SubItems[4].Text, item.SubItems[6].Text, string.Empty, false);
 					} else {
-						AppGlobals.GetForms().GetFormMain().ApplyTaggedEdit("Container: " + item.SubItems[1].Text, item.SubItems[2].Text, "SAR_DS S_P1_IO2 " + item.SubItems[2].Text + StringTable.GetString(291725526) + item.SubItems[4].Text, item.SubItems[6].Text, string.Empty, false);
+						AppGlobals.GetForms().GetFormMain().ApplyTaggedEdit("Container:" + item.SubItems[1].Text, item.SubItems[2].Text, "SAR_DS S_P1_IO2 " + item.SubItems[2].Text + StringTable.GetString(291725526) + item.SubItems[4].Text, item.SubItems[6].Text, string.Empty, false);
 					}
 					Application.DoEvents();
 				}
@@ -1201,14 +1201,14 @@ namespace TorriRen
 						string CurAdr = this.GetListView1().CheckedItems[varCnt].SubItems[1].Text;
 						string NewAdr = this.GetListView1().CheckedItems[varCnt].SubItems[2].Text;
 
-						if (line_Renamed.TrimStart().StartsWith(StringTable.GetString(291725881)) && line_Renamed.IndexOf("Value:", VbStrComp) > 0 && line_Renamed.IndexOf(StringTable.GetString(291724062) + CurAdr.Substring(1) + StringTable.GetString(291724062), VbStrComp) > 0) {
+						if (line_Renamed.TrimStart().StartsWith(StringTable.GetString(291725881)) && line_Renamed.IndexOf("Vel=", VbStrComp) > 0 && line_Renamed.IndexOf(StringTable.GetString(291724062) + CurAdr.Substring(1) + StringTable.GetString(291724062), VbStrComp) > 0) {
 							line_Renamed = line_Renamed.Replace(StringTable.GetString(291724062) + CurAdr.Substring(1) + StringTable.GetString(291724062), StringTable.GetString(291724062) + NewAdr.Substring(1) + StringTable.GetString(291724062));
 							line_Renamed = line_Renamed.Replace(StringTable.GetString(291721089) + CurAdr.Substring(1), StringTable.GetString(291721089) + NewAdr.Substring(1));
 							Found = true;
 						}
 
 						if (Found) {
-							if ((line_Renamed.Trim().StartsWith("Comment") || line_Renamed.Trim().StartsWith("Head"))) {
+							if ((line_Renamed.Trim().StartsWith("PDAT_ACT") || line_Renamed.Trim().StartsWith("LDAT_ACT"))) {
 								line_Renamed = line_Renamed.Replace(CurAdr, NewAdr);
 							}
 						}
@@ -1286,7 +1286,7 @@ namespace TorriRen
 				//Dateiname
 				string FileName = AppGlobals.GetForms().GetFormMain().GetFileNameByIndex(Index);
 
-				string FileName2 = Strings.Mid(FileName, 1, Strings.Len(FileName) - 4) + ".ilf";
+				string FileName2 = Strings.Mid(FileName, 1, Strings.Len(FileName) - 4) + ".dat";
 
 				string[] varContent = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[Index], null, StringTable.GetString(291733354), new object[] {}, null, null, null), null, StringTable.GetString(291733395), new object[] { StringTable.GetString(291719529) }, null, null, null);
 				StringComparison VbStrComp = StringComparison.CurrentCultureIgnoreCase;
@@ -1300,20 +1300,20 @@ namespace TorriRen
 					if (Line.TrimStart().StartsWith(StringTable.GetString(291745789), VbStrComp)) {
 						Container = Line.Substring(Line.IndexOf(StringTable.GetString(291725526)) + 1).Trim();
 						make_List("Sg", Container, FileName, FileName2);
-					} else if (Line.TrimStart().StartsWith("DContainer", VbStrComp)) {
+					} else if (Line.TrimStart().StartsWith("LDAT_ACT", VbStrComp)) {
 						Container = Line.Substring(Line.IndexOf(StringTable.GetString(291725526)) + 1).Trim();
 						make_List(StringTable.GetString(291745693), Container, FileName, FileName2);
 					} else if ((Line.IndexOf(StringTable.GetString(291745708)) > 0 && Line.IndexOf(StringTable.GetString(291745430), VbStrComp) > 0)) {
-						Container = "SG:" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745430), StringTable.GetString(291723936), VbStrComp);
+						Container = "P" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745430), StringTable.GetString(291723936), VbStrComp);
 						make_List("Sg_rd", Container, FileName, FileName2);
 					} else if ((Line.IndexOf(StringTable.GetString(291745708)) > 0 && Line.IndexOf(StringTable.GetString(291745458), VbStrComp) > 0)) {
-						Container = "PG:" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745458), StringTable.GetString(291723936), VbStrComp);
+						Container = "L" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745458), StringTable.GetString(291723936), VbStrComp);
 						make_List(StringTable.GetString(291745648), Container, FileName, FileName2);
 					} else if ((Line.IndexOf(StringTable.GetString(291745537)) > 0 && Line.IndexOf(StringTable.GetString(291745430), VbStrComp) > 0)) {
-						Container = "SG:" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745430), StringTable.GetString(291723936), VbStrComp);
+						Container = "P" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745430), StringTable.GetString(291723936), VbStrComp);
 						make_List("Sg", Container, FileName, FileName2);
 					} else if ((Line.IndexOf(StringTable.GetString(291745537)) > 0 && Line.IndexOf(StringTable.GetString(291745458), VbStrComp) > 0)) {
-						Container = "PG:" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745458), StringTable.GetString(291723936), VbStrComp);
+						Container = "L" + AppFileHelper.ExtractBetween(Line, StringTable.GetString(291745458), StringTable.GetString(291723936), VbStrComp);
 						make_List(StringTable.GetString(291745693), Container, FileName, FileName2);
 					}
 					Application.DoEvents();
@@ -1397,10 +1397,10 @@ namespace TorriRen
 					foreach (ListViewItem item in this.GetListView1().CheckedItems) {
 						if (string.Compare(item.Text, "Sg", false) == 0 || string.Compare(item.Text, "Sg_rd", false) == 0)
 							{
-							item.SubItems[2].Text = "SG:" + this.GetTextBoxPrefix().Text + Strings.Format(mPoffset, Prefix) + this.GetTextBoxSuffix().Text;
+							item.SubItems[2].Text = "P" + this.GetTextBoxPrefix().Text + Strings.Format(mPoffset, Prefix) + this.GetTextBoxSuffix().Text;
 							mPoffset += mContainer;
 						} else {
-							item.SubItems[2].Text = "PG:" + this.GetTextBoxPrefixCP().Text + Strings.Format(TmpCont, Prefix) + this.GetTextBoxSuffix().Text;
+							item.SubItems[2].Text = "L" + this.GetTextBoxPrefixCP().Text + Strings.Format(TmpCont, Prefix) + this.GetTextBoxSuffix().Text;
 							TmpCont += mContainer;
 						}
 					}
@@ -1408,9 +1408,9 @@ namespace TorriRen
 					foreach (ListViewItem item in this.GetListView1().CheckedItems) {
 						if (string.Compare(item.Text, "Sg", false) == 0 || string.Compare(item.Text, "Sg_rd", false) == 0)
 							{
-							item.SubItems[2].Text = "SG:" + this.GetTextBoxPrefix().Text + Strings.Format(mPoffset, Prefix) + this.GetTextBoxSuffix().Text;
+							item.SubItems[2].Text = "P" + this.GetTextBoxPrefix().Text + Strings.Format(mPoffset, Prefix) + this.GetTextBoxSuffix().Text;
 						} else {
-							item.SubItems[2].Text = "PG:" + this.GetTextBoxPrefixCP().Text + Strings.Format(TmpCont, Prefix) + this.GetTextBoxSuffix().Text;
+							item.SubItems[2].Text = "L" + this.GetTextBoxPrefixCP().Text + Strings.Format(TmpCont, Prefix) + this.GetTextBoxSuffix().Text;
 						}
 						mPoffset += mContainer;
 					}
