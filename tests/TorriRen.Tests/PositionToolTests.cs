@@ -91,6 +91,10 @@ namespace TorriRen.Tests
             return true;
         }
 
+        // The open form of that type has listed its entries.
+        static bool Listed(string typeName, Func<Form, ListView> list) =>
+            Open(typeName) is Form dialog && list(dialog).Items.Count > 0;
+
         static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
@@ -179,9 +183,9 @@ namespace TorriRen.Tests
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "ClearDataListToolStripMenuItem").PerformClick(),
                 () =>
                 {
-                    FormDatClean clean = (FormDatClean)Open("FormDatClean");
-                    if (clean == null)
+                    if (!Listed("FormDatClean", f => ((FormDatClean)f).__n7d870bbcb09b8e3119be8944()))
                         return false;
+                    FormDatClean clean = (FormDatClean)Open("FormDatClean");
                     listed = clean.__n7d870bbcb09b8e3119be8944().Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
                     return true;
                 },
@@ -220,7 +224,7 @@ namespace TorriRen.Tests
             string src = LoadPair(form);
             string[] listed = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "PointTransformationToolStripMenuItem").PerformClick(),
-                () => Do("FormPosTransformation", f =>
+                () => Listed("FormPosTransformation", f => ((FormPosTransformation)f).ListView1) && Do("FormPosTransformation", f =>
                 {
                     FormPosTransformation t = (FormPosTransformation)f;
                     listed = t.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text + "/" + i.SubItems[3].Text).Distinct().ToArray();
@@ -245,7 +249,7 @@ namespace TorriRen.Tests
             string src = LoadPair(form);
             string[] listed = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "MirrorPositionToolStripMenuItem").PerformClick(),
-                () => Do("FormMirror", f =>
+                () => Listed("FormMirror", f => ((FormMirror)f).ListView1) && Do("FormMirror", f =>
                 {
                     FormMirror m = (FormMirror)f;
                     listed = m.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text + "/" + i.SubItems[3].Text).Distinct().ToArray();
@@ -268,7 +272,7 @@ namespace TorriRen.Tests
             string src = LoadPair(form);
             string[] listed = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "AdjustStToolStripMenuItem").PerformClick(),
-                () => Do("FormAdjustST", f =>
+                () => Listed("FormAdjustST", f => ((FormAdjustST)f).ListView1) && Do("FormAdjustST", f =>
                 {
                     FormAdjustST a = (FormAdjustST)f;
                     listed = a.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text + "/" + i.SubItems[3].Text).Distinct().ToArray();
@@ -324,7 +328,7 @@ namespace TorriRen.Tests
             string src = LoadPair(form);
             string[] listed = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "DatSortToolStripMenuItem").PerformClick(),
-                () => Do("FormDatSort", f =>
+                () => Listed("FormDatSort", f => ((FormDatSort)f).VarListView) && Do("FormDatSort", f =>
                 {
                     FormDatSort d = (FormDatSort)f;
                     listed = d.VarListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
@@ -340,5 +344,41 @@ namespace TorriRen.Tests
                 lines.Select(l => l.StartsWith("DECL ") ? l.Split(' ')[2].Split('=')[0] : l).ToArray());
             Assert.Contains("DECL E6POS XP1={X 100.0,Y 200.0,Z 300.0,A 10.0,B 20.0,C 30.0,S 2,T 35,", lines[9]);
         }
+    
+        [Fact]
+        public void PdatRenameRenamesTheMotionDataInFoldsAndDat()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "PdatRenameToolStripMenuItem").PerformClick(),
+                () => Listed("FormPdatRename", f => ((FormPdatRename)f).GetListView1()) && Do("FormPdatRename", f =>
+                {
+                    FormPdatRename r = (FormPdatRename)f;
+                    r.GetTextBoxPrefix().Text = "PDAT";
+                    r.GetTextBoxPrefixCP().Text = "CPDAT";
+                    r.GetTextBoxIndexFormat().Text = "0";
+                    r.GetTextBoxIndexStart().Text = "11";
+                    r.GetCheckBox1().Checked = true;
+                    listed = r.GetListView1().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + ">" + i.SubItems[2].Text).ToArray();
+                    r.GetOkButton().PerformClick();
+                }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormPdatRename", f => f.Close()));
+            Assert.Equal(new[] { "PPDAT1>PPDAT11", "LCPDAT2>LCPDAT11", "PPDAT3>PPDAT12" }, listed);
+            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
+            string prog = EditorOf(form, src).Text;
+            Assert.Contains("DECL PDAT PPDAT11={VEL 100.0,", dat);
+            Assert.Contains("DECL LDAT LCPDAT11={VEL 2.0,", dat);
+            Assert.Contains("DECL PDAT PPDAT12={VEL 100.0,", dat);
+            Assert.Contains("DECL PDAT PUNUSED={", dat);
+            Assert.Contains(";FOLD PTP P1 CONT Vel=100 % PDAT11 Tool[1] Base[2];%{PE}%R 8.3.40,%MKUKATPBASIS,%CMOVE,%VPTP,%P 1:PTP, 2:P1, 3:C_PTP, 5:100, 7:PDAT11\n", prog);
+            Assert.Contains("PDAT_ACT=PPDAT11\n", prog);
+            Assert.Contains(";FOLD LIN P2 Vel=2 m/s CPDAT11 Tool[1]", prog);
+            Assert.Contains("LDAT_ACT=LCPDAT11\n", prog);
+            Assert.Contains("PDAT_ACT=PPDAT12\n", prog);
+        }
     }
 }
+
