@@ -1364,7 +1364,7 @@ internal static class StringTable
         { 291744737, "New tool:" },
         { 291744966, "e.g." },
         { 291744973, ": 00 = 01, 000 = 001" },
-        { 291745006, "XPOSITION:" },
+        { 291745006, "FPOSITION:" },
         { 291745179, "Corrections" },
         { 291745355, ";FOLD Parameters" },
         { 291745430, "Kuka.MoveDataPtpName=" },

@@ -38,7 +38,7 @@ namespace TorriRen
 					AppGlobals.GetForms().FormMain.ApplyRecordEdit(item.SubItems[1].Text, "POSITION:" + item.SubItems[1].Text, item.SubItems[6].Text, "", false, true);
 					if ((item.SubItems[8].Text ?? "") != "")
 					{
-						AppGlobals.GetForms().FormMain.ApplyRecordEdit("XPOS" + Strings.Mid(item.SubItems[1].Text, 2), StringTable.GetString(291745006) + Strings.Mid(item.SubItems[1].Text, 2), item.SubItems[6].Text, "", false, true);
+						AppGlobals.GetForms().FormMain.ApplyRecordEdit("F" + Strings.Mid(item.SubItems[1].Text, 2), StringTable.GetString(291745006) + Strings.Mid(item.SubItems[1].Text, 2), item.SubItems[6].Text, "", false, true);
 					}
 
 					Application.DoEvents();
@@ -52,8 +52,8 @@ namespace TorriRen
 					AppGlobals.GetForms().FormMain.ApplyRecordEdit("POSITION:" + item.SubItems[1].Text, item.SubItems[2].Text, item.SubItems[6].Text, "", false, true);
 					if ((item.SubItems[8].Text ?? "") != "")
 					{
-						AppGlobals.GetForms().FormMain.ApplyGridEdit("XPOS" + Strings.Mid(item.SubItems[2].Text, 2), item.SubItems[6].Text, "", true, false, true);
-						AppGlobals.GetForms().FormMain.ApplyRecordEdit(StringTable.GetString(291745006) + Strings.Mid(item.SubItems[1].Text, 2), "XPOS" + Strings.Mid(item.SubItems[2].Text, 2), item.SubItems[6].Text, "", false, true);
+						AppGlobals.GetForms().FormMain.ApplyGridEdit("F" + Strings.Mid(item.SubItems[2].Text, 2), item.SubItems[6].Text, "", true, false, true);
+						AppGlobals.GetForms().FormMain.ApplyRecordEdit(StringTable.GetString(291745006) + Strings.Mid(item.SubItems[1].Text, 2), "F" + Strings.Mid(item.SubItems[2].Text, 2), item.SubItems[6].Text, "", false, true);
 					}
 
 					Application.DoEvents();
@@ -91,16 +91,16 @@ namespace TorriRen
 
 						if (isPair == false)
 						{
-							if (Strings.InStr(line.Trim().Replace(StringTable.GetString(291715835), " "), "POSITION:" + positionType + " " + Strings.Mid(oldName, 2), CompareMethod.Text) == 1)
+							if (Strings.InStr(line.Trim().Replace(StringTable.GetString(291715835), " "), ";FOLD " + positionType + " " + Strings.Mid(oldName, 2), CompareMethod.Text) == 1)
 							{
 								line = Strings.Replace(line, " " + Strings.Mid(oldName, 2), " " + Strings.Mid(newName, 2), 1, 1, CompareMethod.Text);
-								line = Strings.Replace(line, ";" + Strings.Mid(oldName, 2), ";" + Strings.Mid(newName, 2), 1, 1, CompareMethod.Text);
+								line = Strings.Replace(line, ":" + Strings.Mid(oldName, 2), ":" + Strings.Mid(newName, 2), 1, 1, CompareMethod.Text);
 								positionMatched = true;
 							}
 
-							if (positionMatched == true && Strings.InStr(line.Trim().Replace('=', ' ') + " ", "XPOS " + Strings.Mid(oldName, 2) + " ", CompareMethod.Text) > 0)
+							if (positionMatched == true && Strings.InStr(line.Trim().Replace('=', ' ') + " ", " F" + Strings.Mid(oldName, 2) + " ", CompareMethod.Text) > 0)
 							{
-								line = Strings.Replace(line, "XPOS" + Strings.Mid(oldName, 2), "XPOS" + Strings.Mid(newName, 2), 1, 1, CompareMethod.Text);
+								line = Strings.Replace(line, "F" + Strings.Mid(oldName, 2), "F" + Strings.Mid(newName, 2), 1, 1, CompareMethod.Text);
 							}
 
 							if (positionMatched == true && Strings.InStr(line, "PATH_POS " + Strings.Mid(oldName, 2), CompareMethod.Text) > 0)
@@ -125,18 +125,18 @@ namespace TorriRen
 						}
 						else
 						{
-							if (Strings.InStr(line.Trim(), "POSITION:" + positionType + " " + Strings.Mid(oldName, 2) + " " + Strings.Mid(oldSecondName, 2), CompareMethod.Text) == 1)
+							if (Strings.InStr(line.Trim(), ";FOLD " + positionType + " " + Strings.Mid(oldName, 2) + " " + Strings.Mid(oldSecondName, 2), CompareMethod.Text) == 1)
 							{
 								line = Strings.Replace(line, " " + Strings.Mid(oldName, 2) + " ", " " + Strings.Mid(newName, 2) + " ", 1, 1, CompareMethod.Text);
 								line = Strings.Replace(line, " " + Strings.Mid(oldSecondName, 2), " " + Strings.Mid(newSecondName, 2), 1, 1, CompareMethod.Text);
-								line = Strings.Replace(line, ";" + Strings.Mid(oldName, 2), ";" + Strings.Mid(newName, 2), 1, 1, CompareMethod.Text);
-								line = Strings.Replace(line, ";" + Strings.Mid(oldSecondName, 2), ";" + Strings.Mid(newSecondName, 2), 1, 1, CompareMethod.Text);
+								line = Strings.Replace(line, ":" + Strings.Mid(oldName, 2), ":" + Strings.Mid(newName, 2), 1, 1, CompareMethod.Text);
+								line = Strings.Replace(line, ":" + Strings.Mid(oldSecondName, 2), ":" + Strings.Mid(newSecondName, 2), 1, 1, CompareMethod.Text);
 								positionMatched = true;
 							}
 
-							if (positionMatched == true && Strings.InStr(line.Trim().Replace('=', ' ') + " ", "XPOS " + Strings.Mid(oldSecondName, 2) + " ", CompareMethod.Text) > 0)
+							if (positionMatched == true && Strings.InStr(line.Trim().Replace('=', ' ') + " ", " F" + Strings.Mid(oldSecondName, 2) + " ", CompareMethod.Text) > 0)
 							{
-								line = Strings.Replace(line, "XPOS" + Strings.Mid(oldSecondName, 2), "XPOS" + Strings.Mid(newSecondName, 2), 1, 1, CompareMethod.Text);
+								line = Strings.Replace(line, "F" + Strings.Mid(oldSecondName, 2), "F" + Strings.Mid(newSecondName, 2), 1, 1, CompareMethod.Text);
 							}
 
 							if (positionMatched == true && Strings.InStr(line, "PATH_POS " + Strings.Mid(oldName, 2), CompareMethod.Text) > 0)
@@ -217,8 +217,8 @@ namespace TorriRen
 			if (itemIndex >= 0)
 			{
 				string fileName = AppGlobals.GetForms().FormMain.GetFileNameByIndex(itemIndex);
-				string sourceFile = Strings.Mid(fileName, 1, Strings.Len(fileName) - 4) + ".src";
-				string[] lines = (string[]) NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[itemIndex], null, "Text", new object[0], null, null, null), null, StringTable.GetString(291733395), new object[] { Constants.vbCrLf }, null, null, null);
+				string sourceFile = Strings.Mid(fileName, 1, Strings.Len(fileName) - 4) + ".dat";
+				string[] lines = (string[]) NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[itemIndex], null, "Text", new object[0], null, null, null), null, StringTable.GetString(291733395), new object[] { "\n" }, null, null, null);
 				StringComparison comparison = StringComparison.CurrentCultureIgnoreCase;
 				pBusy.Visible = true;
 				pBusy.Refresh();
@@ -226,42 +226,42 @@ namespace TorriRen
 				foreach (string line in lines)
 				{
 					string[] parts;
-					if (line.TrimStart().StartsWith("POSITION:", comparison))
+					if (line.TrimStart().StartsWith("PTP ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("POSITION", parts[1], fileName, sourceFile);
+						fListItems("PTP", parts[1], fileName, sourceFile);
 					}
-					else if (line.TrimStart().StartsWith("MODULE:", comparison))
+					else if (line.TrimStart().StartsWith("LIN ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("MODULE", parts[1], fileName, sourceFile);
+						fListItems("LIN", parts[1], fileName, sourceFile);
 					}
-					else if (line.TrimStart().StartsWith("MAKRO:", comparison))
+					else if (line.TrimStart().StartsWith("SPTP ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("MAKRO", parts[1], fileName, sourceFile);
+						fListItems("SPTP", parts[1], fileName, sourceFile);
 					}
-					else if (line.TrimStart().StartsWith("GLOBAL MAKRO:", comparison))
+					else if (line.TrimStart().StartsWith("SLIN ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("GLOBAL MAKRO", parts[1], fileName, sourceFile);
+						fListItems("SLIN", parts[1], fileName, sourceFile);
 					}
-					else if (line.TrimStart().StartsWith("GLOBAL WMAKRO:", comparison))
+					else if (line.TrimStart().StartsWith("SPL ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("GLOBAL WMAKRO", parts[1], fileName, sourceFile);
+						fListItems("SPL", parts[1], fileName, sourceFile);
 					}
-					else if (line.TrimStart().StartsWith("MAKRO POINTS:", comparison))
+					else if (line.TrimStart().StartsWith("CIRC ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("MAKRO POINT", parts[1], fileName, sourceFile);
-						fListItems("MAKRO POINT", parts[2], fileName, sourceFile);
+						fListItems("CIRC", parts[1], fileName, sourceFile);
+						fListItems("CIRC", parts[2], fileName, sourceFile);
 					}
-					else if (line.TrimStart().StartsWith("MAKRO WPOINTS:", comparison))
+					else if (line.TrimStart().StartsWith("SCIRC ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("MAKRO WPOINT", parts[1], fileName, sourceFile);
-						fListItems("MAKRO WPOINT", parts[2], fileName, sourceFile);
+						fListItems("SCIRC", parts[1], fileName, sourceFile);
+						fListItems("SCIRC", parts[2], fileName, sourceFile);
 					}
 
 					Application.DoEvents();
@@ -291,7 +291,7 @@ namespace TorriRen
 					int lastSearchIndex = AppGlobals.GetForms().FormMain.GetLastVariableIndex();
 					for (int searchIndex = 0; searchIndex <= lastSearchIndex; searchIndex++)
 					{
-						if (AppGlobals.GetForms().FormMain.sVar[searchIndex, 0].ToLower() == "XPOS " + Strings.Mid(AppGlobals.GetForms().FormMain.sVar[index, 0], 2).ToLower() && AppGlobals.GetForms().FormMain.sVar[searchIndex, 3].ToLower() == sourceFile.ToLower() && AppGlobals.GetForms().FormMain.sVar[searchIndex, 1].ToLower() == ("DECL FRAME").ToLower())
+						if (AppGlobals.GetForms().FormMain.sVar[searchIndex, 0].ToLower() == "f" + Strings.Mid(AppGlobals.GetForms().FormMain.sVar[index, 0], 2).ToLower() && AppGlobals.GetForms().FormMain.sVar[searchIndex, 3].ToLower() == sourceFile.ToLower() && AppGlobals.GetForms().FormMain.sVar[searchIndex, 1].ToLower() == ("FDAT").ToLower())
 						{
 							frameValue = AppGlobals.GetForms().FormMain.sVar[searchIndex, 2];
 							frameIndex = searchIndex;
@@ -338,7 +338,7 @@ namespace TorriRen
 		{
 			fileType = fileType.ToLower();
 			bool result;
-			if ((fileType ?? "") == ("FRAME & TOOL").ToLower() | (fileType ?? "") == ("FRAME & TOOL CAMPOS").ToLower() | (fileType ?? "") == ("FRAME").ToLower() | (fileType ?? "") == ("FRAME CAMPOS").ToLower())
+			if ((fileType ?? "") == ("E6POS").ToLower() | (fileType ?? "") == ("POS").ToLower() | (fileType ?? "") == ("E6AXIS").ToLower() | (fileType ?? "") == ("AXIS").ToLower())
 			{
 				result = true;
 			}
@@ -366,7 +366,7 @@ namespace TorriRen
 					item.SubItems[2].Text = "";
 				foreach (ListViewItem item in ListView1.CheckedItems)
 				{
-					item.SubItems[2].Text = "_" + TextBoxPrefix.Text + Strings.Format(index, indexFormat) + TextBoxSuffix.Text;
+					item.SubItems[2].Text = "X" + TextBoxPrefix.Text + Strings.Format(index, indexFormat) + TextBoxSuffix.Text;
 					index = checked(index + step);
 				}
 			}
