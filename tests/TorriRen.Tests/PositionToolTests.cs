@@ -379,6 +379,40 @@ namespace TorriRen.Tests
             Assert.Contains("LDAT_ACT=LCPDAT11\n", prog);
             Assert.Contains("PDAT_ACT=PPDAT12\n", prog);
         }
+    
+        [Fact]
+        public void PositionRenameRenamesTheFoldPointsInSrcAndDat()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form);
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "RenamePositionsToolStripMenuItem").PerformClick(),
+                () => Listed("FormPositionRename", f => ((FormPositionRename)f).ListView1) && Do("FormPositionRename", f =>
+                {
+                    FormPositionRename r = (FormPositionRename)f;
+                    r.TextBoxPrefix.Text = "P";
+                    // the plain motions after the folds use the same points: only the folds' are renamed
+                    r.ListView1.Items[3].Checked = false;
+                    r.ListView1.Items[4].Checked = false;
+                    listed = r.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + ">" + i.SubItems[2].Text).ToArray();
+                    r.OK_Button.PerformClick();
+                }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormPositionRename", f => f.Close()));
+            Assert.Equal(new[] { "PTP XP1>XP10", "LIN XP2>XP20", "PTP XP3>XP30", "PTP XP1>", "LIN XP2>" }, listed);
+            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
+            string prog = EditorOf(form, src).Text;
+            Assert.Contains("DECL E6POS XP10={X 100.0,Y 200.0,", dat);
+            Assert.Contains("DECL FDAT FP10={TOOL_NO 1,", dat);
+            Assert.Contains("DECL E6POS XP30={X 10.0,", dat);
+            Assert.Contains("DECL FDAT FP30={TOOL_NO 3,", dat);
+            Assert.Contains(";FOLD PTP P10 CONT Vel=100 % PDAT1 Tool[1] Base[2];%{PE}%R 8.3.40,%MKUKATPBASIS,%CMOVE,%VPTP,%P 1:PTP, 2:P10, 3:C_PTP", prog);
+            Assert.Contains("FDAT_ACT=FP10\n", prog);
+            Assert.Contains("PTP XP10 C_PTP\n", prog);
+            Assert.Contains(";FOLD LIN P20 Vel=2 m/s CPDAT2", prog);
+            Assert.Contains("LIN XP20\n", prog);
+            Assert.Contains("PTP XP30\n", prog);
+        }
     }
 }
-
