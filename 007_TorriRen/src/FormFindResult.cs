@@ -478,7 +478,7 @@ namespace TorriRen
 
 		public void FindInFilesCmd()
 		{
-			Text = global::FormTranslator.Translate("Suche \"{0}\"", sSearch, string.Empty, string.Empty, string.Empty);
+			Text = global::FormTranslator.Translate("Suche \"%1\"", sSearch, string.Empty, string.Empty, string.Empty);
 			GetOpenMenuItem().Text = global::FormTranslator.Translate("Öffnen", string.Empty, string.Empty, string.Empty, string.Empty);
 			GetCopyMenuItem().Text = global::FormTranslator.Translate("Kopieren", string.Empty, string.Empty, string.Empty, string.Empty);
 			GetStopButton().Text = global::FormTranslator.Translate("Abbrechen", string.Empty, string.Empty, string.Empty, string.Empty);
@@ -514,7 +514,7 @@ namespace TorriRen
 		public void FindInFilesCmd(string Search, string[] Files, string FromChar, string ToChar)
 		{
 			sSearch = Search;
-			Text = global::FormTranslator.Translate("Suche \"{0}\" in gewählten Dateien", sSearch, string.Empty, string.Empty, string.Empty);
+			Text = global::FormTranslator.Translate("Suche \"%1\" in gewählten Dateien", sSearch, string.Empty, string.Empty, string.Empty);
 			GetOpenMenuItem().Text = global::FormTranslator.Translate("Öffnen", string.Empty, string.Empty, string.Empty, string.Empty);
 			GetCopyMenuItem().Text = global::FormTranslator.Translate("Kopieren", string.Empty, string.Empty, string.Empty, string.Empty);
 			GetStopButton().Text = global::FormTranslator.Translate("Abbrechen", string.Empty, string.Empty, string.Empty, string.Empty);
@@ -858,7 +858,7 @@ namespace TorriRen
 						GetResultList().Items.Add(listViewItem);
 					}
 				}
-				GetStatusLabel().Text = global::FormTranslator.Translate("Suche \"{0}\"   -   {1} Treffer in {2} Dateien   [{3}%]", sSearch, Conversions.ToString(iMatchesFound), GetResultList().Groups.Count.ToString(), e.ProgressPercentage.ToString());
+				GetStatusLabel().Text = global::FormTranslator.Translate("Suche \"%1\"   -   %2 Treffer in %3 Dateien   [%4%]", sSearch, Conversions.ToString(iMatchesFound), GetResultList().Groups.Count.ToString(), e.ProgressPercentage.ToString());
 			}
 			catch (Exception ex)
 			{
@@ -876,7 +876,7 @@ namespace TorriRen
 				GetSpinnerBox().Visible = false;
 				GetStopButton().Text = global::FormTranslator.Translate("Schließen", string.Empty, string.Empty, string.Empty, string.Empty);
 				GetStopButton().Enabled = true;
-				GetStatusLabel().Text = global::FormTranslator.Translate("Suche \"{0}\"   -   {1} Treffer in {2} Dateien   [{3}%]", sSearch, Conversions.ToString(iMatchesFound), GetResultList().Groups.Count.ToString(), iFileParsed.ToString());
+				GetStatusLabel().Text = global::FormTranslator.Translate("Suche \"%1\"   -   %2 Treffer in %3 Dateien   [%4%]", sSearch, Conversions.ToString(iMatchesFound), GetResultList().Groups.Count.ToString(), iFileParsed.ToString());
 			}
 			catch (Exception ex)
 			{

@@ -94,5 +94,41 @@ namespace TorriRen.Tests
                 search.Hide();
             }
         }
+
+        [Fact]
+        public void FindInFilesListsTheFolderHitsAndAMissingFolderGivesAMessage()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = Path.GetDirectoryName(EditorHost.WriteProgram("fif", "DEF fif( )\r\n  counter = 1\r\nEND\r\n", "DEFDAT fif\r\nDECL INT counter=0\r\nENDDAT\r\n"));
+            form.GetSaveButton2().PerformClick();
+            FormSearch search = AppGlobals.GetForms().GetFormSearch();
+            try
+            {
+                Assert.Equal(2, search.ModeTabControl().SelectedIndex);
+                search.SearchForCombo3().Text = "counter";
+                search.DirectoryCombo().Text = dir;
+                search.SearchButton3().PerformClick();
+                FormFindResult found = Application.OpenForms.OfType<FormFindResult>().Last();
+                while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(found, "_searchWorker").IsBusy)
+                    Application.DoEvents();
+                Application.DoEvents();
+                string[] hits = found.GetResultList().Items.Cast<ListViewItem>().Where(i => i.Text != string.Empty).Select(i => i.SubItems[3].Text + ":" + i.SubItems[1].Text).OrderBy(h => h).ToArray();
+                string title = found.Text;
+                found.Close();
+                Assert.Equal("Suche \"counter\"", title);
+                Assert.Equal(new[] { Path.DirectorySeparatorChar + "fif.dat:2", Path.DirectorySeparatorChar + "fif.src:2" }, hits);
+
+                int forms = Application.OpenForms.Count;
+                search.DirectoryCombo().Text = Path.Combine(dir, "missing");
+                search.SearchButton3().PerformClick();
+                search.SearchButton3().PerformClick();
+                Assert.Equal(forms, Application.OpenForms.Count);
+                Assert.Equal("The search folder does not exist", LastMessage(form));
+            }
+            finally
+            {
+                search.Hide();
+            }
+        }
     }
 }

@@ -513,7 +513,7 @@ namespace TorriRen
 
 		private void toolStripMenuItemFindInFiles_Click(object sender, EventArgs e)
 		{
-			this.ShowReverseDialog();
+			this.ShowFindAllDialog();
 		}
 
 		private void toolStripMenuItemFindInFiles_Click_1(object sender, EventArgs e)

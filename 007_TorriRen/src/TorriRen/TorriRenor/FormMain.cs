@@ -52,7 +52,16 @@ public partial class FormMain : Form
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	internal virtual void SetSaveButton2(ToolStripButton value)
 	{
+		EventHandler value2 = toolStripMenuItemFindInFiles_Click;
+		if (ToolStripButtonFindInFiles != null)
+		{
+			ToolStripButtonFindInFiles.Click -= value2;
+		}
 		ToolStripButtonFindInFiles = value;
+		if (ToolStripButtonFindInFiles != null)
+		{
+			ToolStripButtonFindInFiles.Click += value2;
+		}
 	}
 
 	internal virtual CommandTextBox GetSearchBox()
