@@ -130,5 +130,26 @@ namespace TorriRen.Tests
                 search.Hide();
             }
         }
+
+        [Fact]
+        public void SearchBoxCommandWordRunsItsCommand()
+        {
+            FormMain form = EditorHost.Form;
+            // the command words are read with no file open: the open files are set aside for the while
+            ListViewItem[] files = form.FileListView().Items.Cast<ListViewItem>().ToArray();
+            form.FileListView().Items.Clear();
+            try
+            {
+                form.GetSearchBox().Text = "FormCrypt";
+                EditorHost.Call(form, "HandleKeyDown", form.GetSearchBox(), new KeyEventArgs(Keys.Return));
+                Assert.True(AppGlobals.GetForms().eir().Visible);
+            }
+            finally
+            {
+                AppGlobals.GetForms().eir().Hide();
+                form.GetSearchBox().Text = string.Empty;
+                form.FileListView().Items.AddRange(files);
+            }
+        }
     }
 }
