@@ -383,6 +383,18 @@ namespace TorriRen
 				{
 					lineEnd = Conversions.ToInteger(NewLateBinding.LateGet(Editor[iSelected], null, "MaxLength", new object[0], null, null, null));
 				}
+				// a fold shown open (its lines not hidden on its first line): its line reaches to the end of its ;ENDFOLD line
+				string[] lines = Strings.Split(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291733354), new object[0], null, null, null)), StringTable.Get(291719529), -1, CompareMethod.Binary);
+				int depth = 0;
+				for (int index = line; index < lines.Length && lines[line].Trim().StartsWith(StringTable.Get(291715861), StringComparison.OrdinalIgnoreCase) && !lines[line].Contains(StringTable.Get(291715749)); index = checked(index + 1))
+				{
+					depth = checked(depth + (lines[index].Trim().StartsWith(StringTable.Get(291715861), StringComparison.OrdinalIgnoreCase) ? 1 : (lines[index].Trim().StartsWith(StringTable.Get(291723936) + StringTable.Get(291715749), StringComparison.OrdinalIgnoreCase) ? -1 : 0)));
+					lineEnd = checked(index == line ? lineEnd : lineEnd + 1 + lines[index].Length);
+					if (depth == 0)
+					{
+						break;
+					}
+				}
 				NewLateBinding.LateCall(Editor[iSelected], null, "select", new object[]
 				{
 					lineEnd,

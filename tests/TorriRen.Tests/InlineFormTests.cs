@@ -111,6 +111,24 @@ namespace TorriRen.Tests
             Assert.Equal("DEF lines( )\n  PTP HOME\nEND\n", editor.Text);
         }
 
+        [Fact]
+        public void EditInlineFormOnAFoldLineOpensItsFormWithItsValues()
+        {
+            FormMain form = EditorHost.Form;
+            EditorHost.Call(form, "ResetPanel");
+            string fold = ";FOLD COLLDETECT SetLimits Axis1: 120 % Axis2: 121 % Axis3: 122 % Axis4: 123 % Axis5: 124 % Axis6: 125 % ;%{PE}\r\n" +
+                ";Params IlfProvider=kukaroboter.basistech.inlineforms.colldetect.setlimits; CollDetect.Command=SetLimits; CollDetect.Axis1=120; CollDetect.Axis2=121; CollDetect.Axis3=122; CollDetect.Axis4=123; CollDetect.Axis5=124; CollDetect.Axis6=125\r\n" +
+                "SET_TQ_VALUES(120, 121, 122, 123, 124, 125)\r\n;ENDFOLD";
+            RichTextBoxEx editor = Open(form, "DEF lines( )\r\n  PTP HOME\r\n" + fold + "\r\nEND\r\n");
+            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+
+            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+
+            Assert.Equal(new[] { "120", "121", "122", "123", "124", "125" }, Enumerable.Range(1, 6).Select(i => form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>().Single(f => f.Key == "CollDetect.Axis" + i).Value));
+            Assert.Equal(fold.Replace("\r\n", "\n"), editor.SelectedText);
+            EditorHost.Call(form, "ResetPanel");
+        }
+
         // the fields of the pop-up a parameter-list button shows
         static InlineFormFieldBase[] PopUpFields(InlineFormParamListButton button)
         {
