@@ -147,12 +147,12 @@ namespace TorriRen.Tests
             form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
             RichTextBoxEx editor = SymbolTests.Open(form, src);
             editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+            List<string> toolNames = (List<string>)EditorHost.Call(form, "GetToolBaseList", "Tool");
             EditorHost.Call(form, "ShowInlineForm", "kukaroboter.basistech.inlineforms.movement.old", "PTP", string.Empty, null);
             InlineFormParamListButton[] buttons = form.GetEditorToolbar().Controls.OfType<InlineFormParamListButton>().ToArray();
 
             // the point's frames: the editor's tools (of $config.dat); the motion parameters
             ComboBox tools = PopUpFields(buttons[0]).Single(f => f.Key == "Kuka.FrameData.tool_no").Controls.OfType<ComboBox>().Single();
-            List<string> toolNames = (List<string>)EditorHost.Call(form, "GetToolBaseList", "Tool");
             Assert.Equal(new[] { "Tool[0]" }.Concat(toolNames.Select(t => t.Split(':')[0])), tools.Items.Cast<string>().Select(t => t.Split(':')[0]));
             tools.SelectedIndex = 2;
             PopUpFields(buttons[1]).Single(f => f.Key == "Kuka.MovementData.acc").Value = "50";
