@@ -117,5 +117,29 @@ namespace TorriRen.Tests
             form.ZoomDropDown().PerformButtonClick();
             Assert.Equal(1f, editor.ZoomFactor, 2);
         }
+    
+        [Fact]
+        public void GoToLineMovesTheCaret()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program);
+            editor.Select(0, 0);
+
+            string shown = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                FormGoToLine dialog = AppGlobals.GetForms().eiz();
+                shown = dialog.GetLineNumberBox().Text;
+                dialog.GetLineNumberBox().Text = "5";
+                dialog.GetOkButton().PerformClick();
+            };
+            timer.Start();
+            Click(form, "GoToLineToolStripMenuItem");
+
+            Assert.Equal("1", shown);
+            Assert.Equal(editor.GetFirstCharIndexFromLine(4), editor.SelectionStart);
+        }
     }
 }

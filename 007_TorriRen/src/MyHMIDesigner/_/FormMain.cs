@@ -529,8 +529,8 @@ namespace TorriRen
 		{
 			if (this.HasListItems(true))
 			{
-				AppGlobals.GetForms().GetFormOptions().Owner = this;
-				AppGlobals.GetForms().GetFormOptions().ShowDialog();
+				AppGlobals.GetForms().eiz().Owner = this;
+				AppGlobals.GetForms().eiz().ShowDialog();
 			}
 		}
 
