@@ -1557,6 +1557,40 @@ namespace TorriRen
             }
         }
 
+        // Delete line (Edit menu, editor menu): the current line, or the lines the selection touches, with their line ends.
+        private void OnDeleteLineClick(object sender, EventArgs e)
+        {
+            if (!this.HasListItems(true))
+            {
+                return;
+            }
+            try
+            {
+                object editor = FormMain.Editor[this.iSelected];
+                int selectionStart = Conversions.ToInteger(NewLateBinding.LateGet(editor, null, "SelectionStart", new object[0], null, null, null));
+                int selectionLength = Conversions.ToInteger(NewLateBinding.LateGet(editor, null, "SelectionLength", new object[0], null, null, null));
+                checked
+                {
+                    int firstLine = Conversions.ToInteger(NewLateBinding.LateGet(editor, null, "GetLineFromCharIndex", new object[] { selectionStart }, null, null, null));
+                    int lastLine = Conversions.ToInteger(NewLateBinding.LateGet(editor, null, "GetLineFromCharIndex", new object[] { selectionStart + Math.Max(selectionLength - 1, 0) }, null, null, null));
+                    int start = Conversions.ToInteger(NewLateBinding.LateGet(editor, null, "GetFirstCharIndexFromLine", new object[] { firstLine }, null, null, null));
+                    int next = Conversions.ToInteger(NewLateBinding.LateGet(editor, null, "GetFirstCharIndexFromLine", new object[] { lastLine + 1 }, null, null, null));
+                    if (next < 0)
+                    {
+                        next = Conversions.ToInteger(NewLateBinding.LateGet(editor, null, "TextLength", new object[0], null, null, null));
+                    }
+                    NewLateBinding.LateCall(editor, null, "Select", new object[] { start, next - start }, null, null, null, true);
+                }
+                NewLateBinding.LateSet(editor, null, "SelectedText", new object[] { string.Empty }, null, null);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                this.ShowErrorDetails();
+                ProjectData.ClearProjectError();
+            }
+        }
+
         // Selected lines (whole lines; the whole text when nothing is selected) of the current editor.
         private string[] GetSelectedLines(ref int start, ref int length, bool wholeTextIfEmpty)
         {

@@ -282,7 +282,7 @@ namespace TorriRen
             return CutToolStripMenuItem;
         }
 
-        // Edit > Delete line
+        // Edit > Delete line (OnDeleteLineClick)
         internal virtual ToolStripMenuItem __nd031358d518deab4eb624c12()
         {
             return DeleteLineToolStripMenuItem;
@@ -291,7 +291,19 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void __nd031358d518deab4eb624c12(ToolStripMenuItem a)
         {
+            EventHandler value = OnDeleteLineClick;
+            ToolStripMenuItem tmp = DeleteLineToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
             DeleteLineToolStripMenuItem = a;
+            tmp = DeleteLineToolStripMenuItem;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
         }
 
         // Edit > Find (ShowSearchDialog)
@@ -1401,7 +1413,7 @@ namespace TorriRen
             }
         }
 
-        // editor > Delete line
+        // editor > Delete line (OnDeleteLineClick)
         internal virtual ToolStripMenuItem __n7961087b0a88f58dfeddfcb4()
         {
             return DeleteLineToolStripMenuItem1;
@@ -1410,7 +1422,19 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void __n7961087b0a88f58dfeddfcb4(ToolStripMenuItem a)
         {
+            EventHandler value = OnDeleteLineClick;
+            ToolStripMenuItem tmp = DeleteLineToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click -= value;
+            }
+
             DeleteLineToolStripMenuItem1 = a;
+            tmp = DeleteLineToolStripMenuItem1;
+            if (tmp != null)
+            {
+                tmp.Click += value;
+            }
         }
 
         // editor > Select all

@@ -141,5 +141,42 @@ namespace TorriRen.Tests
             Assert.Equal("1", shown);
             Assert.Equal(editor.GetFirstCharIndexFromLine(4), editor.SelectionStart);
         }
+    
+        [Fact]
+        public void ReverseOptionsNameTheMotionTheyMove()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program.Replace("END\r\n", "  LIN P4\r\nEND\r\n"));
+
+            // without LIN: the PTP and CIRC lines change places, the LIN lines keep theirs
+            SelectLines(editor, 3, 6);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                FormReverse dialog = AppGlobals.GetForms().GetFormReverse();
+                foreach (CheckBox option in dialog.OptionsGroup.Controls)
+                    option.Checked = option.Text != "LIN";
+                dialog.OkButton.PerformClick();
+            };
+            timer.Start();
+            Click(form, "ReverseOrderToolStripMenuItem");
+            Assert.Contains("  I = 1\n  CIRC P2, P3\n  LIN P1\n  PTP HOME\n  LIN P4\nEND", editor.Text);
+        }
+
+        [Fact]
+        public void DeleteLineRemovesTheLinesOfTheSelection()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program);
+
+            SelectLines(editor, 2, 3);
+            Click(form, "DeleteLineToolStripMenuItem");
+            Assert.Equal("DEF edit( )\n  INT I\n  LIN P1\n  CIRC P2, P3\nEND\n", editor.Text);
+
+            editor.Select(editor.GetFirstCharIndexFromLine(2) + 3, 0);
+            Click(form, "DeleteLineToolStripMenuItem1");
+            Assert.Equal("DEF edit( )\n  INT I\n  CIRC P2, P3\nEND\n", editor.Text);
+        }
     }
 }

@@ -108,7 +108,7 @@ namespace TorriRen
 			ReverseOption7.Name = "CheckBox3";
 			ReverseOption7.Size = new System.Drawing.Size(92, 17);
 			ReverseOption7.TabIndex = 6;
-			ReverseOption7.Text = "标签/SmpleEx";
+			ReverseOption7.Text = "Others";
 			ReverseOption7.UseVisualStyleBackColor = true;
 			//
 			//ReverseOption6
@@ -120,7 +120,7 @@ namespace TorriRen
 			ReverseOption6.Name = "CheckBox2";
 			ReverseOption6.Size = new System.Drawing.Size(75, 17);
 			ReverseOption6.TabIndex = 5;
-			ReverseOption6.Text = "触摸屏/FLX";
+			ReverseOption6.Text = "CIRC";
 			ReverseOption6.UseVisualStyleBackColor = true;
 			//
 			//ReverseOption5
@@ -132,7 +132,7 @@ namespace TorriRen
 			ReverseOption5.Name = "CheckBox1";
 			ReverseOption5.Size = new System.Drawing.Size(95, 17);
 			ReverseOption5.TabIndex = 4;
-			ReverseOption5.Text = "模版/hmit-td-fw";
+			ReverseOption5.Text = "Comments";
 			ReverseOption5.UseVisualStyleBackColor = true;
 			//
 			//ReverseOption4
@@ -144,7 +144,7 @@ namespace TorriRen
 			ReverseOption4.Name = "CheckBox7";
 			ReverseOption4.Size = new System.Drawing.Size(87, 17);
 			ReverseOption4.TabIndex = 3;
-			ReverseOption4.Text = "主界面/KRC4";
+			ReverseOption4.Text = "Logic";
 			ReverseOption4.UseVisualStyleBackColor = true;
 			//
 			//ReverseOption3
@@ -156,7 +156,7 @@ namespace TorriRen
 			ReverseOption3.Name = "CheckBox6";
 			ReverseOption3.Size = new System.Drawing.Size(84, 17);
 			ReverseOption3.TabIndex = 2;
-			ReverseOption3.Text = "模拟器/SIM";
+			ReverseOption3.Text = "SPTP/SLIN/SCIRC";
 			ReverseOption3.UseVisualStyleBackColor = true;
 			//
 			//ReverseOption2
@@ -168,7 +168,7 @@ namespace TorriRen
 			ReverseOption2.Name = "CheckBox5";
 			ReverseOption2.Size = new System.Drawing.Size(66, 17);
 			ReverseOption2.TabIndex = 1;
-			ReverseOption2.Text = "画面/SGX";
+			ReverseOption2.Text = "LIN";
 			ReverseOption2.UseVisualStyleBackColor = true;
 			//
 			//ReverseOption1
@@ -180,7 +180,7 @@ namespace TorriRen
 			ReverseOption1.Name = "CheckBox4";
 			ReverseOption1.Size = new System.Drawing.Size(51, 17);
 			ReverseOption1.TabIndex = 0;
-			ReverseOption1.Text = "参数";
+			ReverseOption1.Text = "PTP";
 			ReverseOption1.UseVisualStyleBackColor = true;
 			//
 			//FormReverse
