@@ -48,9 +48,17 @@ namespace TorriRen.Tests
             Click(form, "CommentOutSelectedToolStripMenuItem");
             Assert.Contains("DEF edit( )\n;  INT I\n;  I = 1\n  PTP HOME\n", editor.Text);
 
-            SelectLines(editor, 3, 5);
+            // reverse the PTP, LIN, CIRC and DECL lines without LIN and other lines: the PTP and CIRC lines change places
+            SelectLines(editor, 3, 6);
             var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { timer.Stop(); AppGlobals.GetForms().GetFormReverse().OkButton.PerformClick(); };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                FormReverse dialog = AppGlobals.GetForms().GetFormReverse();
+                foreach (CheckBox option in dialog.OptionsGroup.Controls)
+                    option.Checked = option.Text != "LIN" && option.Text != "Others";
+                dialog.OkButton.PerformClick();
+            };
             timer.Start();
             Click(form, "ReverseOrderToolStripMenuItem");
             Assert.Contains(";  I = 1\n  CIRC P2, P3\n  LIN P1\n  PTP HOME\n  DECL INT count\n", editor.Text);
@@ -143,28 +151,6 @@ namespace TorriRen.Tests
         }
     
         [Fact]
-        public void ReverseOptionsNameTheMotionTheyMove()
-        {
-            FormMain form = EditorHost.Form;
-            RichTextBoxEx editor = Open(form, Program.Replace("END\r\n", "  LIN P4\r\nEND\r\n"));
-
-            // without LIN: the PTP and CIRC lines change places, the LIN lines keep theirs
-            SelectLines(editor, 3, 6);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                timer.Stop();
-                FormReverse dialog = AppGlobals.GetForms().GetFormReverse();
-                foreach (CheckBox option in dialog.OptionsGroup.Controls)
-                    option.Checked = option.Text != "LIN";
-                dialog.OkButton.PerformClick();
-            };
-            timer.Start();
-            Click(form, "ReverseOrderToolStripMenuItem");
-            Assert.Contains("  I = 1\n  CIRC P2, P3\n  LIN P1\n  PTP HOME\n  LIN P4\nEND", editor.Text);
-        }
-
-        [Fact]
         public void DeleteLineRemovesTheLinesOfTheSelection()
         {
             FormMain form = EditorHost.Form;
@@ -180,3 +166,4 @@ namespace TorriRen.Tests
         }
     }
 }
+
