@@ -513,6 +513,10 @@ namespace Microsoft.VisualBasic.CompilerServices
 			if (Left is string && (Right == null || Right is string || Right is char) || Right is string && (Left == null || Left is char)
 				|| Left is char && (Right == null || Right is char))
 				return Conversions.ToString(Left) + Conversions.ToString(Right);
+			// a type's own + (Point + Size), as VB's late binding calls it
+			System.Reflection.MethodInfo add = Left == null || Right == null ? null : Left.GetType().GetMethod("op_Addition", new Type[] { Left.GetType(), Right.GetType() });
+			if (add != null)
+				return add.Invoke(null, new object[] { Left, Right });
 			return Arithmetic(Left, Right, '+');
 		}
 

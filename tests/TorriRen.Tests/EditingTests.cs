@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -164,6 +165,27 @@ namespace TorriRen.Tests
             Click(form, "DeleteLineToolStripMenuItem1");
             Assert.Equal("DEF edit( )\n  INT I\n  CIRC P2, P3\nEND\n", editor.Text);
         }
+    
+        [Fact]
+        public void CompletionOffersADeclaredVariableAndCompletesIt()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "DEF comp( )\r\n  DECL INT counter\r\n  cou\r\nEND\r\n");
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
+                Application.DoEvents();
+
+            editor.Select(editor.GetFirstCharIndexFromLine(2) + 5, 0);
+            EditorHost.Call(form, "HandleEditorKeyDown", editor, new KeyEventArgs(Keys.U));
+            FormIntelli intelli = AppGlobals.GetForms().GetFormIntelli();
+            Assert.True(intelli.Visible);
+            ListView list = intelli.GetSuggestionList();
+            Assert.Equal(new[] { "counter" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            // a double-click on the entry
+            list.Items[0].Selected = true;
+            EditorHost.Call(intelli, "ListBoxIntelli_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Assert.Equal("DEF comp( )\n  DECL INT counter\n  counter\nEND\n", editor.Text);
+            Assert.False(intelli.Visible);
+        }
     }
 }
-

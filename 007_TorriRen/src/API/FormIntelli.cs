@@ -32,7 +32,7 @@ namespace TorriRen
                     object argExpression2 = FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected];
                     object[] argArguments2 = new object[] { CT, Strings.Len(GetPrefixBox().Text) };
                     var argCopyBack2 = new bool[] { true, false };
-                    NewLateBinding.LateCall(argExpression2, null, "SelectionStart", argArguments2, null, null, argCopyBack2, true);
+                    NewLateBinding.LateCall(argExpression2, null, "Select", argArguments2, null, null, argCopyBack2, true);
                     if (argCopyBack2[0])
                         CT = (int)Conversions.ChangeType(argArguments2[0], typeof(int));
 
@@ -47,7 +47,7 @@ namespace TorriRen
                         NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectedText", new object[] { MyString }, null, null);
                     }
 
-                    NewLateBinding.LateCall(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectionStart", new object[] { CT + Strings.Len(GetSuggestionList().SelectedItems[0].Text), 0 }, null, null, null, true);
+                    NewLateBinding.LateCall(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "Select", new object[] { CT + Strings.Len(GetSuggestionList().SelectedItems[0].Text), 0 }, null, null, null, true);
                     NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectionColor", new object[] { Color.Black }, null, null);
                     NewLateBinding.LateCall(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "Select", new object[] { }, null, null, null, true);
                     e.Handled = true;
@@ -119,12 +119,12 @@ namespace TorriRen
             object argExpression1 = FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected];
             object[] argArguments1 = new object[] { ind, Strings.Len(GetPrefixBox().Text) };
             var argCopyBack1 = new bool[] { true, false };
-            NewLateBinding.LateCall(argExpression1, null, "SelectionStart", argArguments1, null, null, argCopyBack1, true);
+            NewLateBinding.LateCall(argExpression1, null, "Select", argArguments1, null, null, argCopyBack1, true);
             if (argCopyBack1[0])
                 ind = (int)Conversions.ChangeType(argArguments1[0], typeof(int));
 
             NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectedText", new object[] { GetSuggestionList().SelectedItems[0].Text }, null, null);
-            NewLateBinding.LateCall(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectionStart", new object[] { ind + Strings.Len(GetSuggestionList().SelectedItems[0].Text), 0 }, null, null, null, true);
+            NewLateBinding.LateCall(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "Select", new object[] { ind + Strings.Len(GetSuggestionList().SelectedItems[0].Text), 0 }, null, null, null, true);
             NewLateBinding.LateCall(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "Select", new object[] { }, null, null, null, true);
             Close();
         }

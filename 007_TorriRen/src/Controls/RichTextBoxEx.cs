@@ -53,7 +53,7 @@ namespace TorriRen
 		private bool _redrawByMessage;
 
 		// Mono answers the Win32 messages used here with nothing, so there the managed way is taken at once.
-		private static bool _noWin32 = Type.GetType("Mono.Runtime") != null;
+		internal static bool _noWin32 = Type.GetType("Mono.Runtime") != null;
 
 		public RichTextBoxEx()
 		{

@@ -28,7 +28,7 @@ namespace TorriRen
                     {
                         nEditorNoSelChange = true;
                         int caretPosition = Conversions.ToInteger(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291731341), new object[0], null, null, null));
-                        int lineStart = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291726049), new object[0], null, null, null), 1));
+                        int lineStart = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(Editor[iSelected], null, "GetFirstCharIndexOfCurrentLine", new object[0], null, null, null), 1));
                         string editorText = Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291733354), new object[0], null, null, null));
                         string currentLine = Strings.Split(Strings.Mid(editorText, lineStart), StringTable.Get(291719529))[0];
                         string lineBeforeCaret = Strings.Mid(editorText, lineStart, caretPosition - lineStart + 1);
@@ -542,7 +542,7 @@ namespace TorriRen
                             NativeWindowMethods2.SetRedraw(handle, true);
                             handleValue = NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291712904), new object[0], null, null, null);
                             handle = handleValue == null ? IntPtr.Zero : (IntPtr)handleValue;
-                            int scrollPosition = GetScrollPos(handle, 0);
+                            int scrollPosition = RichTextBoxEx._noWin32 ? 0 : GetScrollPos(handle, 0);
                             NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291731341), new object[1] { lineStart - 1 }, null, null);
                             NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291726031), new object[1] { Strings.Len(currentLine) }, null, null);
                             NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291707086), new object[1] { rtf }, null, null);
@@ -551,10 +551,16 @@ namespace TorriRen
                             NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291707100), new object[1] { Color.Black }, null, null);
                             handleValue = NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291712904), new object[0], null, null, null);
                             handle = handleValue == null ? IntPtr.Zero : (IntPtr)handleValue;
-                            PostMessageA(handle, 276, 4 + 65536 * scrollPosition, 0);
+                            if (!RichTextBoxEx._noWin32)
+                            {
+                                PostMessageA(handle, 276, 4 + 65536 * scrollPosition, 0);
+                            }
                             handleValue = NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291712904), new object[0], null, null, null);
                             handle = handleValue == null ? IntPtr.Zero : (IntPtr)handleValue;
-                            NativeWindowMethods2.SetRedraw(handle, false);
+                            if (!RichTextBoxEx._noWin32)
+                            {
+                                NativeWindowMethods2.SetRedraw(handle, false);
+                            }
                             NewLateBinding.LateCall(Editor[iSelected], null, StringTable.Get(291713483), new object[0], null, null, null, true);
                         }
                         if (Operators.CompareString(matchedWord, string.Empty, TextCompare: false) != 0 && currentWord.Length > 1)
@@ -592,7 +598,7 @@ namespace TorriRen
                             }
                             object[] caretArgs = new object[1] { NewLateBinding.LateGet(editor, null, StringTable.Get(291731341), new object[0], null, null, null) };
                             bool[] caretCopyBack = new bool[1] { true };
-                            object caretOffset = NewLateBinding.LateGet(editor, null, StringTable.Get(291712952), caretArgs, null, null, caretCopyBack);
+                            object caretOffset = NewLateBinding.LateGet(editor, null, "Caret", caretArgs, null, null, caretCopyBack);
                             if (caretCopyBack[0])
                             {
                                 NewLateBinding.LateSetComplex(editor, null, StringTable.Get(291731341), new object[1] { caretArgs[0] }, null, null, true, false);
