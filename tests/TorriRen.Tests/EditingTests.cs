@@ -170,7 +170,7 @@ namespace TorriRen.Tests
         public void CompletionOffersADeclaredVariableAndCompletesIt()
         {
             FormMain form = EditorHost.Form;
-            RichTextBoxEx editor = Open(form, "DEF comp( )\r\n  DECL INT counter\r\n  cou\r\nEND\r\n");
+            RichTextBoxEx editor = Open(form, "DEF comp( )\r\n  DECL INT counter\r\n  cou\r\n  cou\r\nEND\r\n");
             while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
                 Application.DoEvents();
 
@@ -184,8 +184,16 @@ namespace TorriRen.Tests
             // a double-click on the entry
             list.Items[0].Selected = true;
             EditorHost.Call(intelli, "ListBoxIntelli_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-            Assert.Equal("DEF comp( )\n  DECL INT counter\n  counter\nEND\n", editor.Text);
+            Assert.Equal("DEF comp( )\n  DECL INT counter\n  counter\n  cou\nEND\n", editor.Text);
             Assert.False(intelli.Visible);
+
+            // Tab on the chosen entry
+            editor.Select(editor.GetFirstCharIndexFromLine(3) + 5, 0);
+            EditorHost.Call(form, "HandleEditorKeyDown", editor, new KeyEventArgs(Keys.U));
+            intelli = AppGlobals.GetForms().GetFormIntelli();
+            intelli.GetSuggestionList().Items[0].Selected = true;
+            EditorHost.Call(intelli, "ListBoxIntelli_KeyDown", intelli.GetSuggestionList(), new KeyEventArgs(Keys.Tab));
+            Assert.Equal("DEF comp( )\n  DECL INT counter\n  counter\n  counter\nEND\n", editor.Text);
         }
     }
 }

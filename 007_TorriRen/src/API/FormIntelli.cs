@@ -36,15 +36,15 @@ namespace TorriRen
                     if (argCopyBack2[0])
                         CT = (int)Conversions.ChangeType(argArguments2[0], typeof(int));
 
-                    if (AppGlobals.GetForms().GetFormMain().FindViewName(-1) == "KUKA KRL")
+                    if (AppGlobals.GetForms().GetFormMain().FindViewName(-1) == "HMI")
                     {
                         NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectedText", new object[] { GetSuggestionList().SelectedItems[0].Text }, null, null);
                     }
                     else
                     {
                         MyString = AppGlobals.GetForms().GetFormMain().GetSettingsBlock();
-                        MyString = MyString + AppGlobals.GetForms().GetFormMain().SetCurrentName(Conversions.ToString(Conversions.ToInteger(GetSuggestionList().SelectedItems[0].SubItems[3].Text))) + "\n" + GetSuggestionList().SelectedItems[0].Text + AppGlobals.GetForms().GetFormMain().SetCurrentName(Conversions.ToString(1)) + "::";
-                        NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectedText", new object[] { MyString }, null, null);
+                        MyString = MyString + AppGlobals.GetForms().GetFormMain().SetCurrentName(Conversions.ToString(Conversions.ToInteger(GetSuggestionList().SelectedItems[0].SubItems[3].Text))) + "\n" + GetSuggestionList().SelectedItems[0].Text + AppGlobals.GetForms().GetFormMain().SetCurrentName(Conversions.ToString(1)) + "}";
+                        NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "SelectedRtf", new object[] { MyString }, null, null);
                     }
 
                     NewLateBinding.LateCall(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "Select", new object[] { CT + Strings.Len(GetSuggestionList().SelectedItems[0].Text), 0 }, null, null, null, true);
