@@ -38,7 +38,7 @@ internal sealed class AppHost : WindowsFormsApplicationBase
           AppFileHelper.IsInitialized = true;
         }
         else if (commandLineArg.StartsWith("/CALL:AXIS:", StringComparison.OrdinalIgnoreCase))
-          AppFileHelper.ProductFolderName = commandLineArg.Substring(checked (commandLineArg.IndexOf(":") + 1));
+          AppFileHelper.ProductFolderName = commandLineArg.Substring(checked (commandLineArg.LastIndexOf(":") + 1));
         else if (commandLineArg.StartsWith("/SEL:", StringComparison.OrdinalIgnoreCase))
           AppFileHelper.VendorFolderName = commandLineArg.Substring(checked (commandLineArg.IndexOf(":") + 1));
         else if (Operators.CompareString(Left, "/DEBUG", true) == 0)

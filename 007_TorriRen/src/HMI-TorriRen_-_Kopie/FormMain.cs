@@ -223,7 +223,15 @@ namespace TorriRen
 
 		internal void DisconnectFromServer()
 		{
-			SharedSocket.Shutdown(SocketShutdown.Both);
+			try
+			{
+				SharedSocket.Shutdown(SocketShutdown.Both);
+			}
+			catch (Exception projectError)
+			{
+				ProjectData.SetProjectError(projectError);
+				ProjectData.ClearProjectError();
+			}
 			SharedSocket.Close();
 			SocketPort = 0;
 		}
@@ -310,7 +318,7 @@ namespace TorriRen
 					string[] array = Strings.Split(str.Substring(8), ";", -1, CompareMethod.Binary);
 					string data = "#### Executing " + array[0].Trim(Conversions.ToCharArrayRankOne("\""));
 					this.AddEntry(data, "TRC", 0, 0);
-					this.SendMessage2(SharedSocket, "SUCCESS;" + this.ProductName + " version ");
+					this.SendMessage2(SharedSocket, "SUCCESS;" + this.ProductName + " version " + AppGlobals.GetApplication().Info.Version.ToString());
 				}
 				else if (str.StartsWith("OPEN", StringComparison.OrdinalIgnoreCase))
 				{
@@ -448,7 +456,7 @@ namespace TorriRen
 				}
 				else if (str.StartsWith("#app_plc/goto", StringComparison.OrdinalIgnoreCase))
 				{
-					string str2 = str.Substring(6).Trim().Trim(Conversions.ToCharArrayRankOne("\""));
+					string str2 = str.Substring(13).Trim().Trim(Conversions.ToCharArrayRankOne("\""));
 					this.AddEntry("#app_plc/goto " + str2, "TRC", 0, 0);
 				}
 				else
@@ -637,7 +645,7 @@ namespace TorriRen
 					int num8 = 0;
 					try
 					{
-						enumerator = ((IEnumerable)NewLateBinding.LateGet(Editor[num], null, "\x0003a", new object[0], null, null, null)).GetEnumerator();
+						enumerator = ((IEnumerable)NewLateBinding.LateGet(Editor[num], null, "Lines", new object[0], null, null, null)).GetEnumerator();
 						while (enumerator.MoveNext())
 						{
 							string text = Conversions.ToString(enumerator.Current);
@@ -670,7 +678,7 @@ namespace TorriRen
 							true
 						};
 						bool[] array3 = array2;
-						object value2 = NewLateBinding.LateGet(indexb, null, "\x005bw", array, null, null, array2);
+						object value2 = NewLateBinding.LateGet(indexb, null, "GetLineFromCharIndex", array, null, null, array2);
 						if (array3[0])
 						{
 							num7 = Conversions.ToInteger(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(args[0]));
@@ -687,7 +695,7 @@ namespace TorriRen
 							true
 						};
 						array3 = array2;
-						object value3 = NewLateBinding.LateGet(indexc, null, "\x005bv", array, null, null, array2);
+						object value3 = NewLateBinding.LateGet(indexc, null, "GetFirstCharIndexFromLine", array, null, null, array2);
 						if (array3[0])
 						{
 							num9 = Conversions.ToInteger(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(args[0]));
@@ -706,7 +714,7 @@ namespace TorriRen
 							false
 						};
 						array3 = array2;
-						NewLateBinding.LateCall(indexd, null, "\x005ck", array, null, null, array2, true);
+						NewLateBinding.LateCall(indexd, null, "Select", array, null, null, array2, true);
 						if (array3[0])
 						{
 							num7 = Conversions.ToInteger(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(args[0]));
@@ -727,6 +735,7 @@ namespace TorriRen
 		private object OpenFileFromCommand(string File)
 		{
 			this.CloseFileByName(File);
+			this.LoadFile(File, true, false, -1, -1, 0);
 			return true;
 		}
 

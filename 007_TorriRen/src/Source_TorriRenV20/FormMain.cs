@@ -319,6 +319,14 @@ namespace TorriRen
 							NewLateBinding.LateCall(Editor[Conversions.ToInteger(listViewItem3.SubItems[3].Text)], null, StringTable.GetString(291709498), new object[0], null, null, null, true);
 						}
 					}
+					if (listViewItem != null)
+					{
+						listViewItem.Remove();
+					}
+					if (listViewItem2 != null)
+					{
+						listViewItem2.Remove();
+					}
 				}
 				catch (Exception ex)
 				{

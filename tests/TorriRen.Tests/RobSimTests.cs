@@ -1,0 +1,117 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RobSimStandIn;
+using Xunit;
+
+namespace TorriRen.Tests
+{
+    /// <summary>
+    /// The RobSim link: the simulator stand-in on 127.0.0.1 sends its commands to the editor, connected through
+    /// FormSocket's Connect button as a user connects it.
+    /// </summary>
+    public class RobSimTests
+    {
+        static bool WaitFor(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+            return done();
+        }
+
+        static int SocketPort(FormMain form) => EditorHost.Field<int>(form, "SocketPort");
+
+        static bool Logged(FormMain form, string text) =>
+            EditorHost.Field<IEnumerable>(form, "LogEntries").Cast<object>().Any(e => ((string)e.GetType().GetField("name").GetValue(e)).Contains(text));
+
+        static RichTextBoxEx EditorOf(FormMain form, string path)
+        {
+            ListViewItem item = form.FileListView().Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == path);
+            return (RichTextBoxEx)FormMain.Editor[int.Parse(item.SubItems[3].Text)];
+        }
+
+        // connects the editor to a simulator stand-in, runs the test, disconnects with FormSocket's button
+        static void Linked(Action<FormMain, Simulator, StringWriter> test)
+        {
+            FormMain form = EditorHost.Form;
+            // the received commands are handed to the window's thread: the window a user sees has its handle
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
+            StringWriter output = new StringWriter();
+            Simulator simulator = new Simulator(0, TextWriter.Synchronized(output));
+            simulator.Start();
+            FormSocket socket = AppGlobals.GetForms().ejt();
+            socket.Show();
+            try
+            {
+                socket.GetHostTextBox().Text = "127.0.0.1";
+                socket.GetPortTextBox().Text = simulator.Port.ToString();
+                socket.GetConnectButton().PerformClick();
+                Assert.True(WaitFor(() => simulator.Connected && SocketPort(form) == 3));
+                test(form, simulator, output);
+            }
+            finally
+            {
+                socket.GetDisconnectButton().PerformClick();
+                WaitFor(() => !form.GetAutoSaveTimer().Enabled);
+                socket.Hide();
+                simulator.Stop();
+            }
+        }
+
+        [Fact]
+        public void SimulatorOpensReplacesLoadsAndJumps()
+        {
+            string src = EditorHost.WriteProgram("robsim", "DEF robsim( )\r\nA=1\r\nB=2\r\nC=3\r\nEND\r\n", "DEFDAT robsim\r\nENDDAT\r\n");
+            string path = src.Replace('/', '\\');
+            Linked((form, simulator, output) =>
+            {
+                simulator.Send("OPEN_PROG 1;\"" + src + "\"");
+                simulator.Send("REPLACE 1;\"" + src + "\"");
+                Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == path)));
+
+                File.WriteAllText(src, "DEF robsim( )\r\nA=10\r\nB=20\r\nC=30\r\nEND\r\n");
+                simulator.Send("LOAD 1;\"" + src + "\"");
+                Assert.True(WaitFor(() => EditorOf(form, path).Text.Contains("B=20")));
+                Assert.DoesNotContain(form.FileListView().Items.Cast<ListViewItem>(), i => i.Text.Contains("disposed"));
+
+                simulator.Send("#app_plc/plc 1;\"" + src + "\";3;2;7");
+                RichTextBoxEx editor = EditorOf(form, path);
+                Assert.True(WaitFor(() => editor.SelectionStart == editor.GetFirstCharIndexFromLine(2)));
+
+                simulator.Send("#app_plc/goto \"robsim\"");
+                Assert.True(WaitFor(() => Logged(form, "#app_plc/goto robsim")));
+                simulator.Send("REQUEST \"version\"");
+                Assert.True(WaitFor(() => output.ToString().Contains("version " + AppGlobals.GetApplication().Info.Version)));
+                Assert.Equal(3, SocketPort(form));
+                Assert.True(simulator.Connected);
+                EditorHost.Call(form, "CloseFileByName", path);
+            });
+        }
+
+        [Fact]
+        public void CommandsWaitingAtTheTickKeepTheLink()
+        {
+            string src = EditorHost.WriteProgram("waiting", "DEF waiting( )\r\nEND\r\n", "DEFDAT waiting\r\nENDDAT\r\n");
+            Linked((form, simulator, output) =>
+            {
+                // the first command is read and waits for this thread; the second waits in the socket
+                simulator.Send("OPEN_PROG 2;\"" + src + "\"");
+                Thread.Sleep(300);
+                simulator.Send("REPLACE 2;\"" + src + "\"");
+                Thread.Sleep(300);
+                EditorHost.Call(form, "tConnect_Tick", form.GetAutoSaveTimer(), EventArgs.Empty);
+                Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == src.Replace('/', '\\'))));
+                Assert.Equal(3, SocketPort(form));
+                EditorHost.Call(form, "CloseFileByName", src.Replace('/', '\\'));
+
+                // the simulator closes: the editor says so and tries again, and lives on
+                simulator.Stop();
+                Assert.True(WaitFor(() => Logged(form, "Connection to RobSim closed.")));
+            });
+        }
+    }
+}
