@@ -28,6 +28,13 @@ namespace TorriRen.Tests
         static bool Logged(FormMain form, string text) =>
             EditorHost.Field<IEnumerable>(form, "LogEntries").Cast<object>().Any(e => ((string)e.GetType().GetField("name").GetValue(e)).Contains(text));
 
+        // the editor takes what one receive brings as one command: the next is sent once this one is read
+        static void Send(FormMain form, Simulator simulator, string command)
+        {
+            simulator.Send(command);
+            Assert.True(WaitFor(() => Logged(form, "<-- " + command)));
+        }
+
         static RichTextBoxEx EditorOf(FormMain form, string path)
         {
             ListViewItem item = form.FileListView().Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == path);
@@ -57,8 +64,10 @@ namespace TorriRen.Tests
             {
                 socket.GetDisconnectButton().PerformClick();
                 WaitFor(() => !form.GetAutoSaveTimer().Enabled);
-                socket.Hide();
+                socket.Close();
                 simulator.Stop();
+                // the files the commands opened are parsed in the background: done before the next test
+                WaitFor(() => !EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy);
             }
         }
 
@@ -69,22 +78,22 @@ namespace TorriRen.Tests
             string path = src.Replace('/', '\\');
             Linked((form, simulator, output) =>
             {
-                simulator.Send("OPEN_PROG 1;\"" + src + "\"");
-                simulator.Send("REPLACE 1;\"" + src + "\"");
+                Send(form, simulator, "OPEN_PROG 1;\"" + src + "\"");
+                Send(form, simulator, "REPLACE 1;\"" + src + "\"");
                 Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == path)));
 
                 File.WriteAllText(src, "DEF robsim( )\r\nA=10\r\nB=20\r\nC=30\r\nEND\r\n");
-                simulator.Send("LOAD 1;\"" + src + "\"");
+                Send(form, simulator, "LOAD 1;\"" + src + "\"");
                 Assert.True(WaitFor(() => EditorOf(form, path).Text.Contains("B=20")));
                 Assert.DoesNotContain(form.FileListView().Items.Cast<ListViewItem>(), i => i.Text.Contains("disposed"));
 
-                simulator.Send("#app_plc/plc 1;\"" + src + "\";3;2;7");
+                Send(form, simulator, "#app_plc/plc 1;\"" + src + "\";3;2;7");
                 RichTextBoxEx editor = EditorOf(form, path);
                 Assert.True(WaitFor(() => editor.SelectionStart == editor.GetFirstCharIndexFromLine(2)));
 
-                simulator.Send("#app_plc/goto \"robsim\"");
+                Send(form, simulator, "#app_plc/goto \"robsim\"");
                 Assert.True(WaitFor(() => Logged(form, "#app_plc/goto robsim")));
-                simulator.Send("REQUEST \"version\"");
+                Send(form, simulator, "REQUEST \"version\"");
                 Assert.True(WaitFor(() => output.ToString().Contains("version " + AppGlobals.GetApplication().Info.Version)));
                 Assert.Equal(3, SocketPort(form));
                 Assert.True(simulator.Connected);
