@@ -32,7 +32,7 @@ namespace TorriRen.Tests
         static void Send(FormMain form, Simulator simulator, string command)
         {
             simulator.Send(command);
-            Assert.True(WaitFor(() => Logged(form, "<-- " + command)));
+            Assert.True(WaitFor(() => Logged(form, "<-- " + command)), "step 1");
         }
 
         static RichTextBoxEx EditorOf(FormMain form, string path)
@@ -80,23 +80,23 @@ namespace TorriRen.Tests
             {
                 Send(form, simulator, "OPEN_PROG 1;\"" + src + "\"");
                 Send(form, simulator, "REPLACE 1;\"" + src + "\"");
-                Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == path)));
+                Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == path)), "step 2");
 
                 File.WriteAllText(src, "DEF robsim( )\r\nA=10\r\nB=20\r\nC=30\r\nEND\r\n");
                 Send(form, simulator, "LOAD 1;\"" + src + "\"");
-                Assert.True(WaitFor(() => EditorOf(form, path).Text.Contains("B=20")));
+                Assert.True(WaitFor(() => EditorOf(form, path).Text.Contains("B=20")), "step 3");
                 Assert.DoesNotContain(form.FileListView().Items.Cast<ListViewItem>(), i => i.Text.Contains("disposed"));
 
                 Send(form, simulator, "#app_plc/plc 1;\"" + src + "\";3;2;7");
                 RichTextBoxEx editor = EditorOf(form, path);
-                Assert.True(WaitFor(() => editor.SelectionStart == editor.GetFirstCharIndexFromLine(2)));
+                Assert.True(WaitFor(() => editor.SelectionStart == editor.GetFirstCharIndexFromLine(2)), "step 4");
 
                 Send(form, simulator, "#app_plc/goto \"robsim\"");
-                Assert.True(WaitFor(() => Logged(form, "#app_plc/goto robsim")));
+                Assert.True(WaitFor(() => Logged(form, "#app_plc/goto robsim")), "step 5");
                 Send(form, simulator, "REQUEST \"version\"");
-                Assert.True(WaitFor(() => output.ToString().Contains("version " + AppGlobals.GetApplication().Info.Version)));
+                Assert.True(WaitFor(() => output.ToString().Contains("version " + AppGlobals.GetApplication().Info.Version)), "step 6");
                 Assert.Equal(3, SocketPort(form));
-                Assert.True(simulator.Connected);
+                Assert.True(simulator.Connected, "step 7");
                 EditorHost.Call(form, "CloseFileByName", path);
             });
         }
@@ -113,13 +113,13 @@ namespace TorriRen.Tests
                 simulator.Send("REPLACE 2;\"" + src + "\"");
                 Thread.Sleep(300);
                 EditorHost.Call(form, "tConnect_Tick", form.GetAutoSaveTimer(), EventArgs.Empty);
-                Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == src.Replace('/', '\\'))));
+                Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == src.Replace('/', '\\'))), "step 8");
                 Assert.Equal(3, SocketPort(form));
                 EditorHost.Call(form, "CloseFileByName", src.Replace('/', '\\'));
 
                 // the simulator closes: the editor says so and tries again, and lives on
                 simulator.Stop();
-                Assert.True(WaitFor(() => Logged(form, "Connection to RobSim closed.")));
+                Assert.True(WaitFor(() => Logged(form, "Connection to RobSim closed.")), "step 9");
             });
         }
     }
