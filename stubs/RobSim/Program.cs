@@ -43,10 +43,10 @@ namespace RobSimStandIn
 			editor?.Close();
 		}
 
-		// Waits until the editor is connected, at most timeout ms.
+		// Waits until the editor is connected, at most timeout ms (Timeout.Infinite: as long as it takes).
 		public bool WaitForEditor(int timeout)
 		{
-			for (DateTime end = DateTime.Now.AddMilliseconds(timeout); editor == null && DateTime.Now < end; )
+			for (DateTime end = timeout < 0 ? DateTime.MaxValue : DateTime.Now.AddMilliseconds(timeout); editor == null && DateTime.Now < end; )
 				Thread.Sleep(50);
 			return editor != null;
 		}
