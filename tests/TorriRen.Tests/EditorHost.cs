@@ -32,6 +32,11 @@ namespace TorriRen.Tests
                     foreach (string step in new[] { "ResetBaseTools", "AddDefaultVariableTypes", "LoadOptions", "LoadCommandWords", "LoadCommandAliases", "LoadListViewItems", "LoadPlugins", "LoadDocuments" })
                         Call(form, step);
                 }
+                // the editor runs in Application.Run, which gives its thread the WinForms context: the workers' progress and
+                // completion (parser, scope, search, update check) run on it, in DoEvents. xunit gives each test a context of its
+                // own, which runs them on pool threads, after IsBusy has turned false: the editor's again for each test
+                if (!(System.Threading.SynchronizationContext.Current is System.Windows.Forms.WindowsFormsSynchronizationContext))
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
                 // the SDK's hooks are static and the plug-in tests (PluginHost) connect their own: the editor's again, as FormMain_Load does
                 IlfUtils.ConnectSendMessageAction(Hook<Action<string, string>>("doJump"));
                 IlfUtils.ConnectChangeCommandAction(Hook<Action<InlineFormParameters, string>>("ShowFormWithFallback"));
