@@ -109,12 +109,17 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             string dir = Path.GetDirectoryName(EditorHost.WriteProgram("other", "DEF other( )\r\nEND\r\n", "DEFDAT other\r\nENDDAT\r\n"));
-            // the dialog lists the templates of the start-up folder, which is the test host's here: the built Templates folder goes there
+            // the dialog lists the templates of the start-up folder, which is the test host's here (shared by runs at the same
+            // time, so it stays): the built Templates folder goes there, each file whole or not at all
             string templates = Path.Combine(Application.StartupPath, "Templates");
-            bool staged = !Directory.Exists(templates);
             Directory.CreateDirectory(templates);
             foreach (string template in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "Templates")))
-                File.Copy(template, Path.Combine(templates, Path.GetFileName(template)), true);
+            {
+                string copy = Path.Combine(templates, Guid.NewGuid().ToString("N"));
+                File.Copy(template, copy);
+                try { File.Move(copy, Path.Combine(templates, Path.GetFileName(template))); }
+                catch (IOException) { File.Delete(copy); }
+            }
             DialogNew dialog = AppGlobals.GetForms().GetNewFileForm();
             bool commentEnabled = false;
             Timer timer = new Timer { Interval = 50 };
@@ -139,8 +144,6 @@ namespace TorriRen.Tests
             timer.Start();
 
             form.MenuItem12().PerformClick();
-            if (staged)
-                Directory.Delete(templates, true);
 
             timer.Dispose();
             Assert.True(commentEnabled); // a module's header takes a comment
