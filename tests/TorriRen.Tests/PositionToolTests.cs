@@ -91,9 +91,10 @@ namespace TorriRen.Tests
             return true;
         }
 
-        // The open form of that type has listed its entries.
-        static bool Listed(string typeName, Func<Form, ListView> list) =>
-            Open(typeName) is Form dialog && list(dialog).Items.Count > 0;
+        // The open form of that type has listed its entries (a form that lists them line by line, with DoEvents between,
+        // shows its busy panel until the list is whole: a step taken before would find only the first entries).
+        static bool Listed(string typeName, Func<Form, ListView> list, Func<Form, Control> busy = null) =>
+            Open(typeName) is Form dialog && list(dialog).Items.Count > 0 && (busy == null || !busy(dialog).Visible);
 
         static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
@@ -352,7 +353,7 @@ namespace TorriRen.Tests
             string src = LoadPair(form);
             string[] listed = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "PdatRenameToolStripMenuItem").PerformClick(),
-                () => Listed("FormPdatRename", f => ((FormPdatRename)f).GetListView1()) && Do("FormPdatRename", f =>
+                () => Listed("FormPdatRename", f => ((FormPdatRename)f).GetListView1(), f => ((FormPdatRename)f).GetPBusy()) && Do("FormPdatRename", f =>
                 {
                     FormPdatRename r = (FormPdatRename)f;
                     r.GetTextBoxPrefix().Text = "PDAT";
@@ -387,7 +388,7 @@ namespace TorriRen.Tests
             string src = LoadPair(form);
             string[] listed = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "RenamePositionsToolStripMenuItem").PerformClick(),
-                () => Listed("FormPositionRename", f => ((FormPositionRename)f).ListView1) && Do("FormPositionRename", f =>
+                () => Listed("FormPositionRename", f => ((FormPositionRename)f).ListView1, f => ((FormPositionRename)f).pBusy) && Do("FormPositionRename", f =>
                 {
                     FormPositionRename r = (FormPositionRename)f;
                     r.TextBoxPrefix.Text = "P";
