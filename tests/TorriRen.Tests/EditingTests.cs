@@ -174,7 +174,8 @@ namespace TorriRen.Tests
             while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
                 Application.DoEvents();
 
-            editor.Select(editor.GetFirstCharIndexFromLine(2) + 5, 0);
+            // the caret as a user moves it: the scope worker it starts gives the current scope (DEF comp), whose locals are offered
+            SymbolTests.Caret(form, editor, editor.GetFirstCharIndexFromLine(2) + 5);
             EditorHost.Call(form, "HandleEditorKeyDown", editor, new KeyEventArgs(Keys.U));
             FormIntelli intelli = AppGlobals.GetForms().GetFormIntelli();
             Assert.True(intelli.Visible);
@@ -188,7 +189,7 @@ namespace TorriRen.Tests
             Assert.False(intelli.Visible);
 
             // Tab on the chosen entry
-            editor.Select(editor.GetFirstCharIndexFromLine(3) + 5, 0);
+            SymbolTests.Caret(form, editor, editor.GetFirstCharIndexFromLine(3) + 5);
             EditorHost.Call(form, "HandleEditorKeyDown", editor, new KeyEventArgs(Keys.U));
             intelli = AppGlobals.GetForms().GetFormIntelli();
             intelli.GetSuggestionList().Items[0].Selected = true;

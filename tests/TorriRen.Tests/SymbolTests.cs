@@ -147,7 +147,7 @@ namespace TorriRen.Tests
 
         // moves the caret as a user does and waits for the scope worker the selection starts (the editor on the
         // screen has its window: Mono raises SelectionChanged only then)
-        static void Caret(FormMain form, RichTextBoxEx editor, int position)
+        internal static void Caret(FormMain form, RichTextBoxEx editor, int position)
         {
             IntPtr window = editor.Handle;
             while (form.GetBackgroundWorker().IsBusy)
