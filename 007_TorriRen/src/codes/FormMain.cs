@@ -440,6 +440,9 @@ namespace TorriRen
                                 }, null, null, null));
                     Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "Modified", new object[] {
                             }, null, null, null, true);
+                    // the list is read from the symbols the parser OpenFile started is still filling: built once it has done
+                    while (this.BackgroundWorkerCache.IsBusy)
+                        Application.DoEvents();
                     this.RebuildFunctionList();
                 }
                 catch (Exception ex)
