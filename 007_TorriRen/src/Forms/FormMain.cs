@@ -693,7 +693,7 @@ namespace TorriRen
 						this.AddEntry(FormTranslator.Translate(StringTable.GetString(291763215), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.GetString(291724138), 0, 0);
 						return;
 					}
-					if (this.SocketPort == 3 && FormMain.SharedSocket.Poll(10000, SelectMode.SelectRead) && FormMain.SharedSocket.Available == 0)
+					if (this.SocketPort == 3 && FormMain.SharedSocket.Poll(10000, SelectMode.SelectRead) && FormMain.SharedSocket.Available == 0 && FormMain.SharedSocket.Poll(0, SelectMode.SelectRead))
 					{
 						this.DisconnectFromServer();
 						this.AddEntry(FormTranslator.Translate(StringTable.GetString(291763238), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.GetString(291724138), 0, 0);
