@@ -27,7 +27,8 @@ namespace TorriRen.Tests
                     form.LoadConfig();
                     FormTranslator.LoadLanguageList();
                     FormTranslator.CurrentLanguage = "English";
-                    Call(form, "FormMain_Load", null, EventArgs.Empty);
+                    // shown as the program shows it (FormSplash2): Load runs FormMain_Load, and under Mono the editors get their handles
+                    form.Show();
                     form.GetStartupTimer().Stop();
                     foreach (string step in new[] { "ResetBaseTools", "AddDefaultVariableTypes", "LoadOptions", "LoadCommandWords", "LoadCommandAliases", "LoadListViewItems", "LoadPlugins", "LoadDocuments" })
                         Call(form, step);
