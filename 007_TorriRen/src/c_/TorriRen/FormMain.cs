@@ -18,7 +18,6 @@ namespace TorriRen
 
         public object sProductName;
         private bool ProductNameSet;
-        private string ProductName;
         private bool ProjectLoaded;
         private bool[] ItemFlagged;
         private bool ItemFlagSet;
