@@ -4,7 +4,7 @@
 //   OPEN_PROG 1;"/Appl/Program/a.src"     REPLACE 1;"C:\KRC\a.src"     LOAD 1;"C:\KRC\a.src"
 //   #app_plc/plc 1;"C:\KRC\a.src";LINE;DOMAIN;INDEX     #app_plc/goto "name"     REQUEST "version"
 // and prints what the editor sends back (replies such as "SUCCESS;...", "<bookmark-...>" messages).
-// The editor takes what one receive brings as one command, so the lines are sent one at a time.
+// The editor takes what one receive brings as one command, so the lines are sent one at a time, without their line end.
 //   mono RobSimStandIn.exe PORT [COMMANDFILE]
 using System;
 using System.IO;
@@ -53,7 +53,7 @@ namespace RobSimStandIn
 
 		public void Send(string command)
 		{
-			byte[] bytes = Encoding.UTF8.GetBytes(command + "\r\n");
+			byte[] bytes = Encoding.UTF8.GetBytes(command);
 			editor.Send(bytes);
 			log.WriteLine("--> " + command);
 		}

@@ -94,10 +94,23 @@ namespace TorriRen.Tests
                 Send(form, simulator, "#app_plc/goto \"robsim\"");
                 Assert.True(WaitFor(() => Logged(form, "#app_plc/goto robsim")), "step 5");
                 Send(form, simulator, "REQUEST \"version\"");
-                Assert.True(WaitFor(() => output.ToString().Contains("version " + AppGlobals.GetApplication().Info.Version)), "step 6");
+                Assert.True(WaitFor(() => output.ToString().Contains("SUCCESS;TorriRen version " + AppGlobals.GetApplication().Info.Version)), "step 6");
                 Assert.Equal(3, SocketPort(form));
                 Assert.True(simulator.Connected, "step 7");
                 EditorHost.Call(form, "CloseFileByName", path);
+            });
+        }
+
+        [Fact]
+        public void SimulatorSavesUnderANewPath()
+        {
+            Linked((form, simulator, output) =>
+            {
+                Send(form, simulator, "OPEN_PROG 4;\"C:\\KRC\\opened.src\"");
+                Send(form, simulator, "SAVEAS_PROG 4;\"C:\\KRC\\saved.src\"");
+                Assert.Equal("C:\\KRC\\saved.src", EditorHost.Field<string>(form, "ExportPath"));
+                Assert.Equal("C:\\KRC\\saved.src \xF1B9 " + form.sKrcEditor, form.Text);
+                Send(form, simulator, "CLOSE_PROG 4");
             });
         }
 
