@@ -1019,11 +1019,12 @@ namespace TorriRen
             {
                 if (this.GetDocumentTabs().GetItems().Count == 0 && Operators.CompareString(this.sEnvPathData, string.Empty, false) != 0 && Directory.Exists(this.sEnvPathData))
                 {
-                    string[] files = Directory.GetFiles(this.sEnvPathData, "*.kfd", SearchOption.AllDirectories);
+                    string[] files = Directory.GetFiles(this.sEnvPathData, "*", SearchOption.AllDirectories);
                     Array.Sort(files);
                     for (int i = 0; i < files.Length; i = checked(i + 1))
                     {
-                        this.LoadEntriesFromFile(files[i], "OELEEDITTREEVIEW");
+                        if (string.Compare(Path.GetExtension(files[i]), ".kfd", true) == 0)
+                            this.LoadEntriesFromFile(files[i], "OELEEDITTREEVIEW");
                     }
                 }
                 if (Operators.CompareString(this.sEnvPathTpUser, string.Empty, false) != 0 && Directory.Exists(this.sEnvPathTpUser))

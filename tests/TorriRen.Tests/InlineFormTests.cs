@@ -92,6 +92,7 @@ namespace TorriRen.Tests
             });
             // the environment's data folder, as the environment scan sets it
             typeof(FormMain).GetField("sEnvPathData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(form, data);
+            form.GetDocumentTabs().GetPages().CloseAll();
             EditorHost.Call(form, "LoadDocuments");
             EditableListItem group = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
             EditorHost.Call(form, "ResetPanel");
@@ -109,6 +110,18 @@ namespace TorriRen.Tests
             Assert.Equal("DEF lines( )\n  PTP HOME\n\nEND\n", editor.Text);
             Click(Button(form, "Cancel"));
             Assert.Equal("DEF lines( )\n  PTP HOME\nEND\n", editor.Text);
+        }
+
+        [Fact]
+        public void KfdFileNamedInCapitalsIsListed()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = SymbolTests.WriteProject(); // its DATA holds KUKATPBASIS.KFD
+            form.GetDocumentTabs().GetPages().CloseAll();
+
+            form.SetEnvironment(dir, string.Empty, false, string.Empty);
+
+            Assert.Equal("KUKATPBASIS", form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single().Text);
         }
 
         [Fact]
