@@ -254,7 +254,7 @@ namespace TorriRen
         {
             argFile = argFile.ToLower();
             bool IsValidFileRet = default;
-            if (Operators.CompareString(argFile, "e6pos", false) == 0 || Operators.CompareString(argFile, "pos", false) == 0 || Operators.CompareString(argFile, "e6axis", false) == 0 || Operators.CompareString(argFile, "axis", false) == 0)
+            if (Operators.CompareString(argFile, "e6pos", false) == 0 || Operators.CompareString(argFile, "pos", false) == 0)
             {
                 IsValidFileRet = true;
             }

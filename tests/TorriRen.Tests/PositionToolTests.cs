@@ -52,9 +52,9 @@ namespace TorriRen.Tests
             "BASE_NAME[3,]=\"Fixture\"\r\nBASE_DATA[3]={X 1000.0,Y 0.0,Z 500.0,A 0.0,B 0.0,C 0.0}\r\nBASE_TYPE[3]=#BASE\r\nENDDAT\r\n";
 
         // A fresh copy of the pair and its $config.dat, all three open in the editor, the .src active.
-        static string LoadPair(FormMain form)
+        static string LoadPair(FormMain form, string program = Src)
         {
-            string src = EditorHost.WriteProgram("ptools", Src, Dat);
+            string src = EditorHost.WriteProgram("ptools", program, Dat);
             File.WriteAllText(Path.Combine(Path.GetDirectoryName(src), "$config.dat"), Config);
             form.LoadFile(Path.Combine(Path.GetDirectoryName(src), "$config.dat"), false, false, -1, -1, 0);
             form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
@@ -291,6 +291,26 @@ namespace TorriRen.Tests
             Assert.Contains("DECL E6POS XP3={X 10,Y 20,Z 30,A 0,B 0,C 0,S 3,T 0,", dat);
         }
     
+        [Fact]
+        public void MirrorAndAdjustStLeaveAnAxisPointsValues()
+        {
+            FormMain form = EditorHost.Form;
+            string src = LoadPair(form, Src.Replace("END\r\n", "PTP XAX9\r\nEND\r\n"));
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "MirrorPositionToolStripMenuItem").PerformClick(),
+                () => Listed("FormMirror", f => ((FormMirror)f).ListView1) && Do("FormMirror", f => ((FormMirror)f).OK_Button.PerformClick()),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormMirror", f => f.Close()));
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "AdjustStToolStripMenuItem").PerformClick(),
+                () => Listed("FormAdjustST", f => ((FormAdjustST)f).ListView1) && Do("FormAdjustST", f => ((FormAdjustST)f).OK_Button.PerformClick()),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormAdjustST", f => f.Close()));
+            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
+            Assert.Contains("DECL E6AXIS XAX9={A1 0.0,A2 -90.0,A3 90.0,A4 0.0,A5 0.0,A6 0.0,E1 0.0,", dat);
+            Assert.Contains("DECL E6POS XP1={X -100,", dat);
+        }
+
         [Fact]
         public void ToolBaseOverviewListsTheConfigsToolsAndBases()
         {

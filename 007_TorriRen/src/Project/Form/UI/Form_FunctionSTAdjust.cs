@@ -231,9 +231,7 @@ namespace TorriRen
         {
             type = type.ToLower();
             return type == StringTable.GetString(291733288)
-                || type == StringTable.GetString(291733302)
-                || type == StringTable.GetString(291732674)
-                || type == StringTable.GetString(291732686);
+                || type == StringTable.GetString(291733302);
         }
 
         private void ListView1_ItemCheck(object sender, ItemCheckEventArgs e)
