@@ -113,6 +113,29 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void DefaultEnvironmentsBasisListOpensThePluginsForms()
+        {
+            FormMain form = EditorHost.Form;
+            form.GetDocumentTabs().GetPages().CloseAll();
+            // the default environment: the exe's start-up folder, where the build puts DATA\KUKATPBASIS.KFD beside KRC
+            form.SetEnvironment(System.IO.Path.GetDirectoryName(typeof(FormMain).Assembly.Location), string.Empty, false, string.Empty);
+            EditableListItem group = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
+            EditorHost.Call(form, "ResetPanel");
+            RichTextBoxEx editor = Open(form, Program);
+            editor.Select(editor.GetFirstCharIndexFromLine(1) + 3, 0);
+
+            group.Expand();
+            EditableListItem[] entries = group.GetChildren().Cast<EditableListItem>().ToArray();
+            EditableListItem entry = entries.Single(e => e.Text == "kukaroboter.basistech.inlineforms.comments.comment    Comment");
+            entry.Selected = true;
+            entry.Toggle();
+
+            Assert.Equal(EditorHost.Field<List<IIlfPlugin>>(form, "Plugins").Select(p => p.IlfProvider + "    " + p.IlfCommand).OrderBy(t => t), entries.Select(e => e.Text).OrderBy(t => t));
+            Assert.Contains(form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>(), f => f.Key == "Kuka.Content");
+            Click(Button(form, "Cancel"));
+        }
+
+        [Fact]
         public void KfdFileNamedInCapitalsIsListed()
         {
             FormMain form = EditorHost.Form;
