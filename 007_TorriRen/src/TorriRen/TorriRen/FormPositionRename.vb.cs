@@ -48,6 +48,11 @@ namespace TorriRen
 				{
 					ProgressBar1.PerformStep();
 					filePath = item.SubItems[6].Text;
+					if (fFirstCheckedItem(item.SubItems[1].Text) != item)
+					{
+						continue;
+					}
+
 					AppGlobals.GetForms().FormMain.ApplyGridEdit(item.SubItems[2].Text, item.SubItems[6].Text, "", true, false, true);
 					AppGlobals.GetForms().FormMain.ApplyRecordEdit("POSITION:" + item.SubItems[1].Text, item.SubItems[2].Text, item.SubItems[6].Text, "", false, true);
 					if ((item.SubItems[8].Text ?? "") != "")
@@ -366,6 +371,12 @@ namespace TorriRen
 					item.SubItems[2].Text = "";
 				foreach (ListViewItem item in ListView1.CheckedItems)
 				{
+					if (fFirstCheckedItem(item.SubItems[1].Text) != item)
+					{
+						item.SubItems[2].Text = fFirstCheckedItem(item.SubItems[1].Text).SubItems[2].Text;
+						continue;
+					}
+
 					item.SubItems[2].Text = "X" + TextBoxPrefix.Text + Strings.Format(index, indexFormat) + TextBoxSuffix.Text;
 					index = checked(index + step);
 				}
@@ -375,6 +386,19 @@ namespace TorriRen
 				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
 			}
+		}
+
+		private ListViewItem fFirstCheckedItem(string name)
+		{
+			foreach (ListViewItem item in ListView1.CheckedItems)
+			{
+				if (item.SubItems[1].Text.ToLower() == name.ToLower())
+				{
+					return item;
+				}
+			}
+
+			return null;
 		}
 
 		private void ListView1Chq()
