@@ -287,8 +287,8 @@ namespace TorriRen
 						ViewModeMenuItem3().Checked = true;
 					}
 
-					NewLateBinding.LateSet(Editor[slot], null, StringTable.GetString(291714447), new object[] { FormatFoldedText(MarkerText.Split(new char[] { '\n' }), 0, 0, true, newItem.SubItems[4].Text) }, null, null);
 					NewLateBinding.LateSet(Editor[slot], null, StringTable.GetString(291723667), new object[] { true }, null, null);
+					NewLateBinding.LateSet(Editor[slot], null, StringTable.GetString(291714447), new object[] { FormatFoldedText(MarkerText.Split(new char[] { '\n' }), 0, 0, true, newItem.SubItems[4].Text) }, null, null);
 					if (select)
 					{
 						iSelected = slot;
