@@ -333,7 +333,7 @@ namespace TorriRen.Tests
                         Buttons(d).First(b => b.Text == "Save").PerformClick();
                     }));
                 string[] lines = File.ReadAllLines(csv);
-                Assert.Contains(lines, l => l.StartsWith("1;Gripper;#TCP;10.0;0.0;150.0;0.0;0.0;0.0;12.5"));
+                Assert.Contains("1;Gripper;#TCP;10.0;0.0;150.0;0.0;0.0;0.0;12.5;0.0;0.0;80.0;0.0;0.0;0.0;0.1;0.1;0.2", lines);
                 Assert.Contains(lines, l => l.StartsWith("2;Welder;#TCP;10.0;0.0;300.0;0.0;90.0;0.0"));
             }
             finally
