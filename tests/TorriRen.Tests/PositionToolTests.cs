@@ -224,6 +224,7 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form;
             string src = LoadPair(form);
             string[] listed = null;
+            string message = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "PointTransformationToolStripMenuItem").PerformClick(),
                 () => Listed("FormPosTransformation", f => ((FormPosTransformation)f).ListView1) && Do("FormPosTransformation", f =>
                 {
@@ -233,10 +234,11 @@ namespace TorriRen.Tests
                     t.NumericUpDown3.Value = -5;
                     t.OK_Button.PerformClick();
                 }),
-                () => Press("MessageBoxForm", "Yes"),
+                () => Open("MessageBoxForm") is Form box && (message = EditorHost.Field<string>(box, "msgbox_text")) != null && Press("MessageBoxForm", "Yes"),
                 () => Press("MessageBoxForm", "OK"),
                 () => Do("FormPosTransformation", f => f.Close()));
             Assert.Equal(new[] { "XP1 1/2", "XP2 1/2", "XP3 3/1" }, listed);
+            Assert.StartsWith("Translation: 11.18 mm (X 10.000, Y 0.000, Z -5.000)\rRotation: A 0.000, B 0.000, C 0.000\r", message);
             string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
             Assert.Contains("DECL E6POS XP1={X 110,Y 200,Z 295,A 10,B 20,C 30,S 2,T 35,E1 0.0,E2 0.0,E3 0.0,E4 0.0,E5 0.0,E6 0.0}\n", dat);
             Assert.Contains("DECL E6POS XP3={X 20,Y 20,Z 25,A 0,B 0,C 0,S 2,T 2,", dat);

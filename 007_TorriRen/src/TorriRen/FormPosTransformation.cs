@@ -2262,8 +2262,8 @@ namespace TorriRen
                 {
                     tNominalCorrection = PoseMath.MultiplyPoses(PoseMath.InvertPose(PoseMath.ParsePose(cbxOldTool.Text)), PoseMath.ParsePose(cbxNewTool.Text));
                 }
-                tGetErrorDelta = FormTranslator.Translate("Translation: {0} mm (X {1}, Y {2}, Z {3})", Strings.Format(PoseMath.TranslationMagnitude(tNominalCorrection), "0.00"), Strings.Format(tNominalCorrection.X, "0.000"), Strings.Format(tNominalCorrection.Y, "0.000"), Strings.Format(tNominalCorrection.Z, "0.000"));
-                tNumberClick = FormTranslator.Translate("Rotation: A {0}, B {1}, C {2}", Strings.Format(tNominalCorrection.Rx, "0.000"), Strings.Format(tNominalCorrection.Ry, "0.000"), Strings.Format(tNominalCorrection.Rz, "0.000"), string.Empty);
+                tGetErrorDelta = FormTranslator.Translate("Translation: %1 mm (X %2, Y %3, Z %4)", Strings.Format(PoseMath.TranslationMagnitude(tNominalCorrection), "0.00"), Strings.Format(tNominalCorrection.X, "0.000"), Strings.Format(tNominalCorrection.Y, "0.000"), Strings.Format(tNominalCorrection.Z, "0.000"));
+                tNumberClick = FormTranslator.Translate("Rotation: A %1, B %2, C %3", Strings.Format(tNominalCorrection.Rx, "0.000"), Strings.Format(tNominalCorrection.Ry, "0.000"), Strings.Format(tNominalCorrection.Rz, "0.000"), string.Empty);
                 if (Interaction.MsgBox(tGetErrorDelta + "\r" + tNumberClick + "\r\r" + Strings.Replace(FormTranslator.Translate("Apply the correction now?", string.Empty, string.Empty, string.Empty, string.Empty), "^", "\r", 1, -1, CompareMethod.Binary), MsgBoxStyle.YesNo, null) != MsgBoxResult.Yes)
                 {
                     return;
