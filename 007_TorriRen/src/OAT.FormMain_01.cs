@@ -152,7 +152,7 @@ namespace TorriRen
 							{
 								entryName = entryName.Substring(0, entryName.IndexOf("(")).Trim();
 							}
-							if (Operators.CompareString(sVar[i, 4], "False", false) == 0 && Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
+							if (Operators.CompareString(sVar[i, 4], "True", false) == 0 && Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
 							{
 								if (Operators.CompareString(sVar[i, 3], "System", false) == 0)
 								{
@@ -241,7 +241,7 @@ namespace TorriRen
 						{
 							break;
 						}
-						if (Operators.CompareString(sFunc[i, 4], "False", false) == 0 && Operators.CompareString(sFunc[i, 0].Substring(0, sFunc[i, 0].IndexOf("(")).Trim().ToLower(), name.ToLower(), false) == 0)
+						if (Operators.CompareString(sFunc[i, 4], "True", false) == 0 && Operators.CompareString(sFunc[i, 0].Substring(0, sFunc[i, 0].IndexOf("(")).Trim().ToLower(), name.ToLower(), false) == 0)
 						{
 							if (Operators.CompareString(sFunc[i, 3], "System", false) == 0)
 							{
@@ -337,7 +337,7 @@ namespace TorriRen
 							break;
 						}
 						entryName = sStruc[i, 0];
-						if (Operators.CompareString(entryName, "", false) != 0 && Operators.CompareString(sStruc[i, 4], "False", false) == 0 && Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
+						if (Operators.CompareString(entryName, "", false) != 0 && Operators.CompareString(sStruc[i, 4], "True", false) == 0 && Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
 						{
 							if (Operators.CompareString(sStruc[i, 3], "System", false) == 0)
 							{
@@ -433,7 +433,7 @@ namespace TorriRen
 							break;
 						}
 						entryName = sEnum[i, 0];
-						if (Operators.CompareString(entryName, "", false) != 0 && Operators.CompareString(sEnum[i, 3], "False", false) == 0 && Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
+						if (Operators.CompareString(entryName, "", false) != 0 && Operators.CompareString(sEnum[i, 3], "True", false) == 0 && Operators.CompareString(entryName.ToLower(), name.ToLower(), false) == 0)
 						{
 							if (Operators.CompareString(sEnum[i, 2], "System", false) == 0)
 							{

@@ -220,6 +220,47 @@ namespace TorriRen.Tests
             Assert.Equal(new[] { new[] { dat, "4" }, new[] { src.File, "4" } }, hits.OrderBy(hit => hit[0]));
         }
 
+        const string CellSrc =
+            "DEF cell( )\r\n  DECL INT total\r\n  total = envfct(cellcount)\r\n  cellcount = total\r\nEND\r\n\r\n" +
+            "DEF other( )\r\n  DECL INT total\r\n  total = cellcount\r\nEND\r\n";
+
+        // cell.src, using the globals of the project's other files, open in the project activated as Tools > Environment
+        // activates it; then the default environment again, as the other tests expect
+        static void InCell(Action<FormMain, RichTextBoxEx, string> use)
+        {
+            FormMain form = EditorHost.Form;
+            string dir = WriteProject();
+            File.WriteAllText(Path.Combine(dir, "KRC", "R1", "Program", "cell.src"), CellSrc);
+            form.SetEnvironment(dir, string.Empty, false, string.Empty);
+            try
+            {
+                use(form, Open(form, Path.Combine(dir, "KRC", "R1", "Program", "cell.src")), dir);
+            }
+            finally
+            {
+                form.SetEnvironment(string.Empty, string.Empty, false, string.Empty);
+            }
+        }
+
+        // Go To Definition on the word at the caret: the editor it shows
+        static RichTextBoxEx Definition(FormMain form, RichTextBoxEx editor, string at)
+        {
+            Caret(form, Open(form, editor.File), editor.Text.IndexOf(at) + 1);
+            form.GetMainMenuItem().PerformClick();
+            return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
+        }
+
+        [Fact]
+        public void GoToDefinitionOpensAGlobalDeclaredInAnotherFile() => InCell((form, cell, dir) =>
+        {
+            RichTextBoxEx config = Definition(form, cell, "cellcount = total");
+            Assert.Equal(Path.Combine(dir, "KRC", "R1", "System", "$config.dat"), config.File);
+            Assert.Equal(config.Text.IndexOf("cellcount=0"), config.SelectionStart);
+            RichTextBoxEx envlib = Definition(form, cell, "envfct(");
+            Assert.Equal(Path.Combine(dir, "KRC", "R1", "Program", "envlib.src"), envlib.File);
+            Assert.Equal(envlib.Text.IndexOf("envfct(x:IN)"), envlib.SelectionStart);
+        });
+
         [Fact]
         public void ObjectBrowserExportWritesTheGlobalSymbols()
         {
