@@ -250,6 +250,21 @@ namespace TorriRen.Tests
             return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
         }
 
+        // Find References on the word at the caret: the files and lines it lists in the project
+        static string[] References(FormMain form, RichTextBoxEx editor, string at, string dir)
+        {
+            Caret(form, editor, editor.Text.IndexOf(at) + 1);
+            form.MenuItemC().PerformClick();
+            FormFindResult found = Application.OpenForms.OfType<FormFindResult>().Last();
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(found, "_searchWorker").IsBusy)
+                Application.DoEvents();
+            Application.DoEvents();
+            string[] hits = found.GetResultList().Items.Cast<ListViewItem>().Where(i => i.SubItems[3].Text.StartsWith(dir))
+                .Select(i => Path.GetFileName(i.SubItems[3].Text) + ":" + i.SubItems[1].Text).OrderBy(h => h).ToArray();
+            found.Close();
+            return hits;
+        }
+
         [Fact]
         public void GoToDefinitionOpensAGlobalDeclaredInAnotherFile() => InCell((form, cell, dir) =>
         {
@@ -259,6 +274,13 @@ namespace TorriRen.Tests
             RichTextBoxEx envlib = Definition(form, cell, "envfct(");
             Assert.Equal(Path.Combine(dir, "KRC", "R1", "Program", "envlib.src"), envlib.File);
             Assert.Equal(envlib.Text.IndexOf("envfct(x:IN)"), envlib.SelectionStart);
+        });
+
+        [Fact]
+        public void FindReferencesOfAGlobalListsItsUsesInTheEnvironment() => InCell((form, cell, dir) =>
+        {
+            Assert.Equal(new[] { "$config.dat:2", "cell.src:3", "cell.src:4", "cell.src:9" }, References(form, cell, "cellcount = total", dir));
+            Assert.Equal(new[] { "cell.src:3", "envlib.src:6" }, References(form, cell, "envfct(", dir));
         });
 
         [Fact]

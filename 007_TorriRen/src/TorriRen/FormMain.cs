@@ -71,11 +71,11 @@ namespace TorriRen
                     case "Global":
                         {
                             var text = "";
-                            if (File.Exists(Path.ChangeExtension(cActRTBFile, ".dat")))
-                                text = Path.ChangeExtension(cActRTBFile, ".dat");
+                            if (File.Exists(Path.ChangeExtension(cActRTBFile, ".src")))
+                                text = Path.ChangeExtension(cActRTBFile, ".src");
                             else
-                if (File.Exists(Path.ChangeExtension(cActRTBFile, ".DAT")))
-                                text = Path.ChangeExtension(cActRTBFile, ".DAT");
+                if (File.Exists(Path.ChangeExtension(cActRTBFile, ".SRC")))
+                                text = Path.ChangeExtension(cActRTBFile, ".SRC");
                             if (Operators.CompareString(text, string.Empty, false) != 0)
                             {
                                 var f = new FormFindResult();
@@ -175,7 +175,7 @@ namespace TorriRen
                 {
                     if (text.Contains(" ="))
                         text = text.Substring(0, text.IndexOf(" =")).Trim();
-                    if (Operators.CompareString(sVar[num, 3], sActFileName, false) == 0 || Operators.CompareString(sVar[num, 3].ToLower(), Path.ChangeExtension(sActFileName, ".src").ToLower(), false) == 0)
+                    if (Operators.CompareString(sVar[num, 3], sActFileName, false) == 0 || Operators.CompareString(sVar[num, 3].ToLower(), Path.ChangeExtension(sActFileName, ".dat").ToLower(), false) == 0)
                     {
                         if (Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0 && Operators.CompareString(sVar[num, 7], string.Empty, false) == 0)
                         {
@@ -197,7 +197,7 @@ namespace TorriRen
                 {
                     if (text.Contains(" ="))
                         text = text.Substring(0, text.IndexOf(" =")).Trim();
-                    if (Operators.CompareString(sVar[num, 4], "False", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
+                    if (Operators.CompareString(sVar[num, 4], "True", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
                     {
                         if (Operators.CompareString(sVar[num, 3], "$CONFIG.DAT", false) == 0)
                         {
@@ -233,7 +233,7 @@ namespace TorriRen
             var n5 = LastFunctionIndex();
             for (num = 0; num <= n5; num = checked(num + 1))
             {
-                if (Operators.CompareString(sFunc[num, 4], ".dat", false) == 0 && Operators.CompareString(sFunc[num, 0].Substring(0, sFunc[num, 0].IndexOf("(")).Trim().ToLower(), cVarName.ToLower(), false) == 0)
+                if (Operators.CompareString(sFunc[num, 4], "True", false) == 0 && Operators.CompareString(sFunc[num, 0].Substring(0, sFunc[num, 0].IndexOf("(")).Trim().ToLower(), cVarName.ToLower(), false) == 0)
                 {
                     if (Operators.CompareString(sFunc[num, 3], "$CONFIG.DAT", false) == 0)
                     {
@@ -276,7 +276,7 @@ namespace TorriRen
             for (num = 0; num <= n7; num = checked(num + 1))
             {
                 text = sStruc[num, 0];
-                if (Operators.CompareString(text, string.Empty, false) != 0 && Operators.CompareString(sStruc[num, 4], ".dat", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
+                if (Operators.CompareString(text, string.Empty, false) != 0 && Operators.CompareString(sStruc[num, 4], "True", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
                 {
                     if (Operators.CompareString(sStruc[num, 3], "$CONFIG.DAT", false) == 0)
                         cRTBType = "All";
@@ -313,7 +313,7 @@ namespace TorriRen
             for (num = 0; num <= n9; num = checked(num + 1))
             {
                 text = sEnum[num, 0];
-                if (Operators.CompareString(text, string.Empty, false) != 0 && Operators.CompareString(sEnum[num, 3], ".dat", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
+                if (Operators.CompareString(text, string.Empty, false) != 0 && Operators.CompareString(sEnum[num, 3], "True", false) == 0 && Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
                 {
                     if (Operators.CompareString(sEnum[num, 2], "$CONFIG.DAT", false) == 0)
                         cRTBType = "All";
