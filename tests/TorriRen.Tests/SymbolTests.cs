@@ -284,6 +284,10 @@ namespace TorriRen.Tests
         });
 
         [Fact]
+        public void FindReferencesOfALocalStayInItsDef() => InCell((form, cell, dir) =>
+            Assert.Equal(new[] { "cell.src:2", "cell.src:3", "cell.src:4" }, References(form, cell, "total =", dir)));
+
+        [Fact]
         public void ObjectBrowserExportWritesTheGlobalSymbols()
         {
             FormMain form = EditorHost.Form;

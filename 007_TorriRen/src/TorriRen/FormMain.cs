@@ -42,7 +42,7 @@ namespace TorriRen
                                 if (line == null)
                                     break;
                                 lFoundIn = checked(lFoundIn + (line.Length + 1));
-                                if (string.Compare(AppFileHelper.GetBeforeSeparator(line).Trim(), "DEF ", true) == 0 | string.Compare(AppFileHelper.GetBeforeSeparator(line).Trim(), "DEFFCT ", true) == 0)
+                                if (string.Compare(AppFileHelper.GetBeforeSeparator(line).Trim(), "END", true) == 0 | string.Compare(AppFileHelper.GetBeforeSeparator(line).Trim(), "ENDFCT", true) == 0)
                                     break;
                             }
 
@@ -54,7 +54,7 @@ namespace TorriRen
                             var cch = new object[] { n };
                             var argIndexMap1 = new[] { true };
                             var cchIndexMap = argIndexMap1;
-                            var value1 = NewLateBinding.LateGet(rtb, null, "GetFirstCharIndexFromLine", cch, null, null, argIndexMap1);
+                            var value1 = NewLateBinding.LateGet(rtb, null, "GetLineFromCharIndex", cch, null, null, argIndexMap1);
                             if (cchIndexMap[0])
                                 n = (int)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(cch[0]), typeof(int));
                             args1[0] = value1;
@@ -145,7 +145,7 @@ namespace TorriRen
             int n;
             int num;
             string text;
-            if (Operators.CompareString(Path.GetExtension(cRTBFileName).ToLower(), ".src", false) != 0)
+            if (Operators.CompareString(Path.GetExtension(cRTBFileName).ToLower(), ".dat", false) != 0)
             {
                 n = GetLastVariableIndex();
                 for (num = 0; num <= n; num = checked(num + 1))
