@@ -28,9 +28,9 @@ namespace TorriRen.Tests
             return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
         }
 
-        // from the start of the first line into the last one, as a user drags over them
+        // from the start of the first line to the end of the last one, as a user drags over them
         static void SelectLines(RichTextBoxEx editor, int first, int last) =>
-            editor.Select(editor.GetFirstCharIndexFromLine(first), editor.GetFirstCharIndexFromLine(last) + 2 - editor.GetFirstCharIndexFromLine(first));
+            editor.Select(editor.GetFirstCharIndexFromLine(first), editor.GetFirstCharIndexFromLine(last + 1) - 1 - editor.GetFirstCharIndexFromLine(first));
 
         static void Click(FormMain form, string item) => EditorHost.Field<ToolStripMenuItem>(form, item).PerformClick();
 
@@ -66,6 +66,27 @@ namespace TorriRen.Tests
         }
     
         [Fact]
+        public void WholeLineEditsKeepTheFollowingLine()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "DEF edit( )\r\n  INT a\r\n  a = 1\r\n  a = 2\r\nEND\r\n");
+
+            foreach (string[] step in new[] { new[] { "CommentOutSelectedToolStripMenuItem", ";  a = 1\n;  a = 2" }, new[] { "CommentInSelectedToolStripMenuItem", "  a = 1\n  a = 2" },
+                new[] { "UppercaseToolStripMenuItem1", "  A = 1\n  A = 2" }, new[] { "LowercaseToolStripMenuItem", "  a = 1\n  a = 2" } })
+            {
+                SelectLines(editor, 2, 3);
+                Click(form, step[0]);
+                Assert.Equal("DEF edit( )\n  INT a\n" + step[1] + "\nEND\n", editor.Text);
+            }
+
+            SelectLines(editor, 1, 2);
+            Click(form, "CopyToolStripMenuItem");
+            SelectLines(editor, 3, 3);
+            Click(form, "PasteToolStripMenuItem");
+            Assert.Equal("DEF edit( )\n  INT a\n  a = 1\n  INT a\n  a = 1\nEND\n", editor.Text);
+        }
+
+        [Fact]
         public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
         {
             FormMain form = EditorHost.Form;
@@ -90,6 +111,12 @@ namespace TorriRen.Tests
 
             Click(form, "OpenCloseAllFoldsToolStripMenuItem");
             Assert.Equal(closed.ToArgb(), ColorOf(editor, ";FOLD").ToArgb());
+
+            // the current fold's toolbar button, the caret on the fold's line
+            editor.Select(editor.Text.IndexOf(";FOLD") + 3, 0);
+            EditorHost.Field<ToolStripButton>(form, "Fold1ToolStripButton").PerformClick();
+            Assert.NotEqual(closed.ToArgb(), ColorOf(editor, ";FOLD").ToArgb());
+            Assert.Contains("PTP XHOME\n;ENDFOLD\n  FOR I = 1 TO 3\n", editor.Text);
         }
     
         [Fact]

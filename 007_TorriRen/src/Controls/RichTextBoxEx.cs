@@ -116,6 +116,7 @@ namespace TorriRen
 		// Mono ends the first of several inserted paragraphs without splitting the line it goes into (the rest of that
 		// line joins it), keeps a last paragraph without \par as a line of its own and fails to place the caret at the end
 		// of the text: there the line is split first, every paragraph is ended and the one newline too many is taken out.
+		// Mono fails to replace a selection of whole lines with a newline: the selection is taken out first.
 		public new string SelectedRtf
 		{
 			get
@@ -130,6 +131,7 @@ namespace TorriRen
 					base.SelectedRtf = value;
 					return;
 				}
+				SelectedText = string.Empty;
 				SelectedText = "\n";
 				int start = checked(SelectionStart - 1);
 				int length = TextLength;
@@ -148,7 +150,21 @@ namespace TorriRen
 			}
 		}
 
-		// .NET selects backwards for a negative length, Mono refuses it: the same range is selected.
+		// Mono counts each line end in the selection twice: there the length is that of the selected text.
+		public new int SelectionLength
+		{
+			get
+			{
+				return Type.GetType("Mono.Runtime") != null ? SelectedText.Length : base.SelectionLength;
+			}
+			set
+			{
+				base.SelectionLength = value;
+			}
+		}
+
+		// .NET selects backwards for a negative length, Mono refuses it: the same range is selected. Mono keeps the old
+		// selection's length when it moves the start (a new selection over the old one's end came out empty): it is taken away first.
 		public new void Select(int start, int length)
 		{
 			if (length < 0)
@@ -156,6 +172,7 @@ namespace TorriRen
 				start = checked(start + length);
 				length = checked(-length);
 			}
+			base.Select(start, 0);
 			base.Select(start, length);
 		}
 
