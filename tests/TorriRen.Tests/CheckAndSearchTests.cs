@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -90,6 +91,36 @@ namespace TorriRen.Tests
             finally
             {
                 search.SearchCheckBox1().Checked = false;
+                search.SearchCheckBox2().Checked = false;
+                search.Hide();
+            }
+        }
+
+        [Fact]
+        public void MarkGivesTheMatchesABackColourAndNotTheRest()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "mrk", "DEF mrk( )\r\n  INT count, Count\r\n  count = count + 1\r\n  recount = Count\r\nEND\r\n");
+            form.__nf4605b985a397368fac25309().PerformClick();
+            FormSearch search = AppGlobals.GetForms().GetFormSearch();
+            // the message that tells of the marks is closed as a user closes it
+            Timer ok = new Timer { Interval = 100, Enabled = true };
+            ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            try
+            {
+                search.SearchForCombo1().Text = "count";
+                search.SearchCheckBox2().Checked = true;
+                search.SearchMarkButton().PerformClick();
+                editor.Select(0, 0);
+                Bitmap shown = new Bitmap(editor.Width, editor.Height);
+                editor.DrawToBitmap(shown, new Rectangle(Point.Empty, editor.Size));
+                Point[] at = Enumerable.Range(0, editor.TextLength).Select(editor.GetPositionFromCharIndex).ToArray();
+                int[] yellow = Enumerable.Range(0, editor.TextLength).Where(i => shown.GetPixel(at[i].X + 1, at[i].Y + 1).ToArgb() == Color.Yellow.ToArgb()).ToArray();
+                Assert.Equal(new[] { 17, 24, 32, 40, 62 }.SelectMany(i => Enumerable.Range(i, 5)), yellow);
+            }
+            finally
+            {
+                ok.Dispose();
                 search.SearchCheckBox2().Checked = false;
                 search.Hide();
             }

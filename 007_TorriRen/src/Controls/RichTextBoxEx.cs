@@ -205,6 +205,30 @@ namespace TorriRen
 			return Find(str, start, -1, options);
 		}
 
+		// Mono only stores the selection's back colour: there the selected text is given it, as Mono gives it SelectionColor (FormatText, 2 = FormatSpecified.BackColor).
+		public new Color SelectionBackColor
+		{
+			get
+			{
+				return base.SelectionBackColor;
+			}
+			set
+			{
+				base.SelectionBackColor = value;
+				if (_noWin32)
+				{
+					System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+					object document = typeof(TextBoxBase).GetField("document", flags).GetValue(this);
+					object[] start = new object[4] { SelectionStart, null, null, 0 };
+					object[] end = new object[4] { checked(SelectionStart + SelectionLength), null, null, 0 };
+					document.GetType().GetMethod("CharIndexToLineTag", flags).Invoke(document, start);
+					document.GetType().GetMethod("CharIndexToLineTag", flags).Invoke(document, end);
+					document.GetType().GetMethod("FormatText", flags).Invoke(document, new object[8] { start[1], checked((int)start[3] + 1), end[1], checked((int)end[3] + 1), null, Color.Empty, value, 2 });
+					Invalidate();
+				}
+			}
+		}
+
 		private bool IsWordChar(int index)
 		{
 			return index >= 0 && index < TextLength && (char.IsLetterOrDigit(Text[index]) || Text[index] == '_');
