@@ -2013,6 +2013,7 @@ namespace TorriRen
 					}
 					start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), Strings.Len(ReplaceWithCombo().Text)));
 					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
+					end = checked(end + Strings.Len(ReplaceWithCombo().Text) - Strings.Len(text));
 				}
 				lastFound = found;
 			}

@@ -127,6 +127,30 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void ReplaceAllInASelectionReplacesEveryMatchInIt()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "rps", "DEF rps( )\r\n  INT cnt\r\n  cnt = cnt + 1\r\n  x = cnt\r\nEND\r\n");
+            form.__n1e900d7994f436d7db778f69().PerformClick();
+            FormSearch search = AppGlobals.GetForms().GetFormSearch();
+            try
+            {
+                search.SearchForCombo2().Text = "cnt";
+                search.ReplaceWithCombo().Text = "counter";
+                search.ReplaceSearchInCombo().SelectedIndex = 0;
+                // lines 2 and 3 selected, from the start of the first to the end of the last
+                editor.Select(editor.GetFirstCharIndexFromLine(1), editor.GetFirstCharIndexFromLine(3) - 1 - editor.GetFirstCharIndexFromLine(1));
+                search.ReplaceAllButton().PerformClick();
+                Assert.Equal("DEF rps( )\n  INT counter\n  counter = counter + 1\n  x = cnt\nEND\n", editor.Text);
+            }
+            finally
+            {
+                search.ReplaceSearchInCombo().SelectedIndex = 1;
+                search.Hide();
+            }
+        }
+
+        [Fact]
         public void FindInFilesListsTheFolderHitsAndAMissingFolderGivesAMessage()
         {
             FormMain form = EditorHost.Form;
