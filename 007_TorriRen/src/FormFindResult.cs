@@ -993,7 +993,7 @@ namespace TorriRen
 					for (int i = 0; i < parts.Length; i++)
 					{
 						string part = parts[i];
-						if (!part.StartsWith("¶") || part.Length <= 3)
+						if (!part.StartsWith("cf") || part.Length <= 3)
 						{
 							continue;
 						}
@@ -1001,40 +1001,40 @@ namespace TorriRen
 						Color color;
 						switch (tag)
 						{
-							case "¶KWD":
+							case "cf1 ":
 								part = part.Substring(4);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorText;
 								break;
-							case "¶KL1":
+							case "cf2 ":
 								part = part.Substring(4);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorComment;
 								break;
-							case "¶il1":
-							case "¶il0":
+							case "cf5 ":
+							case "cf6 ":
 								part = part.Substring(4);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorFoldLevel2Cls;
 								break;
-							case "¶LIO":
+							case "cf9 ":
 								part = part.Substring(4);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorVarTyp;
 								break;
-							case "¶STR":
+							case "cf10":
 								part = part.Substring(5);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorComment;
 								break;
-							case "¶TYP":
+							case "cf11":
 								part = part.Substring(5);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorString;
 								break;
-							case "¶VTP":
+							case "cf4 ":
 								part = part.Substring(4);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorOperator;
 								break;
-							case "¶OPR":
+							case "cf12":
 								part = part.Substring(5);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorOperator;
 								break;
-							case "¶CMT":
+							case "cf13":
 								part = part.Substring(5);
 								color = global::AppGlobals.GetForms().GetFormMain().Colors.ColorCommentBack;
 								break;

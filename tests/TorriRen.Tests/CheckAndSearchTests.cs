@@ -187,6 +187,31 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void FindInFilesHitShowsItsLinesText()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = Path.GetDirectoryName(EditorHost.WriteProgram("fil", "DEF fil( )\r\n  x = counter\r\nEND\r\n", "DEFDAT fil\r\nENDDAT\r\n"));
+            form.GetSaveButton2().PerformClick();
+            FormSearch search = AppGlobals.GetForms().GetFormSearch();
+            search.SearchForCombo3().Text = "counter";
+            search.DirectoryCombo().Text = dir;
+            search.SearchButton3().PerformClick();
+            search.Hide();
+            FormFindResult found = Application.OpenForms.OfType<FormFindResult>().Last();
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(found, "_searchWorker").IsBusy)
+                Application.DoEvents();
+            Application.DoEvents();
+            ListView list = found.GetResultList();
+            ListViewItem hit = list.Items.Cast<ListViewItem>().Single(i => i.Text != string.Empty);
+            // the hit's match column as the list draws it: "x = " stands before the highlighted match
+            Bitmap cell = new Bitmap(list.Columns[0].Width, 16);
+            using (Graphics g = Graphics.FromImage(cell))
+                EditorHost.Call(found, "ResultList_DrawSubItem", list, new DrawListViewSubItemEventArgs(g, new Rectangle(0, 0, cell.Width, cell.Height), hit, hit.SubItems[0], hit.Index, 0, list.Columns[0], 0));
+            found.Close();
+            Assert.Contains(Enumerable.Range(0, 3 + 4 * 7).SelectMany(x => Enumerable.Range(0, 16).Select(y => cell.GetPixel(x, y))), c => c.A > 0 && c.GetBrightness() < 0.5);
+        }
+
+        [Fact]
         public void SearchBoxCommandWordRunsItsCommand()
         {
             FormMain form = EditorHost.Form;

@@ -9,7 +9,7 @@ namespace TorriRen.Tests
     /// <summary>
     /// The editor's main window as AppHost creates it (form registry), started the way HandleStartup,
     /// FormMain_Load and HandleFormLoad start it, up to loading files; the trial and licence checks
-    /// that follow in HandleFormLoad are not run here.
+    /// that follow in HandleFormLoad are not run here; its colours are set as HandleFormLoad ends (BuildColorSettings).
     /// </summary>
     internal static class EditorHost
     {
@@ -30,7 +30,7 @@ namespace TorriRen.Tests
                     // shown as the program shows it (FormSplash2): Load runs FormMain_Load, and under Mono the editors get their handles
                     form.Show();
                     form.GetStartupTimer().Stop();
-                    foreach (string step in new[] { "ResetBaseTools", "AddDefaultVariableTypes", "LoadOptions", "LoadCommandWords", "LoadCommandAliases", "LoadListViewItems", "LoadPlugins", "LoadDocuments" })
+                    foreach (string step in new[] { "ResetBaseTools", "AddDefaultVariableTypes", "LoadOptions", "LoadCommandWords", "LoadCommandAliases", "LoadListViewItems", "LoadPlugins", "LoadDocuments", "BuildColorSettings" })
                         Call(form, step);
                 }
                 // the editor runs in Application.Run, which gives its thread the WinForms context: the workers' progress and
