@@ -87,6 +87,19 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void SecondOpenedFileIsShownInFront()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx first = Open(form, Program);
+            RichTextBoxEx second = Open(form, Folded);
+
+            Control host = second.Parent;
+            Assert.Same(second, host.GetChildAtPoint(new Point(host.Width / 2, host.Height / 2)));
+            form.FileListView().Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == first.File).Selected = true;
+            Assert.Same(first, host.GetChildAtPoint(new Point(host.Width / 2, host.Height / 2)));
+        }
+
+        [Fact]
         public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
         {
             FormMain form = EditorHost.Form;

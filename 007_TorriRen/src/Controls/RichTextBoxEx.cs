@@ -735,7 +735,7 @@ namespace TorriRen
 			}
 		}
 
-		// The panel (left or right half of the split view) that holds the editor.
+		// The panel (left or right half of the split view) that holds the editor, shown there in front of the others.
 		public Control SelectedItem
 		{
 			get
@@ -745,6 +745,7 @@ namespace TorriRen
 			set
 			{
 				Parent = value;
+				BringToFront();
 			}
 		}
 
