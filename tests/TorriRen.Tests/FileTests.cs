@@ -154,5 +154,23 @@ namespace TorriRen.Tests
             Assert.Equal(src, editor.File.Replace('\\', '/'));
             Assert.Matches(@"(?m)^&\w[\w ]* belt\nDEF conveyor\( \)", editor.Text);
         }
+
+        [Fact]
+        public void CloseAllClosesEveryOpenFile()
+        {
+            FormMain form = EditorHost.Form;
+            for (int i = 0; i < 5; i++)
+                Open(form, EditorHost.WriteProgram("many" + i, "DEF many" + i + "( )\r\nEND\r\n", "DEFDAT many" + i + "\r\nENDDAT\r\n"));
+            Assert.NotEqual(IntPtr.Zero, form.FileListView().Handle); // Mono lists the selected items of a list with a window only
+            Timer no = new Timer { Interval = 100 }; // a file another test changed is closed unsaved
+            no.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "No")?.PerformClick();
+            no.Start();
+
+            form.MenuItem49().PerformClick();
+
+            no.Dispose();
+            Assert.Empty(form.FileListView().Items);
+        }
+
     }
 }

@@ -107,7 +107,7 @@ namespace TorriRen
 			try {
 				System.Collections.IEnumerator enumerator = default;
 				try {
-					enumerator = FileListView().Items.GetEnumerator();
+					enumerator = new System.Collections.ArrayList(FileListView().Items).GetEnumerator();
 					while (enumerator.MoveNext()) {
 						global::System.Windows.Forms.ListViewItem item = (global::System.Windows.Forms.ListViewItem)enumerator.Current;
 						item.Selected = true;

@@ -32,7 +32,7 @@ namespace TorriRen
 		{
 			SaveOptions();
 			SaveConfig();
-			foreach (ListViewItem item in FileListView().Items)
+			foreach (ListViewItem item in new System.Collections.ArrayList(FileListView().Items))
 			{
 				item.Selected = true;
 				CloseSelectedFile(true);
