@@ -172,5 +172,33 @@ namespace TorriRen.Tests
             Assert.Empty(form.FileListView().Items);
         }
 
+        [Fact]
+        public void SaveModuleAsWritesTheSrcAndDatPair()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("mq_a", "DEF mq_a( )\r\n  PTP HOME\r\nEND\r\n", "DEFDAT mq_a\r\n  DECL INT parts=3\r\nENDDAT\r\n");
+            form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
+            Open(form, src);
+            string copy = Path.Combine(Path.GetDirectoryName(src), "mq_b.src");
+            // Mono's save dialog, once it shows the file's name: the new name typed, Save clicked
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                ComboBox name = Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<ComboBox>()).FirstOrDefault(c => c.Text == "mq_a.src");
+                if (name == null)
+                    return;
+                timer.Stop();
+                name.Text = copy;
+                name.Parent.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+
+            form.__n722f7fec7c4bacc6e2bd4691().PerformClick();
+
+            timer.Dispose();
+            Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
+            Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));
+            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".dat"));
+        }
     }
 }

@@ -415,7 +415,7 @@ namespace TorriRen
 							{
 								text = FileListView().Items[RetryCount].SubItems[2].Text;
 								text = Strings.Mid(text, 1, checked(Strings.Len(text) - 3)) + "dat";
-								text2 = ".spy";
+								text2 = ".dat";
 							}
 							else if (Operators.CompareString(Path.GetExtension(FileListView().Items[RetryCount].SubItems[2].Text).ToLower(), ".spy", false) == 0)
 							{
@@ -433,7 +433,7 @@ namespace TorriRen
 										ListViewItem listViewItem = (ListViewItem)enumerator.Current;
 										if (Operators.CompareString(listViewItem.SubItems[2].Text.ToLower(), text.ToLower(), false) == 0)
 										{
-											if (Operators.CompareString(text2, ".spy", false) == 0)
+											if (Operators.CompareString(text2, ".dat", false) == 0)
 											{
 												RelinkListItem(saveFileDialog.FileName.Replace(".src", text2), listViewItem.Index);
 												break;
@@ -465,7 +465,7 @@ namespace TorriRen
 						{
 							text = FileListView().Items[RetryCount].SubItems[2].Text;
 							text = Strings.Mid(text, 1, checked(Strings.Len(text) - 3)) + "dat";
-							text2 = ".spy";
+							text2 = ".dat";
 						}
 						else if (Operators.CompareString(Path.GetExtension(FileListView().Items[RetryCount].SubItems[2].Text).ToLower(), ".spy", false) == 0)
 						{
@@ -483,7 +483,7 @@ namespace TorriRen
 									ListViewItem listViewItem2 = (ListViewItem)enumerator2.Current;
 									if (Operators.CompareString(listViewItem2.SubItems[2].Text.ToLower(), text.ToLower(), false) == 0)
 									{
-										if (Operators.CompareString(text2, ".spy", false) == 0)
+										if (Operators.CompareString(text2, ".dat", false) == 0)
 										{
 											RelinkListItem(sFile.Replace(".src", text2), listViewItem2.Index);
 											break;
