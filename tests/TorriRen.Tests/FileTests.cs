@@ -59,8 +59,8 @@ namespace TorriRen.Tests
                 if (!dialog.Visible)
                     return;
                 timer.Stop();
-                shown = new[] { dialog.ExeFffTextBox().Text, dialog.PwdTextBox().Text, dialog.ExtendedCheckBox().Checked.ToString() };
-                dialog.ExeFffTextBox().Text = "new text";
+                shown = new[] { dialog.PtgTextBox().Text, dialog.PwdTextBox().Text, dialog.ExtendedCheckBox().Checked.ToString() };
+                dialog.PtgTextBox().Text = "new text";
                 ((Button)dialog.AcceptButton).PerformClick();
             };
             timer.Start();
@@ -152,7 +152,7 @@ namespace TorriRen.Tests
             Assert.Contains("DEFDAT conveyor", File.ReadAllText(Path.Combine(dir, "conveyor.dat")));
             RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
             Assert.Equal(src, editor.File.Replace('\\', '/'));
-            Assert.Matches(@"(?m)^&\w[\w ]* belt\nDEF conveyor\( \)", editor.Text);
+            Assert.Contains("&COMMENT belt\nDEF conveyor( )", editor.Text);
         }
 
         [Fact]
