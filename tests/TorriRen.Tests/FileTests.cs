@@ -200,5 +200,23 @@ namespace TorriRen.Tests
             Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));
             Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".dat"));
         }
+
+        [Fact]
+        public void ChoosingAnHmiFileInTheListLogsNoError()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("screen", "DEF screen( )\r\nEND\r\n", "DEFDAT screen\r\nENDDAT\r\n");
+            string hmi = Path.ChangeExtension(src, ".hmi");
+            File.WriteAllText(hmi, "<HMIDesigner>\r\n<Label Text=\"speed\"/>\r\n</HMIDesigner>\r\n");
+            form.LoadFile(hmi, true, true, -1, -1, 0);
+            Open(form, src);
+            System.Collections.IList log = EditorHost.Field<System.Collections.IList>(form, "LogEntries");
+            int logged = log.Count;
+
+            form.FileListView().Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == hmi).Selected = true;
+
+            Assert.IsType<MyHMIDesigner.Form1>(FormMain.Editor[EditorHost.Field<int>(form, "iSelected")]);
+            Assert.Equal(logged, log.Count);
+        }
     }
 }

@@ -223,6 +223,15 @@ namespace MyHMIDesigner
             }
         }
 
+        // The KRL errors of the file shown, as on the editor control (late bound by RefreshErrorList): an HMI file has none.
+        public List<TorriRen.RichTextBoxEx.KrlError> KrlErrors
+        {
+            get
+            {
+                return new List<TorriRen.RichTextBoxEx.KrlError>();
+            }
+        }
+
         // The text of the file shown (late bound by ActivateItem, as on the editor control).
         public string Code
         {
