@@ -20,15 +20,28 @@ namespace TorriRen.Tests
             return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
         }
 
-        // a new Off fold of the loaded collision plug-in in the panel on a new line below PTP HOME, as a list entry opens it
-        static RichTextBoxEx ShowNewOffForm(FormMain form)
+        // a new Off fold of the loaded collision plug-in (or another plug-in's) in the panel on a new line below PTP HOME, as a list entry opens it
+        static RichTextBoxEx ShowNewOffForm(FormMain form, string provider = "kukaroboter.basistech.inlineforms.colldetect.off", string command = "Off")
         {
             EditorHost.Call(form, "ResetPanel");
             RichTextBoxEx editor = Open(form, Program);
             editor.Select(editor.GetFirstCharIndexFromLine(1), 0);
             EditorHost.Call(form, "SyncEditorPosition");
-            EditorHost.Call(form, "ShowInlineForm", "kukaroboter.basistech.inlineforms.colldetect.off", "Off", string.Empty, null);
+            EditorHost.Call(form, "ShowInlineForm", provider, command, string.Empty, null);
             return editor;
+        }
+
+        // OK: what ProcessInlineForm does once CheckActivation() has passed; returns the code written
+        static string Ok(FormMain form, RichTextBoxEx editor)
+        {
+            string code = EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").OnInlineFormOk().GeneratedKrlCode.Replace("\r\n", "\n");
+            editor.Select(editor.SelectionStart, editor.SelectionLength);
+            NewLateBinding.LateSet(editor, null, "SelectionProtected", new object[] { false }, null, null);
+            NewLateBinding.LateSet(editor, null, "SelectedRtf", new object[] { EditorHost.Call(form, "FormatFoldedText", Strings.Split(code, "\n", -1, CompareMethod.Binary), 0, 0, true, string.Empty) }, null, null);
+            EditorHost.Call(form, "ApplyFlags", false, true);
+            typeof(FormMain).GetField("CanRedo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(form, true);
+            EditorHost.Call(form, "ResetPanel");
+            return code;
         }
 
         // the panel's own buttons come after its template buttons (OK, Cancel)
@@ -77,6 +90,31 @@ namespace TorriRen.Tests
             Assert.Equal("USE_CD_PARAMS(0)", text[4].Trim());
             Assert.Equal(";ENDFOLD", text[5].Trim());
             Assert.Equal("END", text[6]);
+        }
+
+        [Theory]
+        [InlineData("kukaroboter.basistech.inlineforms.colldetect.setlimits", "SetLimits")]
+        [InlineData("%MKUKATPBASIS,%CTQ_MON,%VTQ_LIMITS", "SetLimits")]
+        [InlineData("kukaroboter.basistech.inlineforms.logics.out.out", "OUT")]
+        [InlineData("kukaroboter.basistech.inlineforms.logics.out.synpulse", "SYNPULSE")]
+        [InlineData("kukaroboter.basistech.inlineforms.analog.dynamic", "Dynamic")]
+        [InlineData("kukaroboter.basistech.inlineforms.analog.static", "Static")]
+        [InlineData("kukaroboter.basistech.inlineforms.comments.comment", "Comment")]
+        [InlineData("kukaroboter.basistech.inlineforms.comments.datetimecomment", "Stamp")]
+        public void EachFamilysFoldIsWrittenBackWholeAboveEnd(string provider, string command)
+        {
+            FormMain form = EditorHost.Form;
+            ShowNewOffForm(form, provider, command);
+            string fold = EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").OnInlineFormOk().GeneratedKrlCode.Replace("\r\n", "\n");
+            EditorHost.Call(form, "ResetPanel");
+            RichTextBoxEx editor = Open(form, "DEF lines( )\r\n  PTP HOME\r\n" + fold.Replace("\n", "\r\n") + "\r\nEND\r\n");
+
+            // Edit inline form on the fold's line, then OK over the fold it selected
+            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+            string code = Ok(form, editor);
+
+            Assert.Equal("DEF lines( )\n  PTP HOME\n" + code + "\nEND\n", editor.Text);
         }
 
         [Fact]
