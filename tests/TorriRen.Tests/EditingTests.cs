@@ -99,6 +99,28 @@ namespace TorriRen.Tests
             Assert.Same(first, host.GetChildAtPoint(new Point(host.Width / 2, host.Height / 2)));
         }
 
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void ReverseOfWholeLinesKeepsTheFollowingLine(int pastTheEnd)
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "DEF edit( )\r\n  PTP P1\r\n  LIN P2\r\n  PTP P3\r\n  LIN P4\r\n  PTP P5\r\n  LIN P6\r\nEND\r\n");
+
+            // lines 2-7 to the end of line 7, or on to the start of line 8
+            SelectLines(editor, 1, 6);
+            editor.Select(editor.SelectionStart, editor.SelectionLength + pastTheEnd);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                AppGlobals.GetForms().GetFormReverse().OkButton.PerformClick();
+            };
+            timer.Start();
+            Click(form, "ReverseOrderToolStripMenuItem");
+            Assert.Equal("DEF edit( )\n  LIN P6\n  PTP P5\n  LIN P4\n  PTP P3\n  LIN P2\n  PTP P1\nEND\n", editor.Text);
+        }
+
         [Fact]
         public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
         {
