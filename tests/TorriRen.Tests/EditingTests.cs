@@ -214,6 +214,27 @@ namespace TorriRen.Tests
         }
     
         [Fact]
+        public void CtrlGInTheEditorOpensGoToLine()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program);
+
+            bool shown = false;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                shown = AppGlobals.GetForms().eiz().Visible;
+                AppGlobals.GetForms().eiz().Close();
+            };
+            timer.Start();
+            // the key as the message loop hands it to the focused editor (PreProcessMessage), which passes it up to the menu's shortcuts
+            object[] key = { Message.Create(editor.Handle, 0x100, (IntPtr)Keys.G, IntPtr.Zero), Keys.Control | Keys.G };
+            Assert.True((bool)typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(editor, key));
+            Assert.True(shown);
+        }
+
+        [Fact]
         public void DeleteLineRemovesTheLinesOfTheSelection()
         {
             FormMain form = EditorHost.Form;
