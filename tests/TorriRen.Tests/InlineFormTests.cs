@@ -203,6 +203,20 @@ namespace TorriRen.Tests
             EditorHost.Call(form, "ResetPanel");
         }
 
+        [Fact]
+        public void FoldJustWrittenReopensFromItsLinesStart()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = ShowNewOffForm(form);
+            Ok(form, editor);
+            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+
+            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+
+            Assert.Equal("Off", EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").IlfCommand);
+            EditorHost.Call(form, "ResetPanel");
+        }
+
         // the fields of the pop-up a parameter-list button shows
         static InlineFormFieldBase[] PopUpFields(InlineFormParamListButton button)
         {

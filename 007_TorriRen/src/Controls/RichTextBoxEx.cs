@@ -229,6 +229,28 @@ namespace TorriRen
 			}
 		}
 
+		// An empty selection at a line's start has, in .NET, the colour of the line's first character; Mono gives it that of the
+		// tag before it (an empty one a written fold leaves there): there the first character's tag is read.
+		public new Color SelectionColor
+		{
+			get
+			{
+				if (_noWin32 && base.SelectionLength == 0 && SelectionStart < TextLength && GetFirstCharIndexOfCurrentLine() == SelectionStart)
+				{
+					System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+					object document = typeof(TextBoxBase).GetField("document", flags).GetValue(this);
+					object[] first = new object[4] { checked(SelectionStart + 1), null, null, 0 };
+					document.GetType().GetMethod("CharIndexToLineTag", flags).Invoke(document, first);
+					return (Color)first[2].GetType().GetProperty("Color", flags).GetValue(first[2], null);
+				}
+				return base.SelectionColor;
+			}
+			set
+			{
+				base.SelectionColor = value;
+			}
+		}
+
 		private bool IsWordChar(int index)
 		{
 			return index >= 0 && index < TextLength && (char.IsLetterOrDigit(Text[index]) || Text[index] == '_');
