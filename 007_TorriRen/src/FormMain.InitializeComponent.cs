@@ -2019,6 +2019,7 @@ namespace TorriRen
 			this.Controls.Add(this.StatusMain);
 			this.MainMenuStrip = this.MenuMain;
 			this.Name = "FormMain";
+			this.StartPosition = FormStartPosition.Manual;
 			this.Text = "TorriRen";
 			this.FlowLayoutPanel14.ResumeLayout(false);
 			this.FlowLayoutPanel14.PerformLayout();

@@ -35,5 +35,24 @@ namespace TorriRen.Tests
             Assert.Contains("nParts", Column(form, "sVar"));
             Assert.Contains(form.SecondListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("IF") && item.SubItems[1].Text == "4");
         }
+
+        [Fact]
+        public void SavedWindowPositionIsRestored()
+        {
+            FormMain form = EditorHost.Form;
+            System.Drawing.Size size = form.Size;
+            form.Bounds = new System.Drawing.Rectangle(120, 90, 800, 600); // moved and sized to fit the screen
+            EditorHost.Call(form, "SaveConfig");
+            form.Location = new System.Drawing.Point(300, 200);
+
+            // the next start: the settings read, then the window made (Mono places a window at its start position then, and runs Load)
+            form.LoadConfig();
+            typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
+            form.GetStartupTimer().Stop(); // Load ran again with the window: the start-up sequence, as EditorHost, is not run twice
+
+            System.Drawing.Point restored = form.Location;
+            form.Size = size;
+            Assert.Equal(new System.Drawing.Point(120, 90), restored);
+        }
     }
 }
