@@ -90,6 +90,9 @@ namespace RobSimStandIn
 			catch (ObjectDisposedException)
 			{
 			}
+			catch (InvalidOperationException)
+			{
+			}
 		}
 	}
 

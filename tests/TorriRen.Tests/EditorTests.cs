@@ -45,10 +45,13 @@ namespace TorriRen.Tests
             EditorHost.Call(form, "SaveConfig");
             form.Location = new System.Drawing.Point(300, 200);
 
-            // the next start: the settings read, then the window made (Mono places a window at its start position then, and runs Load)
+            // the next start: the settings read, then the window made (Mono places a window at its start position then, and
+            // runs Load: FormMain_Load, which has run once, is left out, as the start-up sequence runs once)
             form.LoadConfig();
+            EventHandler load = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
+            form.Load -= load;
             typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
-            form.GetStartupTimer().Stop(); // Load ran again with the window: the start-up sequence, as EditorHost, is not run twice
+            form.Load += load;
 
             System.Drawing.Point restored = form.Location;
             form.Size = size;
