@@ -43,19 +43,15 @@ namespace TorriRen.Tests
             System.Drawing.Size size = form.Size;
             form.Bounds = new System.Drawing.Rectangle(120, 90, 800, 600); // moved and sized to fit the screen
             EditorHost.Call(form, "SaveConfig");
-            form.Location = new System.Drawing.Point(300, 200);
-
-            // the next start: the settings read, then the window made (Mono places a window at its start position then, and
-            // runs Load: FormMain_Load, which has run once, is left out, as the start-up sequence runs once)
-            form.LoadConfig();
-            EventHandler load = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
-            form.Load -= load;
-            typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
-            form.Load += load;
-
-            System.Drawing.Point restored = form.Location;
             form.Size = size;
-            Assert.Equal(new System.Drawing.Point(120, 90), restored);
+
+            // the next start: a main window that reads the settings, then is made (Mono places a window at its start position then)
+            using (FormMain next = new FormMain())
+            {
+                next.LoadConfig();
+                IntPtr made = next.Handle;
+                Assert.Equal(new System.Drawing.Point(120, 90), next.Location);
+            }
         }
     }
 }
