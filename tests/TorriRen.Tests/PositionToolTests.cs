@@ -414,16 +414,14 @@ namespace TorriRen.Tests
                 {
                     FormPositionRename r = (FormPositionRename)f;
                     r.TextBoxPrefix.Text = "P";
-                    // the plain motions after the folds use the same points: only the folds' are renamed
-                    r.ListView1.Items[3].Checked = false;
-                    r.ListView1.Items[4].Checked = false;
                     listed = r.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + ">" + i.SubItems[2].Text).ToArray();
                     r.OK_Button.PerformClick();
                 }),
                 () => Press("MessageBoxForm", "Yes"),
                 () => Press("MessageBoxForm", "OK"),
                 () => Do("FormPositionRename", f => f.Close()));
-            Assert.Equal(new[] { "PTP XP1>XP10", "LIN XP2>XP20", "PTP XP3>XP30", "PTP XP1>", "LIN XP2>" }, listed);
+            // the plain motions after the folds use the same points: they get the same new names
+            Assert.Equal(new[] { "PTP XP1>XP10", "LIN XP2>XP20", "PTP XP3>XP30", "PTP XP1>XP10", "LIN XP2>XP20" }, listed);
             string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
             string prog = EditorOf(form, src).Text;
             Assert.Contains("DECL E6POS XP10={X 100.0,Y 200.0,", dat);
@@ -435,32 +433,9 @@ namespace TorriRen.Tests
             Assert.Contains("PTP XP10 C_PTP\n", prog);
             Assert.Contains(";FOLD LIN P20 Vel=2 m/s CPDAT2", prog);
             Assert.Contains("LIN XP20\n", prog);
-            Assert.Contains("PTP XP30\n", prog);
-        }
-
-        [Fact]
-        public void PositionRenameGivesARepeatedPointOneNameEverywhere()
-        {
-            FormMain form = EditorHost.Form;
-            string src = LoadPair(form);
-            string[] listed = null;
-            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "RenamePositionsToolStripMenuItem").PerformClick(),
-                () => Listed("FormPositionRename", f => ((FormPositionRename)f).ListView1, f => ((FormPositionRename)f).pBusy) && Do("FormPositionRename", f =>
-                {
-                    FormPositionRename r = (FormPositionRename)f;
-                    r.TextBoxPrefix.Text = "P";
-                    listed = r.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + ">" + i.SubItems[2].Text).ToArray();
-                    r.OK_Button.PerformClick();
-                }),
-                () => Press("MessageBoxForm", "Yes"),
-                () => Press("MessageBoxForm", "OK"),
-                () => Do("FormPositionRename", f => f.Close()));
-            Assert.Equal(new[] { "PTP XP1>XP10", "LIN XP2>XP20", "PTP XP3>XP30", "PTP XP1>XP10", "LIN XP2>XP20" }, listed);
-            string dat = EditorOf(form, src.Replace(".src", ".dat")).Text;
-            Assert.Contains("DECL E6POS XP10={X 100.0,Y 200.0,", dat);
             Assert.Contains("DECL E6POS XP20={X 400.0,", dat);
             Assert.Contains("DECL FDAT FP20={TOOL_NO 1,", dat);
-            Assert.EndsWith("PTP XP30\n;ENDFOLD\nPTP XP10\nLIN XP20\nEND", EditorOf(form, src).Text.TrimEnd());
+            Assert.EndsWith("PTP XP30\n;ENDFOLD\nPTP XP10\nLIN XP20\nEND", prog.TrimEnd());
         }
     }
 }
