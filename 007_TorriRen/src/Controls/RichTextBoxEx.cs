@@ -217,13 +217,10 @@ namespace TorriRen
 				base.SelectionBackColor = value;
 				if (_noWin32)
 				{
-					System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-					object document = typeof(TextBoxBase).GetField("document", flags).GetValue(this);
-					object[] start = new object[4] { SelectionStart, null, null, 0 };
-					object[] end = new object[4] { checked(SelectionStart + SelectionLength), null, null, 0 };
-					document.GetType().GetMethod("CharIndexToLineTag", flags).Invoke(document, start);
-					document.GetType().GetMethod("CharIndexToLineTag", flags).Invoke(document, end);
-					document.GetType().GetMethod("FormatText", flags).Invoke(document, new object[8] { start[1], checked((int)start[3] + 1), end[1], checked((int)end[3] + 1), null, Color.Empty, value, 2 });
+					object document;
+					object[] start = LineTagAt(SelectionStart, out document);
+					object[] end = LineTagAt(checked(SelectionStart + SelectionLength), out document);
+					document.GetType().GetMethod("FormatText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(document, new object[8] { start[1], checked((int)start[3] + 1), end[1], checked((int)end[3] + 1), null, Color.Empty, value, 2 });
 					Invalidate();
 				}
 			}
@@ -237,11 +234,9 @@ namespace TorriRen
 			{
 				if (_noWin32 && base.SelectionLength == 0 && SelectionStart < TextLength && GetFirstCharIndexOfCurrentLine() == SelectionStart)
 				{
-					System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
-					object document = typeof(TextBoxBase).GetField("document", flags).GetValue(this);
-					object[] first = new object[4] { checked(SelectionStart + 1), null, null, 0 };
-					document.GetType().GetMethod("CharIndexToLineTag", flags).Invoke(document, first);
-					return (Color)first[2].GetType().GetProperty("Color", flags).GetValue(first[2], null);
+					object document;
+					object[] first = LineTagAt(checked(SelectionStart + 1), out document);
+					return (Color)first[2].GetType().GetProperty("Color", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(first[2], null);
 				}
 				return base.SelectionColor;
 			}
@@ -249,6 +244,16 @@ namespace TorriRen
 			{
 				base.SelectionColor = value;
 			}
+		}
+
+		// Where a character index lies in Mono's document: the index, then the line, the tag and the position in the line (CharIndexToLineTag).
+		private object[] LineTagAt(int index, out object document)
+		{
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			document = typeof(TextBoxBase).GetField("document", flags).GetValue(this);
+			object[] args = new object[4] { index, null, null, 0 };
+			document.GetType().GetMethod("CharIndexToLineTag", flags).Invoke(document, args);
+			return args;
 		}
 
 		private bool IsWordChar(int index)

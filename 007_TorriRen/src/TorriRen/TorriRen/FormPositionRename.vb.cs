@@ -371,9 +371,10 @@ namespace TorriRen
 					item.SubItems[2].Text = "";
 				foreach (ListViewItem item in ListView1.CheckedItems)
 				{
-					if (fFirstCheckedItem(item.SubItems[1].Text) != item)
+					ListViewItem first = fFirstCheckedItem(item.SubItems[1].Text);
+					if (first != item)
 					{
-						item.SubItems[2].Text = fFirstCheckedItem(item.SubItems[1].Text).SubItems[2].Text;
+						item.SubItems[2].Text = first.SubItems[2].Text;
 						continue;
 					}
 
