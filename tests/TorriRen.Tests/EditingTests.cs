@@ -122,6 +122,20 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void MousePressInAnotherEditorChoosesIt()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx first = Open(form, Program);
+            Open(form, Folded);
+
+            // a press in the first file's editor (the other half of the split view), as the control raises it
+            EditorHost.Call(first, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+
+            Assert.Same(first, FormMain.Editor[EditorHost.Field<int>(form, "iSelected")]);
+            Assert.Equal(first.File, form.FileListView().SelectedItems[0].SubItems[2].Text);
+        }
+
+        [Fact]
         public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
         {
             FormMain form = EditorHost.Form;

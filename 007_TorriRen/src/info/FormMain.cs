@@ -110,15 +110,15 @@ namespace TorriRen
 			{
 				this.CloseWhenEmpty = false;
 			}
-			if (this.iSelected != Conversions.ToInteger(NewLateBinding.LateGet(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(e, null, "Parent", new object[0], null, null, null)), null, StringTable.Get(291751263), new object[]
+			if (this.iSelected != Conversions.ToInteger(NewLateBinding.LateGet(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(e, null, "Name", new object[0], null, null, null)), null, StringTable.Get(291751263), new object[]
 			{
-				"",
+				"RichTextBox",
 				string.Empty
 			}, null, null, null)))
 			{
-				this.iSelected = Conversions.ToInteger(NewLateBinding.LateGet(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(e, null, "Parent", new object[0], null, null, null)), null, StringTable.Get(291751263), new object[]
+				this.iSelected = Conversions.ToInteger(NewLateBinding.LateGet(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(e, null, "Name", new object[0], null, null, null)), null, StringTable.Get(291751263), new object[]
 				{
-					"",
+					"RichTextBox",
 					string.Empty
 				}, null, null, null));
 				this.ActivateItem(this.GetListIndexByEditor(this.iSelected), true, false);
