@@ -136,6 +136,34 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void UndoAndRedoGiveBackEachText()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program);
+            string opened = editor.Text;
+            int caret = editor.GetFirstCharIndexFromLine(3);
+            editor.Select(caret, 0);
+            editor.SelectedText = "  I = 2\n";
+            string typed = editor.Text;
+            SelectLines(editor, 1, 2);
+            Click(form, "CommentOutSelectedToolStripMenuItem");
+            string commented = editor.Text;
+            SelectLines(editor, 4, 4);
+            Click(form, "DeleteLineToolStripMenuItem");
+
+            Click(form, "UndoToolStripMenuItem");
+            Assert.Equal(commented, editor.Text);
+            Click(form, "UndoToolStripMenuItem");
+            Assert.Equal(typed, editor.Text);
+            Click(form, "UndoToolStripMenuItem");
+            Assert.Equal(opened, editor.Text);
+            Assert.Equal(caret, editor.SelectionStart);
+            Click(form, "RedoToolStripMenuItem");
+            Click(form, "RedoToolStripMenuItem");
+            Assert.Equal(commented, editor.Text);
+        }
+
+        [Fact]
         public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
         {
             FormMain form = EditorHost.Form;

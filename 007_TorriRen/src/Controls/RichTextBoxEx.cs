@@ -52,6 +52,18 @@ namespace TorriRen
 
 		private bool _redrawByMessage;
 
+		// Mono's undo gives back other text than was there and its Redo throws: there the control keeps its own record, the
+		// document (RTF, caret, length) as last shown before each change, up to RichEdit's 100 steps; a new document starts it anew.
+		private List<object[]> _undoSteps = new List<object[]>();
+
+		private List<object[]> _redoSteps = new List<object[]>();
+
+		private object[] _shown;
+
+		private int _editDepth;
+
+		private bool _replaying;
+
 		// Mono answers the Win32 messages used here with nothing, so there the managed way is taken at once.
 		internal static bool _noWin32 = Type.GetType("Mono.Runtime") != null;
 
@@ -110,6 +122,13 @@ namespace TorriRen
 			set
 			{
 				base.Rtf = ForReader(value);
+				if (_noWin32)
+				{
+					_undoSteps.Clear();
+					_redoSteps.Clear();
+					_shown = null;
+					OnTextChanged(EventArgs.Empty);
+				}
 			}
 		}
 
@@ -131,22 +150,31 @@ namespace TorriRen
 					base.SelectedRtf = value;
 					return;
 				}
-				SelectedText = string.Empty;
-				SelectedText = "\n";
-				int start = checked(SelectionStart - 1);
-				int length = TextLength;
-				base.Select(start, 0);
+				_editDepth = checked(_editDepth + 1);
 				try
 				{
-					base.SelectedRtf = value.Insert(value.LastIndexOf('}'), "\\par ");
+					SelectedText = string.Empty;
+					SelectedText = "\n";
+					int start = checked(SelectionStart - 1);
+					int length = TextLength;
+					base.Select(start, 0);
+					try
+					{
+						base.SelectedRtf = value.Insert(value.LastIndexOf('}'), "\\par ");
+					}
+					catch (NullReferenceException ex)
+					{
+						ProjectData.SetProjectError(ex);
+						ProjectData.ClearProjectError();
+					}
+					base.Select(checked(start + TextLength - length), 1);
+					SelectedText = string.Empty;
 				}
-				catch (NullReferenceException ex)
+				finally
 				{
-					ProjectData.SetProjectError(ex);
-					ProjectData.ClearProjectError();
+					_editDepth = checked(_editDepth - 1);
 				}
-				base.Select(checked(start + TextLength - length), 1);
-				SelectedText = string.Empty;
+				RecordEdit();
 			}
 		}
 
@@ -243,6 +271,127 @@ namespace TorriRen
 			set
 			{
 				base.SelectionColor = value;
+			}
+		}
+
+		public new bool CanUndo
+		{
+			get
+			{
+				return _noWin32 ? _undoSteps.Count > 0 : base.CanUndo;
+			}
+		}
+
+		public new bool CanRedo
+		{
+			get
+			{
+				return _noWin32 ? _redoSteps.Count > 0 : base.CanRedo;
+			}
+		}
+
+		public new void Undo()
+		{
+			if (!_noWin32)
+			{
+				base.Undo();
+				return;
+			}
+			Replay(_undoSteps, _redoSteps);
+		}
+
+		public new void Redo()
+		{
+			if (!_noWin32)
+			{
+				base.Redo();
+				return;
+			}
+			Replay(_redoSteps, _undoSteps);
+		}
+
+		// The document shown goes on the other record, the last one recorded is shown again, with its caret (Mono's RTF ends
+		// its last line with one more paragraph: that line end is taken out).
+		private void Replay(List<object[]> from, List<object[]> to)
+		{
+			if (from.Count == 0)
+			{
+				return;
+			}
+			to.Add(_shown);
+			_shown = from[checked(from.Count - 1)];
+			from.RemoveAt(checked(from.Count - 1));
+			_replaying = true;
+			try
+			{
+				base.Rtf = (string)_shown[0];
+				if (TextLength > (int)_shown[2])
+				{
+					Select((int)_shown[2], checked(TextLength - (int)_shown[2]));
+					SelectedText = string.Empty;
+				}
+				Select((int)_shown[1], 0);
+				OnTextChanged(EventArgs.Empty);
+			}
+			finally
+			{
+				_replaying = false;
+			}
+		}
+
+		// After a change (a whole one, where the control makes one of several): the document shown before it is recorded.
+		private void RecordEdit()
+		{
+			if (_replaying)
+			{
+				return;
+			}
+			if (_shown != null)
+			{
+				_undoSteps.Add(_shown);
+				if (_undoSteps.Count > 100)
+				{
+					_undoSteps.RemoveAt(0);
+				}
+				_redoSteps.Clear();
+			}
+			_shown = new object[3] { base.Rtf, SelectionStart, TextLength };
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			if (_noWin32 && _editDepth == 0)
+			{
+				RecordEdit();
+			}
+			base.OnTextChanged(e);
+		}
+
+		// Mono moves the caret before it reports the change: the caret is that of the document shown while its length stays.
+		protected override void OnSelectionChanged(EventArgs e)
+		{
+			if (_shown != null && !_replaying && (int)_shown[2] == TextLength)
+			{
+				_shown[1] = SelectionStart;
+			}
+			base.OnSelectionChanged(e);
+		}
+
+		// Mono's own keys for undo (Ctrl+Z) go past Undo: there they, and RichEdit's Ctrl+Y, use the control's record.
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			if (_noWin32 && !e.Handled && e.Control && !ReadOnly && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))
+			{
+				if (e.KeyCode == Keys.Z)
+				{
+					Undo();
+				}
+				else
+				{
+					Redo();
+				}
+				e.Handled = true;
 			}
 		}
 
