@@ -375,6 +375,7 @@ namespace TorriRen
 					position = (int)Conversions.ChangeType(lineArgs[0], typeof(int));
 				}
 				int line = Conversions.ToInteger(lineValue);
+				position = Conversions.ToInteger(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.Get(291725985), new object[] { line }, null, null, null));
 				int lineEnd = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(Editor[iSelected], null, "getLineIndex", new object[]
 				{
 					checked(line + 1)

@@ -79,6 +79,8 @@ namespace TorriRen.Tests
             Assert.Equal(InlineFormResultType.ApplyAndContinue, result.Result);
             NewLateBinding.LateSet(editor, null, "SelectionProtected", new object[] { false }, null, null);
             NewLateBinding.LateSet(editor, null, "SelectedRtf", new object[] { EditorHost.Call(form, "FormatFoldedText", Strings.Split(result.GeneratedKrlCode, "\r\n", -1, CompareMethod.Binary), 0, 0, true, string.Empty) }, null, null);
+            EditorHost.Call(form, "ApplyFlags", false, true);
+            typeof(FormMain).GetField("CanRedo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
             EditorHost.Call(form, "ResetPanel");
 
             Assert.Contains("Axis1: 150 % Axis2: 102 %", editor.Text);

@@ -186,7 +186,7 @@ namespace TorriRen.Tests
         }
 
         [Fact]
-        public void EditInlineFormOnAFoldLineOpensItsFormWithItsValues()
+        public void EditInlineFormInsideAFoldLineOpensItsFormWithItsValues()
         {
             FormMain form = EditorHost.Form;
             EditorHost.Call(form, "ResetPanel");
@@ -194,7 +194,7 @@ namespace TorriRen.Tests
                 ";Params IlfProvider=kukaroboter.basistech.inlineforms.colldetect.setlimits; CollDetect.Command=SetLimits; CollDetect.Axis1=120; CollDetect.Axis2=121; CollDetect.Axis3=122; CollDetect.Axis4=123; CollDetect.Axis5=124; CollDetect.Axis6=125\r\n" +
                 "SET_TQ_VALUES(120, 121, 122, 123, 124, 125)\r\n;ENDFOLD";
             RichTextBoxEx editor = Open(form, "DEF lines( )\r\n  PTP HOME\r\n" + fold + "\r\nEND\r\n");
-            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+            editor.Select(editor.GetFirstCharIndexFromLine(2) + 6, 0); // the caret inside the fold's line
 
             form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
 

@@ -721,7 +721,8 @@ namespace TorriRen
                 }
                 else
                 {
-                    position = Conversions.ToInteger(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291726049), new object[] { }, null, null, null));
+                    position = Conversions.ToInteger(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291725985), new object[] { NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291725962), new object[] {
+                        NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291726049), new object[] { }, null, null, null) }, null, null, null) }, null, null, null));
                 }
 
                 int lineStart = position;
