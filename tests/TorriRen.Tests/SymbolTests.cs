@@ -288,6 +288,17 @@ namespace TorriRen.Tests
             Assert.Equal(new[] { "cell.src:2", "cell.src:3", "cell.src:4" }, References(form, cell, "total =", dir)));
 
         [Fact]
+        public void FindReferencesOfAProgramsOwnStrucFromItsSrcListsItsDeclarationAndUse() => InCell((form, cell, dir) =>
+        {
+            string twins = Path.Combine(dir, "KRC", "R1", "Program", "twins");
+            File.WriteAllText(twins + ".dat", "DEFDAT twins\r\nSTRUC LOCAL2_T INT A, B\r\nENDDAT\r\n");
+            File.WriteAllText(twins + ".src", "DEF twins( )\r\n  DECL LOCAL2_T lt\r\nEND\r\n");
+            Open(form, twins + ".dat");
+            RichTextBoxEx src = Open(form, twins + ".src");
+            Assert.Equal(new[] { "twins.dat:2", "twins.src:2" }, References(form, src, "LOCAL2_T lt", dir));
+        });
+
+        [Fact]
         public void ObjectBrowserExportWritesTheGlobalSymbols()
         {
             FormMain form = EditorHost.Form;

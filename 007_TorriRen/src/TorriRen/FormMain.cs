@@ -258,7 +258,7 @@ namespace TorriRen
                 text = sStruc[num, 0];
                 if (Operators.CompareString(text, string.Empty, false) != 0)
                 {
-                    if (Operators.CompareString(sStruc[num, 3], sActFileName, false) == 0 || Operators.CompareString(sStruc[num, 3].ToLower(), Path.ChangeExtension(sActFileName, ".src").ToLower(), false) == 0)
+                    if (Operators.CompareString(sStruc[num, 3], sActFileName, false) == 0 || Operators.CompareString(sStruc[num, 3].ToLower(), Path.ChangeExtension(sActFileName, ".dat").ToLower(), false) == 0)
                     {
                         if (Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
                         {
@@ -295,7 +295,7 @@ namespace TorriRen
                 text = sEnum[num, 0];
                 if (Operators.CompareString(text, string.Empty, false) != 0)
                 {
-                    if (Operators.CompareString(sEnum[num, 2], sActFileName, false) == 0 || Operators.CompareString(sEnum[num, 2].ToLower(), Path.ChangeExtension(sActFileName, ".src").ToLower(), false) == 0)
+                    if (Operators.CompareString(sEnum[num, 2], sActFileName, false) == 0 || Operators.CompareString(sEnum[num, 2].ToLower(), Path.ChangeExtension(sActFileName, ".dat").ToLower(), false) == 0)
                     {
                         if (Operators.CompareString(text.ToLower(), cVarName.ToLower(), false) == 0)
                         {
