@@ -428,6 +428,7 @@ namespace TorriRen
           string s2 = files2[index];
           this.ParseToolDefinitions(-1, s2, string.Empty);
         }
+        this.GetDocumentTabs().GetPages().CloseAll();
         this.GetSecondaryTabs().GetPages().CloseAll();
         this.LoadDocuments();
         foreach (ListViewItem item in this.FileListView().Items)
