@@ -71,6 +71,7 @@ namespace TorriRen.Tests
             Assert.Equal(new[] { "old text", "3", "True" }, shown);
             Assert.Contains("&COMMENT new text\n", editor.Text);
             Assert.Contains("&REL 3\n", editor.Text);
+            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == src && item.Text == "header.src*");
         }
 
         [Fact]

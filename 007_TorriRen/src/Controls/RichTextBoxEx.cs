@@ -113,6 +113,7 @@ namespace TorriRen
 		// The document as RTF. Mono's RTF reader takes neither "\<newline>" as a paragraph nor "\v0" as the end of
 		// hidden text, and it drops hidden text from the document: there the editor's RTF is handed on with \par,
 		// and the text it hides (the folds' lines) stays shown, so that the document keeps all of its text.
+		// Mono raises no TextChanged for the RTF set, which .NET does: there it is raised here, with the undo record started anew.
 		public new string Rtf
 		{
 			get
