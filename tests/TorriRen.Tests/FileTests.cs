@@ -16,6 +16,23 @@ namespace TorriRen.Tests
             return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
         }
 
+        // Mono's save dialog, once it shows the file's name: the new name typed, Save clicked
+        static Timer AnswerSaveDialog(string shown, string typed)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                ComboBox name = Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<ComboBox>()).FirstOrDefault(c => c.Text == shown);
+                if (name == null)
+                    return;
+                timer.Stop();
+                name.Text = typed;
+                name.Parent.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void SaveWritesTheTypedLineAndKeepsIt()
         {
@@ -181,23 +198,46 @@ namespace TorriRen.Tests
             form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
             Open(form, src);
             string copy = Path.Combine(Path.GetDirectoryName(src), "mq_b.src");
-            // Mono's save dialog, once it shows the file's name: the new name typed, Save clicked
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                ComboBox name = Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<ComboBox>()).FirstOrDefault(c => c.Text == "mq_a.src");
-                if (name == null)
-                    return;
-                timer.Stop();
-                name.Text = copy;
-                name.Parent.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-            };
-            timer.Start();
 
-            form.__n722f7fec7c4bacc6e2bd4691().PerformClick();
+            using (AnswerSaveDialog("mq_a.src", copy))
+                form.__n722f7fec7c4bacc6e2bd4691().PerformClick();
 
-            timer.Dispose();
             Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
+            Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));
+            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".dat"));
+        }
+
+        [Fact]
+        public void SaveModuleAsFromTheDatWritesTheSrcAndDatPair()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("md_a", "DEF md_a( )\r\n  PTP HOME\r\nEND\r\n", "DEFDAT md_a\r\n  DECL INT parts=3\r\nENDDAT\r\n");
+            form.LoadFile(src, false, false, -1, -1, 0);
+            Open(form, Path.ChangeExtension(src, ".dat"));
+            string copy = Path.Combine(Path.GetDirectoryName(src), "md_c.dat");
+
+            using (AnswerSaveDialog("md_a.dat", copy))
+                form.__n722f7fec7c4bacc6e2bd4691().PerformClick();
+
+            Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(copy));
+            Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(Path.ChangeExtension(copy, ".src")));
+            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".src"));
+        }
+
+        [Fact]
+        public void SaveAsWithTheDatOpenWritesTheDatPartner()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("sp_a", "DEF sp_a( )\r\n  PTP HOME\r\nEND\r\n", "DEFDAT sp_a\r\n  DECL INT parts=3\r\nENDDAT\r\n");
+            form.LoadFile(Path.ChangeExtension(src, ".dat"), false, false, -1, -1, 0);
+            Open(form, src);
+            string copy = Path.Combine(Path.GetDirectoryName(src), "sp_b.src");
+
+            using (AnswerSaveDialog("sp_a.src", copy))
+                form.MenuItem16().PerformClick();
+
+            Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
+            Assert.False(File.Exists(Path.ChangeExtension(copy, ".spy")));
             Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));
             Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".dat"));
         }

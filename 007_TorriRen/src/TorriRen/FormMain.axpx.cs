@@ -174,7 +174,7 @@ namespace TorriRen
 		{
 			try
 			{
-				if (Operators.CompareString(sActFileTyp, ".src", false) == 0 || Operators.CompareString(sActFileTyp, ".dat", false) == 0)
+				if (Operators.CompareString(sActFileTyp, ".src", false) == 0 || Operators.CompareString(sActFileTyp, ".sub", false) == 0)
 				{
 					WriteEditorEntry(sBereich, sWert, iSelected);
 					if (FindActiveItemIndex(false) > -1)
@@ -182,7 +182,7 @@ namespace TorriRen
 						WriteEditorEntry(sBereich, sWert, FindActiveItemIndex(false));
 					}
 				}
-				else if (Operators.CompareString(sActFileTyp, ".spy", false) == 0)
+				else if (Operators.CompareString(sActFileTyp, ".dat", false) == 0)
 				{
 					WriteEditorEntry(sBereich, sWert, iSelected);
 					if (FindActiveItemNumber(false) > -1)
@@ -417,7 +417,7 @@ namespace TorriRen
 								text = Strings.Mid(text, 1, checked(Strings.Len(text) - 3)) + "dat";
 								text2 = ".dat";
 							}
-							else if (Operators.CompareString(Path.GetExtension(FileListView().Items[RetryCount].SubItems[2].Text).ToLower(), ".spy", false) == 0)
+							else if (Operators.CompareString(Path.GetExtension(FileListView().Items[RetryCount].SubItems[2].Text).ToLower(), ".dat", false) == 0)
 							{
 								text = FileListView().Items[RetryCount].SubItems[2].Text;
 								text = Strings.Mid(text, 1, checked(Strings.Len(text) - 3)) + "src";
@@ -438,7 +438,7 @@ namespace TorriRen
 												RelinkListItem(saveFileDialog.FileName.Replace(".src", text2), listViewItem.Index);
 												break;
 											}
-											RelinkListItem(saveFileDialog.FileName.Replace(".spy", text2), listViewItem.Index);
+											RelinkListItem(saveFileDialog.FileName.Replace(".dat", text2), listViewItem.Index);
 											break;
 										}
 									}
@@ -467,7 +467,7 @@ namespace TorriRen
 							text = Strings.Mid(text, 1, checked(Strings.Len(text) - 3)) + "dat";
 							text2 = ".dat";
 						}
-						else if (Operators.CompareString(Path.GetExtension(FileListView().Items[RetryCount].SubItems[2].Text).ToLower(), ".spy", false) == 0)
+						else if (Operators.CompareString(Path.GetExtension(FileListView().Items[RetryCount].SubItems[2].Text).ToLower(), ".dat", false) == 0)
 						{
 							text = FileListView().Items[RetryCount].SubItems[2].Text;
 							text = Strings.Mid(text, 1, checked(Strings.Len(text) - 3)) + "src";
@@ -488,7 +488,7 @@ namespace TorriRen
 											RelinkListItem(sFile.Replace(".src", text2), listViewItem2.Index);
 											break;
 										}
-										RelinkListItem(sFile.Replace(".spy", text2), listViewItem2.Index);
+										RelinkListItem(sFile.Replace(".dat", text2), listViewItem2.Index);
 										break;
 									}
 								}
@@ -571,9 +571,9 @@ namespace TorriRen
 					if (bLoadModule)
 					{
 						string text3 = Path.GetExtension(text).ToLower();
-						if (Operators.CompareString(text3, ".src", false) != 0 && Operators.CompareString(text3, ".dat", false) != 0)
+						if (Operators.CompareString(text3, ".src", false) != 0 && Operators.CompareString(text3, ".sub", false) != 0)
 						{
-							if (Operators.CompareString(text3, ".spy", false) == 0)
+							if (Operators.CompareString(text3, ".dat", false) == 0)
 							{
 								num = FindActiveItemNumber(false);
 								if (num >= 0)
@@ -590,7 +590,7 @@ namespace TorriRen
 							{
 								num = GetListIndexByEditor(num);
 							}
-							fileName = Strings.Mid(fileName, 1, Strings.Len(fileName) - 4) + ".spy";
+							fileName = Strings.Mid(fileName, 1, Strings.Len(fileName) - 4) + ".dat";
 						}
 						if (num >= 0)
 						{
@@ -604,11 +604,11 @@ namespace TorriRen
 					string text4 = Path.GetExtension(sActFileName).ToLower();
 					if (Operators.CompareString(text4, ".src", false) != 0)
 					{
-						if (Operators.CompareString(text4, ".dat", false) == 0)
+						if (Operators.CompareString(text4, ".sub", false) == 0)
 						{
 							ParseToolDefinitions(iSelected, sActFileName, string.Empty);
 						}
-						else if (Operators.CompareString(text4, ".spy", false) == 0)
+						else if (Operators.CompareString(text4, ".dat", false) == 0)
 						{
 							ParseToolList(iSelected, sActFileName, string.Empty);
 						}
@@ -636,9 +636,9 @@ namespace TorriRen
 		internal void UpdateFileRegistry(string sFile)
 		{
 			string a = Path.GetExtension(sFile).ToLower();
-			if (Operators.CompareString(a, ".src", false) != 0 && Operators.CompareString(a, ".dat", false) != 0)
+			if (Operators.CompareString(a, ".src", false) != 0 && Operators.CompareString(a, ".sub", false) != 0)
 			{
-				if (Operators.CompareString(a, ".spy", false) != 0)
+				if (Operators.CompareString(a, ".dat", false) != 0)
 				{
 					return;
 				}
