@@ -60,7 +60,7 @@ namespace TorriRen
 
 		private object[] _shown;
 
-		private int _editDepth;
+		private bool _grouped;
 
 		private bool _replaying;
 
@@ -151,30 +151,24 @@ namespace TorriRen
 					base.SelectedRtf = value;
 					return;
 				}
-				_editDepth = checked(_editDepth + 1);
+				_grouped = true;
+				SelectedText = string.Empty;
+				SelectedText = "\n";
+				int start = checked(SelectionStart - 1);
+				int length = TextLength;
+				base.Select(start, 0);
 				try
 				{
-					SelectedText = string.Empty;
-					SelectedText = "\n";
-					int start = checked(SelectionStart - 1);
-					int length = TextLength;
-					base.Select(start, 0);
-					try
-					{
-						base.SelectedRtf = value.Insert(value.LastIndexOf('}'), "\\par ");
-					}
-					catch (NullReferenceException ex)
-					{
-						ProjectData.SetProjectError(ex);
-						ProjectData.ClearProjectError();
-					}
-					base.Select(checked(start + TextLength - length), 1);
-					SelectedText = string.Empty;
+					base.SelectedRtf = value.Insert(value.LastIndexOf('}'), "\\par ");
 				}
-				finally
+				catch (NullReferenceException ex)
 				{
-					_editDepth = checked(_editDepth - 1);
+					ProjectData.SetProjectError(ex);
+					ProjectData.ClearProjectError();
 				}
+				base.Select(checked(start + TextLength - length), 1);
+				SelectedText = string.Empty;
+				_grouped = false;
 				RecordEdit();
 			}
 		}
@@ -361,7 +355,7 @@ namespace TorriRen
 
 		protected override void OnTextChanged(EventArgs e)
 		{
-			if (_noWin32 && _editDepth == 0)
+			if (_noWin32 && !_grouped)
 			{
 				RecordEdit();
 			}
