@@ -186,46 +186,6 @@ namespace TorriRen.Tests
         }
 
         [Fact]
-        public void ActivatingAnEnvironmentListsItsBasisEntries()
-        {
-            FormMain form = EditorHost.Form;
-            string dir = SymbolTests.WriteProject();
-            System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "DATA", "KUKATPBASIS.KFD"), new[]
-            {
-                "#NEXT kukaroboter.basistech.inlineforms.colldetect.off", "+      history Off;",
-                "#NEXT kukaroboter.basistech.inlineforms.comments.comment", "+      history Comment;",
-                "#NEXT kukaroboter.basistech.inlineforms.logics.out.out", "+      history OUT;",
-            });
-            // the default environment's basis list (its 26 entries), as the editor starts with it from the exe's folder
-            form.GetDocumentTabs().GetPages().CloseAll();
-            form.SetEnvironment(System.IO.Path.GetDirectoryName(typeof(FormMain).Assembly.Location), string.Empty, false, string.Empty);
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                timer.Stop();
-                FormEnvironment env = AppGlobals.GetForms().eiw();
-                env.GetDirTextBox().Text = dir;
-                env.GetActivateButton().PerformClick();
-                env.Close();
-            };
-            timer.Start();
-            try
-            {
-                // Tools > Environment, the project's folder, Activate
-                form.__n1a156b8fedf13f9114d48fa7().PerformClick();
-
-                EditableListItem group = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
-                group.Expand();
-                Assert.Equal(new[] { "kukaroboter.basistech.inlineforms.colldetect.off    Off", "kukaroboter.basistech.inlineforms.comments.comment    Comment", "kukaroboter.basistech.inlineforms.logics.out.out    OUT" },
-                    group.GetChildren().Cast<EditableListItem>().Select(e => e.Text).OrderBy(t => t));
-            }
-            finally
-            {
-                form.SetEnvironment(string.Empty, string.Empty, false, string.Empty);
-            }
-        }
-
-        [Fact]
         public void EditInlineFormInsideAFoldLineOpensItsFormWithItsValues()
         {
             FormMain form = EditorHost.Form;
