@@ -190,38 +190,24 @@ namespace TorriRen.Tests
             Assert.Empty(form.FileListView().Items);
         }
 
-        [Fact]
-        public void SaveModuleAsWritesTheSrcAndDatPair()
+        // from the .src and from the .dat
+        [Theory]
+        [InlineData(".src", ".dat")]
+        [InlineData(".dat", ".src")]
+        public void SaveModuleAsWritesTheSrcAndDatPair(string current, string partner)
         {
             FormMain form = EditorHost.Form;
             string src = EditorHost.WriteProgram("mq_a", "DEF mq_a( )\r\n  PTP HOME\r\nEND\r\n", "DEFDAT mq_a\r\n  DECL INT parts=3\r\nENDDAT\r\n");
-            form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
-            Open(form, src);
+            form.LoadFile(Path.ChangeExtension(src, partner), false, false, -1, -1, 0);
+            Open(form, Path.ChangeExtension(src, current));
             string copy = Path.Combine(Path.GetDirectoryName(src), "mq_b.src");
 
-            using (AnswerSaveDialog("mq_a.src", copy))
+            using (AnswerSaveDialog("mq_a" + current, Path.ChangeExtension(copy, current)))
                 form.__n722f7fec7c4bacc6e2bd4691().PerformClick();
 
             Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
             Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));
-            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".dat"));
-        }
-
-        [Fact]
-        public void SaveModuleAsFromTheDatWritesTheSrcAndDatPair()
-        {
-            FormMain form = EditorHost.Form;
-            string src = EditorHost.WriteProgram("md_a", "DEF md_a( )\r\n  PTP HOME\r\nEND\r\n", "DEFDAT md_a\r\n  DECL INT parts=3\r\nENDDAT\r\n");
-            form.LoadFile(src, false, false, -1, -1, 0);
-            Open(form, Path.ChangeExtension(src, ".dat"));
-            string copy = Path.Combine(Path.GetDirectoryName(src), "md_c.dat");
-
-            using (AnswerSaveDialog("md_a.dat", copy))
-                form.__n722f7fec7c4bacc6e2bd4691().PerformClick();
-
-            Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(copy));
-            Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(Path.ChangeExtension(copy, ".src")));
-            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".src"));
+            Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, partner));
         }
 
         [Fact]
