@@ -14,6 +14,10 @@ namespace TorriRen.Tests
     {
         const string Program = "DEF lines( )\r\n  PTP HOME\r\nEND\r\n";
 
+        const string SetLimitsFold = ";FOLD COLLDETECT SetLimits Axis1: 120 % Axis2: 121 % Axis3: 122 % Axis4: 123 % Axis5: 124 % Axis6: 125 % ;%{PE}\r\n" +
+            ";Params IlfProvider=kukaroboter.basistech.inlineforms.colldetect.setlimits; CollDetect.Command=SetLimits; CollDetect.Axis1=120; CollDetect.Axis2=121; CollDetect.Axis3=122; CollDetect.Axis4=123; CollDetect.Axis5=124; CollDetect.Axis6=125\r\n" +
+            "SET_TQ_VALUES(120, 121, 122, 123, 124, 125)\r\n;ENDFOLD";
+
         static RichTextBoxEx Open(FormMain form, string src)
         {
             form.LoadFile(EditorHost.WriteProgram("lines", src, "DEFDAT lines\r\nENDDAT\r\n"), true, true, -1, -1, 0);
@@ -190,9 +194,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             EditorHost.Call(form, "ResetPanel");
-            string fold = ";FOLD COLLDETECT SetLimits Axis1: 120 % Axis2: 121 % Axis3: 122 % Axis4: 123 % Axis5: 124 % Axis6: 125 % ;%{PE}\r\n" +
-                ";Params IlfProvider=kukaroboter.basistech.inlineforms.colldetect.setlimits; CollDetect.Command=SetLimits; CollDetect.Axis1=120; CollDetect.Axis2=121; CollDetect.Axis3=122; CollDetect.Axis4=123; CollDetect.Axis5=124; CollDetect.Axis6=125\r\n" +
-                "SET_TQ_VALUES(120, 121, 122, 123, 124, 125)\r\n;ENDFOLD";
+            string fold = SetLimitsFold;
             RichTextBoxEx editor = Open(form, "DEF lines( )\r\n  PTP HOME\r\n" + fold + "\r\nEND\r\n");
             editor.Select(editor.GetFirstCharIndexFromLine(2) + 6, 0); // the caret inside the fold's line
 
@@ -201,6 +203,41 @@ namespace TorriRen.Tests
             Assert.Equal(new[] { "120", "121", "122", "123", "124", "125" }, Enumerable.Range(1, 6).Select(i => form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>().Single(f => f.Key == "CollDetect.Axis" + i).Value));
             Assert.Equal(fold.Replace("\r\n", "\n"), editor.SelectedText);
             EditorHost.Call(form, "ResetPanel");
+        }
+
+        [Fact]
+        public void RewrittenFoldAndPasteAreOneUndoStepEach()
+        {
+            FormMain form = EditorHost.Form;
+            EditorHost.Call(form, "ResetPanel");
+            RichTextBoxEx editor = Open(form, "DEF lines( )\r\n  PTP HOME\r\n" + SetLimitsFold + "\r\nEND\r\n");
+            string opened = editor.Text;
+            editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
+            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+            form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>().Single(f => f.Key == "CollDetect.Axis1").Value = "99";
+            Ok(form, editor);
+            string written = editor.Text;
+            ToolStripMenuItem undo = EditorHost.Field<ToolStripMenuItem>(form, "UndoToolStripMenuItem");
+            ToolStripMenuItem redo = EditorHost.Field<ToolStripMenuItem>(form, "RedoToolStripMenuItem");
+
+            Assert.True(undo.Enabled);
+            undo.PerformClick();
+            Assert.Equal(opened, editor.Text);
+            redo.PerformClick();
+            Assert.Equal(written, editor.Text);
+
+            // a comment pasted at the end of PTP HOME's line, a German word typed after it
+            Clipboard.SetText(" ; {P}");
+            editor.Select(editor.GetFirstCharIndexFromLine(2) - 1, 0);
+            EditorHost.Field<ToolStripMenuItem>(form, "PasteToolStripMenuItem").PerformClick();
+            undo.PerformClick();
+            Assert.Equal(written, editor.Text);
+            redo.PerformClick();
+            editor.SelectedText = " für";
+            string typed = editor.Text;
+            undo.PerformClick();
+            redo.PerformClick();
+            Assert.Equal(typed, editor.Text);
         }
 
         [Fact]

@@ -53,7 +53,7 @@ namespace TorriRen
 		private bool _redrawByMessage;
 
 		// Mono's undo gives back other text than was there and its Redo throws: there the control keeps its own record, the
-		// document (RTF, caret, length) as last shown before each change, up to RichEdit's 100 steps; a new document starts it anew.
+		// document (RTF, caret, length, text) as last shown before each change, up to RichEdit's 100 steps; a new document starts it anew.
 		private List<object[]> _undoSteps = new List<object[]>();
 
 		private List<object[]> _redoSteps = new List<object[]>();
@@ -118,7 +118,7 @@ namespace TorriRen
 		{
 			get
 			{
-				return base.Rtf;
+				return FromWriter(base.Rtf);
 			}
 			set
 			{
@@ -141,7 +141,7 @@ namespace TorriRen
 		{
 			get
 			{
-				return base.SelectedRtf;
+				return FromWriter(base.SelectedRtf);
 			}
 			set
 			{
@@ -167,9 +167,8 @@ namespace TorriRen
 					ProjectData.ClearProjectError();
 				}
 				base.Select(checked(start + TextLength - length), 1);
-				SelectedText = string.Empty;
 				_grouped = false;
-				RecordEdit();
+				SelectedText = string.Empty;
 			}
 		}
 
@@ -334,11 +333,18 @@ namespace TorriRen
 			}
 		}
 
-		// After a change (a whole one, where the control makes one of several): the document shown before it is recorded.
+		// After a change (a whole one, where the control makes one of several): the document shown before it is recorded. A change
+		// that leaves the text as it was (the colours set anew after a paste) is no step: the document shown takes its colours.
 		private void RecordEdit()
 		{
 			if (_replaying)
 			{
+				return;
+			}
+			string rtf = Rtf;
+			if (_shown != null && Text == (string)_shown[3])
+			{
+				_shown[0] = rtf;
 				return;
 			}
 			if (_shown != null)
@@ -350,7 +356,7 @@ namespace TorriRen
 				}
 				_redoSteps.Clear();
 			}
-			_shown = new object[3] { base.Rtf, SelectionStart, TextLength };
+			_shown = new object[4] { rtf, SelectionStart, TextLength, Text };
 		}
 
 		protected override void OnTextChanged(EventArgs e)
@@ -412,6 +418,19 @@ namespace TorriRen
 				return rtf;
 			}
 			return System.Text.RegularExpressions.Regex.Replace(rtf, @"\\\\|\\\n|\\v0? ?(?![a-z])", m => m.Value == @"\\" ? m.Value : m.Value == "\\\n" ? "\\par\n" : string.Empty);
+		}
+
+		// Mono's RTF writer escapes \, { and } of a run only within the run's length before escaping: a { or } after the first
+		// escapes of a run stays bare, and a non-ASCII character (\'hh) among them gets its \ doubled. There they are written as escaped.
+		private static string FromWriter(string rtf)
+		{
+			int body = rtf == null || Type.GetType("Mono.Runtime") == null ? -1 : rtf.IndexOf("\\pard", StringComparison.Ordinal);
+			if (body < 0)
+			{
+				return rtf;
+			}
+			int end = rtf.LastIndexOf('}');
+			return rtf.Substring(0, body) + System.Text.RegularExpressions.Regex.Replace(rtf.Substring(body, checked(end - body)), @"\\\\'(?=[0-9A-F]{2})|\\[^a-z]|[{}]", m => m.Value == @"\\'" ? @"\'" : m.Value.Length == 1 ? "\\" + m.Value : m.Value) + rtf.Substring(end);
 		}
 
 		// The text as lines separated by "\n" (what the file holds; also read by the find-in-files worker thread); set with RTF or plain text.
