@@ -163,6 +163,31 @@ namespace TorriRen.Tests
             Assert.Equal(commented, editor.Text);
         }
 
+        // keys as the editor's window gets them: each one's key, character and release
+        static void Type(RichTextBoxEx editor, string keys)
+        {
+            foreach (char key in keys)
+                foreach (int message in new[] { 0x100, 0x102, 0x101 })
+                    EditorHost.Call(editor, "WndProc", Message.Create(editor.Handle, message, (IntPtr)(message == 0x102 ? key : char.ToUpper(key)), IntPtr.Zero));
+        }
+
+        [Fact]
+        public void EnterBreaksTheLineOnceWithItsIndent()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Program);
+
+            // Enter in the middle of PTP HOME's line; a click behind the end of I = 1's line, Enter, a motion typed, Enter, one more key
+            editor.Select(editor.Text.IndexOf("HOME"), 0);
+            Type(editor, "\r");
+            Point end = editor.GetPositionFromCharIndex(editor.Text.IndexOf("\n  PTP"));
+            foreach (int message in new[] { 0x201, 0x202 })
+                EditorHost.Call(editor, "WndProc", Message.Create(editor.Handle, message, (IntPtr)1, (IntPtr)((end.Y + 3) << 16 | (end.X + 40))));
+            Type(editor, "\rLIN P0\rX");
+
+            Assert.Contains("  I = 1\n  LIN P0\n  X\n  PTP \n  HOME\n  LIN P1\n", editor.Text);
+        }
+
         [Fact]
         public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
         {

@@ -172,6 +172,24 @@ namespace TorriRen
 			}
 		}
 
+		// RichEdit takes "\r\n" as one line end, Mono keeps its "\r" in the text: there a line end is given as "\n". Mono's caret
+		// stays on the empty run a colour set at it makes, where a line break fails to place it: there the caret is placed anew first.
+		public new string SelectedText
+		{
+			get
+			{
+				return base.SelectedText;
+			}
+			set
+			{
+				if (_noWin32 && base.SelectionLength == 0)
+				{
+					base.Select(SelectionStart, 0);
+				}
+				base.SelectedText = value != null && _noWin32 ? value.Replace("\r\n", "\n") : value;
+			}
+		}
+
 		// Mono counts each line end in the selection twice: there the length is that of the selected text.
 		public new int SelectionLength
 		{
@@ -249,7 +267,8 @@ namespace TorriRen
 		}
 
 		// An empty selection at a line's start has, in .NET, the colour of the line's first character; Mono gives it that of the
-		// tag before it (an empty one a written fold leaves there): there the first character's tag is read.
+		// tag before it (an empty one a written fold leaves there): there the first character's tag is read. Mono fails to colour
+		// at a caret a click placed behind a line's end: there the caret is placed anew first.
 		public new Color SelectionColor
 		{
 			get
@@ -264,6 +283,10 @@ namespace TorriRen
 			}
 			set
 			{
+				if (_noWin32 && base.SelectionLength == 0)
+				{
+					base.Select(SelectionStart, 0);
+				}
 				base.SelectionColor = value;
 			}
 		}
@@ -379,9 +402,14 @@ namespace TorriRen
 		}
 
 		// Mono's own keys for undo (Ctrl+Z) go past Undo: there they, and RichEdit's Ctrl+Y, use the control's record.
+		// RichEdit breaks the line on Enter's key, which a handled key stops; Mono on its character: there that is suppressed too.
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
+			if (_noWin32 && e.Handled && e.KeyCode == Keys.Return)
+			{
+				e.SuppressKeyPress = true;
+			}
 			if (_noWin32 && !e.Handled && e.Control && !ReadOnly && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))
 			{
 				if (e.KeyCode == Keys.Z)
