@@ -329,6 +329,7 @@ namespace TorriRen.Tests
             EditorHost.Call(form, "HandleEditorKeyDown", editor, new KeyEventArgs(Keys.U));
             FormIntelli intelli = AppGlobals.GetForms().GetFormIntelli();
             Assert.True(intelli.Visible);
+            Assert.True(editor.Focused);
             ListView list = intelli.GetSuggestionList();
             Assert.Equal(new[] { "counter" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
 

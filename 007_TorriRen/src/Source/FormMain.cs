@@ -624,6 +624,11 @@ namespace TorriRen
                                     intelli.Width = intelli.GetSuggestionList().Columns[0].Width + 33;
                                     intelli.Show(this);
                                     Focus();
+                                    // Mono gives the form's focus to the split view that holds the editor, not on to the editor: there the editor takes it
+                                    if (RichTextBoxEx._noWin32)
+                                    {
+                                        ((Control)Editor[iSelected]).Focus();
+                                    }
                                 }
                                 else
                                 {
