@@ -339,13 +339,14 @@ namespace TorriRen.Tests
             Assert.Equal("DEF comp( )\n  DECL INT counter\n  counter\n  cou\nEND\n", editor.Text);
             Assert.False(intelli.Visible);
 
-            // Tab on the chosen entry
+            // Down into the list, Tab on its entry: the editor has the keys again
             SymbolTests.Caret(form, editor, editor.GetFirstCharIndexFromLine(3) + 5);
             EditorHost.Call(form, "HandleEditorKeyDown", editor, new KeyEventArgs(Keys.U));
             intelli = AppGlobals.GetForms().GetFormIntelli();
-            intelli.GetSuggestionList().Items[0].Selected = true;
+            EditorHost.Call(form, "OnEditorKeyDown", editor, new KeyEventArgs(Keys.Down));
             EditorHost.Call(intelli, "ListBoxIntelli_KeyDown", intelli.GetSuggestionList(), new KeyEventArgs(Keys.Tab));
             Assert.Equal("DEF comp( )\n  DECL INT counter\n  counter\n  counter\nEND\n", editor.Text);
+            Assert.True(editor.Focused);
         }
     }
 }

@@ -148,6 +148,16 @@ namespace TorriRen
         {
         }
 
+        // Windows gives the focus back to the main window's editor when the list closes; Mono leaves it with no control: there the editor takes it.
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (RichTextBoxEx._noWin32)
+            {
+                ((Control)FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected]).Focus();
+            }
+        }
+
         private void FormIntelli_Paint(object sender, PaintEventArgs e)
         {
             var g = new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Rectangle(0, 0, this.Width, this.Height), System.Drawing.Color.FromArgb(255, 163, 102), System.Drawing.Color.FromArgb(250, 100, 0), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
