@@ -219,11 +219,21 @@ namespace TorriRen.Tests
             string written = editor.Text;
             ToolStripMenuItem undo = EditorHost.Field<ToolStripMenuItem>(form, "UndoToolStripMenuItem");
             ToolStripMenuItem redo = EditorHost.Field<ToolStripMenuItem>(form, "RedoToolStripMenuItem");
-
             Assert.True(undo.Enabled);
-            undo.PerformClick();
+
+            // the fold's line with its line end, cut, and Ctrl+V (as the control raises it) where it was
+            int start = editor.GetFirstCharIndexFromLine(2);
+            editor.Select(start, editor.GetFirstCharIndexFromLine(3) - start);
+            EditorHost.Field<ToolStripMenuItem>(form, "CutToolStripMenuItem").PerformClick();
+            EditorHost.Call(editor, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal(written, editor.Text);
+
+            // the paste, the cut and the fold undone, and done again
+            for (int i = 0; i < 3; i++)
+                undo.PerformClick();
             Assert.Equal(opened, editor.Text);
-            redo.PerformClick();
+            for (int i = 0; i < 3; i++)
+                redo.PerformClick();
             Assert.Equal(written, editor.Text);
 
             // a comment pasted at the end of PTP HOME's line, a German word typed after it

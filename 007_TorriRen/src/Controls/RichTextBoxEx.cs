@@ -403,12 +403,26 @@ namespace TorriRen
 
 		// Mono's own keys for undo (Ctrl+Z) go past Undo: there they, and RichEdit's Ctrl+Y, use the control's record.
 		// RichEdit breaks the line on Enter's key, which a handled key stops; Mono on its character: there that is suppressed too.
+		// Mono's own keys for paste (Ctrl+V, Shift+Insert) set the clipboard's RTF past SelectedRtf: there they set it through it.
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
 			if (_noWin32 && e.Handled && e.KeyCode == Keys.Return)
 			{
 				e.SuppressKeyPress = true;
+			}
+			if (_noWin32 && !e.Handled && !ReadOnly && ((e.Control && e.KeyCode == Keys.V) || (e.Shift && e.KeyCode == Keys.Insert)))
+			{
+				IDataObject data = Clipboard.GetDataObject();
+				if (data.GetDataPresent(DataFormats.Rtf))
+				{
+					SelectedRtf = FromWriter(Conversions.ToString(data.GetData(DataFormats.Rtf)));
+				}
+				else
+				{
+					SelectedText = Clipboard.GetText();
+				}
+				e.Handled = true;
 			}
 			if (_noWin32 && !e.Handled && e.Control && !ReadOnly && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))
 			{
@@ -449,10 +463,10 @@ namespace TorriRen
 		}
 
 		// Mono's RTF writer escapes \, { and } of a run only within the run's length before escaping: a { or } after the first
-		// escapes of a run stays bare, and a non-ASCII character (\'hh) among them gets its \ doubled. There they are written as escaped.
+		// escapes of a run stays bare, and a non-ASCII character (\'hh) among them gets its \ doubled. In its RTF they are written as escaped.
 		private static string FromWriter(string rtf)
 		{
-			int body = rtf == null || Type.GetType("Mono.Runtime") == null ? -1 : rtf.IndexOf("\\pard", StringComparison.Ordinal);
+			int body = rtf == null || !rtf.Contains("{\\*\\generator Mono RichTextBox;}") ? -1 : rtf.IndexOf("\\pard", StringComparison.Ordinal);
 			if (body < 0)
 			{
 				return rtf;
