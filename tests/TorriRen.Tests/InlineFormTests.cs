@@ -221,7 +221,9 @@ namespace TorriRen.Tests
             ToolStripMenuItem redo = EditorHost.Field<ToolStripMenuItem>(form, "RedoToolStripMenuItem");
             Assert.True(undo.Enabled);
 
-            // the fold's line with its line end, cut, and Ctrl+V (as the control raises it) where it was
+            // Ctrl+V (as the control raises it) with nothing to paste; the fold's line with its line end, cut, and Ctrl+V where it was
+            Clipboard.Clear();
+            EditorHost.Call(editor, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
             int start = editor.GetFirstCharIndexFromLine(2);
             editor.Select(start, editor.GetFirstCharIndexFromLine(3) - start);
             EditorHost.Field<ToolStripMenuItem>(form, "CutToolStripMenuItem").PerformClick();

@@ -414,11 +414,11 @@ namespace TorriRen
 			if (_noWin32 && !e.Handled && !ReadOnly && ((e.Control && e.KeyCode == Keys.V) || (e.Shift && e.KeyCode == Keys.Insert)))
 			{
 				IDataObject data = Clipboard.GetDataObject();
-				if (data.GetDataPresent(DataFormats.Rtf))
+				if (data != null && data.GetDataPresent(DataFormats.Rtf))
 				{
 					SelectedRtf = FromWriter(Conversions.ToString(data.GetData(DataFormats.Rtf)));
 				}
-				else
+				else if (Clipboard.ContainsText())
 				{
 					SelectedText = Clipboard.GetText();
 				}
