@@ -324,8 +324,9 @@ namespace TorriRen.Tests
             while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy)
                 Application.DoEvents();
 
-            // the caret as a user moves it: the scope worker it starts gives the current scope (DEF comp), whose locals are offered
+            // the caret as a user moves it: the scope worker it starts gives the current scope (DEF comp), whose locals are offered; U pressed and released
             SymbolTests.Caret(form, editor, editor.GetFirstCharIndexFromLine(2) + 5);
+            EditorHost.Call(editor, "OnKeyDown", new KeyEventArgs(Keys.U));
             EditorHost.Call(form, "HandleEditorKeyDown", editor, new KeyEventArgs(Keys.U));
             FormIntelli intelli = AppGlobals.GetForms().GetFormIntelli();
             Assert.True(intelli.Visible);
