@@ -189,6 +189,22 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void SelectAllSelectsTheWholeTextAfterLinesAreJoined()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Folded);
+
+            // Backspace at the start of the FOR line joins it with the line before; Edit > Select all, then the same with Ctrl+A (as the control raises it)
+            foreach (Action selectAll in new Action[] { () => Click(form, "SelectAllToolStripMenuItem"), () => EditorHost.Call(editor, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A)) })
+            {
+                editor.Select(editor.Text.IndexOf("  FOR"), 0);
+                Type(editor, "\b");
+                selectAll();
+                Assert.Equal(editor.Text, editor.SelectedText);
+            }
+        }
+
+        [Fact]
         public void OpenedProgramShowsKeywordsAndFoldLinesInTheirColours()
         {
             FormMain form = EditorHost.Form;

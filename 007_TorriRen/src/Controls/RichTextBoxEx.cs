@@ -216,6 +216,17 @@ namespace TorriRen
 			base.Select(start, length);
 		}
 
+		// Mono's select-all (also its Ctrl+A) starts from where the colouring's last selection began: there the text is selected from its start.
+		public new void SelectAll()
+		{
+			if (_noWin32)
+			{
+				Select(0, TextLength);
+				return;
+			}
+			base.SelectAll();
+		}
+
 		// .NET selects the text Find found (unless NoHighlight is given), Mono only returns its position: it is selected here.
 		// Mono also ends a whole word only at blanks and brackets: a match is taken as a whole word when no letter, digit or _ touches it.
 		public new int Find(string str, int start, int end, RichTextBoxFinds options)
@@ -403,7 +414,8 @@ namespace TorriRen
 
 		// Mono's own keys for undo (Ctrl+Z) go past Undo: there they, and RichEdit's Ctrl+Y, use the control's record.
 		// RichEdit breaks the line on Enter's key, which a handled key stops; Mono on its character: there that is suppressed too.
-		// Mono's own keys for paste (Ctrl+V, Shift+Insert) set the clipboard's RTF past SelectedRtf: there they set it through it.
+		// Mono's own keys for paste (Ctrl+V, Shift+Insert) set the clipboard's RTF past SelectedRtf, for select-all (Ctrl+A) go past
+		// SelectAll: there they use the control's.
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
@@ -422,6 +434,11 @@ namespace TorriRen
 				{
 					SelectedText = Clipboard.GetText();
 				}
+				e.Handled = true;
+			}
+			if (_noWin32 && !e.Handled && e.Control && e.KeyCode == Keys.A)
+			{
+				SelectAll();
 				e.Handled = true;
 			}
 			if (_noWin32 && !e.Handled && e.Control && !ReadOnly && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))

@@ -602,7 +602,7 @@ namespace TorriRen
 		{
 			if (this.HasListItems(true))
 			{
-				NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "bold", new object[0], null, null, null, true);
+				NewLateBinding.LateCall(FormMain.Editor[this.iSelected], null, "SelectAll", new object[0], null, null, null, true);
 				SendKeys.Send("^B");
 			}
 		}
