@@ -161,6 +161,13 @@ namespace TorriRen.Tests
             Click(form, "RedoToolStripMenuItem");
             Click(form, "RedoToolStripMenuItem");
             Assert.Equal(commented, editor.Text);
+
+            // the toolbar buttons' tips when the pointer rests on them: what Undo and Redo would do
+            ToolStripButton undo = EditorHost.Field<ToolStripButton>(form, "UndoToolStripButton"), redo = EditorHost.Field<ToolStripButton>(form, "RedoToolStripButton");
+            EditorHost.Call(undo, "OnMouseHover", EventArgs.Empty);
+            EditorHost.Call(redo, "OnMouseHover", EventArgs.Empty);
+            Assert.Equal(editor.UndoHint, undo.ToolTipText);
+            Assert.Equal(editor.RedoHint, redo.ToolTipText);
         }
 
         // keys as the editor's window gets them: each one's key, character and release
