@@ -245,6 +245,19 @@ namespace TorriRen.Tests
         }
     
         [Fact]
+        public void FoldsWriteProtectedRewritesTheOpenFileWhole()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, Folded);
+            string opened = editor.Text.TrimEnd('\n');
+
+            // every line is written anew (the empty last line is not)
+            Click(form, "FoldsProtectedMenuItem");
+            Assert.Equal(opened, editor.Text.TrimEnd('\n'));
+            Click(form, "FoldsProtectedMenuItem");
+        }
+
+        [Fact]
         public void EachViewModeSetsItsMode()
         {
             FormMain form = EditorHost.Form;

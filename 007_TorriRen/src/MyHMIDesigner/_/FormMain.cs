@@ -282,7 +282,7 @@ namespace TorriRen
 					{
 						StringTable.Get(291719529)
 					}, null, null, null);
-					NewLateBinding.LateSet(editor, null, "UnicodeText", new object[]
+					NewLateBinding.LateSet(editor, null, "Rtf", new object[]
 					{
 						this.FormatFoldedText(lines, 0, 0, true, string.Empty)
 					}, null, null);
