@@ -250,11 +250,16 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form;
             RichTextBoxEx editor = Open(form, Folded);
             string opened = editor.Text.TrimEnd('\n');
+            // text files only (an HMI designer another test opened has no RTF)
+            foreach (ListViewItem other in form.FileListView().Items.Cast<ListViewItem>().Where(i => !(FormMain.Editor[int.Parse(i.SubItems[3].Text)] is RichTextBoxEx)).ToList())
+                other.Remove();
 
-            // every line is written anew (the empty last line is not)
+            // the item shows the folds' protection as the settings have it; switched twice, every line is written anew each time (the empty last line is not)
+            Assert.Equal(!EditorHost.Field<bool>(form, "IsCommandActive"), EditorHost.Field<ToolStripMenuItem>(form, "FoldsProtectedMenuItem").Checked);
             Click(form, "FoldsProtectedMenuItem");
             Assert.Equal(opened, editor.Text.TrimEnd('\n'));
             Click(form, "FoldsProtectedMenuItem");
+            Assert.Equal(opened, editor.Text.TrimEnd('\n'));
         }
 
         [Fact]

@@ -105,7 +105,7 @@ public partial class FormMain : System.Windows.Forms.Form
         this.bLoadModule = this.config.LoadModule;
         this.bCloseFileDoubleClick = !this.config.DisableCloseByDoubleClick;
         this.IsCommandActive = this.config.FoldsCanChanged;
-        GetOpenButton().Checked = !this.IsCommandActive;
+        OpenButton().Checked = !this.IsCommandActive;
         if (!string.IsNullOrEmpty(this.config.FileExtension))
         {
           this.sFileExtensions = this.config.FileExtension;

@@ -301,10 +301,10 @@ namespace TorriRen
                             if (!viewName.Equals(StringTable.GetString(291720782)))
                             {
                                 _ = rtf.Append(StringTable.GetString(291715767));
+                                _ = rtf.Append(' ');
                             }
                         }
 
-                        _ = rtf.Append(' ');
                         _ = rtf.Append(line);
                         if (level > 0)
                         {
