@@ -182,10 +182,7 @@ namespace TorriRen
 			}
 			set
 			{
-				if (_noWin32 && base.SelectionLength == 0)
-				{
-					base.Select(SelectionStart, 0);
-				}
+				PlaceEmptyCaretAnew();
 				base.SelectedText = value != null && _noWin32 ? value.Replace("\r\n", "\n") : value;
 			}
 		}
@@ -294,10 +291,7 @@ namespace TorriRen
 			}
 			set
 			{
-				if (_noWin32 && base.SelectionLength == 0)
-				{
-					base.Select(SelectionStart, 0);
-				}
+				PlaceEmptyCaretAnew();
 				base.SelectionColor = value;
 			}
 		}
@@ -376,7 +370,8 @@ namespace TorriRen
 				return;
 			}
 			string rtf = Rtf;
-			if (_shown != null && Text == (string)_shown[3])
+			string text = Text;
+			if (_shown != null && text == (string)_shown[3])
 			{
 				_shown[0] = rtf;
 				return;
@@ -390,7 +385,7 @@ namespace TorriRen
 				}
 				_redoSteps.Clear();
 			}
-			_shown = new object[4] { rtf, SelectionStart, TextLength, Text };
+			_shown = new object[4] { rtf, SelectionStart, TextLength, text };
 		}
 
 		protected override void OnTextChanged(EventArgs e)
@@ -452,6 +447,16 @@ namespace TorriRen
 					Redo();
 				}
 				e.Handled = true;
+			}
+		}
+
+		// Mono's caret can stay on a run that no longer holds it (an empty one a colour set at it makes, or one behind a line's end a
+		// click placed it on): there an empty selection is placed anew from its index.
+		private void PlaceEmptyCaretAnew()
+		{
+			if (_noWin32 && base.SelectionLength == 0)
+			{
+				base.Select(SelectionStart, 0);
 			}
 		}
 
