@@ -37,14 +37,14 @@ namespace TorriRen.Tests
         public void SaveWritesTheTypedLineAndKeepsIt()
         {
             FormMain form = EditorHost.Form;
-            string src = EditorHost.WriteProgram("saveme", "DEF saveme( )\r\nEND\r\n", "DEFDAT saveme\r\nENDDAT\r\n");
+            string src = EditorHost.WriteProgram("saveme", "DEF saveme( )\r\n; Greifer öffnen, Maß\r\nEND\r\n", "DEFDAT saveme\r\nENDDAT\r\n");
             RichTextBoxEx editor = Open(form, src);
             editor.Select(editor.GetFirstCharIndexFromLine(1), 0);
             editor.SelectedText = "  count = 7\n";
 
             form.MenuItem15().PerformClick();
 
-            Assert.Contains("DEF saveme( )\r\n  count = 7\r\nEND", File.ReadAllText(src));
+            Assert.Equal(Encoding.UTF8.GetBytes("DEF saveme( )\r\n  count = 7\r\n; Greifer öffnen, Maß\r\nEND\r\n"), File.ReadAllBytes(src));
             Assert.Contains("  count = 7\n", editor.Text);
         }
 

@@ -111,7 +111,7 @@ namespace TorriRen
 		}
 
 		// The document as RTF. Mono's RTF reader takes neither "\<newline>" as a paragraph nor "\v0" as the end of
-		// hidden text, and it drops hidden text from the document: there the editor's RTF is handed on with \par,
+		// hidden text, reads a raw character above 127 as "?", and it drops hidden text from the document: there the editor's RTF is handed on with \par and \uN,
 		// and the text it hides (the folds' lines) stays shown, so that the document keeps all of its text.
 		// Mono raises no TextChanged for the RTF set, which .NET does: there it is raised here, with the undo record started anew.
 		public new string Rtf
@@ -481,7 +481,7 @@ namespace TorriRen
 			{
 				return rtf;
 			}
-			return System.Text.RegularExpressions.Regex.Replace(rtf, @"\\\\|\\\n|\\v0? ?(?![a-z])", m => m.Value == @"\\" ? m.Value : m.Value == "\\\n" ? "\\par\n" : string.Empty);
+			return System.Text.RegularExpressions.Regex.Replace(rtf, @"\\\\|\\\n|\\v0? ?(?![a-z])|[^\x00-\x7F]", m => m.Value == @"\\" ? m.Value : m.Value == "\\\n" ? "\\par\n" : m.Value[0] > '\x7F' ? "\\u" + unchecked((short)m.Value[0]) + "?" : string.Empty);
 		}
 
 		// Mono's RTF writer escapes \, { and } of a run only within the run's length before escaping: a { or } after the first
@@ -561,12 +561,13 @@ namespace TorriRen
 			}
 		}
 
-		// Mono writes plain text as ASCII with "\n" line ends: there the file is written as the editor reads it (CRLF, the system code page).
+		// Mono writes plain text as ASCII with "\n" line ends: there the file is written as the editor reads it (CRLF, the system code page,
+		// with no byte order mark, which RichEdit does not write either).
 		public new void SaveFile(string path, RichTextBoxStreamType fileType)
 		{
 			if (fileType == RichTextBoxStreamType.PlainText && Type.GetType("Mono.Runtime") != null)
 			{
-				System.IO.File.WriteAllText(path, Text2.Replace("\n", "\r\n"), Encoding.Default);
+				System.IO.File.WriteAllBytes(path, Encoding.Default.GetBytes(Text2.Replace("\n", "\r\n")));
 				return;
 			}
 			base.SaveFile(path, fileType);
