@@ -143,7 +143,7 @@ namespace TorriRen.Tests
             string opened = editor.Text;
             int caret = editor.GetFirstCharIndexFromLine(3);
             editor.Select(caret, 0);
-            editor.SelectedText = "  I = 2\n";
+            editor.SelectedText = "  I = 2 ; \\'41\n";
             string typed = editor.Text;
             SelectLines(editor, 1, 2);
             Click(form, "CommentOutSelectedToolStripMenuItem");

@@ -485,7 +485,7 @@ namespace TorriRen
 		}
 
 		// Mono's RTF writer escapes \, { and } of a run only within the run's length before escaping: a { or } after the first
-		// escapes of a run stays bare, and a non-ASCII character (\'hh) among them gets its \ doubled. In its RTF they are written as escaped.
+		// escapes of a run stays bare, and a non-ASCII character (\'hh, hex 80-FF) among them gets its \ doubled. In its RTF they are written as escaped.
 		private static string FromWriter(string rtf)
 		{
 			int body = rtf == null || !rtf.Contains("{\\*\\generator Mono RichTextBox;}") ? -1 : rtf.IndexOf("\\pard", StringComparison.Ordinal);
@@ -494,7 +494,7 @@ namespace TorriRen
 				return rtf;
 			}
 			int end = rtf.LastIndexOf('}');
-			return rtf.Substring(0, body) + System.Text.RegularExpressions.Regex.Replace(rtf.Substring(body, checked(end - body)), @"\\\\'(?=[0-9A-F]{2})|\\[^a-z]|[{}]", m => m.Value == @"\\'" ? @"\'" : m.Value.Length == 1 ? "\\" + m.Value : m.Value) + rtf.Substring(end);
+			return rtf.Substring(0, body) + System.Text.RegularExpressions.Regex.Replace(rtf.Substring(body, checked(end - body)), @"\\\\'(?=[89A-F][0-9A-F])|\\[^a-z]|[{}]", m => m.Value == @"\\'" ? @"\'" : m.Value.Length == 1 ? "\\" + m.Value : m.Value) + rtf.Substring(end);
 		}
 
 		// The text as lines separated by "\n" (what the file holds; also read by the find-in-files worker thread); set with RTF or plain text.
