@@ -238,10 +238,11 @@ namespace TorriRen.Tests
                 redo.PerformClick();
             Assert.Equal(written, editor.Text);
 
-            // a comment pasted at the end of PTP HOME's line, a German word typed after it
-            Clipboard.SetText(" ; {P}");
+            // a comment and a line (Windows line ends) pasted at the end of PTP HOME's line, a German word typed after it
+            Clipboard.SetText(" ; {P}\r\n  LIN P9");
             editor.Select(editor.GetFirstCharIndexFromLine(2) - 1, 0);
             EditorHost.Field<ToolStripMenuItem>(form, "PasteToolStripMenuItem").PerformClick();
+            Assert.Equal(editor.Text.IndexOf("P9") + 2, editor.SelectionStart);
             undo.PerformClick();
             Assert.Equal(written, editor.Text);
             redo.PerformClick();

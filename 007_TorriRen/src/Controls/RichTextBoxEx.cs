@@ -648,8 +648,14 @@ namespace TorriRen
 			Select(start, length);
 		}
 
+		// Mono's paste keeps each "\r" of the clipboard's text: there the text is given through SelectedText, with one line end per "\r\n".
 		public void GetClipboardData(DataFormats.Format format)
 		{
+			if (_noWin32 && format.Name == DataFormats.Text && Clipboard.ContainsText())
+			{
+				SelectedText = Clipboard.GetText();
+				return;
+			}
 			Paste(format);
 		}
 
