@@ -126,13 +126,21 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             RichTextBoxEx first = Open(form, Program);
-            Open(form, Folded);
+            RichTextBoxEx second = Open(form, Folded);
 
             // a press in the first file's editor (the other half of the split view), as the control raises it
             EditorHost.Call(first, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
             Assert.Same(first, FormMain.Editor[EditorHost.Field<int>(form, "iSelected")]);
             Assert.Equal(first.File, form.FileListView().SelectedItems[0].SubItems[2].Text);
+
+            // a press in the second, then View > Navigate backward: back in the first, and nothing is logged
+            EditorHost.Call(second, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            System.Collections.IList log = EditorHost.Field<System.Collections.IList>(form, "LogEntries");
+            int logged = log.Count;
+            Click(form, "NavigateBackwardToolStripMenuItem");
+            Assert.Same(first, FormMain.Editor[EditorHost.Field<int>(form, "iSelected")]);
+            Assert.Equal(logged, log.Count);
         }
 
         [Fact]
@@ -201,8 +209,8 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form;
             RichTextBoxEx editor = Open(form, Folded);
 
-            // Backspace at the start of the FOR line joins it with the line before; Edit > Select all, then the same with Ctrl+A (as the control raises it)
-            foreach (Action selectAll in new Action[] { () => Click(form, "SelectAllToolStripMenuItem"), () => EditorHost.Call(editor, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A)) })
+            // Backspace at the start of the FOR line joins it with the line before; Edit > Select all, then the same with Ctrl+A (as the control raises it) and the editor's context menu
+            foreach (Action selectAll in new Action[] { () => Click(form, "SelectAllToolStripMenuItem"), () => EditorHost.Call(editor, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A)), () => Click(form, "SelectAllMenuItem") })
             {
                 editor.Select(editor.Text.IndexOf("  FOR"), 0);
                 Type(editor, "\b");

@@ -99,7 +99,7 @@ namespace TorriRen
 
 		private void OnSendKeysClick(object sender, EventArgs e)
 		{
-			NewLateBinding.LateCall(Editor[this.iSelected], null, "$3", new object[0], null, null, null, true);
+			NewLateBinding.LateCall(Editor[this.iSelected], null, "SelectAll", new object[0], null, null, null, true);
 			SendKeys.Send("+{F8}");
 		}
 
@@ -706,7 +706,7 @@ namespace TorriRen
 			try
 			{
 				this.OpenFile(this.Snippets[index].Text, true, false, this.Snippets[index].Start2, 0, false, 0);
-				NewLateBinding.LateCall(Editor[this.iSelected], null, "$3", new object[0], null, null, null, true);
+				NewLateBinding.LateCall(Editor[this.iSelected], null, "Focus", new object[0], null, null, null, true);
 			}
 			catch (Exception ex)
 			{
