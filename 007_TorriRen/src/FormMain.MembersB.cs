@@ -654,16 +654,16 @@ namespace TorriRen
             }
         }
 
-        // View > Navigate backward (GetReplaceMenuItem)
+        // View > HMI view (ViewModeMenuItem1)
         internal virtual ToolStripMenuItem __n70600d11b802a63fd5669dc3()
         {
-            return NavigateBackwardToolStripMenuItem;
+            return HmiViewToolStripMenuItem;
         }
 
-        // View > Navigate forward (GetFindMenuItem)
+        // View > Syntax completion (GetSettingsMenuItem)
         internal virtual ToolStripMenuItem __nafef49f630372ba08668ae55()
         {
-            return NavigateForwardToolStripMenuItem;
+            return miSyntaxCompletition;
         }
 
         // View > Word wrap

@@ -37,6 +37,23 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void MenuItemsShowTheirOwnLabelsAfterStart()
+        {
+            FormMain form = EditorHost.Form; // shown as at start: FormMain_Load runs ApplyLanguage (English)
+            var labels = new (object item, string text)[]
+            {
+                (form.__n0cbc0f444a99eea390f77cee(), "Cu&t"), (form.__ncedbf4444d9ab285699ad83c(), "&Copy"), (form.__na421d738e9b9c860e1fdf870(), "&Paste"),
+                (form.GetReplaceMenuItem(), "Navigate backward"), (form.GetFindMenuItem(), "Navigate forward"), (form.__n0c729be671cc26b0ef1efa1a(), "Zoom in"),
+                (form.__n3ca759382c47f23ffab62c24(), "Refresh"), (form.__n4249792ea00be4bffeb9d4d3(), "Delete"), (form.FourthButton(), "Inline form settings"),
+                (form.MenuItemY(), "Add files to archive"), (form.GetSaveMenuItem(), "Set as active environment"),
+                (form.__n7c00fe55e9873418d22501b4(), "KFD file"), (form.__nfa10da71434d5dc3018eef9b(), "&Edit"),
+                (form.__n3b990a5fbec27ac01729bbe5(), "Delete all"), (form.GetSecondResultColumn(), "Time"),
+            };
+            foreach (var (item, text) in labels)
+                Assert.Equal(text, item is ColumnHeader column ? column.Text : ((ToolStripItem)item).Text);
+        }
+
+        [Fact]
         public void SavedWindowPositionIsRestored()
         {
             FormMain form = EditorHost.Form;

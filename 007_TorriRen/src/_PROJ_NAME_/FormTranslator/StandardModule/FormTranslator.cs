@@ -235,7 +235,7 @@ sealed class FormTranslator
         form.MenuItemC().Text = Translate(StringTable.axp(291657743), "", "", "", "");
         form.__n3ca759382c47f23ffab62c24().Text = Translate(StringTable.axp(291713940), "", "", "", "");
         form.GetOpenButton().Text = Translate(StringTable.axp(291764133), "", "", "", "");
-        form.__n4249792ea00be4bffeb9d4d3().Text = Translate(StringTable.axp(291657765), "", "", "", "");
+        form.__n4249792ea00be4bffeb9d4d3().Text = Translate(StringTable.axp(291655326), "", "", "", "");
         form.GetCopyButton().Text = Translate(StringTable.axp(291758550), "", "", "", "");
         form.MainSplitButton().Text = Translate(StringTable.axp(291762149), "", "", "", "");
         form.MenuItemW().Text = Translate(StringTable.axp(291762149), "", "", "", "");
