@@ -804,6 +804,7 @@ namespace TorriRen
 			// ReinitKrcEditorToolStripMenuItem
 			this.ReinitKrcEditorToolStripMenuItem.Name = "ReinitKRCEditorToolStripMenuItem";
 			this.ReinitKrcEditorToolStripMenuItem.Text = "Reinitialize KRC editor";
+			this.ReinitKrcEditorToolStripMenuItem.Click += this.OnRefreshFromMenu;
 			// LanguageToolStripMenuItem
 			this.LanguageToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.EnglishToolStripMenuItem, this.GermanToolStripMenuItem });
 			this.LanguageToolStripMenuItem.Name = "SpracheToolStripMenuItem";
@@ -811,6 +812,7 @@ namespace TorriRen
 			// EnglishToolStripMenuItem
 			this.EnglishToolStripMenuItem.Name = "EnglishToolStripMenuItem";
 			this.EnglishToolStripMenuItem.Text = "English";
+			this.EnglishToolStripMenuItem.Click += this.OnOpenHelp;
 			// GermanToolStripMenuItem
 			this.GermanToolStripMenuItem.Name = "DeutschToolStripMenuItem";
 			this.GermanToolStripMenuItem.Text = "Deutsch";
@@ -984,6 +986,7 @@ namespace TorriRen
 			this.RenamePositionsToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.RenamePositionsToolStripButton.Name = "PositonenUmbennenToolStripButton";
 			this.RenamePositionsToolStripButton.Text = "Rename positions";
+			this.RenamePositionsToolStripButton.Click += this.RefreshClick;
 			// PdatToolStripButton
 			this.PdatToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			this.PdatToolStripButton.Name = "PdatToolStripButton";

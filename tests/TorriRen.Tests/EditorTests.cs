@@ -37,7 +37,7 @@ namespace TorriRen.Tests
         }
 
         [Fact]
-        public void MenuItemsShowTheirOwnLabelsAfterStart()
+        public void MenuItemsShowTheirOwnLabelsAfterStartAndAfterEnglishIsChosenAgain()
         {
             FormMain form = EditorHost.Form; // shown as at start: FormMain_Load runs ApplyLanguage (English)
             var labels = new (object item, string text)[]
@@ -49,8 +49,18 @@ namespace TorriRen.Tests
                 (form.__n7c00fe55e9873418d22501b4(), "KFD file"), (form.__nfa10da71434d5dc3018eef9b(), "&Edit"),
                 (form.__n3b990a5fbec27ac01729bbe5(), "Delete all"), (form.GetSecondResultColumn(), "Time"),
             };
-            foreach (var (item, text) in labels)
-                Assert.Equal(text, item is ColumnHeader column ? column.Text : ((ToolStripItem)item).Text);
+            void AllShown()
+            {
+                foreach (var (item, text) in labels)
+                    Assert.Equal(text, item is ColumnHeader column ? column.Text : ((ToolStripItem)item).Text);
+            }
+            AllShown();
+
+            // Tools > Language > Deutsch, then English
+            EditorHost.Field<ToolStripMenuItem>(form, "GermanToolStripMenuItem").PerformClick();
+            Assert.Equal("&Datei", EditorHost.Field<ToolStripMenuItem>(form, "FileToolStripMenuItem").Text);
+            EditorHost.Field<ToolStripMenuItem>(form, "EnglishToolStripMenuItem").PerformClick();
+            AllShown();
         }
 
         [Fact]

@@ -409,7 +409,7 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form;
             string src = LoadPair(form);
             string[] listed = null;
-            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "RenamePositionsToolStripMenuItem").PerformClick(),
+            WhileModal(() => EditorHost.Field<ToolStripButton>(form, "RenamePositionsToolStripButton").PerformClick(),
                 () => Listed("FormPositionRename", f => ((FormPositionRename)f).ListView1, f => ((FormPositionRename)f).pBusy) && Do("FormPositionRename", f =>
                 {
                     FormPositionRename r = (FormPositionRename)f;

@@ -291,6 +291,15 @@ namespace TorriRen.Tests
         });
 
         [Fact]
+        public void ReinitializeKrcEditorReadsTheGlobalsOfADatAddedToTheEnvironment() => InCell((form, cell, dir) =>
+        {
+            File.WriteAllText(Path.Combine(dir, "KRC", "R1", "Program", "added.dat"), "DEFDAT added PUBLIC\r\nDECL GLOBAL INT addedcount=0\r\nDECL GLOBAL REAL addedrate=0.5\r\nENDDAT\r\n");
+            EditorHost.Field<ToolStripMenuItem>(form, "ReinitKrcEditorToolStripMenuItem").PerformClick();
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "addedcount" && r[1] == "INT");
+            Assert.Contains(Rows(form, "sVar"), r => r[0] == "addedrate" && r[1] == "REAL");
+        });
+
+        [Fact]
         public void FindReferencesOfALocalStayInItsDef() => InCell((form, cell, dir) =>
             Assert.Equal(new[] { "cell.src:2", "cell.src:3", "cell.src:4" }, References(form, cell, "total =", dir)));
 
