@@ -147,7 +147,9 @@ namespace TorriRen.Tests
         public void UndoAndRedoGiveBackEachText()
         {
             FormMain form = EditorHost.Form;
-            RichTextBoxEx editor = Open(form, Program);
+            // a Comment fold whose lines hold umlauts, braces and a backslash after them
+            RichTextBoxEx editor = Open(form, Program.Replace("END", ";FOLD ; grüße {Zelle} Maß C:\\KRC ;%{PE}\r\n" +
+                ";Params IlfProvider=kukaroboter.basistech.inlineforms.comments.comment; Kuka.Content=grüße {Zelle} Maß C:\\\\KRC\r\n;ENDFOLD\r\nEND"));
             string opened = editor.Text;
             int caret = editor.GetFirstCharIndexFromLine(3);
             editor.Select(caret, 0);
