@@ -147,8 +147,8 @@ namespace TorriRen.Tests
         public void UndoAndRedoGiveBackEachText()
         {
             FormMain form = EditorHost.Form;
-            // a Comment fold whose lines hold umlauts, braces and a backslash after them
-            RichTextBoxEx editor = Open(form, Program.Replace("END", ";FOLD ; grüße {Zelle} Maß C:\\KRC ;%{PE}\r\n" +
+            // a Comment fold whose lines hold umlauts, braces and a backslash after them; comments with a backslash at a line's end and before a word
+            RichTextBoxEx editor = Open(form, Program.Replace("END", "  ; Maß C:\\KRC\\\r\n  ; second line\r\n  ; äöü \\Temp\\new\r\n;FOLD ; grüße {Zelle} Maß C:\\KRC ;%{PE}\r\n" +
                 ";Params IlfProvider=kukaroboter.basistech.inlineforms.comments.comment; Kuka.Content=grüße {Zelle} Maß C:\\\\KRC\r\n;ENDFOLD\r\nEND"));
             string opened = editor.Text;
             int caret = editor.GetFirstCharIndexFromLine(3);

@@ -486,7 +486,7 @@ namespace TorriRen
 
 		// Mono's RTF writer escapes \, { and } of a run only within the run's length before escaping: a \, { or } after the first
 		// escapes of a run stays bare, and a non-ASCII character (\'hh, hex 80-FF) among them gets its \ doubled. In its RTF they are written as escaped
-		// (a bare \ begins neither a control word nor an escape the writer writes).
+		// (a bare \ that begins none of the writer's escapes and control words belongs to the text).
 		private static string FromWriter(string rtf)
 		{
 			int body = rtf == null || !rtf.Contains("{\\*\\generator Mono RichTextBox;}") ? -1 : rtf.IndexOf("\\pard", StringComparison.Ordinal);
@@ -495,7 +495,7 @@ namespace TorriRen
 				return rtf;
 			}
 			int end = rtf.LastIndexOf('}');
-			return rtf.Substring(0, body) + System.Text.RegularExpressions.Regex.Replace(rtf.Substring(body, checked(end - body)), @"\\\\'(?=[89A-F][0-9A-F])|\\[\\{}'\r\n]|\\(?![a-z])|[{}]", m => m.Value == @"\\'" ? @"\'" : m.Value.Length == 1 ? "\\" + m.Value : m.Value) + rtf.Substring(end);
+			return rtf.Substring(0, body) + System.Text.RegularExpressions.Regex.Replace(rtf.Substring(body, checked(end - body)), @"\\\\'(?=[89A-F][0-9A-F])|\\[\\{}']|\\(?!(?:pard?|cf|fs?|b|i|strike|ul)[0-9]*(?![a-z]))|[{}]", m => m.Value == @"\\'" ? @"\'" : m.Value.Length == 1 ? "\\" + m.Value : m.Value) + rtf.Substring(end);
 		}
 
 		// The text as lines separated by "\n" (what the file holds; also read by the find-in-files worker thread); set with RTF or plain text.
