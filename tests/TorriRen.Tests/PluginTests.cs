@@ -91,6 +91,10 @@ namespace TorriRen.Tests
 
             Assert.Contains("\r\nANOUT ON $ANOUT[3]=1.0*$VEL_ACT+0.0 DELAY=0.0" + NL, fold);
             Assert.Equal("Channel_3", PluginHost.Reopen(fold, out _)["Kuka.Analog.Channel"].Value);
+
+            fields = PluginHost.OpenNew(plugin);
+            fields["Kuka.Analog.Offset"].Value = "-0.5";
+            Assert.Contains("\r\nANOUT ON $ANOUT[1]=1.0*$VEL_ACT-0.5 DELAY=0.0" + NL, Ok(plugin));
         }
 
         [Fact]

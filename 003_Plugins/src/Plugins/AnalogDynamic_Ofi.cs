@@ -188,12 +188,13 @@ namespace _39CAna
 			stb.Append("\r\n");
 			if (ilfDic["Kuka.Analog.OnOff"].Value == "ON")
 			{
-				stb.AppendLine(string.Format("ANOUT {0} $ANOUT[{1}]={2}*${3}+{4} DELAY={5}",
+				string offset = IlfUtils.Double2String(IlfUtils.String2Double(ilfDic["Kuka.Analog.Offset"].Value), "0.0#####");
+				stb.AppendLine(string.Format("ANOUT {0} $ANOUT[{1}]={2}*${3}{4} DELAY={5}",
 				ilfDic["Kuka.Analog.OnOff"].Value,
 				anOutList[ilfDic["Kuka.Analog.Channel"].Value],
 				IlfUtils.Double2String(IlfUtils.String2Double(ilfDic["Kuka.Analog.Value"].Value), "0.0#####"),
 				ilfDic["Kuka.Analog.Control"].Value,
-				IlfUtils.Double2String(IlfUtils.String2Double(ilfDic["Kuka.Analog.Offset"].Value), "0.0#####"),
+				offset.StartsWith("-") ? offset : "+" + offset,
 				IlfUtils.Double2String(IlfUtils.String2Double(ilfDic["Kuka.Analog.Delay"].Value), "0.0#####")));
 			}
 			else
