@@ -289,7 +289,7 @@ namespace SyvaRa
             else if (IlfUtils.ModuleParameters.ContainsKey("Kuka.MovementDataPdat.apo_dist"))
                 apoDistVal = IlfUtils.ModuleParameters["Kuka.MovementDataPdat.apo_dist"];
 
-            ParamListRealField apoDistField = new ParamListRealField("Kuka.MovementDataPdat.apo_dist", 0, 1000, IlfUtils.String2Int(apoDistVal), null) { Label = "Approximation distance", Unit = "[mm]" };
+            ParamListRealField apoDistField = new ParamListRealField("Kuka.MovementDataPdat.apo_dist", 0, 1000, IlfUtils.String2Double(apoDistVal), null) { Label = "Approximation distance", Unit = "[mm]" };
             ParamListGroup paramGroup = new ParamListGroup("Motion parameters");
             paramGroup.AddField(accField);
             paramGroup.AddField(apoDistField);
