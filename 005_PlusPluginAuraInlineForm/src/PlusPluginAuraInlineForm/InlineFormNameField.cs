@@ -81,7 +81,7 @@ namespace SyvaRa
 			OnChangedAction?.Invoke(this, valueOld, Value);
 
 			valueOld = Value;
-			txt.BackColor = new Regex("(^[A-Za-z]|^[_]).{1,24}$").IsMatch(valueOld) ? SystemColors.Window : Color.Red;
+			txt.BackColor = new Regex("^[A-Za-z_][A-Za-z0-9_$]{0,24}$").IsMatch(valueOld) ? SystemColors.Window : Color.Red;
 		}
 	}
 }
