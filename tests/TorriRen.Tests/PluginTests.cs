@@ -129,7 +129,27 @@ namespace TorriRen.Tests
             Assert.Equal("P1", reopened["Kuka.PointName"].Value);
             Assert.Equal(fold, Ok(again));
         }
-    
+
+        [Fact]
+        public void MotionPtpGlobalPointUsesItsFrameAndReopensAFractionalApproximation()
+        {
+            IIlfPlugin plugin = PluginHost.Find("kukaroboter.basistech.inlineforms.movement.old", "PTP");
+            PluginHost.Vars["$POS_ACT"] = "{X 1,Y 2,Z 3,A 0,B 0,C 0}";
+            PluginHost.Redeclared.Clear();
+            var fields = PluginHost.OpenNew(plugin);
+            ((InlineFormParamListButton)fields["PointParamList"]).ParamList.GetControls["Kuka.isglobalpoint"].Value = "True";
+            string fold = Ok(plugin);
+            // the global frame option is off: the frame is declared and named locally
+            Assert.Contains(PluginHost.Redeclared, r => r.StartsWith("DECL FDAT FP1="));
+            Assert.Contains(NL + "FDAT_ACT = FP1" + NL, fold);
+            Assert.Contains(NL + "PTP gXP1" + NL, fold);
+
+            PluginHost.Vars["FP1"] = "{TOOL_NO 0,BASE_NO 0,IPO_FRAME #BASE}";
+            PluginHost.Vars["PPDAT1"] = "{VEL 100,ACC 100,APO_DIST 12.5,APO_MODE #CDIS}";
+            var reopened = PluginHost.Reopen(fold, out _);
+            Assert.Equal("12.5", ((InlineFormParamListButton)reopened["MotionParamList"]).ParamList.GetControls["Kuka.MovementDataPdat.apo_dist"].Value);
+        }
+
         public static TheoryData<string> AllPlugins()
         {
             TheoryData<string> data = new TheoryData<string>();

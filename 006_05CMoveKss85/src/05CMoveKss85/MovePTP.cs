@@ -203,7 +203,7 @@ namespace CMoveKss85
 
             foldBuilder.AppendLine("$BWDSTART = FALSE");
             foldBuilder.AppendLine(String.Format("PDAT_ACT = P{0}", foldParameters["Kuka.MoveDataPtpName"]));
-            foldBuilder.AppendLine(String.Format("FDAT_ACT = {0}F{1}", isGlobalPoint ? "g" : "", foldParameters["Kuka.PointName"]));
+            foldBuilder.AppendLine(String.Format("FDAT_ACT = {0}F{1}", isGlobalFrame ? "g" : "", foldParameters["Kuka.PointName"]));
             foldBuilder.AppendLine(String.Format("BAS(#PTP_PARAMS, {0}.0)", foldParameters["Kuka.VelocityPtp"]));
             foldBuilder.AppendLine(String.Format("SET_CD_PARAMS ({0})", foldParameters["Kuka.CurrentCDSetIndex"]));
             foldBuilder.AppendLine(String.Format("PTP {0}X{1}{2}", isGlobalPoint ? "g" : "", foldParameters["Kuka.PointName"], IlfUtils.String2Bool(foldParameters["Kuka.BlendingEnabled"]) ? " C_Dis" : ""));
