@@ -18,7 +18,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             string src = EditorHost.WriteProgram("pick",
-                "DEF pick( )\r\n  DECL E6POS XGRIP\r\n  DECL INT count\r\n  IF count > 0 THEN\r\n    count = 1\r\n  PTP XHOME\r\nEND\r\n",
+                "DEF pick( )\r\n  DECL E6POS XGRIP\r\n  DECL INT count\r\n  IF count > 0 THEN\r\n    count = 1\r\n    s[] = \"a;b\" ; note\r\n  PTP XHOME\r\nEND\r\n",
                 "DEFDAT pick\r\nDECL INT nParts=0\r\nENDDAT\r\n");
 
             form.LoadFile(src.Replace(".src", ".dat"), false, false, -1, -1, 0);
@@ -34,6 +34,7 @@ namespace TorriRen.Tests
             Assert.Contains("XGRIP", Column(form, "sVar"));
             Assert.Contains("nParts", Column(form, "sVar"));
             Assert.Contains(form.SecondListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("IF") && item.SubItems[1].Text == "4");
+            Assert.DoesNotContain(form.SecondListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("\"")); // the ; in the string starts no comment
         }
 
         [Fact]

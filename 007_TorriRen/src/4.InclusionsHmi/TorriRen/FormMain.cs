@@ -73,7 +73,7 @@ namespace TorriRen
                 int iColo = -1;
                 if (FindCommentStart(sLine, ref iColo))
                 {
-                    sLine = sLine.Substring(0, sLine.IndexOf(StringTable.axp(291723936))).TrimEnd();
+                    sLine = sLine.Substring(0, iColo).TrimEnd();
                 }
                 else
                 {
