@@ -101,7 +101,10 @@ namespace TorriRen
 
                         default:
                             {
-                                SendKeys.SendWait(Strings.Chr((int)e.KeyCode).ToString().ToLower());
+                                if (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
+                                    SendKeys.SendWait(((int)(e.KeyCode - Keys.NumPad0)).ToString());
+                                else
+                                    SendKeys.SendWait(e.Shift ? Strings.Chr((int)e.KeyCode).ToString() : Strings.Chr((int)e.KeyCode).ToString().ToLower());
                                 break;
                             }
                     }
