@@ -218,6 +218,9 @@ namespace TorriRen {
                 while (reader.Read()) {
                     if (Operators.CompareString(reader.GetValue(0).ToString(), prefix + Conversions.ToString(index), false) == 0) {
                         string value = reader.GetValue(1).ToString();
+                        reader.Close();
+                        command.Dispose();
+                        connection.Close();
                         return value;
                     }
                 }
