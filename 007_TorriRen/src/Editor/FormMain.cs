@@ -297,6 +297,8 @@ namespace TorriRen
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                nEditorNoSelChange = false;
+                busyFlags[iSelected] = false;
                 ProjectData.ClearProjectError();
             }
         }
@@ -320,6 +322,7 @@ namespace TorriRen
                         {
                             if (!Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[iSelected], null, global::StringTable.GetString(291707100), new object[0], null, null, null), null, global::StringTable.GetString(291715873), new object[0], null, null, null), -16776961, TextCompare: false))
                             {
+                                busyFlags[iSelected] = false;
                                 return;
                             }
                             num2 = 3;
@@ -343,6 +346,7 @@ namespace TorriRen
                 text = Strings.Mid(text, checked(num3 + 1));
                 if (Strings.InStr(text.TrimStart().Replace(global::StringTable.GetString(291724062), string.Empty), global::StringTable.GetString(291715861), CompareMethod.Text) != 1)
                 {
+                    busyFlags[iSelected] = false;
                     return;
                 }
                 int num4 = 1;
@@ -443,6 +447,8 @@ namespace TorriRen
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                nEditorNoSelChange = false;
+                busyFlags[iSelected] = false;
                 ShowErrorDetails();
                 ProjectData.ClearProjectError();
             }
