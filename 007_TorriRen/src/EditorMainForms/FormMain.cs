@@ -118,8 +118,8 @@ namespace TorriRen
                     var tempViewResizeString = StringTable.Get(291712564);
                     var tempViewResizeStringD = string.Empty;
                     var tempFrameArgumentD = StringTable.Get(291756055);
-                    string tempStartActive = null;
-                    string tempEndActive = null;
+                    string tempStartActive = string.Empty;
+                    string tempEndActive = string.Empty;
 
                     // The main dictionary for arguments
                     var tempDictionary = new SyvaRa.InlineFormParameters
