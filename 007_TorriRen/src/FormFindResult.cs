@@ -636,7 +636,19 @@ namespace TorriRen
 					}
 					if (Operators.CompareString(pattern, string.Empty, false) != 0)
 					{
-						string[] files = Directory.GetFiles(directory, pattern, SearchOption.TopDirectoryOnly);
+						string[] files;
+						try
+						{
+							files = Directory.GetFiles(directory, pattern, SearchOption.TopDirectoryOnly);
+						}
+						catch (IOException)
+						{
+							continue;
+						}
+						catch (UnauthorizedAccessException)
+						{
+							continue;
+						}
 						for (int j = 0; j < files.Length; j++)
 						{
 							string file = files[j];
@@ -645,7 +657,19 @@ namespace TorriRen
 							iFileParsed++;
 							int lineNumber = 0;
 							int offset = 0;
-							string[] lines = File.ReadAllLines(file);
+							string[] lines;
+							try
+							{
+								lines = File.ReadAllLines(file);
+							}
+							catch (IOException)
+							{
+								continue;
+							}
+							catch (UnauthorizedAccessException)
+							{
+								continue;
+							}
 							for (int k = 0; k < lines.Length; k++)
 							{
 								string line = lines[k];
@@ -700,7 +724,19 @@ namespace TorriRen
 				}
 				if (oRecursive == SearchOption.AllDirectories)
 				{
-					string[] directories = Directory.GetDirectories(directory);
+					string[] directories;
+					try
+					{
+						directories = Directory.GetDirectories(directory);
+					}
+					catch (IOException)
+					{
+						return;
+					}
+					catch (UnauthorizedAccessException)
+					{
+						return;
+					}
 					for (int l = 0; l < directories.Length; l++)
 					{
 						string subDirectory = directories[l];
@@ -740,7 +776,18 @@ namespace TorriRen
 						}
 						if (!isOpen)
 						{
-							lines = File.ReadAllLines(file);
+							try
+							{
+								lines = File.ReadAllLines(file);
+							}
+							catch (IOException)
+							{
+								continue;
+							}
+							catch (UnauthorizedAccessException)
+							{
+								continue;
+							}
 						}
 						for (int k = 0; k < lines.Length; k++)
 						{

@@ -187,6 +187,30 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void FindInFilesSkipsAnUnreadableFileAndStillListsTheOtherHits()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = Path.Combine(Path.GetTempPath(), "fifskip" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "sub", "hit.src"), "DEF hit( )\r\n  counter = 1\r\nEND\r\n");
+            // a .src that cannot be read (a link to nothing), beside the folder with the hit
+            System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(dir, "gone") + "\" \"" + Path.Combine(dir, "broken.src") + "\"").WaitForExit();
+            form.GetSaveButton2().PerformClick();
+            FormSearch search = AppGlobals.GetForms().GetFormSearch();
+            search.SearchForCombo3().Text = "counter";
+            search.DirectoryCombo().Text = dir;
+            search.SearchButton3().PerformClick();
+            search.Hide();
+            FormFindResult found = Application.OpenForms.OfType<FormFindResult>().Last();
+            while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(found, "_searchWorker").IsBusy)
+                Application.DoEvents();
+            Application.DoEvents();
+            string[] hits = found.GetResultList().Items.Cast<ListViewItem>().Where(i => i.Text != string.Empty).Select(i => i.SubItems[3].Text + ":" + i.SubItems[1].Text).ToArray();
+            found.Close();
+            Assert.Equal(new[] { Path.Combine(Path.DirectorySeparatorChar + "sub", "hit.src") + ":2" }, hits);
+        }
+
+        [Fact]
         public void FindInFilesHitShowsItsLinesText()
         {
             FormMain form = EditorHost.Form;
