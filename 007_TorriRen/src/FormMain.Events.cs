@@ -22,7 +22,7 @@ public partial class FormMain : Form
 			{
 				return;
 			}
-			int last = checked(GetLastVariableIndex() - 1);
+			int last = checked(Vars.Count - 1);
 			int index = 0;
 			while (index <= last)
 			{
@@ -40,6 +40,8 @@ public partial class FormMain : Form
 			{
 				RichTextBoxEx richTextBoxEx = (RichTextBoxEx)Editor[editorIndex];
 				richTextBoxEx.TextChanged -= OnTextChanged;
+				try
+				{
 				int lineStart = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291727762), new object[2] { 0, Vars[index].Order }, null, null, null), null, StringTable.axp(291757178), new object[1] { StringTable.axp(291719529) }, null, null, null));
 				int lineLength = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291712309), new object[2] { StringTable.axp(291719529), Vars[index].Order }, null, null, null), lineStart));
 				if (comment)
@@ -55,7 +57,11 @@ public partial class FormMain : Form
 					NewLateBinding.LateSet(Editor[editorIndex], null, StringTable.axp(291733354), new object[1] { NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291757064), new object[2] { lineStart, lineLength }, null, null, null) }, null, null);
 				}
 				ParseToolList(editorIndex, filePath, Conversions.ToString(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null)));
+				}
+				finally
+				{
 				richTextBoxEx.TextChanged += OnTextChanged;
+				}
 				if (reload)
 				{
 					ReloadEditor(editorIndex);
@@ -120,6 +126,8 @@ public partial class FormMain : Form
 			{
 				RichTextBoxEx richTextBoxEx = (RichTextBoxEx)Editor[editorIndex];
 				richTextBoxEx.TextChanged -= OnTextChanged;
+				try
+				{
 				int lineStart = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291727762), new object[2] { 0, Conversions.ToInteger(sVar[index, 6]) }, null, null, null), null, StringTable.axp(291757178), new object[1] { StringTable.axp(291719529) }, null, null, null));
 				int lineLength = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291712309), new object[2] { StringTable.axp(291719529), Conversions.ToInteger(sVar[index, 6]) }, null, null, null), lineStart));
 				if (comment)
@@ -135,7 +143,11 @@ public partial class FormMain : Form
 					NewLateBinding.LateSet(Editor[editorIndex], null, StringTable.axp(291733354), new object[1] { NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291757064), new object[2] { lineStart, lineLength }, null, null, null) }, null, null);
 				}
 				ParseToolList(editorIndex, filePath, Conversions.ToString(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null)));
+				}
+				finally
+				{
 				richTextBoxEx.TextChanged += OnTextChanged;
+				}
 				if (reload)
 				{
 					ReloadEditor(editorIndex);
@@ -236,7 +248,7 @@ public partial class FormMain : Form
 			int editorIndex = FindItemIdByPath(filePath, false);
 			if (editorIndex >= 0)
 			{
-				int last = sVar.GetUpperBound(0);
+				int last = checked(Vars.Count - 1);
 				int index = 0;
 				while (index <= last)
 				{
@@ -254,10 +266,16 @@ public partial class FormMain : Form
 				{
 					RichTextBoxEx richTextBoxEx = (RichTextBoxEx)Editor[editorIndex];
 					richTextBoxEx.TextChanged -= OnTextChanged;
+					try
+					{
 					object removed = NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291757064), new object[2] { Vars[index].Order, Strings.Len(Vars[index].Name) }, null, null, null);
 					NewLateBinding.LateSet(Editor[editorIndex], null, StringTable.axp(291733354), new object[1] { NewLateBinding.LateGet(removed, null, StringTable.axp(291715890), new object[2] { Vars[index].Order, newName }, null, null, null) }, null, null);
 					ParseToolList(editorIndex, filePath, Conversions.ToString(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null)));
+					}
+					finally
+					{
 					richTextBoxEx.TextChanged += OnTextChanged;
+					}
 					if (reload)
 					{
 						ReloadEditor(editorIndex);
@@ -305,10 +323,16 @@ public partial class FormMain : Form
 			{
 				RichTextBoxEx richTextBoxEx = (RichTextBoxEx)Editor[editorIndex];
 				richTextBoxEx.TextChanged -= OnTextChanged;
+				try
+				{
 				object removed = NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291757064), new object[2] { Conversions.ToInteger(sVar[index, 6]), Strings.Len(sVar[index, 0]) }, null, null, null);
 				NewLateBinding.LateSet(Editor[editorIndex], null, StringTable.axp(291733354), new object[1] { NewLateBinding.LateGet(removed, null, StringTable.axp(291715890), new object[2] { Conversions.ToInteger(sVar[index, 6]), newName }, null, null, null) }, null, null);
 				ParseToolList(editorIndex, filePath, Conversions.ToString(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null)));
+				}
+				finally
+				{
 				richTextBoxEx.TextChanged += OnTextChanged;
+				}
 				if (reload)
 				{
 					ReloadEditor(editorIndex);
@@ -362,14 +386,20 @@ public partial class FormMain : Form
 				}
 			}
 			index = matchIndex;
-			if (newNameExists)
+			if (newNameExists && nameExists)
 			{
 				((RichTextBoxEx)Editor[editorIndex]).TextChanged -= OnTextChanged;
+				try
+				{
 				int lineStart = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291727762), new object[2] { 0, Conversions.ToInteger(sVar[index, 6]) }, null, null, null), null, StringTable.axp(291757178), new object[1] { StringTable.axp(291719529) }, null, null, null));
 				int lineLength = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291712309), new object[2] { StringTable.axp(291719529), Conversions.ToInteger(sVar[index, 6]) }, null, null, null), lineStart));
 				NewLateBinding.LateSet(Editor[editorIndex], null, StringTable.axp(291733354), new object[1] { NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291757064), new object[2] { lineStart, lineLength }, null, null, null) }, null, null);
 				ParseToolList(editorIndex, filePath, Conversions.ToString(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null)));
+				}
+				finally
+				{
 				((RichTextBoxEx)Editor[editorIndex]).TextChanged += OnTextChanged;
+				}
 				if (reload)
 				{
 					ReloadEditor(editorIndex);
@@ -379,10 +409,16 @@ public partial class FormMain : Form
 			else if (nameExists && Operators.CompareString(sVar[index, 2], string.Empty, false) != 0)
 			{
 				((RichTextBoxEx)Editor[editorIndex]).TextChanged -= OnTextChanged;
+				try
+				{
 				object removed = NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null), null, StringTable.axp(291757064), new object[2] { Conversions.ToInteger(sVar[index, 6]), Strings.Len(sVar[index, 0]) }, null, null, null);
 				NewLateBinding.LateSet(Editor[editorIndex], null, StringTable.axp(291733354), new object[1] { NewLateBinding.LateGet(removed, null, StringTable.axp(291715890), new object[2] { Conversions.ToInteger(sVar[index, 6]), newName }, null, null, null) }, null, null);
 				ParseToolList(editorIndex, filePath, Conversions.ToString(NewLateBinding.LateGet(Editor[editorIndex], null, StringTable.axp(291733354), new object[0], null, null, null)));
+				}
+				finally
+				{
 				((RichTextBoxEx)Editor[editorIndex]).TextChanged += OnTextChanged;
+				}
 				if (reload)
 				{
 					ReloadEditor(editorIndex);
