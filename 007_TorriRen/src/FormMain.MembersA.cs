@@ -1107,9 +1107,17 @@ namespace TorriRen
             {
                 try
                 {
-                    int start = checked(this.TimerText.IndexOf("TSName: TCName_1") + 18);
-                    int end = this.TimerText.IndexOf("#~cr", start);
-                    options.ProgDigits = this.TimerText.Substring(start, checked(end - start)).Trim().Length;
+                    int start = this.TimerText.IndexOf("TSName: TCName_1");
+                    if (start < 0)
+                    {
+                        options.ProgDigits = 7;
+                    }
+                    else
+                    {
+                        start = checked(start + 18);
+                        int end = this.TimerText.IndexOf("#~cr", start);
+                        options.ProgDigits = this.TimerText.Substring(start, checked(end - start)).Trim().Length;
+                    }
                 }
                 catch (Exception ex)
                 {

@@ -20,9 +20,17 @@ namespace TorriRen
             {
                 try
                 {
-                    int start = checked(TimerText.IndexOf("TSName: FCName_1") + 18);
-                    int end = TimerText.IndexOf("#~cr", start);
-                    options.ProgDigits = TimerText.Substring(start, checked(end - start)).Trim().Length;
+                    int start = TimerText.IndexOf("TSName: FCName_1");
+                    if (start < 0)
+                    {
+                        options.ProgDigits = 7;
+                    }
+                    else
+                    {
+                        start = checked(start + 18);
+                        int end = TimerText.IndexOf("#~cr", start);
+                        options.ProgDigits = TimerText.Substring(start, checked(end - start)).Trim().Length;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -556,7 +564,8 @@ namespace TorriRen
                     {
                         if (parts.Length == 1)
                         {
-                            lines[line] = Strings.Replace(lines[line], Strings.Mid(head, checked(Strings.InStr(head, "=", CompareMethod.Binary) + 1)).Trim(), value, 1, -1, CompareMethod.Binary);
+                            int equals = Strings.InStr(head, "=", CompareMethod.Binary);
+                            lines[line] = Strings.Mid(lines[line], 1, equals) + Strings.Replace(Strings.Mid(lines[line], checked(equals + 1)), Strings.Mid(head, checked(equals + 1)).Trim(), value, 1, 1, CompareMethod.Binary);
                         }
                         else
                         {
@@ -566,7 +575,7 @@ namespace TorriRen
                             while (part <= lastPart)
                             {
                                 string current = ExtractParameter(head, parts[part]);
-                                lines[line] = Strings.Replace(lines[line], parts[part] + " " + current, parts[part] + " " + value, 1, -1, CompareMethod.Binary);
+                                lines[line] = Strings.Replace(lines[line], parts[part] + " " + current, parts[part] + " " + value, 1, 1, CompareMethod.Binary);
                                 checked { ++part; }
                             }
                         }

@@ -207,7 +207,7 @@ namespace TorriRen.Tests
             string src = LoadPair(form);
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "BlockEditToolStripMenuItem").PerformClick(),
                 () => Press("MessageBoxForm", "OK"),
-                () => Do("FormBlockEdit", f => { ((FormBlockEdit)f).txtPtpVel.Text = "50"; ((FormBlockEdit)f).OK_Button.PerformClick(); }),
+                () => Do("FormBlockEdit", f => { ((FormBlockEdit)f).txtPtpVel.Text = "50"; ((FormBlockEdit)f).txtLinAcc.Text = "50"; ((FormBlockEdit)f).OK_Button.PerformClick(); }),
                 () => Press("MessageBoxForm", "Yes"),
                 () => Press("MessageBoxForm", "OK"),
                 () => Do("FormBlockEdit", f => f.Close()));
@@ -215,6 +215,7 @@ namespace TorriRen.Tests
             Assert.Contains("DECL PDAT PPDAT1={VEL 50.000,ACC 100.0", dat);
             Assert.Contains("DECL PDAT PPDAT3={VEL 50.000,ACC 100.0", dat);
             Assert.Contains("DECL PDAT PUNUSED={VEL 100.0,", dat);
+            Assert.Contains("DECL LDAT LCPDAT2={VEL 2.0,ACC 50,APO_DIST 100.0,APO_FAC 50.0,AXIS_VEL 100.0,AXIS_ACC 100.0,", dat); // only ACC, not AXIS_ACC
             Assert.Contains("PTP P1 CONT Vel=50 % PDAT1", EditorOf(form, src).Text);
         }
     
