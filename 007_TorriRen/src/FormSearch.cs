@@ -1906,7 +1906,7 @@ namespace TorriRen
 			}
 			if (toTop)
 			{
-				options |= RichTextBoxFinds.Reverse;
+				options &= ~RichTextBoxFinds.Reverse;
 			}
 			string viewName = null;
 			if (inFolds)
@@ -1924,7 +1924,7 @@ namespace TorriRen
 				int start = checked(selStart + selLength);
 				int end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
 				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
-				if (found < 0 || found == lastFound)
+				if (found < 0 || (found == lastFound && Strings.Len(ReplaceWithCombo().Text) > 0))
 				{
 					searchOn = false;
 				}
@@ -1992,7 +1992,7 @@ namespace TorriRen
 			{
 				searchOn = false;
 				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
-				if (found < 0 || found == lastFound)
+				if (found < 0 || (found == lastFound && Strings.Len(ReplaceWithCombo().Text) > 0))
 				{
 					searchOn = false;
 				}
@@ -2000,11 +2000,17 @@ namespace TorriRen
 				{
 					if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 					{
+						searchOn = true;
 						if (inFolds)
 						{
 							matchCount = checked(matchCount + 1);
 						}
-						searchOn = true;
+						else
+						{
+							start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)));
+							lastFound = found;
+							continue;
+						}
 					}
 					else
 					{

@@ -85,11 +85,13 @@ namespace TorriRen.Tests
                 form.__n1e900d7994f436d7db778f69().PerformClick();
                 search.SearchForCombo2().Text = "count";
                 search.ReplaceWithCombo().Text = "n";
+                search.ReplaceCheckBox8().Checked = true; // "Search upwards" does not narrow Replace all
                 search.ReplaceAllButton().PerformClick();
                 Assert.Equal("DEF cnt( )\n  INT n, n\n  n = n + 1\n  ren = n\nEND\n", editor.Text);
             }
             finally
             {
+                search.ReplaceCheckBox8().Checked = false;
                 search.SearchCheckBox1().Checked = false;
                 search.SearchCheckBox2().Checked = false;
                 search.Hide();
@@ -122,6 +124,32 @@ namespace TorriRen.Tests
             {
                 ok.Dispose();
                 search.SearchCheckBox2().Checked = false;
+                search.Hide();
+            }
+        }
+
+        [Fact]
+        public void ReplaceAllInASelectionLeavesTheClosedFoldsText()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = Open(form, "rpf", "DEF rpf( )\r\n  x = 125\r\n;FOLD COLLDETECT SetLimits Axis1: 120 % Axis2: 121 % Axis3: 122 % Axis4: 123 % Axis5: 124 % Axis6: 125 % ;%{PE}\r\n" +
+                ";Params IlfProvider=kukaroboter.basistech.inlineforms.colldetect.setlimits; CollDetect.Command=SetLimits; CollDetect.Axis1=120; CollDetect.Axis2=121; CollDetect.Axis3=122; CollDetect.Axis4=123; CollDetect.Axis5=124; CollDetect.Axis6=125\r\n" +
+                "SET_TQ_VALUES(120, 121, 122, 123, 124, 125)\r\n;ENDFOLD\r\nEND\r\n");
+            form.__n1e900d7994f436d7db778f69().PerformClick();
+            FormSearch search = AppGlobals.GetForms().GetFormSearch();
+            try
+            {
+                search.SearchForCombo2().Text = "125";
+                search.ReplaceWithCombo().Text = "777";
+                search.ReplaceSearchInCombo().SelectedIndex = 0;
+                editor.Select(0, editor.TextLength);
+                search.ReplaceAllButton().PerformClick();
+                Assert.Contains("  x = 777\n", editor.Text);
+                Assert.Contains("CollDetect.Axis6=125\nSET_TQ_VALUES(120, 121, 122, 123, 124, 125)\n", editor.Text);
+            }
+            finally
+            {
+                search.ReplaceSearchInCombo().SelectedIndex = 1;
                 search.Hide();
             }
         }
