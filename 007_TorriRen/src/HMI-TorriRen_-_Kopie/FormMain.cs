@@ -201,7 +201,7 @@ namespace TorriRen
 						{
 							continue;
 						}
-						if (SharedSocket.Poll(10000, SelectMode.SelectRead))
+						if (SharedSocket.Poll(10000, SelectMode.SelectRead) && SharedSocket.Available == 0)
 						{
 							this.DisconnectFromServer();
 							SocketPort = -1;
