@@ -190,6 +190,21 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void KfdContinuedLineAndHistoryWithoutSemicolonAreListed()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = SymbolTests.WriteProject();
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "DATA", "KUKATPBASIS.KFD"), new[] {
+                "#NEXT my.forms.first", "+      history First_Cmd; _", "VERSION \"Shown name\"",
+                "#NEXT my.forms.second", "+      history Second" });
+            form.GetDocumentTabs().GetPages().CloseAll();
+            form.SetEnvironment(dir, string.Empty, false, string.Empty);
+            EditableListItem basis = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
+            basis.Expand();
+            Assert.Equal(new[] { "Shown name", "my.forms.second    Second" }, basis.GetChildren().Cast<EditableListItem>().Select(e => e.Text));
+        }
+
+        [Fact]
         public void EditInlineFormInsideAFoldLineOpensItsFormWithItsValues()
         {
             FormMain form = EditorHost.Form;

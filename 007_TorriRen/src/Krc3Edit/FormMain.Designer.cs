@@ -58,7 +58,7 @@ namespace TorriRen
                 {
                     string text = array3[i];
                     text = text.Trim();
-                    bool flag6 = Strings.InStr(text, "_", CompareMethod.Binary) == Strings.Len(text);
+                    bool flag6 = Strings.InStrRev(text, "_", -1, CompareMethod.Binary) == Strings.Len(text);
                     if (flag6)
                     {
                         strError += text.Trim(new char[]
@@ -93,7 +93,9 @@ namespace TorriRen
                             bool flag9 = Operators.CompareString(Strings.Mid(text, 1, 14).ToLower(), "+      history", false) == 0;
                             if (flag9)
                             {
-                                strTypeSecond = Strings.Mid(text, 16, Strings.InStr(text, ";", CompareMethod.Text) - 16).Trim(new char[]
+                                strTypeSecond = (Strings.InStr(text, ";", CompareMethod.Text) > 0
+                                    ? Strings.Mid(text, 16, Strings.InStr(text, ";", CompareMethod.Text) - 16)
+                                    : Strings.Mid(text, 16)).Trim(new char[]
                                 {
                                 ' '
                                 });
@@ -292,7 +294,7 @@ namespace TorriRen
                                             text += keyValue.Value;
                                         }
 
-                                        bool flag13 = keyValue.Key.StartsWith("KeyName");
+                                        bool flag13 = keyValue.Key.StartsWith("KeyName") && !flag9;
                                         if (flag13)
                                         {
                                             text += keyValue.Value.ToUpper();
@@ -305,14 +307,14 @@ namespace TorriRen
                                             text += "; ";
                                         }
 
-                                        text += "}";
+                                        text += ",";
                                     }
                                 }
                             }
                         }
                     }
 
-                    text = text.TrimEnd().TrimEnd(new char[]
+                    text = (text ?? "0:").TrimEnd().TrimEnd(new char[]
                     {
                         ','
                     });
@@ -329,7 +331,7 @@ namespace TorriRen
             }
             else
             {
-                this.BuildControls("{0: \"LOG only for user setting files.\"}", ref flowLayoutPanel);
+                this.BuildControls("0: \"LOG only for user setting files.\"}", ref flowLayoutPanel);
             }
 
             this.GetEditorToolbar().Controls.Add(flowLayoutPanel);
