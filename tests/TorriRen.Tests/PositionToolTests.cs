@@ -270,6 +270,21 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void CalculatorReopensWhereItWasClosed()
+        {
+            FormMain form = EditorHost.Form;
+            EditorHost.Field<ToolStripMenuItem>(form, "CalculatorToolStripMenuItem").PerformClick();
+            FormCalculator calculator = AppGlobals.GetForms().eio();
+            calculator.Location = new System.Drawing.Point(123, 111);
+            calculator.Close();
+            EditorHost.Field<ToolStripMenuItem>(form, "CalculatorToolStripMenuItem").PerformClick();
+            calculator = AppGlobals.GetForms().eio();
+            System.Drawing.Point at = calculator.Location;
+            calculator.Close();
+            Assert.Equal(new System.Drawing.Point(123, 111), at);
+        }
+
+        [Fact]
         public void AdjustStWritesTheNewStatusAndTurn()
         {
             FormMain form = EditorHost.Form;

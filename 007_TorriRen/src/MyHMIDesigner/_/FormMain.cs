@@ -86,7 +86,7 @@ namespace TorriRen
 						{
 							if (parts[0].StartsWith("im_I_", StringComparison.CurrentCultureIgnoreCase))
 							{
-								parts[0] = "IM" + parts[0].Substring(4, checked(parts[0].Length - 5));
+								parts[0] = "IM" + parts[0].Substring(5, checked(parts[0].Length - 6));
 							}
 							else
 							{
@@ -104,13 +104,13 @@ namespace TorriRen
 									{
 										if (parts[0].StartsWith("pr_REAL_", StringComparison.CurrentCultureIgnoreCase))
 										{
-											parts[0] = "R" + parts[0].Substring(9, checked(parts[0].Length - 10));
+											parts[0] = "R" + parts[0].Substring(8, checked(parts[0].Length - 9));
 										}
 										else
 										{
 											if (parts[0].StartsWith("mb_BOOL_", StringComparison.CurrentCultureIgnoreCase))
 											{
-												parts[0] = "B" + parts[0].Substring(6, checked(parts[0].Length - 7));
+												parts[0] = "B" + parts[0].Substring(8, checked(parts[0].Length - 9));
 											}
 											else
 											{
@@ -122,13 +122,13 @@ namespace TorriRen
 												{
 													if (parts[0].StartsWith("db_W_", StringComparison.CurrentCultureIgnoreCase))
 													{
-														parts[0] = "DW" + parts[0].Substring(6, checked(parts[0].Length - 7));
+														parts[0] = "DW" + parts[0].Substring(5, checked(parts[0].Length - 6));
 													}
 													else
 													{
 														if (parts[0].StartsWith("db_DW_", StringComparison.CurrentCultureIgnoreCase))
 														{
-															parts[0] = "Dw" + parts[0].Substring(7, checked(parts[0].Length - 8));
+															parts[0] = "Dw" + parts[0].Substring(6, checked(parts[0].Length - 7));
 														}
 													}
 												}
@@ -423,7 +423,7 @@ namespace TorriRen
 			for (int i = 0; i <= num; i = checked(i + 1))
 			{
 				FormMain.BreakpointEntry entry = this.Groups[i];
-				if (Operators.ConditionalCompareObjectEqual(entry.Label, NewLateBinding.LateGet(form, null, "Text", new object[0], null, null, null), false))
+				if (Operators.ConditionalCompareObjectEqual(entry.Label, NewLateBinding.LateGet(form, null, "Name", new object[0], null, null, null), false))
 				{
 					object currentLocation = NewLateBinding.LateGet(form, null, "Location", new object[0], null, null, null);
 					Point location;
@@ -442,7 +442,7 @@ namespace TorriRen
 			}
 			FormMain.BreakpointEntry newEntry;
 			newEntry = default(FormMain.BreakpointEntry);
-			newEntry.Label = Conversions.ToString(NewLateBinding.LateGet(form, null, "Text", new object[0], null, null, null));
+			newEntry.Label = Conversions.ToString(NewLateBinding.LateGet(form, null, "Name", new object[0], null, null, null));
 			object newLocation = NewLateBinding.LateGet(form, null, "Location", new object[0], null, null, null);
 			Point point;
 			if (newLocation == null)
