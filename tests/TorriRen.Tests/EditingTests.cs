@@ -144,6 +144,17 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void EnterOnAFoldInTheFirstLineKeepsTheFoldLineWhole()
+        {
+            FormMain form = EditorHost.Form;
+            string fold = Folded.Substring(Folded.IndexOf(";FOLD"), Folded.IndexOf(";ENDFOLD") + 8 - Folded.IndexOf(";FOLD"));
+            RichTextBoxEx editor = Open(form, fold + "\r\nDEF edit( )\r\nEND\r\n");
+            editor.Select(editor.Text.IndexOf("HOME"), 0);
+            Type(editor, "\r");
+            Assert.StartsWith(";FOLD PTP HOME Vel=100 % DEFAULT;%{PE}", editor.Text);
+        }
+
+        [Fact]
         public void UndoAndRedoGiveBackEachText()
         {
             FormMain form = EditorHost.Form;

@@ -748,7 +748,7 @@ namespace TorriRen
                     }
                 }
                 while (position >= 0);
-                if (Strings.InStr(Strings.Mid(text, lineStart, lineEnd).Trim()
+                if (Strings.InStr(Strings.Mid(text, lineStart + 1, lineEnd - lineStart).Trim()
                                  .Replace(StringTable.GetString(291724062), string.Empty), StringTable.GetString(291715861), CompareMethod.Text) == 1)
                 {
                     isFoldLine = true;
