@@ -88,7 +88,7 @@ namespace TorriRen
                 {
                     string A = arrbComm[arrayindex];
                     string[] asfString = AppGlobals.GetForms().FormMain.SplitNonEmpty(A.Replace(',', ' '), " ");
-                    if (asfString.Length < 4)
+                    if (asfString.Length > 1 && asfString.Length < 4)
                     {
                         if (Operators.CompareString(asfString[0].ToUpper(), "PTP", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "LIN", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPTP", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SPL", false) == 0 || Operators.CompareString(asfString[0].ToUpper(), "SLIN", false) == 0)
                         {
@@ -105,7 +105,7 @@ namespace TorriRen
                                     iIndex++;
                                 }
                             }
-                            while (iIndex <= 2);
+                            while (iIndex <= 2 && iIndex < asfString.Length);
                         }
                     }
                 }

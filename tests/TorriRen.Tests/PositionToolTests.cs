@@ -285,6 +285,25 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void AdjustStListsTheSelectedLinesPoints()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx editor = EditorOf(form, LoadPair(form));
+            editor.Select(editor.Text.IndexOf("\nPTP XP1\nLIN XP2") + 1, "PTP XP1\nLIN".Length); // the drag ends after LIN
+            string[] listed = null;
+            int mode = -1;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "AdjustStToolStripMenuItem").PerformClick(),
+                () => Listed("FormAdjustST", f => ((FormAdjustST)f).ListView1) && Do("FormAdjustST", f =>
+                {
+                    mode = ((FormAdjustST)f).ComboBox1.SelectedIndex;
+                    listed = ((FormAdjustST)f).ListView1.Items.Cast<ListViewItem>().Select(i => i.Text).Distinct().ToArray();
+                    f.Close();
+                }));
+            Assert.Equal(0, mode);
+            Assert.Equal(new[] { "XP1" }, listed);
+        }
+
+        [Fact]
         public void AdjustStWritesTheNewStatusAndTurn()
         {
             FormMain form = EditorHost.Form;

@@ -2036,7 +2036,7 @@ namespace TorriRen
                 foreach (string wLineValue in arrFileContent)
                 {
                     string[] wParts = AppGlobals.GetForms().ejj().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
-                    if (wParts.Length < 4)
+                    if (wParts.Length > 1 && wParts.Length < 4)
                     {
                         if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPTP", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SLIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
                         {
@@ -2050,7 +2050,7 @@ namespace TorriRen
                                 PopulateListForFrame(wParts[i], wFile);
                                 i = checked(i + 1);
                             }
-                            while (i <= 2);
+                            while (i <= 2 && i < wParts.Length);
                         }
                     }
                 }

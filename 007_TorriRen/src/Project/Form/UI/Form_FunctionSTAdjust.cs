@@ -63,7 +63,7 @@ namespace TorriRen
             foreach (string line in lines)
             {
                 string[] tokens = formMain.SplitNonEmpty(line.Replace(',', ' '), StringTable.GetString(291724062));
-                if (tokens.Length >= 4)
+                if (tokens.Length >= 4 || tokens.Length < 2)
                 {
                     continue;
                 }
@@ -75,7 +75,7 @@ namespace TorriRen
                 }
                 else if (keyword == StringTable.GetString(291733331) || keyword == StringTable.GetString(291733342))
                 {
-                    for (int i = 1; i <= 2; i++)
+                    for (int i = 1; i <= 2 && i < tokens.Length; i++)
                     {
                         AddListItem(tokens[i], dataFile);
                     }
