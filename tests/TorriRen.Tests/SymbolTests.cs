@@ -340,6 +340,7 @@ namespace TorriRen.Tests
                     All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
                 };
                 timer.Start();
+                EditorHost.Field<TextBox>(browser, "_SearchBox").Text = "Expor"; // typed letter by letter
                 EditorHost.Field<TextBox>(browser, "_SearchBox").Text = "Export";
             }
             finally

@@ -741,8 +741,8 @@ namespace TorriRen
 						}
 						else
 						{
-							stNew = StructsList.Items[checked(StructsList.Items.Count - 1)].SubItems[1].Text;
-							StructsList.Items[checked(StructsList.Items.Count - 1)].SubItems[1].Text = stNew + ", " + AppGlobals.GetForms().GetParser().sStruc[I, 1];
+							stNew = newRow.SubItems[1].Text;
+							newRow.SubItems[1].Text = stNew + ", " + AppGlobals.GetForms().GetParser().sStruc[I, 1];
 						}
 					}
 				}
@@ -798,6 +798,10 @@ namespace TorriRen
 				FolderBrowserDialog fbd = new FolderBrowserDialog();
 				if (fbd.ShowDialog() == DialogResult.OK)
 				{
+					ListView1_Filter(string.Empty);
+					ListView2_Filter(string.Empty);
+					ListView3_Filter(string.Empty);
+					ListView4_Filter(string.Empty);
 					StringBuilder sb = new StringBuilder();
 					foreach (ListViewItem itm in FunctionsList.Items)
 					{
@@ -922,7 +926,7 @@ namespace TorriRen
 			{
 				case 0:
 					{
-						if (mainSelectedItem != null)
+						if (mainSelectedItem != null && mainSelectedItem.ListView == FunctionsList)
 						{
 							string st = mainSelectedItem.SubItems[2].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
@@ -934,7 +938,7 @@ namespace TorriRen
 					}
 				case 1:
 					{
-						if (mainSelectedItem != null)
+						if (mainSelectedItem != null && mainSelectedItem.ListView == VariablesList)
 						{
 							string st = mainSelectedItem.SubItems[3].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
@@ -946,7 +950,7 @@ namespace TorriRen
 					}
 				case 2:
 					{
-						if (mainSelectedItem != null)
+						if (mainSelectedItem != null && mainSelectedItem.ListView == StructsList)
 						{
 							string st = mainSelectedItem.SubItems[2].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
@@ -958,7 +962,7 @@ namespace TorriRen
 					}
 				case 3:
 					{
-						if (mainSelectedItem != null)
+						if (mainSelectedItem != null && mainSelectedItem.ListView == EnumsList)
 						{
 							string st = mainSelectedItem.SubItems[2].Text;
 							if (Operators.CompareString(st, "Global variable", false) != 0)
