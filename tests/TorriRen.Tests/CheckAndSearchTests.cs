@@ -34,6 +34,13 @@ namespace TorriRen.Tests
             error.Selected = true;
             form.MenuItemG().PerformClick();
             Assert.Equal(3, editor.GetLineFromCharIndex(editor.SelectionStart));
+            Assert.Equal("4", error.SubItems[1].Text);
+
+            // an error on the last line, with no line end after it
+            editor = Open(form, "jumpl", "DEF jumpl( )\r\n  INT i\r\nEND\r\n  ENDWHILE");
+            for (DateTime end = DateTime.Now.AddSeconds(30); (editor.KrlErrors.Count == 0 || EditorHost.Field<System.ComponentModel.BackgroundWorker>(form, "BackgroundWorkerCache").IsBusy) && DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+            Assert.Contains(editor.KrlErrors, e => e.Line == 4);
         }
 
         [Fact]

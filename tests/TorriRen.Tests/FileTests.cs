@@ -163,7 +163,6 @@ namespace TorriRen.Tests
 
             form.MenuItem12().PerformClick();
 
-            timer.Dispose();
             Assert.True(commentEnabled); // a module's header takes a comment
             string src = Path.Combine(dir, "conveyor.src");
             Assert.Contains("DEF conveyor( )", File.ReadAllText(src));
@@ -171,6 +170,13 @@ namespace TorriRen.Tests
             RichTextBoxEx editor = (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
             Assert.Equal(src, editor.File.Replace('\\', '/'));
             Assert.Contains("&COMMENT belt\nDEF conveyor( )", editor.Text);
+
+            // a new file named as an existing one leaves that file as it is
+            File.WriteAllText(src, "DEF conveyor( )\r\n  ; mine\r\nEND\r\n");
+            timer.Start();
+            form.MenuItem12().PerformClick();
+            timer.Dispose();
+            Assert.Contains("; mine", File.ReadAllText(src));
         }
 
         [Fact]

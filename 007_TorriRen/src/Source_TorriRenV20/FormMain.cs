@@ -114,13 +114,13 @@ namespace TorriRen
 			for (int i = 0; i <= checked(array.Length - 1); i++)
 			{
 				string text = array[i];
-				if (offset <= position)
+				column = checked(offset - position - 1);
+				if (offset <= checked(position + text.Length + 1))
 				{
-					result = num;
+					result = checked(num + 1);
 					break;
 				}
 				num = checked(num + 1);
-				column = checked(offset - position - 1);
 				position = checked(position + (text.Length + 1));
 			}
 			return result;
@@ -485,6 +485,11 @@ namespace TorriRen
 							text = folder.TrimEnd('\\') + StringTable.GetString(291723878) + AppGlobals.GetForms().GetNewFileForm().FileNameTextBox().Text + extension;
 						}
 						string toolName = text;
+						if (File.Exists(text))
+						{
+							AddEntry(FormTranslator.Translate(StringTable.GetString(291709850), AppGlobals.GetForms().GetNewFileForm().FileNameTextBox().Text + extension, "", "", ""), StringTable.GetString(291701284), 0, 0);
+							return;
+						}
 						FileSystem.FileCopy(fileName, text);
 						File.WriteAllText(text, File.ReadAllText(text, Encoding.Default).Replace(StringTable.GetString(291709833), AppGlobals.GetForms().GetNewFileForm().FileNameTextBox().Text), Encoding.Default);
 						if (Operators.CompareString(extension.ToLower(), StringTable.GetString(291718248), false) == 0 || Operators.CompareString(extension.ToLower(), StringTable.GetString(291718263), false) == 0)
