@@ -86,7 +86,7 @@ public sealed class StyledListView : System.Windows.Forms.ListView
 				num = checked((int)System.Math.Round((double)(e.Graphics.MeasureString(e.Item.SubItems[1].Text, font).Width + 4f)));
 			}
 			System.Drawing.Graphics graphics4 = e.Graphics;
-			string text3 = e.Item.SubItems[3].Text;
+			string text3 = ((e.Item.SubItems.Count > 3) ? e.Item.SubItems[3].Text : string.Empty);
 			System.Drawing.Font font4 = Font;
 			System.Drawing.Brush black2 = System.Drawing.Brushes.Black;
 			bounds = e.Bounds;
@@ -160,7 +160,7 @@ public sealed class StyledListView : System.Windows.Forms.ListView
 				num2 = checked((int)System.Math.Round((double)(e.Graphics.MeasureString(e.Item.SubItems[1].Text, font).Width + 4f)));
 			}
 			System.Drawing.Graphics graphics10 = e.Graphics;
-			string text8 = e.Item.SubItems[3].Text;
+			string text8 = ((e.Item.SubItems.Count > 3) ? e.Item.SubItems[3].Text : string.Empty);
 			System.Drawing.Font font9 = Font;
 			System.Drawing.SolidBrush brush2 = solidBrush;
 			bounds = e.Bounds;
