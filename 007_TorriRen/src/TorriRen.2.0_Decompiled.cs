@@ -153,7 +153,7 @@ public partial class FormMain : Form
 
   private void RewriteSelectedLines()
   {
-    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
+    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectLess(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
     {
       try
       {
@@ -188,7 +188,7 @@ public partial class FormMain : Form
 
   private void RewriteSelectedLinesFromAltProperty()
   {
-    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
+    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectLess(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
     {
       try
       {
@@ -223,7 +223,7 @@ public partial class FormMain : Form
 
   private void InvertLetterCase()
   {
-    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
+    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectLess(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
     {
       try
       {
@@ -265,7 +265,7 @@ public partial class FormMain : Form
 
   private void CapitalizeWords()
   {
-    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
+    if (this.HasListItems(true) && !Operators.ConditionalCompareObjectLess(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291731341), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false) && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], (Type) null, StringTable.axp(291726031), new object[0], (string[]) null, (System.Type[]) null, (bool[]) null), (object) 0, false))
     {
       bool flag1 = true;
       try

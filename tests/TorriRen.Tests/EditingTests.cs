@@ -84,6 +84,10 @@ namespace TorriRen.Tests
             SelectLines(editor, 3, 3);
             Click(form, "PasteToolStripMenuItem");
             Assert.Equal("DEF edit( )\n  INT a\n  a = 1\n  INT a\n  a = 1\nEND\n", editor.Text);
+
+            SelectLines(editor, 0, 0); // a selection from the text's start
+            Click(form, "UppercaseToolStripMenuItem1");
+            Assert.StartsWith("DEF EDIT( )\n  INT a\n", editor.Text);
         }
 
         [Fact]
