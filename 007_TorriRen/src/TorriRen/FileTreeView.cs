@@ -150,7 +150,7 @@ public sealed partial class FileTreeView : TreeView, IComparable
         {
             if (driveInfo.DriveType == a)
             {
-                AddDrives((DriveType)Conversions.ToInteger(driveInfo.Name));
+                Nodes.Add(driveInfo.Name).Nodes.Add(string.Empty);
             }
         }
     }
@@ -168,7 +168,7 @@ public sealed partial class FileTreeView : TreeView, IComparable
             else
             {
                 if (
-                    !StringType.StrCmp(Strings.Mid(text, 2, 1), @"\", false)
+                    !StringType.StrCmp(Strings.Mid(text, 2, 1), ":", false)
                         .Equals(0)
                 )
                 {
