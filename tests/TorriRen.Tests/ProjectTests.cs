@@ -127,5 +127,25 @@ namespace TorriRen.Tests
             Assert.Equal(document, File.ReadAllText(Path.Combine(folder, "ACTPATH.CFG")));
             Assert.Contains("DEF cell", File.ReadAllText(Path.Combine(folder, "KRC", "R1", "Program", "cell.src")));
         }
+
+        [Fact]
+        public void XmlProjectListsEachApplicationWithItsOwnFolder()
+        {
+            FormMain form = EditorHost.Form;
+            string dir = Path.Combine(Path.GetTempPath(), "vis" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, "cell.xml");
+            File.WriteAllText(xml, "<ApplicationSettings>" +
+                "<ApplicationSettings>OrangeVis<ApplicationName>Press</ApplicationName><ApplicationFile><ExportType>Oex_Dag2</ExportType><ExportFileName>Press/Project.oex</ExportFileName></ApplicationFile></ApplicationSettings>" +
+                "<ApplicationSettings>OrangeVis<ApplicationName>Welder</ApplicationName><ApplicationFile><ExportType>Oex_Dag2</ExportType><ExportFileName>Welder/Project.oex</ExportFileName></ApplicationFile></ApplicationSettings>" +
+                "</ApplicationSettings>");
+            int before = form.NavigationTree().Nodes.Count;
+            form.LoadFile(xml, true, true, -1, -1, 0);
+            TreeNode[] added = form.NavigationTree().Nodes.Cast<TreeNode>().Skip(before).ToArray();
+            string[] shown = added.Select(n => n.Text + "|" + ((FileTreeView.NodeData)n.Tag).Text).ToArray();
+            foreach (TreeNode n in added)
+                n.Remove();
+            Assert.Equal(new[] { "Press|" + dir + "\\Press", "Welder|" + dir + "\\Welder" }, shown);
+        }
     }
 }

@@ -725,6 +725,7 @@ namespace TorriRen
 
 				foreach (XmlNode node in nodes)
 				{
+					matchingFiles.Clear();
 					var applicationName = node.SelectSingleNode("*[local-name() = 'ApplicationName']").InnerXml;
 					var files = node.SelectNodes("*[local-name() = 'ApplicationFile']");
 
@@ -738,7 +739,7 @@ namespace TorriRen
 
 					if (matchingFiles.Count > 0)
 					{
-						var folder = Path.GetDirectoryName(argfilename) + Conversions.ToString('\\') + matchingFiles[0].Substring(0, matchingFiles[0].IndexOf("\\Project.oex")).Replace('/', '\\');
+						var folder = Path.GetDirectoryName(argfilename) + Conversions.ToString('\\') + matchingFiles[0].Replace('/', '\\').Substring(0, matchingFiles[0].Replace('/', '\\').IndexOf("\\Project.oex"));
 						sActDir = folder;
 						var nodeData = default(global::FileTreeView.NodeData);
 						nodeData.Kind = global::FileTreeView.NodeKind.Folder;
