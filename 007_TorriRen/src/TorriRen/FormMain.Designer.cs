@@ -326,11 +326,11 @@ namespace TorriRen
 				string trimmed = part.Trim();
 				if (Operators.CompareString(trimmed, string.Empty, TextCompare: false) != 0)
 				{
-					if (Strings.InStr(trimmed, "...", CompareMethod.Binary) > 0)
+					if (Strings.InStr(trimmed, "...", CompareMethod.Binary) > 0 && Strings.InStr(trimmed, "....", CompareMethod.Binary) == 0)
 					{
 						depth++;
 					}
-					if (Strings.InStr(trimmed, "....", CompareMethod.Binary) > 0)
+					if (Strings.InStr(trimmed, "....", CompareMethod.Binary) > 0 && depth > 0)
 					{
 						depth--;
 					}
@@ -355,6 +355,15 @@ namespace TorriRen
 					pending = string.Empty;
 					count++;
 				}
+			}
+			if (Operators.CompareString(pending, string.Empty, TextCompare: false) != 0)
+			{
+				if (count > 0)
+				{
+					result = (string[])Utils.CopyArray(result, new string[count + 1]);
+				}
+				result[count] = pending;
+				count++;
 			}
 			return result;
 		}
