@@ -251,5 +251,26 @@ namespace TorriRen.Tests
             Assert.IsType<MyHMIDesigner.Form1>(FormMain.Editor[EditorHost.Field<int>(form, "iSelected")]);
             Assert.Equal(logged, log.Count);
         }
+
+        [Fact]
+        public void SaveAsOfATextFileWritesItsOwnTextAndLeavesTheOtherFiles()
+        {
+            FormMain form = EditorHost.Form;
+            string src = EditorHost.WriteProgram("firstone", "DEF firstone( )\r\nEND\r\n", "DEFDAT firstone\r\nENDDAT\r\n");
+            Open(form, src);
+            string txt = Path.Combine(Path.GetDirectoryName(src), "notes.txt");
+            File.WriteAllText(txt, "remember the gripper\r\n");
+            Open(form, txt);
+            Assert.NotEqual(IntPtr.Zero, form.FileListView().Handle);
+            string first = form.FileListView().Items[0].SubItems[2].Text;
+            bool module = form.bLoadModule;
+            form.bLoadModule = true;
+            string copy = Path.Combine(Path.GetDirectoryName(src), "notes2.txt");
+            using (AnswerSaveDialog("notes.txt", copy))
+                form.MenuItem16().PerformClick();
+            form.bLoadModule = module;
+            Assert.Contains("remember the gripper", File.ReadAllText(copy));
+            Assert.Equal(first, form.FileListView().Items[0].SubItems[2].Text);
+        }
     }
 }

@@ -242,7 +242,7 @@ namespace TorriRen
 					}
 				}
 				SetEditorLines(iEdit, stringLines, true);
-				if (Operators.CompareString(sBereich.ToUpper(), "RENAME", false) == 0)
+				if (Operators.CompareString(sBereich.ToUpper(), ("&RENAME" + StringTable.axp(291724062)).ToUpper(), false) == 0)
 				{
 					try
 					{
@@ -517,7 +517,7 @@ namespace TorriRen
 
 		private void SaveFile(string sFile)
 		{
-			int num = 0;
+			int num = -1;
 			try
 			{
 				if (!HasListItems(true))
