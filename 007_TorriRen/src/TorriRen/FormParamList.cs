@@ -153,10 +153,7 @@ namespace TorriRen
 
         private void ValueTextBox_TextChanged(object sender, EventArgs e)
         {
-            int index = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(NewLateBinding.LateGet(sender, null, "Parent", new object[] { }, null, null, null), null, "Parent", new object[] { }, null, null, null), null, "Name", new object[] {
-            "GroupBox",
-            string.Empty
-            }, null, null, null));
+            int index = Conversions.ToInteger(Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(sender, null, "Parent", new object[] { }, null, null, null), null, "Name", new object[] { }, null, null, null)).Replace("GroupBox", string.Empty));
             if (progressBars[index].Visible)
             {
                 try
