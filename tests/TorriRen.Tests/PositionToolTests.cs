@@ -439,6 +439,33 @@ namespace TorriRen.Tests
         }
     
         [Fact]
+        public void PositionRenameRenamesBothPointsOfACirc()
+        {
+            FormMain form = EditorHost.Form;
+            string program = "DEF ptools( )\r\n" +
+                ";FOLD PTP P1 CONT Vel=100 % PDAT1 Tool[1] Base[2];%{PE}%R 8.3.40,%MKUKATPBASIS,%CMOVE,%VPTP,%P 1:PTP, 2:P1, 3:C_PTP, 5:100, 7:PDAT1\r\n" +
+                "$BWDSTART=FALSE\r\nPDAT_ACT=PPDAT1\r\nFDAT_ACT=FP1\r\nBAS(#PTP_PARAMS,100)\r\nPTP XP1 C_PTP\r\n;ENDFOLD\r\n" +
+                ";FOLD CIRC P2 P3 Vel=2 m/s CPDAT2 Tool[1] Base[2];%{PE}%R 8.3.40,%MKUKATPBASIS,%CMOVE,%VCIRC,%P 1:CIRC, 2:P2, 3:P3, 4:, 6:2, 8:CPDAT2\r\n" +
+                "$BWDSTART=FALSE\r\nLDAT_ACT=LCPDAT2\r\nFDAT_ACT=FP3\r\nBAS(#CP_PARAMS,2)\r\nCIRC XP2, XP3\r\n;ENDFOLD\r\nLIN XP1\r\nEND\r\n";
+            string src = LoadPair(form, program);
+            WhileModal(() => EditorHost.Field<ToolStripButton>(form, "RenamePositionsToolStripButton").PerformClick(),
+                () => Listed("FormPositionRename", f => ((FormPositionRename)f).ListView1, f => ((FormPositionRename)f).pBusy) && Do("FormPositionRename", f =>
+                {
+                    FormPositionRename r = (FormPositionRename)f;
+                    r.TextBoxPrefix.Text = "P";
+                    r.OK_Button.PerformClick();
+                }),
+                () => Press("MessageBoxForm", "Yes"),
+                () => Press("MessageBoxForm", "OK"),
+                () => Do("FormPositionRename", f => f.Close()));
+            string prog = EditorOf(form, src).Text;
+            Assert.Contains(";FOLD CIRC P20 P30 Vel=2 m/s CPDAT2", prog);
+            Assert.Contains("FDAT_ACT=FP30\n", prog);
+            Assert.Contains("CIRC XP20, XP30\n", prog);
+            Assert.EndsWith("LIN XP10\nEND", prog.TrimEnd());
+        }
+
+        [Fact]
         public void PositionRenameRenamesTheFoldPointsInSrcAndDat()
         {
             FormMain form = EditorHost.Form;

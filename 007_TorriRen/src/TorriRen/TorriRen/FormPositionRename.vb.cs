@@ -86,6 +86,7 @@ namespace TorriRen
 						if (Strings.InStr(positionType, "(L2)", CompareMethod.Text) > 0)
 						{
 							isPair = true;
+							positionType = Strings.Trim(Strings.Replace(positionType, "(L2)", "", 1, -1, CompareMethod.Text));
 							oldSecondName = ListView1.CheckedItems[renamedCount + 1].SubItems[1].Text;
 							newSecondName = ListView1.CheckedItems[renamedCount + 1].SubItems[2].Text;
 						}
@@ -259,13 +260,13 @@ namespace TorriRen
 					else if (line.TrimStart().StartsWith("CIRC ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("CIRC", parts[1], fileName, sourceFile);
+						fListItems("CIRC (L2)", parts[1], fileName, sourceFile);
 						fListItems("CIRC", parts[2], fileName, sourceFile);
 					}
 					else if (line.TrimStart().StartsWith("SCIRC ", comparison))
 					{
 						parts = AppGlobals.GetForms().FormMain.SplitNonEmpty(line.Replace(',', ' '), " ");
-						fListItems("SCIRC", parts[1], fileName, sourceFile);
+						fListItems("SCIRC (L2)", parts[1], fileName, sourceFile);
 						fListItems("SCIRC", parts[2], fileName, sourceFile);
 					}
 
