@@ -39,7 +39,7 @@ namespace TorriRen
 				if (CancelRequested)
 				{
 					e.Cancel = true;
-					break;
+					return;
 				}
 			}
 			if (bCloseArchives)
