@@ -279,9 +279,9 @@ namespace TorriRen
 						text += "(*[EDE-IntellisenseStart]\r\n";
 						text += "EFT:FunctionParameters;\r\n";
 						text += "################################\r\n";
-						text = text + sFunc[i, 0].Replace("SAR", string.Empty).Replace("BIT", string.Empty).Replace("OUT ", string.Empty).Replace("IN ", string.Empty).Replace("IN-OUT ", string.Empty).Replace("IN-OUT", string.Empty) + "\r\n";
+						text = text + sFunc[i, 0].Replace("SAR", string.Empty).Replace("BIT", string.Empty).Replace("IN-OUT ", string.Empty).Replace("IN-OUT", string.Empty).Replace("OUT ", string.Empty).Replace("IN ", string.Empty) + "\r\n";
 						text += "((*[EDE-IntellisenseEnd]*) \r\n\r\n";
-						string[] array = Microsoft.VisualBasic.Strings.Split(sFunc[i, 0].Substring(sFunc[i, 0].IndexOf(";") + 1).Replace("(*", string.Empty).Replace("SAR", string.Empty).Replace("BIT", string.Empty).Replace("OUT ", string.Empty).Replace("IN ", string.Empty).Replace("IN-OUT ", string.Empty).Replace("IN-OUT", string.Empty), "|", -1, Microsoft.VisualBasic.CompareMethod.Binary);
+						string[] array = Microsoft.VisualBasic.Strings.Split(sFunc[i, 0].Substring(sFunc[i, 0].IndexOf(";") + 1).Replace("(*", string.Empty).Replace("SAR", string.Empty).Replace("BIT", string.Empty).Replace("IN-OUT ", string.Empty).Replace("IN-OUT", string.Empty).Replace("OUT ", string.Empty).Replace("IN ", string.Empty), "|", -1, Microsoft.VisualBasic.CompareMethod.Binary);
 						int num2 = array.Length - 1;
 						for (int j = 0; j <= num2; j++) {
 							array[j] = array[j].Trim();
