@@ -60,13 +60,17 @@ namespace TorriRen
                                     }
                                     else if (Operators.CompareString(FileLines[0], StringTable.axp(291711868), false) == 0)
                                     {
+                                        value = null;
                                         if (IsGoToOpen)
                                         {
                                             if (SecondNames.Length > checked(num + 3)) value = SecondNames[checked(num + 3)];
                                         }
                                         else if (SecondNames.Length > checked(num + 2)) value = SecondNames[checked(num + 2)];
-                                        value = Strings.Mid(value, checked(Strings.InStr(value, StringTable.axp(291721089), CompareMethod.Binary) + 1));
-                                        SetEntryValue(Index, value, 5, false);
+                                        if (value != null)
+                                        {
+                                            value = Strings.Mid(value, checked(Strings.InStr(value, StringTable.axp(291721089), CompareMethod.Binary) + 1));
+                                            SetEntryValue(Index, value, 5, false);
+                                        }
                                     }
                                 }
                                 ItemLabels[num] = new Label();
