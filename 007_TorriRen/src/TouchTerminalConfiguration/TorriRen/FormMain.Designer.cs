@@ -299,11 +299,11 @@ namespace TorriRen
                     break;
 
                 case Keys.Right:
-                    SendKeys.Send("{RIGHT}");
+                    SendKeys.Send(StringTable.axp(291754931));
                     break;
 
                 case Keys.Left:
-                    SendKeys.Send("{LEFT}");
+                    SendKeys.Send(StringTable.axp(291754943));
                     break;
             }
         }
@@ -322,11 +322,11 @@ namespace TorriRen
                         {
                             foreach (EditableListItem item in group.GetChildItems())
                             {
-                                match = item;
                                 if (Operators.CompareString(item.SubItems[1].Text, FileLines[1], false) == 0 &&
                                     Operators.CompareString(item.SubItems[2].Text, FileLines[2], false) == 0 &&
                                     Operators.CompareString(item.SubItems[4].Text, GetValueTextBox().Text, false) == 0)
                                 {
+                                    match = item;
                                     found = true;
                                     break;
                                 }
@@ -344,11 +344,11 @@ namespace TorriRen
                         {
                             foreach (EditableListItem item in group.GetChildItems())
                             {
-                                match = item;
                                 if (Operators.CompareString(item.SubItems[1].Text, FileLines[1], false) == 0 &&
                                     Operators.CompareString(item.SubItems[2].Text, FileLines[2], false) == 0 &&
                                     Operators.CompareString(item.SubItems[4].Text, GetValueTextBox().Text, false) == 0)
                                 {
+                                    match = item;
                                     found = true;
                                     break;
                                 }
