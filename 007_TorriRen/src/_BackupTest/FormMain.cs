@@ -232,6 +232,7 @@ namespace TorriRen
 					sEnum[i, 2] = string.Empty;
 					sEnum[i, 3] = string.Empty;
 					sEnum[i, 4] = string.Empty;
+					sEnum[i, 5] = string.Empty;
 				}
 			}
 		}
