@@ -404,6 +404,27 @@ namespace TorriRen.Tests
         }
     
         [Fact]
+        public void PdatRenameWithoutContainerRenumberingNumbersAllInOneRow()
+        {
+            FormMain form = EditorHost.Form;
+            LoadPair(form);
+            string[] listed = null;
+            WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "PdatRenameToolStripMenuItem").PerformClick(),
+                () => Listed("FormPdatRename", f => ((FormPdatRename)f).GetListView1(), f => ((FormPdatRename)f).GetPBusy()) && Do("FormPdatRename", f =>
+                {
+                    FormPdatRename r = (FormPdatRename)f;
+                    r.GetTextBoxPrefix().Text = "PDAT";
+                    r.GetTextBoxPrefixCP().Text = "CPDAT";
+                    r.GetTextBoxIndexFormat().Text = "0";
+                    r.GetTextBoxIndexStart().Text = "11";
+                    r.GetCheckBox1().Checked = false;
+                    listed = r.GetListView1().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + ">" + i.SubItems[2].Text).ToArray();
+                    f.Close();
+                }));
+            Assert.Equal(new[] { "PPDAT1>PPDAT11", "LCPDAT2>LCPDAT12", "PPDAT3>PPDAT13" }, listed);
+        }
+
+        [Fact]
         public void PdatRenameRenamesTheMotionDataInFoldsAndDat()
         {
             FormMain form = EditorHost.Form;

@@ -1410,7 +1410,7 @@ namespace TorriRen
 							{
 							item.SubItems[2].Text = "P" + this.GetTextBoxPrefix().Text + Strings.Format(mPoffset, Prefix) + this.GetTextBoxSuffix().Text;
 						} else {
-							item.SubItems[2].Text = "L" + this.GetTextBoxPrefixCP().Text + Strings.Format(TmpCont, Prefix) + this.GetTextBoxSuffix().Text;
+							item.SubItems[2].Text = "L" + this.GetTextBoxPrefixCP().Text + Strings.Format(mPoffset, Prefix) + this.GetTextBoxSuffix().Text;
 						}
 						mPoffset += mContainer;
 					}
