@@ -148,6 +148,21 @@ namespace TorriRen.Tests
         }
 
         [Fact]
+        public void MousePressInTheSplitViewsRightEditorMarksTheRightHalf()
+        {
+            FormMain form = EditorHost.Form;
+            RichTextBoxEx first = Open(form, Program);
+            RichTextBoxEx second = Open(form, Folded);
+            Click(form, "VerticalLayoutToolStripMenuItem"); // the first file goes into the right half
+            Assert.Same(form.GetButtonPanel(), first.Parent);
+            EditorHost.Call(first, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.True(EditorHost.Field<bool>(form, "CloseWhenEmpty"));
+            EditorHost.Call(second, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.False(EditorHost.Field<bool>(form, "CloseWhenEmpty"));
+            Click(form, "EditorOnlyToolStripMenuItem");
+        }
+
+        [Fact]
         public void EnterOnAFoldInTheFirstLineKeepsTheFoldLineWhole()
         {
             FormMain form = EditorHost.Form;

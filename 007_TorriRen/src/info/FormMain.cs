@@ -102,7 +102,7 @@ namespace TorriRen
 
 		private void OnEditorMouseDown(object e, MouseEventArgs f)
 		{
-			if (NewLateBinding.LateGet(e, null, "BackColor", new object[0], null, null, null) == (object)this.GetButtonPanel())
+			if (NewLateBinding.LateGet(e, null, "Parent", new object[0], null, null, null) == (object)this.GetButtonPanel())
 			{
 				this.CloseWhenEmpty = true;
 			}
