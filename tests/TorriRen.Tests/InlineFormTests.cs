@@ -187,6 +187,14 @@ namespace TorriRen.Tests
             form.SetEnvironment(dir, string.Empty, false, string.Empty);
 
             Assert.Equal("KUKATPBASIS", form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single().Text);
+
+            // an environment without a KRC folder still lists its KFDs
+            string bare = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "env" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(bare, "DATA"));
+            System.IO.File.Copy(System.IO.Path.Combine(dir, "DATA", "KUKATPBASIS.KFD"), System.IO.Path.Combine(bare, "DATA", "KUKATPBASIS.KFD"));
+            form.GetDocumentTabs().GetPages().CloseAll();
+            form.SetEnvironment(bare, string.Empty, false, string.Empty);
+            Assert.Equal("KUKATPBASIS", form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single().Text);
         }
 
         [Fact]

@@ -93,6 +93,7 @@ namespace TorriRen
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
+        this.nEditorNoSelChange = false;
         Exception exception = ex;
         this.ShowErrorDetails();
         ProjectData.ClearProjectError();
@@ -416,13 +417,13 @@ namespace TorriRen
         this.ClearEntryTable();
         this.ParseToolList(-1, string.Empty, string.Empty);
         this.ParseToolDefinitions(-1, string.Empty, string.Empty);
-        string[] files1 = Directory.GetFiles(this.sEnvPathKrc, StringTable.axp(291757270), SearchOption.AllDirectories);
+        string[] files1 = Operators.CompareString(this.sEnvPathKrc, string.Empty, false) == 0 ? new string[0] : Directory.GetFiles(this.sEnvPathKrc, StringTable.axp(291757270), SearchOption.AllDirectories);
         for (int index = 0; index < files1.Length; ++index)
         {
           string s2 = files1[index];
           this.ParseToolList(-1, s2, string.Empty);
         }
-        string[] files2 = Directory.GetFiles(this.sEnvPathKrc, StringTable.axp(291749955), SearchOption.AllDirectories);
+        string[] files2 = Operators.CompareString(this.sEnvPathKrc, string.Empty, false) == 0 ? new string[0] : Directory.GetFiles(this.sEnvPathKrc, StringTable.axp(291749955), SearchOption.AllDirectories);
         for (int index = 0; index < files2.Length; ++index)
         {
           string s2 = files2[index];
