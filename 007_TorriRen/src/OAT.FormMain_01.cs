@@ -692,6 +692,8 @@ namespace TorriRen
 					sFunc[i, 2] = string.Empty;
 					sFunc[i, 3] = string.Empty;
 					sFunc[i, 4] = string.Empty;
+					sFunc[i, 5] = string.Empty;
+					sFunc[i, 6] = string.Empty;
 				}
 				checked
 				{

@@ -51,6 +51,8 @@ namespace TorriRen
 					sFunc[i, 2] = string.Empty;
 					sFunc[i, 3] = string.Empty;
 					sFunc[i, 4] = string.Empty;
+					sFunc[i, 5] = string.Empty;
+					sFunc[i, 6] = string.Empty;
 				}
 			}
 		}
