@@ -206,7 +206,7 @@ namespace CMoveKss85
             krlCode.Append("\r\n");
             krlCode.AppendLine("$BWDSTART = FALSE");
             krlCode.AppendLine(string.Format("LDAT_ACT = L{0}", ilfParameters["Kuka.MoveDataName"]));
-            krlCode.AppendLine(string.Format("FDAT_ACT = {0}F{1}", isGlobalPoint ? "g" : "", ilfParameters["Kuka.PointName"]));
+            krlCode.AppendLine(string.Format("FDAT_ACT = {0}F{1}", isGlobalFrame ? "g" : "", ilfParameters["Kuka.PointName"]));
             krlCode.AppendLine(string.Format("BAS(#CP_PARAMS, {0})", ilfParameters["Kuka.VelocityPath"]));
             krlCode.AppendLine(string.Format("SET_CD_PARAMS ({0})", ilfParameters["Kuka.CurrentCDSetIndex"]));
             krlCode.AppendLine(string.Format("LIN {0}X{1}{2}", isGlobalPoint ? "g" : "", ilfParameters["Kuka.PointName"],
