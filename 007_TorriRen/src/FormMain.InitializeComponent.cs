@@ -82,7 +82,7 @@ namespace TorriRen
 			this.__nd817063b59e33eeb60e4eede(new ToolStripMenuItem());
 			this.__na1703e54fdb38597c423e22f(new ToolStripMenuItem());
 			this.GetInsertModeButton(new ToolStripButton());
-			this.__nf38aa5781fae83033013dabc(new ToolStripButton());
+			this.GetColumnModeButton(new ToolStripButton());
 			this.__nf48acdcf65107bfd02f67a71(new ToolStripMenuItem());
 			this.__n8657e5a50fc9f0cdb5247457(new ToolStripMenuItem());
 			this.ToolStripSeparator7 = new ToolStripSeparator();
@@ -109,11 +109,11 @@ namespace TorriRen
 			this.StatusIconLabel(new ToolStripStatusLabel());
 			this.StatusLabel1(new ToolStripStatusLabel());
 			this.PositionLabel(new ToolStripStatusLabel());
-			this.__nd2265f7fb29be379026c60a6(new Timer(this.Components));
+			this.StatusTimer(new Timer(this.Components));
 			this.__n4e864f12629e59bb815fc83f(new ToolStripButton());
 			this.__n4cfe212c390b38d62f5e3720(new ToolStripMenuItem());
 			this.ToolStripMenuItem5Separator = new ToolStripSeparator();
-			this.__n65556d02b0543a74e1ad7afe(new ToolStripMenuItem());
+			this.OpenButton(new ToolStripMenuItem());
 			this.IdleTimer(new Timer(this.Components));
 			this.SaveDialog(new SaveFileDialog());
 			this.FadeTimer(new Timer(this.Components));
@@ -136,7 +136,7 @@ namespace TorriRen
 			this.RecentFileMenuItem5(new ToolStripMenuItem());
 			this.__n1e900d7994f436d7db778f69(new ToolStripMenuItem());
 			this.PrintDialogCtrl(new PrintDialog());
-			this.__na0b4bbf57d0e28f004db617f(new PrintDocument());
+			this.PrintDocumentCtrl(new PrintDocument());
 			this.__nfe1b70604cae407a9dc3a638(new ToolStripButton());
 			this.__n5e1a90af8b0eb9e6c07de3d4(new ToolStripButton());
 			this.ToolStripMenuItem8Separator = new ToolStripSeparator();
@@ -153,7 +153,7 @@ namespace TorriRen
 			this.CharIndexLabel(new ToolStripStatusLabel());
 			this.GetStartupTimer(new Timer(this.Components));
 			this.__nd4259cb96cc9efd8abdfe63d(new Timer(this.Components));
-			this.__nd729439e68b70358dc5e7cb0(new ToolStripButton());
+			this.GetOverwriteModeButton(new ToolStripButton());
 			this.ViewModeMenuItem2(new ToolStripMenuItem());
 			this.ReinitKrcEditorToolStripMenuItem = new ToolStripMenuItem();
 			this.__n039c55144854d8194d1729ce(new ToolStripButton());

@@ -299,16 +299,6 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton GetOverwriteModeButton()
-        {
-            return this.__nd729439e68b70358dc5e7cb0();
-        }
-
-        internal virtual ToolStripButton GetColumnModeButton()
-        {
-            return this.__nf38aa5781fae83033013dabc();
-        }
-
         // Editor layout: one editor, or two side by side / one above the other.
         internal virtual ToolStripMenuItem EditorOnlyMenuItem()
         {
@@ -461,11 +451,6 @@ namespace TorriRen
             this.PrintDialog1 = a;
         }
 
-        internal virtual System.Drawing.Printing.PrintDocument PrintDocumentCtrl()
-        {
-            return this.__na0b4bbf57d0e28f004db617f();
-        }
-
         internal virtual EditorSession RichTextBoxPrintCtrl()
         {
             return this.GetEditorSession();
@@ -508,11 +493,6 @@ namespace TorriRen
             {
                 tmp.Tick += value;
             }
-        }
-
-        internal virtual System.Windows.Forms.Timer StatusTimer()
-        {
-            return this.__nd2265f7fb29be379026c60a6();
         }
 
         internal virtual System.Windows.Forms.Timer IdleTimer()

@@ -24,12 +24,6 @@ namespace TorriRen
             }
         }
 
-        // File > Save (MenuItem15)
-        internal virtual ToolStripMenuItem __nddba083ebaccf037c58390f9()
-        {
-            return SaveToolStripMenuItem;
-        }
-
         // File > "Save as" (text of the SaveFileAs dialog title); no field in the list, added above
         internal virtual ToolStripMenuItem __n722f7fec7c4bacc6e2bd4691()
         {
@@ -52,12 +46,6 @@ namespace TorriRen
             {
                 tmp.Click += value;
             }
-        }
-
-        // File > Save as... (MenuItem16)
-        internal virtual ToolStripMenuItem __nad760c2ce0ac7cfb5c9b7d84()
-        {
-            return SaveAsToolStripMenuItem;
         }
 
         // File > Save all (OpenAllListFiles)
@@ -274,12 +262,6 @@ namespace TorriRen
             {
                 tmp.Click += value;
             }
-        }
-
-        // Edit > Cut (MenuItem26)
-        internal virtual ToolStripMenuItem __n415bc0ff64bdd6fabd6c5f18()
-        {
-            return CutToolStripMenuItem;
         }
 
         // Edit > Delete line (OnDeleteLineClick)
@@ -570,18 +552,6 @@ namespace TorriRen
             }
         }
 
-        // View > ASCII view
-        internal virtual ToolStripMenuItem __n86389a76180f8e89124c2a62()
-        {
-            return AsciiViewToolStripMenuItem;
-        }
-
-        // View > Mixed view
-        internal virtual ToolStripMenuItem __nefe68e62c0105e555890e3ad()
-        {
-            return MixViewToolStripMenuItem;
-        }
-
         // View > Open/close all folds (ToggleList)
         internal virtual ToolStripMenuItem __n8657e5a50fc9f0cdb5247457()
         {
@@ -631,13 +601,8 @@ namespace TorriRen
         }
 
         // View > Folds write-protected
-        internal virtual ToolStripMenuItem __n65556d02b0543a74e1ad7afe()
-        {
-            return FoldsProtectedMenuItem;
-        }
-
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n65556d02b0543a74e1ad7afe(ToolStripMenuItem a)
+        internal virtual void OpenButton(ToolStripMenuItem a)
         {
             EventHandler value = OnSelectionToggled;
             ToolStripMenuItem tmp = FoldsProtectedMenuItem;
@@ -652,18 +617,6 @@ namespace TorriRen
             {
                 tmp.Click += value;
             }
-        }
-
-        // View > HMI view (ViewModeMenuItem1)
-        internal virtual ToolStripMenuItem __n70600d11b802a63fd5669dc3()
-        {
-            return HmiViewToolStripMenuItem;
-        }
-
-        // View > Syntax completion (GetSettingsMenuItem)
-        internal virtual ToolStripMenuItem __nafef49f630372ba08668ae55()
-        {
-            return miSyntaxCompletition;
         }
 
         // View > Word wrap
@@ -834,12 +787,6 @@ namespace TorriRen
             }
         }
 
-        // Tools > Adjust S/T (FormAdjustST title; MenuItemTwentyFour)
-        internal virtual ToolStripMenuItem __ndb8fd0f2ceb70bbd7aeaceec()
-        {
-            return AdjustStToolStripMenuItem;
-        }
-
         // Tools > Frame calculator (ShowCalculator)
         internal virtual ToolStripMenuItem __nb22f94debdc37b0a8c12ff00()
         {
@@ -864,12 +811,6 @@ namespace TorriRen
             }
         }
 
-        // Tools > Environment (GetActiveEnvironmentMenuItem)
-        internal virtual ToolStripMenuItem __n1a156b8fedf13f9114d48fa7()
-        {
-            return ActiveEnvironmentToolStripMenuItem;
-        }
-
         // Tools > Language (parent of the languages)
         internal virtual ToolStripMenuItem __n2a688e0d7a6084e96d68982a()
         {
@@ -880,24 +821,6 @@ namespace TorriRen
         internal virtual void __n2a688e0d7a6084e96d68982a(ToolStripMenuItem a)
         {
             LanguageToolStripMenuItem = a;
-        }
-
-        // Help (MenuItem33)
-        internal virtual ToolStripMenuItem __nb6636962e6c6eb72f00add70()
-        {
-            return HelpToolStripMenuItem;
-        }
-
-        // Help > About (MenuItem35)
-        internal virtual ToolStripMenuItem __nece64516d915411adffef5e1()
-        {
-            return InfoToolStripMenuItem;
-        }
-
-        // Paste button (ToolButton41)
-        internal virtual ToolStripButton __nffe6b396dc9b0b2916e65156()
-        {
-            return PasteToolStripButton;
         }
 
         // Comment out button (AddPrefixToLines)
@@ -1021,13 +944,13 @@ namespace TorriRen
         }
 
         // ASCII view button (MarkFailed)
-        internal virtual ToolStripButton __nf38aa5781fae83033013dabc()
+        internal virtual ToolStripButton GetColumnModeButton()
         {
             return AsciiViewToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nf38aa5781fae83033013dabc(ToolStripButton a)
+        internal virtual void GetColumnModeButton(ToolStripButton a)
         {
             EventHandler value = OnShowRecent;
             ToolStripButton tmp = AsciiViewToolStripButton;
@@ -1045,13 +968,13 @@ namespace TorriRen
         }
 
         // Mixed view button (MarkInProgress)
-        internal virtual ToolStripButton __nd729439e68b70358dc5e7cb0()
+        internal virtual ToolStripButton GetOverwriteModeButton()
         {
             return MixToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nd729439e68b70358dc5e7cb0(ToolStripButton a)
+        internal virtual void GetOverwriteModeButton(ToolStripButton a)
         {
             EventHandler value = OnSaveToolbarClick;
             ToolStripButton tmp = MixToolStripButton;
@@ -1090,12 +1013,6 @@ namespace TorriRen
             {
                 tmp.Click += value;
             }
-        }
-
-        // Rename PDAT button (FifthButton)
-        internal virtual ToolStripButton __neea5b15ca1f04d10db7cf7ba()
-        {
-            return PdatToolStripButton;
         }
 
         // Clean up .dat button (ShowDatClean)
@@ -1233,12 +1150,6 @@ namespace TorriRen
             }
         }
 
-        // file list > Close (MenuItem44)
-        internal virtual ToolStripMenuItem __nc6ed58b47910c34b9d7118c4()
-        {
-            return CloseToolStripMenuItem;
-        }
-
         // file list > Close module (SyncFileExtension)
         internal virtual ToolStripMenuItem __nadddf37d04748d299dcfeadb()
         {
@@ -1309,12 +1220,6 @@ namespace TorriRen
             {
                 tmp.Click += value;
             }
-        }
-
-        // Edit > Indent code (MenuItemTen)
-        internal virtual ToolStripMenuItem __nb61aaa3f0bced8f14316d7c5()
-        {
-            return CodeIndentToolStripMenuItem;
         }
 
         // editor > Cut (Cancel, as the Cut button)
@@ -1605,72 +1510,6 @@ namespace TorriRen
             }
         }
 
-        // explorer tool bar > Refresh (GetNewButton)
-        internal virtual ToolStripButton __n3ca759382c47f23ffab62c24()
-        {
-            return ToolStripButtonRefresh;
-        }
-
-        // explorer tool bar > Delete (GetDeleteButton)
-        internal virtual ToolStripButton __n4249792ea00be4bffeb9d4d3()
-        {
-            return ToolStripButtonDelete;
-        }
-
-        // archive > Add new file (MenuItemFour)
-        internal virtual ToolStripMenuItem __n8edadbaf46237cc42a111026()
-        {
-            return NewFileInArchiveToolStripMenuItem;
-        }
-
-        // Open folder in Explorer, second menu (MenuItemI)
-        internal virtual ToolStripMenuItem __nfed2f2269b12060446ce4677()
-        {
-            return OpenFolderInExplorerToolStripMenuItem1;
-        }
-
-        // TP-user menu > KFD file (MenuItemEight)
-        internal virtual ToolStripMenuItem __n7c00fe55e9873418d22501b4()
-        {
-            return KfdFileToolStripMenuItem;
-        }
-
-        // TP-user menu > Edit (MenuItemNine)
-        internal virtual ToolStripMenuItem __nfa10da71434d5dc3018eef9b()
-        {
-            return EditToolStripMenuItem1;
-        }
-
-        // "Computer" panel title (GetTabTitleLabel)
-        internal virtual Label __ne57eb1aa3bbedf9a16465db1()
-        {
-            return lblComputer;
-        }
-
-        // error list column (ColumnC)
-        internal virtual ColumnHeader __nb1ad09bfe8fabebce8d4d310()
-        {
-            return colErrCol;
-        }
-
-        // message list > Delete all (DeleteAllItem)
-        internal virtual ToolStripMenuItem __n3b990a5fbec27ac01729bbe5()
-        {
-            return DeleteAllToolStripMenuItem;
-        }
-
-        // robots tool bar > add robot (SecondButton)
-        internal virtual ToolStripButton __nb54c1933770d43bbad1dc063()
-        {
-            return btnAddRobot;
-        }
-
-        // inline-form default-value combo (GetLanguageCombo)
-        internal virtual ComboBox __n7e03bc5421b7ebef6cc95f3c()
-        {
-            return ComboIlfCmd;
-        }
-
         // inline-form default-value combo (GetLanguageCombo)
         internal virtual ComboBox cboDefaultValue()
         {
@@ -1678,13 +1517,13 @@ namespace TorriRen
         }
 
         // print document
-        internal virtual System.Drawing.Printing.PrintDocument __na0b4bbf57d0e28f004db617f()
+        internal virtual System.Drawing.Printing.PrintDocument PrintDocumentCtrl()
         {
             return PrintDocument1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __na0b4bbf57d0e28f004db617f(System.Drawing.Printing.PrintDocument a)
+        internal virtual void PrintDocumentCtrl(System.Drawing.Printing.PrintDocument a)
         {
             System.Drawing.Printing.PrintEventHandler value = ResetPrintPosition;
             System.Drawing.Printing.PrintPageEventHandler value2 = PrintPageContent;
@@ -1705,13 +1544,13 @@ namespace TorriRen
         }
 
         // timer stopped when the form closes
-        internal virtual Timer __nd2265f7fb29be379026c60a6()
+        internal virtual Timer StatusTimer()
         {
             return TimerRun;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nd2265f7fb29be379026c60a6(Timer a)
+        internal virtual void StatusTimer(Timer a)
         {
             EventHandler value = OnFormClosed;
             Timer tmp = TimerRun;

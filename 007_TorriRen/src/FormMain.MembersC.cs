@@ -56,18 +56,6 @@ namespace TorriRen
         private const string subDelimiterBraceOpen = "{";
         private const string subDelimiterBraceClose = "}";
 
-        // Pattern box of the explorer tool strip (FileTreeView lists the files matching its text).
-        internal virtual ToolStripComboBox __ne2af030a887147e3d57a2152()
-        {
-            return ToolStripComboPattern;
-        }
-
-        // Project tree (NavigationTree), collapsed after FormKop installed a package into its folder.
-        internal virtual FileTreeView __ne982c12f5b98adb052f05ecc()
-        {
-            return ExpTree2;
-        }
-
         // Log line (message, kind, start, length).
         internal void dcr(string a, string b, int c, int d)
         {

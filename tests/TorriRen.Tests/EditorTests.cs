@@ -45,10 +45,10 @@ namespace TorriRen.Tests
             {
                 (form.__n0cbc0f444a99eea390f77cee(), "Cu&t"), (form.__ncedbf4444d9ab285699ad83c(), "&Copy"), (form.__na421d738e9b9c860e1fdf870(), "&Paste"),
                 (form.GetReplaceMenuItem(), "Navigate backward"), (form.GetFindMenuItem(), "Navigate forward"), (form.__n0c729be671cc26b0ef1efa1a(), "Zoom in"),
-                (form.__n3ca759382c47f23ffab62c24(), "Refresh"), (form.__n4249792ea00be4bffeb9d4d3(), "Delete"), (form.FourthButton(), "Inline form settings"),
+                (form.GetNewButton(), "Refresh"), (form.GetDeleteButton(), "Delete"), (form.FourthButton(), "Inline form settings"),
                 (form.MenuItemY(), "Add files to archive"), (form.GetSaveMenuItem(), "Set as active environment"),
-                (form.__n7c00fe55e9873418d22501b4(), "KFD file"), (form.__nfa10da71434d5dc3018eef9b(), "&Edit"),
-                (form.__n3b990a5fbec27ac01729bbe5(), "Delete all"), (form.GetSecondResultColumn(), "Time"),
+                (form.MenuItemEight(), "KFD file"), (form.MenuItemNine(), "&Edit"),
+                (form.DeleteAllItem(), "Delete all"), (form.GetSecondResultColumn(), "Time"),
             };
             void AllShown()
             {

@@ -395,7 +395,7 @@ namespace TorriRen
 						this.CancelButton2.Dispose();
 						this.HintLabel.Dispose();
 						this.GetEditorToolbar().Visible = false;
-						this.__n7e03bc5421b7ebef6cc95f3c().Visible = false;
+						this.GetLanguageCombo().Visible = false;
 						int index = 0;
 						do
 						{

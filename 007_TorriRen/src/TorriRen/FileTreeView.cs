@@ -196,7 +196,7 @@ public sealed partial class FileTreeView : TreeView, IComparable
 
             string[] files = Directory.GetFiles(
                 text,
-                AppGlobals.GetForms().ejj().__ne2af030a887147e3d57a2152().Text
+                AppGlobals.GetForms().ejj().GetEncodingSelector().Text
             );
             Array.Sort(files);
             string[] array2 = files;

@@ -225,7 +225,7 @@ namespace TorriRen
                     RefreshPackages();
                     try
                     {
-                        AppGlobals.GetForms().ejj().__ne982c12f5b98adb052f05ecc().CollapseAll();
+                        AppGlobals.GetForms().ejj().NavigationTree().CollapseAll();
                     }
                     catch (Exception ex)
                     {

@@ -383,7 +383,7 @@ namespace TorriRen
         {
             if (HasListItems(true) == true)
             {
-                __na0b4bbf57d0e28f004db617f().Print();
+                PrintDocumentCtrl().Print();
             }
         }
         private void OnFirstActionClick(object a, EventArgs b)
@@ -682,7 +682,7 @@ namespace TorriRen
         }
         private void OnFormClosed(object a, EventArgs b)
         {
-            __nd2265f7fb29be379026c60a6().Enabled = false;
+            StatusTimer().Enabled = false;
             if (!bTestEnd)
             {
                 try
