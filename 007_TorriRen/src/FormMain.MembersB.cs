@@ -25,13 +25,13 @@ namespace TorriRen
         }
 
         // File > "Save as" (text of the SaveFileAs dialog title); no field in the list, added above
-        internal virtual ToolStripMenuItem __n722f7fec7c4bacc6e2bd4691()
+        internal virtual ToolStripMenuItem SaveModuleAsMenuItem()
         {
             return SaveModuleAsToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n722f7fec7c4bacc6e2bd4691(ToolStripMenuItem a)
+        internal virtual void SaveModuleAsMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnSaveModuleAsClick;
             ToolStripMenuItem tmp = SaveModuleAsToolStripMenuItem;
@@ -49,13 +49,13 @@ namespace TorriRen
         }
 
         // File > Save all (OpenAllListFiles)
-        internal virtual ToolStripMenuItem __n5b6f14560e936ff5ffb7bce2()
+        internal virtual ToolStripMenuItem SaveAllMenuItem()
         {
             return SaveAllToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n5b6f14560e936ff5ffb7bce2(ToolStripMenuItem a)
+        internal virtual void SaveAllMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnNavigateBack;
             ToolStripMenuItem tmp = SaveAllToolStripMenuItem;
@@ -73,13 +73,13 @@ namespace TorriRen
         }
 
         // File > Close module (SyncFileExtension)
-        internal virtual ToolStripMenuItem __nd6f52586c1f323142d9178da()
+        internal virtual ToolStripMenuItem CloseModuleMenuItem()
         {
             return CloseModuleToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nd6f52586c1f323142d9178da(ToolStripMenuItem a)
+        internal virtual void CloseModuleMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnMenuRefreshClick;
             ToolStripMenuItem tmp = CloseModuleToolStripMenuItem;
@@ -97,13 +97,13 @@ namespace TorriRen
         }
 
         // File > File attributes (ShowSettingsDialog)
-        internal virtual ToolStripMenuItem __nf0644e433543ffe72405e8cf()
+        internal virtual ToolStripMenuItem FileAttributesMenuItem()
         {
             return PropertiesToolStripMenuItem2;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nf0644e433543ffe72405e8cf(ToolStripMenuItem a)
+        internal virtual void FileAttributesMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnOpenPanelClick;
             ToolStripMenuItem tmp = PropertiesToolStripMenuItem2;
@@ -241,13 +241,13 @@ namespace TorriRen
         }
 
         // File > Browse to (vRefreshTreeView)
-        internal virtual ToolStripMenuItem __n033fa8eb8dde0f50e5da6a8f()
+        internal virtual ToolStripMenuItem ShowInExplorerMenuItem()
         {
             return BrowseToToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n033fa8eb8dde0f50e5da6a8f(ToolStripMenuItem a)
+        internal virtual void ShowInExplorerMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = deleteToolStripMenuItem_Click;
             ToolStripMenuItem tmp = BrowseToToolStripMenuItem;
@@ -265,13 +265,13 @@ namespace TorriRen
         }
 
         // Edit > Delete line (OnDeleteLineClick)
-        internal virtual ToolStripMenuItem __nd031358d518deab4eb624c12()
+        internal virtual ToolStripMenuItem DeleteLineMenuItem()
         {
             return DeleteLineToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nd031358d518deab4eb624c12(ToolStripMenuItem a)
+        internal virtual void DeleteLineMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnDeleteLineClick;
             ToolStripMenuItem tmp = DeleteLineToolStripMenuItem;
@@ -289,13 +289,13 @@ namespace TorriRen
         }
 
         // Edit > Find (ShowSearchDialog)
-        internal virtual ToolStripMenuItem __nf4605b985a397368fac25309()
+        internal virtual ToolStripMenuItem FindMenuItem()
         {
             return FindToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nf4605b985a397368fac25309(ToolStripMenuItem a)
+        internal virtual void FindMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnShowSearchClick;
             ToolStripMenuItem tmp = FindToolStripMenuItem;
@@ -313,13 +313,13 @@ namespace TorriRen
         }
 
         // Edit > Replace (ShowFindNextDialog)
-        internal virtual ToolStripMenuItem __n1e900d7994f436d7db778f69()
+        internal virtual ToolStripMenuItem ReplaceMenuItem()
         {
             return ReplaceToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n1e900d7994f436d7db778f69(ToolStripMenuItem a)
+        internal virtual void ReplaceMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnFindNextClick;
             ToolStripMenuItem tmp = ReplaceToolStripMenuItem;
@@ -337,13 +337,13 @@ namespace TorriRen
         }
 
         // Edit > Comment out (AddPrefixToLines)
-        internal virtual ToolStripMenuItem __nf06ac618f4c46d150b350daf()
+        internal virtual ToolStripMenuItem CommentOutMenuItem()
         {
             return CommentOutSelectedToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nf06ac618f4c46d150b350daf(ToolStripMenuItem a)
+        internal virtual void CommentOutMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnExportMenuClick;
             ToolStripMenuItem tmp = CommentOutSelectedToolStripMenuItem;
@@ -361,13 +361,13 @@ namespace TorriRen
         }
 
         // Edit > Uncomment (RemovePrefixFromLines)
-        internal virtual ToolStripMenuItem __n5e08fa1a0a1e448076b3a9a3()
+        internal virtual ToolStripMenuItem UncommentMenuItem()
         {
             return CommentInSelectedToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n5e08fa1a0a1e448076b3a9a3(ToolStripMenuItem a)
+        internal virtual void UncommentMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnRemovePrefixMenuClick;
             ToolStripMenuItem tmp = CommentInSelectedToolStripMenuItem;
@@ -385,13 +385,13 @@ namespace TorriRen
         }
 
         // Edit > Uppercase (RewriteSelectedLines)
-        internal virtual ToolStripMenuItem __n1e4d7e9997bd0370ed4a617b()
+        internal virtual ToolStripMenuItem UppercaseMenuItem()
         {
             return UppercaseToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n1e4d7e9997bd0370ed4a617b(ToolStripMenuItem a)
+        internal virtual void UppercaseMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = BoldMenuClick;
             ToolStripMenuItem tmp = UppercaseToolStripMenuItem1;
@@ -409,13 +409,13 @@ namespace TorriRen
         }
 
         // Edit > Lowercase (RewriteSelectedLinesFromAltProperty)
-        internal virtual ToolStripMenuItem __n20e690870c466794db96e259()
+        internal virtual ToolStripMenuItem LowercaseMenuItem()
         {
             return LowercaseToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n20e690870c466794db96e259(ToolStripMenuItem a)
+        internal virtual void LowercaseMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = UnderlineMenuClick;
             ToolStripMenuItem tmp = LowercaseToolStripMenuItem;
@@ -433,13 +433,13 @@ namespace TorriRen
         }
 
         // Edit > Capitalize (CapitalizeWords)
-        internal virtual ToolStripMenuItem __nccce2a07f88e6e8198ada8f5()
+        internal virtual ToolStripMenuItem CapitalizeMenuItem()
         {
             return CapitalizeToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nccce2a07f88e6e8198ada8f5(ToolStripMenuItem a)
+        internal virtual void CapitalizeMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = StrikeMenuClick;
             ToolStripMenuItem tmp = CapitalizeToolStripMenuItem;
@@ -457,13 +457,13 @@ namespace TorriRen
         }
 
         // Edit > Swap case (InvertLetterCase)
-        internal virtual ToolStripMenuItem __na610622028fc8838aac74df7()
+        internal virtual ToolStripMenuItem SwapCaseMenuItem()
         {
             return SwapCaseToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __na610622028fc8838aac74df7(ToolStripMenuItem a)
+        internal virtual void SwapCaseMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = ItalicMenuClick;
             ToolStripMenuItem tmp = SwapCaseToolStripMenuItem;
@@ -553,13 +553,13 @@ namespace TorriRen
         }
 
         // View > Open/close all folds (ToggleList)
-        internal virtual ToolStripMenuItem __n8657e5a50fc9f0cdb5247457()
+        internal virtual ToolStripMenuItem OpenCloseAllFoldsMenuItem()
         {
             return OpenCloseAllFoldsToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n8657e5a50fc9f0cdb5247457(ToolStripMenuItem a)
+        internal virtual void OpenCloseAllFoldsMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnRefreshView;
             ToolStripMenuItem tmp = OpenCloseAllFoldsToolStripMenuItem;
@@ -577,13 +577,13 @@ namespace TorriRen
         }
 
         // View > Open/close current fold (ApplyEditOperation(-1))
-        internal virtual ToolStripMenuItem __nf48acdcf65107bfd02f67a71()
+        internal virtual ToolStripMenuItem OpenCloseCurrentFoldMenuItem()
         {
             return OpenCurrentFoldToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nf48acdcf65107bfd02f67a71(ToolStripMenuItem a)
+        internal virtual void OpenCloseCurrentFoldMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnFirstEdit;
             ToolStripMenuItem tmp = OpenCurrentFoldToolStripMenuItem;
@@ -620,13 +620,13 @@ namespace TorriRen
         }
 
         // View > Word wrap
-        internal virtual ToolStripMenuItem __n4cfe212c390b38d62f5e3720()
+        internal virtual ToolStripMenuItem WordWrapMenuItem()
         {
             return WordWrapToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n4cfe212c390b38d62f5e3720(ToolStripMenuItem a)
+        internal virtual void WordWrapMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnEnabledToggled;
             ToolStripMenuItem tmp = WordWrapToolStripMenuItem;
@@ -644,13 +644,13 @@ namespace TorriRen
         }
 
         // View > Zoom in
-        internal virtual ToolStripMenuItem __n0c729be671cc26b0ef1efa1a()
+        internal virtual ToolStripMenuItem ZoomInMenuItem()
         {
             return ZoomToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n0c729be671cc26b0ef1efa1a(ToolStripMenuItem a)
+        internal virtual void ZoomInMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = ZoomInClick;
             ToolStripMenuItem tmp = ZoomToolStripMenuItem;
@@ -668,13 +668,13 @@ namespace TorriRen
         }
 
         // View > Object browser (FormObjectBrowser)
-        internal virtual ToolStripMenuItem __n80c0a3408a79c525c5ff6308()
+        internal virtual ToolStripMenuItem ObjectBrowserMenuItem()
         {
             return ObjectBrowserToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n80c0a3408a79c525c5ff6308(ToolStripMenuItem a)
+        internal virtual void ObjectBrowserMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = ShowPanelFromMenu;
             ToolStripMenuItem tmp = ObjectBrowserToolStripMenuItem;
@@ -692,13 +692,13 @@ namespace TorriRen
         }
 
         // Tools > Edit inline form (ExecuteCommand)
-        internal virtual ToolStripMenuItem __n8e29f5cf2374f3ff5f73ed2f()
+        internal virtual ToolStripMenuItem EditInlineFormMenuItem()
         {
             return OpenInlineFormToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n8e29f5cf2374f3ff5f73ed2f(ToolStripMenuItem a)
+        internal virtual void EditInlineFormMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnToggleLayout;
             ToolStripMenuItem tmp = OpenInlineFormToolStripMenuItem;
@@ -716,13 +716,13 @@ namespace TorriRen
         }
 
         // Tools > Rename positions (ShowPositionRename)
-        internal virtual ToolStripMenuItem __nd817063b59e33eeb60e4eede()
+        internal virtual ToolStripMenuItem RenamePositionsMenuItem()
         {
             return RenamePositionsToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nd817063b59e33eeb60e4eede(ToolStripMenuItem a)
+        internal virtual void RenamePositionsMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = ReloadClick;
             ToolStripMenuItem tmp = RenamePositionsToolStripMenuItem;
@@ -740,13 +740,13 @@ namespace TorriRen
         }
 
         // Tools > Clean up .dat (ShowDatClean)
-        internal virtual ToolStripMenuItem __na1703e54fdb38597c423e22f()
+        internal virtual ToolStripMenuItem CleanUpDatMenuItem()
         {
             return ClearDataListToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __na1703e54fdb38597c423e22f(ToolStripMenuItem a)
+        internal virtual void CleanUpDatMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnDatCleanMenuClick;
             ToolStripMenuItem tmp = ClearDataListToolStripMenuItem;
@@ -764,13 +764,13 @@ namespace TorriRen
         }
 
         // Tools > Point transformation (FormPosTransformation title)
-        internal virtual ToolStripMenuItem __n227389f85a4b96cef45723d3()
+        internal virtual ToolStripMenuItem PointTransformationMenuItem()
         {
             return PointTransformationToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n227389f85a4b96cef45723d3(ToolStripMenuItem a)
+        internal virtual void PointTransformationMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OpenPosTransformationFromMenu;
             ToolStripMenuItem tmp = PointTransformationToolStripMenuItem;
@@ -788,13 +788,13 @@ namespace TorriRen
         }
 
         // Tools > Frame calculator (ShowCalculator)
-        internal virtual ToolStripMenuItem __nb22f94debdc37b0a8c12ff00()
+        internal virtual ToolStripMenuItem FrameCalculatorMenuItem()
         {
             return CalculatorToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nb22f94debdc37b0a8c12ff00(ToolStripMenuItem a)
+        internal virtual void FrameCalculatorMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OpenCalculatorFromMenu;
             ToolStripMenuItem tmp = CalculatorToolStripMenuItem;
@@ -812,25 +812,25 @@ namespace TorriRen
         }
 
         // Tools > Language (parent of the languages)
-        internal virtual ToolStripMenuItem __n2a688e0d7a6084e96d68982a()
+        internal virtual ToolStripMenuItem LanguageMenuItem()
         {
             return LanguageToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n2a688e0d7a6084e96d68982a(ToolStripMenuItem a)
+        internal virtual void LanguageMenuItem(ToolStripMenuItem a)
         {
             LanguageToolStripMenuItem = a;
         }
 
         // Comment out button (AddPrefixToLines)
-        internal virtual ToolStripButton __n039c55144854d8194d1729ce()
+        internal virtual ToolStripButton CommentOutButton()
         {
             return ToolStripButtonComOut;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n039c55144854d8194d1729ce(ToolStripButton a)
+        internal virtual void CommentOutButton(ToolStripButton a)
         {
             EventHandler value = OnExportToolbarClick;
             ToolStripButton tmp = ToolStripButtonComOut;
@@ -848,13 +848,13 @@ namespace TorriRen
         }
 
         // Uncomment button (RemovePrefixFromLines)
-        internal virtual ToolStripButton __neb24b36fb1dc19adead53790()
+        internal virtual ToolStripButton UncommentButton()
         {
             return ToolStripButtonComIn;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __neb24b36fb1dc19adead53790(ToolStripButton a)
+        internal virtual void UncommentButton(ToolStripButton a)
         {
             EventHandler value = OnRemovePrefixButtonClick;
             ToolStripButton tmp = ToolStripButtonComIn;
@@ -872,13 +872,13 @@ namespace TorriRen
         }
 
         // Open/close all folds button (ToggleList)
-        internal virtual ToolStripButton __n11876081575c4c127974b26a()
+        internal virtual ToolStripButton OpenCloseAllFoldsButton()
         {
             return FoldAllToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n11876081575c4c127974b26a(ToolStripButton a)
+        internal virtual void OpenCloseAllFoldsButton(ToolStripButton a)
         {
             EventHandler value = ListButtonClick;
             ToolStripButton tmp = FoldAllToolStripButton;
@@ -896,13 +896,13 @@ namespace TorriRen
         }
 
         // Open/close current fold button (ApplyEditOperation(-1))
-        internal virtual ToolStripButton __n1ad7b7dc393cf92fe16fbbf4()
+        internal virtual ToolStripButton OpenCloseCurrentFoldButton()
         {
             return Fold1ToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n1ad7b7dc393cf92fe16fbbf4(ToolStripButton a)
+        internal virtual void OpenCloseCurrentFoldButton(ToolStripButton a)
         {
             EventHandler value = OnEditStarted;
             ToolStripButton tmp = Fold1ToolStripButton;
@@ -920,13 +920,13 @@ namespace TorriRen
         }
 
         // Folds write-protected button
-        internal virtual ToolStripButton __nb0a950857ef207be334e02bf()
+        internal virtual ToolStripButton FoldsProtectedButton()
         {
             return ToolStripButton1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nb0a950857ef207be334e02bf(ToolStripButton a)
+        internal virtual void FoldsProtectedButton(ToolStripButton a)
         {
             EventHandler value = OnSelectionToggled;
             ToolStripButton tmp = ToolStripButton1;
@@ -992,13 +992,13 @@ namespace TorriRen
         }
 
         // Edit inline form button (ExecuteCommand)
-        internal virtual ToolStripButton __n4e864f12629e59bb815fc83f()
+        internal virtual ToolStripButton EditInlineFormButton()
         {
             return OpenInlineFormToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n4e864f12629e59bb815fc83f(ToolStripButton a)
+        internal virtual void EditInlineFormButton(ToolStripButton a)
         {
             EventHandler value = OnToggleLayout;
             ToolStripButton tmp = OpenInlineFormToolStripButton;
@@ -1016,13 +1016,13 @@ namespace TorriRen
         }
 
         // Clean up .dat button (ShowDatClean)
-        internal virtual ToolStripButton __nfef6eb1923b15938d704f3eb()
+        internal virtual ToolStripButton CleanUpDatButton()
         {
             return ClearDataListToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nfef6eb1923b15938d704f3eb(ToolStripButton a)
+        internal virtual void CleanUpDatButton(ToolStripButton a)
         {
             EventHandler value = OnDatCleanToolbarClick;
             ToolStripButton tmp = ClearDataListToolStripButton;
@@ -1040,13 +1040,13 @@ namespace TorriRen
         }
 
         // Point transformation button
-        internal virtual ToolStripButton __nfe1b70604cae407a9dc3a638()
+        internal virtual ToolStripButton PointTransformationButton()
         {
             return TransformationToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nfe1b70604cae407a9dc3a638(ToolStripButton a)
+        internal virtual void PointTransformationButton(ToolStripButton a)
         {
             EventHandler value = OpenPosTransformationFromToolbar;
             ToolStripButton tmp = TransformationToolStripButton;
@@ -1064,13 +1064,13 @@ namespace TorriRen
         }
 
         // Frame calculator button
-        internal virtual ToolStripButton __n5e1a90af8b0eb9e6c07de3d4()
+        internal virtual ToolStripButton FrameCalculatorButton()
         {
             return CalculatorToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n5e1a90af8b0eb9e6c07de3d4(ToolStripButton a)
+        internal virtual void FrameCalculatorButton(ToolStripButton a)
         {
             EventHandler value = OpenCalculatorFromToolbar;
             ToolStripButton tmp = CalculatorToolStripButton;
@@ -1088,13 +1088,13 @@ namespace TorriRen
         }
 
         // Object browser button
-        internal virtual ToolStripButton __n521634c2113b6c1e386e9ffc()
+        internal virtual ToolStripButton ObjectBrowserButton()
         {
             return ObjectBrowserToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n521634c2113b6c1e386e9ffc(ToolStripButton a)
+        internal virtual void ObjectBrowserButton(ToolStripButton a)
         {
             EventHandler value = ShowPanelFromToolbar;
             ToolStripButton tmp = ObjectBrowserToolStripButton;
@@ -1112,13 +1112,13 @@ namespace TorriRen
         }
 
         // tool bar button after MyHMI Designer
-        internal virtual ToolStripButton __nfae01e5fc6dff6efab8786a0()
+        internal virtual ToolStripButton CloseToolbarButton()
         {
             return ToolStripButton2;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nfae01e5fc6dff6efab8786a0(ToolStripButton a)
+        internal virtual void CloseToolbarButton(ToolStripButton a)
         {
             ToolStripButton2 = a;
         }
@@ -1151,13 +1151,13 @@ namespace TorriRen
         }
 
         // file list > Close module (SyncFileExtension)
-        internal virtual ToolStripMenuItem __nadddf37d04748d299dcfeadb()
+        internal virtual ToolStripMenuItem FileListCloseModuleMenuItem()
         {
             return CloseModuleToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nadddf37d04748d299dcfeadb(ToolStripMenuItem a)
+        internal virtual void FileListCloseModuleMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnToolbarRefreshClick;
             ToolStripMenuItem tmp = CloseModuleToolStripMenuItem1;
@@ -1175,13 +1175,13 @@ namespace TorriRen
         }
 
         // file list > Close all (ProcessAllItems)
-        internal virtual ToolStripMenuItem __n3a4795c77e7d864aeac01b4d()
+        internal virtual ToolStripMenuItem FileListCloseAllMenuItem()
         {
             return CloseAllToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n3a4795c77e7d864aeac01b4d(ToolStripMenuItem a)
+        internal virtual void FileListCloseAllMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnHelpClick;
             ToolStripMenuItem tmp = CloseAllToolStripMenuItem1;
@@ -1199,13 +1199,13 @@ namespace TorriRen
         }
 
         // file list > Browse to (vRefreshTreeView)
-        internal virtual ToolStripMenuItem __nccac91974cd8b48861f1357d()
+        internal virtual ToolStripMenuItem FileListShowInExplorerMenuItem()
         {
             return BrowseToToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nccac91974cd8b48861f1357d(ToolStripMenuItem a)
+        internal virtual void FileListShowInExplorerMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = createToolStripMenuItem_Click;
             ToolStripMenuItem tmp = BrowseToToolStripMenuItem1;
@@ -1223,13 +1223,13 @@ namespace TorriRen
         }
 
         // editor > Cut (Cancel, as the Cut button)
-        internal virtual ToolStripMenuItem __n0cbc0f444a99eea390f77cee()
+        internal virtual ToolStripMenuItem EditorCutMenuItem()
         {
             return CopyToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n0cbc0f444a99eea390f77cee(ToolStripMenuItem a)
+        internal virtual void EditorCutMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnFirstActionClick;
             ToolStripMenuItem tmp = CopyToolStripMenuItem1;
@@ -1247,13 +1247,13 @@ namespace TorriRen
         }
 
         // editor > Copy (RunSearch, as the Copy button)
-        internal virtual ToolStripMenuItem __ncedbf4444d9ab285699ad83c()
+        internal virtual ToolStripMenuItem EditorCopyMenuItem()
         {
             return CopyToolStripMenuItem2;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __ncedbf4444d9ab285699ad83c(ToolStripMenuItem a)
+        internal virtual void EditorCopyMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnSecondActionClick;
             ToolStripMenuItem tmp = CopyToolStripMenuItem2;
@@ -1271,13 +1271,13 @@ namespace TorriRen
         }
 
         // editor > Paste (PasteFromClipboard)
-        internal virtual ToolStripMenuItem __na421d738e9b9c860e1fdf870()
+        internal virtual ToolStripMenuItem EditorPasteMenuItem()
         {
             return PasteToolStripMenuItem2;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __na421d738e9b9c860e1fdf870(ToolStripMenuItem a)
+        internal virtual void EditorPasteMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnThirdActionClick;
             ToolStripMenuItem tmp = PasteToolStripMenuItem2;
@@ -1295,13 +1295,13 @@ namespace TorriRen
         }
 
         // editor > Find (selected text)
-        internal virtual ToolStripMenuItem __n3629babc8a2078f320c61bd2()
+        internal virtual ToolStripMenuItem EditorFindMenuItem()
         {
             return FindToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n3629babc8a2078f320c61bd2(ToolStripMenuItem a)
+        internal virtual void EditorFindMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = SearchSelectedEditor;
             ToolStripMenuItem tmp = FindToolStripMenuItem1;
@@ -1319,13 +1319,13 @@ namespace TorriRen
         }
 
         // editor > Delete line (OnDeleteLineClick)
-        internal virtual ToolStripMenuItem __n7961087b0a88f58dfeddfcb4()
+        internal virtual ToolStripMenuItem EditorDeleteLineMenuItem()
         {
             return DeleteLineToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n7961087b0a88f58dfeddfcb4(ToolStripMenuItem a)
+        internal virtual void EditorDeleteLineMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnDeleteLineClick;
             ToolStripMenuItem tmp = DeleteLineToolStripMenuItem1;
@@ -1343,13 +1343,13 @@ namespace TorriRen
         }
 
         // editor > Select all
-        internal virtual ToolStripMenuItem __nade224bb60186b71373bfe73()
+        internal virtual ToolStripMenuItem EditorSelectAllMenuItem()
         {
             return SelectAllMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nade224bb60186b71373bfe73(ToolStripMenuItem a)
+        internal virtual void EditorSelectAllMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnSendKeysClick;
             ToolStripMenuItem tmp = SelectAllMenuItem;
@@ -1367,13 +1367,13 @@ namespace TorriRen
         }
 
         // editor > Comment out (AddPrefixToLines)
-        internal virtual ToolStripMenuItem __n90101922611d55824941d2c6()
+        internal virtual ToolStripMenuItem EditorCommentOutMenuItem()
         {
             return CommentOutSelectedToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n90101922611d55824941d2c6(ToolStripMenuItem a)
+        internal virtual void EditorCommentOutMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnAddPrefixButtonClick;
             ToolStripMenuItem tmp = CommentOutSelectedToolStripMenuItem1;
@@ -1391,13 +1391,13 @@ namespace TorriRen
         }
 
         // editor > Uncomment (RemovePrefixFromLines)
-        internal virtual ToolStripMenuItem __n9b2d2af4c52d7285c2d27d33()
+        internal virtual ToolStripMenuItem EditorUncommentMenuItem()
         {
             return CommentInSelectedToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n9b2d2af4c52d7285c2d27d33(ToolStripMenuItem a)
+        internal virtual void EditorUncommentMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnRemovePrefixToolClick;
             ToolStripMenuItem tmp = CommentInSelectedToolStripMenuItem1;
@@ -1415,13 +1415,13 @@ namespace TorriRen
         }
 
         // editor > Uppercase
-        internal virtual ToolStripMenuItem __n5ef30289f22788103d23f362()
+        internal virtual ToolStripMenuItem EditorUppercaseMenuItem()
         {
             return UppercaseToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n5ef30289f22788103d23f362(ToolStripMenuItem a)
+        internal virtual void EditorUppercaseMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = BoldButtonClick;
             ToolStripMenuItem tmp = UppercaseToolStripMenuItem;
@@ -1439,13 +1439,13 @@ namespace TorriRen
         }
 
         // editor > Lowercase
-        internal virtual ToolStripMenuItem __nf1ca9bb4896d53d8858a2b5c()
+        internal virtual ToolStripMenuItem EditorLowercaseMenuItem()
         {
             return LowercaseToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nf1ca9bb4896d53d8858a2b5c(ToolStripMenuItem a)
+        internal virtual void EditorLowercaseMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = UnderlineButtonClick;
             ToolStripMenuItem tmp = LowercaseToolStripMenuItem1;
@@ -1463,13 +1463,13 @@ namespace TorriRen
         }
 
         // editor > Capitalize
-        internal virtual ToolStripMenuItem __n97e774b9a85b2d9e462be29a()
+        internal virtual ToolStripMenuItem EditorCapitalizeMenuItem()
         {
             return CapitalizeToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n97e774b9a85b2d9e462be29a(ToolStripMenuItem a)
+        internal virtual void EditorCapitalizeMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = StrikeButtonClick;
             ToolStripMenuItem tmp = CapitalizeToolStripMenuItem1;
@@ -1487,13 +1487,13 @@ namespace TorriRen
         }
 
         // editor > Swap case
-        internal virtual ToolStripMenuItem __n9727f3630edbd97d8bde3a52()
+        internal virtual ToolStripMenuItem EditorSwapCaseMenuItem()
         {
             return SwapCaseToolStripMenuItem1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n9727f3630edbd97d8bde3a52(ToolStripMenuItem a)
+        internal virtual void EditorSwapCaseMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = ItalicButtonClick;
             ToolStripMenuItem tmp = SwapCaseToolStripMenuItem1;
@@ -1568,13 +1568,13 @@ namespace TorriRen
         }
 
         // WaitMilliseconds timer
-        internal virtual Timer __nd4259cb96cc9efd8abdfe63d()
+        internal virtual Timer WaitTimer()
         {
             return TimerSleep;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nd4259cb96cc9efd8abdfe63d(Timer a)
+        internal virtual void WaitTimer(Timer a)
         {
             EventHandler value = OnWaitTimerTick;
             Timer tmp = TimerSleep;

@@ -70,7 +70,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             RichTextBoxEx editor = Open(form, "cnt", "DEF cnt( )\r\n  INT count, Count\r\n  count = count + 1\r\n  recount = Count\r\nEND\r\n");
-            form.__nf4605b985a397368fac25309().PerformClick();
+            form.FindMenuItem().PerformClick();
             FormSearch search = AppGlobals.GetForms().GetFormSearch();
             try
             {
@@ -89,7 +89,7 @@ namespace TorriRen.Tests
                 search.CountButton().PerformClick();
                 Assert.StartsWith("3 ", LastMessage(form));
 
-                form.__n1e900d7994f436d7db778f69().PerformClick();
+                form.ReplaceMenuItem().PerformClick();
                 search.SearchForCombo2().Text = "count";
                 search.ReplaceWithCombo().Text = "n";
                 search.ReplaceCheckBox8().Checked = true; // "Search upwards" does not narrow Replace all
@@ -110,7 +110,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             RichTextBoxEx editor = Open(form, "mrk", "DEF mrk( )\r\n  INT count, Count\r\n  count = count + 1\r\n  recount = Count\r\nEND\r\n");
-            form.__nf4605b985a397368fac25309().PerformClick();
+            form.FindMenuItem().PerformClick();
             FormSearch search = AppGlobals.GetForms().GetFormSearch();
             // the message that tells of the marks is closed as a user closes it
             Timer ok = new Timer { Interval = 100, Enabled = true };
@@ -142,7 +142,7 @@ namespace TorriRen.Tests
             RichTextBoxEx editor = Open(form, "rpf", "DEF rpf( )\r\n  x = 125\r\n;FOLD COLLDETECT SetLimits Axis1: 120 % Axis2: 121 % Axis3: 122 % Axis4: 123 % Axis5: 124 % Axis6: 125 % ;%{PE}\r\n" +
                 ";Params IlfProvider=kukaroboter.basistech.inlineforms.colldetect.setlimits; CollDetect.Command=SetLimits; CollDetect.Axis1=120; CollDetect.Axis2=121; CollDetect.Axis3=122; CollDetect.Axis4=123; CollDetect.Axis5=124; CollDetect.Axis6=125\r\n" +
                 "SET_TQ_VALUES(120, 121, 122, 123, 124, 125)\r\n;ENDFOLD\r\nEND\r\n");
-            form.__n1e900d7994f436d7db778f69().PerformClick();
+            form.ReplaceMenuItem().PerformClick();
             FormSearch search = AppGlobals.GetForms().GetFormSearch();
             try
             {
@@ -166,7 +166,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             RichTextBoxEx editor = Open(form, "rps", "DEF rps( )\r\n  INT cnt\r\n  cnt = cnt + 1\r\n  x = cnt\r\nEND\r\n");
-            form.__n1e900d7994f436d7db778f69().PerformClick();
+            form.ReplaceMenuItem().PerformClick();
             FormSearch search = AppGlobals.GetForms().GetFormSearch();
             try
             {

@@ -43,8 +43,8 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form; // shown as at start: FormMain_Load runs ApplyLanguage (English)
             var labels = new (object item, string text)[]
             {
-                (form.__n0cbc0f444a99eea390f77cee(), "Cu&t"), (form.__ncedbf4444d9ab285699ad83c(), "&Copy"), (form.__na421d738e9b9c860e1fdf870(), "&Paste"),
-                (form.GetReplaceMenuItem(), "Navigate backward"), (form.GetFindMenuItem(), "Navigate forward"), (form.__n0c729be671cc26b0ef1efa1a(), "Zoom in"),
+                (form.EditorCutMenuItem(), "Cu&t"), (form.EditorCopyMenuItem(), "&Copy"), (form.EditorPasteMenuItem(), "&Paste"),
+                (form.GetReplaceMenuItem(), "Navigate backward"), (form.GetFindMenuItem(), "Navigate forward"), (form.ZoomInMenuItem(), "Zoom in"),
                 (form.GetNewButton(), "Refresh"), (form.GetDeleteButton(), "Delete"), (form.FourthButton(), "Inline form settings"),
                 (form.MenuItemY(), "Add files to archive"), (form.GetSaveMenuItem(), "Set as active environment"),
                 (form.MenuItemEight(), "KFD file"), (form.MenuItemNine(), "&Edit"),

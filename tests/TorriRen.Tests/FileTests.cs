@@ -82,7 +82,7 @@ namespace TorriRen.Tests
             };
             timer.Start();
 
-            form.__nf0644e433543ffe72405e8cf().PerformClick();
+            form.FileAttributesMenuItem().PerformClick();
 
             timer.Dispose();
             Assert.Equal(new[] { "old text", "3", "True" }, shown);
@@ -209,7 +209,7 @@ namespace TorriRen.Tests
             string copy = Path.Combine(Path.GetDirectoryName(src), "mq_b.src");
 
             using (AnswerSaveDialog("mq_a" + current, Path.ChangeExtension(copy, current)))
-                form.__n722f7fec7c4bacc6e2bd4691().PerformClick();
+                form.SaveModuleAsMenuItem().PerformClick();
 
             Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
             Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));

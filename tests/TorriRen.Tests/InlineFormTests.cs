@@ -115,7 +115,7 @@ namespace TorriRen.Tests
 
             // Edit inline form on the fold's line, then OK over the fold it selected
             editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
-            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+            form.EditInlineFormMenuItem().PerformClick();
             string code = Ok(form, editor);
 
             Assert.Equal("DEF lines( )\n  PTP HOME\n" + code + "\nEND\n", editor.Text);
@@ -221,7 +221,7 @@ namespace TorriRen.Tests
             RichTextBoxEx editor = Open(form, "DEF lines( )\r\n  PTP HOME\r\n" + fold + "\r\nEND\r\n");
             editor.Select(editor.GetFirstCharIndexFromLine(2) + 6, 0); // the caret inside the fold's line
 
-            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+            form.EditInlineFormMenuItem().PerformClick();
 
             Assert.Equal(new[] { "120", "121", "122", "123", "124", "125" }, Enumerable.Range(1, 6).Select(i => form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>().Single(f => f.Key == "CollDetect.Axis" + i).Value));
             Assert.Equal(fold.Replace("\r\n", "\n"), editor.SelectedText);
@@ -236,7 +236,7 @@ namespace TorriRen.Tests
             RichTextBoxEx editor = Open(form, "DEF lines( )\r\n  PTP HOME\r\n" + SetLimitsFold + "\r\nEND\r\n");
             string opened = editor.Text;
             editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
-            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+            form.EditInlineFormMenuItem().PerformClick();
             form.GetEditorToolbar().Controls.OfType<InlineFormFieldBase>().Single(f => f.Key == "CollDetect.Axis1").Value = "99";
             Ok(form, editor);
             string written = editor.Text;
@@ -284,7 +284,7 @@ namespace TorriRen.Tests
             Ok(form, editor);
             editor.Select(editor.GetFirstCharIndexFromLine(2), 0);
 
-            form.__n8e29f5cf2374f3ff5f73ed2f().PerformClick();
+            form.EditInlineFormMenuItem().PerformClick();
 
             Assert.Equal("Off", EditorHost.Field<IIlfPlugin>(form, "ActivePlugin").IlfCommand);
             EditorHost.Call(form, "ResetPanel");

@@ -747,8 +747,8 @@ namespace TorriRen
         }
         internal void WaitMilliseconds(int a)
         {
-            __nd4259cb96cc9efd8abdfe63d().Interval = a;
-            __nd4259cb96cc9efd8abdfe63d().Start();
+            WaitTimer().Interval = a;
+            WaitTimer().Start();
             ItemFlagSet = true;
             while (ItemFlagSet)
             {
@@ -757,7 +757,7 @@ namespace TorriRen
         }
         private void OnWaitTimerTick(object a, EventArgs b)
         {
-            __nd4259cb96cc9efd8abdfe63d().Stop();
+            WaitTimer().Stop();
             ItemFlagSet = false;
         }
         private void OnSaveToolbarClick(object a, EventArgs b)
