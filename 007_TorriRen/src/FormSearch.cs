@@ -1216,12 +1216,6 @@ namespace TorriRen
 			return filterCombo;
 		}
 
-		internal virtual Label __nfab9b272388c81f4127dbe7b() { return SearchInFilesLabel9(); }
-		internal virtual ComboBox __ndeef80bf6c55d80434efff2f() { return SearchInCombo1(); }
-		internal virtual CheckBox __nabcd1d4f758fc01df0928ba4() { return RecursiveCheck(); }
-		internal virtual CheckBox __n272aa9d6227baff543db539a() { return ReplaceCheckBox5(); }
-		internal virtual Button __na53cd03eeb7d669abee63c76() { return ReplaceButton(); }
-		internal virtual Button __nfee36bbc0f15731c7ac68467() { return SearchInFilesButton(); }
 		internal virtual Button SearchButton3() { return SearchInFilesButton(); }
 		// The scope of "find in files" (a folder or a project of the tree).
 		internal virtual ComboBox GetSearchTextBox() { return DirectoryCombo(); }

@@ -303,13 +303,13 @@ sealed class FormTranslator
         form.SearchLabel4().Text = Translate(StringTable.axp(291653161), "", "", "", "");
         form.ReplaceTabLabel5().Text = Translate(StringTable.axp(291653161), "", "", "", "");
         form.SearchInFilesLabel6().Text = Translate(StringTable.axp(291719092), "", "", "", "");
-        form.__nfab9b272388c81f4127dbe7b().Text = Translate(StringTable.axp(291657588), "", "", "", "");
-        form.__ndeef80bf6c55d80434efff2f().Items.Clear();
-        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
-        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653587), "", "", "", ""));
-        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653601), "", "", "", ""));
-        form.__ndeef80bf6c55d80434efff2f().Items.Add(Translate(StringTable.axp(291653627), "", "", "", ""));
-        form.__ndeef80bf6c55d80434efff2f().SelectedIndex = 1;
+        form.SearchInFilesLabel9().Text = Translate(StringTable.axp(291657588), "", "", "", "");
+        form.SearchInCombo1().Items.Clear();
+        form.SearchInCombo1().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
+        form.SearchInCombo1().Items.Add(Translate(StringTable.axp(291653587), "", "", "", ""));
+        form.SearchInCombo1().Items.Add(Translate(StringTable.axp(291653601), "", "", "", ""));
+        form.SearchInCombo1().Items.Add(Translate(StringTable.axp(291653627), "", "", "", ""));
+        form.SearchInCombo1().SelectedIndex = 1;
         form.ReplaceSearchInCombo().Items.Clear();
         form.ReplaceSearchInCombo().Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
         form.ReplaceSearchInCombo().Items.Add(Translate(StringTable.axp(291653587), "", "", "", ""));
@@ -318,11 +318,11 @@ sealed class FormTranslator
         form.ReplaceSearchInCombo().SelectedIndex = 1;
         form.SearchCheckBox1().Text = Translate(StringTable.axp(291653516), "", "", "", "");
         form.CaseSensitiveCheck().Text = Translate(StringTable.axp(291653516), "", "", "", "");
-        form.__nabcd1d4f758fc01df0928ba4().Text = Translate(StringTable.axp(291653533), "", "", "", "");
+        form.RecursiveCheck().Text = Translate(StringTable.axp(291653533), "", "", "", "");
         form.SearchCheckBox2().Text = Translate(StringTable.axp(291653562), "", "", "", "");
         form.SearchCheckBox3().Text = Translate(StringTable.axp(291653462), "", "", "", "");
         form.ReplaceCheckBox4().Text = Translate(StringTable.axp(291653516), "", "", "", "");
-        form.__n272aa9d6227baff543db539a().Text = Translate(StringTable.axp(291653562), "", "", "", "");
+        form.ReplaceCheckBox5().Text = Translate(StringTable.axp(291653562), "", "", "", "");
         form.ReplaceCheckBox6().Text = Translate(StringTable.axp(291653462), "", "", "", "");
         form.SearchCheckBox7().Text = Translate(StringTable.axp(291653489), "", "", "", "");
         form.ReplaceCheckBox8().Text = Translate(StringTable.axp(291653489), "", "", "", "");
@@ -330,9 +330,9 @@ sealed class FormTranslator
         form.SearchMarkButton().Text = Translate(StringTable.axp(291653384), "", "", "", "");
         form.SearchButton1().Text = Translate(StringTable.axp(291653399), "", "", "", "");
         form.ReplaceTabSearchButton().Text = Translate(StringTable.axp(291653399), "", "", "", "");
-        form.__na53cd03eeb7d669abee63c76().Text = Translate(StringTable.axp(291751263), "", "", "", "");
+        form.ReplaceButton().Text = Translate(StringTable.axp(291751263), "", "", "", "");
         form.ReplaceAllButton().Text = Translate(StringTable.axp(291653415), "", "", "", "");
-        form.__nfee36bbc0f15731c7ac68467().Text = Translate(StringTable.axp(291657270), "", "", "", "");
+        form.SearchInFilesButton().Text = Translate(StringTable.axp(291657270), "", "", "", "");
         form.ReplaceInFilesButton().Text = Translate(StringTable.axp(291653415), "", "", "", "");
     }
 
