@@ -373,9 +373,6 @@ namespace TorriRen
 			this.lblUserTechPath = control;
 		}
 
-		internal virtual Label __n9becb91468a742c1523429de() { return GetDirLabel(); }
-		internal virtual Button __ne1deadb06b63a0c5c81ef010() { return GetActivateDefaultButton(); }
-
 		private void FormEnvironment_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			FormMain formMain = AppGlobals.GetForms().GetFormMain();

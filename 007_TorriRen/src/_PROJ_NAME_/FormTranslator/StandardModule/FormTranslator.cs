@@ -431,9 +431,9 @@ sealed class FormTranslator
         FormEnvironment form = AppGlobals.GetForms().eiw();
         form.Text = Translate(StringTable.axp(291705887), "", "", "", "");
         form.GetNameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
-        form.__n9becb91468a742c1523429de().Text = Translate(StringTable.axp(291719092), "", "", "", "");
+        form.GetDirLabel().Text = Translate(StringTable.axp(291719092), "", "", "", "");
         form.GetActivateButton().Text = Translate(StringTable.axp(291719233), "", "", "", "");
-        form.__ne1deadb06b63a0c5c81ef010().Text = Translate(StringTable.axp(291705991), "", "", "", "");
+        form.GetActivateDefaultButton().Text = Translate(StringTable.axp(291705991), "", "", "", "");
         form.GetCloseButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
     }
 
