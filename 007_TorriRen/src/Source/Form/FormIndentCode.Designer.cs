@@ -482,9 +482,6 @@ namespace TorriRen
             _chkComment = value;
         }
 
-        internal virtual global::System.Windows.Forms.Label __nfe1870aedc3730f208ccabad() { return GetLabel2(); }
-        internal virtual global::System.Windows.Forms.Label __nb84a51f1b4abed0483747326() { return GetLabel3(); }
-
         private void FormIndentCode_FormClosed(object sender, global::System.Windows.Forms.FormClosedEventArgs e)
         {
             FormMain w = global::AppGlobals.GetForms().ejj();

@@ -576,8 +576,8 @@ sealed class FormTranslator
         form.Text = Translate(StringTable.axp(291707665), "", "", "", "");
         form.GetGroupBox1().Text = Translate(StringTable.axp(291651657), "", "", "", "");
         form.GetLabel1().Text = Translate(StringTable.axp(291651694), "", "", "", "");
-        form.__nfe1870aedc3730f208ccabad().Text = Translate(StringTable.axp(291651594), "", "", "", "");
-        form.__nb84a51f1b4abed0483747326().Text = Translate(StringTable.axp(291651619), "", "", "", "");
+        form.GetLabel2().Text = Translate(StringTable.axp(291651594), "", "", "", "");
+        form.GetLabel3().Text = Translate(StringTable.axp(291651619), "", "", "", "");
         form.GetLabel4().Text = Translate(StringTable.axp(291651646), "", "", "", "");
         form.GetLabel5().Text = Translate(StringTable.axp(291652058), "", "", "", "");
         form.GetLabel6().Text = Translate(StringTable.axp(291652087), "", "", "", "");
