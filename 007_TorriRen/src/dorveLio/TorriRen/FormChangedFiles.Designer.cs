@@ -286,9 +286,6 @@ namespace TorriRen
 			this._btnCancel = value;
 		}
 
-		internal virtual Button __n8441ca0c823f2dbccab1852b() { return SaveButton(); }
-		internal virtual Label __ncddcbd610ae23ccffe707120() { return DescriptionLabel(); }
-
 		private void FormChangedFiles_Resize(object sender, EventArgs e)
 		{
 			ColumnHeader columnHeader = this.FilesListView().Columns[0];

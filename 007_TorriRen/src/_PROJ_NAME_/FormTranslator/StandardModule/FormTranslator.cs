@@ -546,9 +546,9 @@ sealed class FormTranslator
     {
         FormChangedFiles form = changedFiles;
         form.Text = Translate(StringTable.axp(291652214), "", "", "", "");
-        form.__n8441ca0c823f2dbccab1852b().Text = Translate(StringTable.axp(291652111), "", "", "", "");
+        form.SaveButton().Text = Translate(StringTable.axp(291652111), "", "", "", "");
         form.CancelButton().Text = Translate(StringTable.axp(291721386), "", "", "", "");
-        form.__ncddcbd610ae23ccffe707120().Text = Translate(StringTable.axp(291652122), "", "", "", "");
+        form.DescriptionLabel().Text = Translate(StringTable.axp(291652122), "", "", "", "");
     }
 
     public static void TranslateChangedFilesDialog(string language)
