@@ -231,8 +231,6 @@ namespace TorriRen
 			}
 		}
 
-		internal virtual Label __n475f61cab77c3fdea63e0988() { return MessageLabel(); }
-
 		private void btnSaveFiles_Click(object sender, EventArgs e)
 		{
 			this.iAnswer = 2;

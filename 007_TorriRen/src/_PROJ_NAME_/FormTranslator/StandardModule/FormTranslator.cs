@@ -558,7 +558,7 @@ sealed class FormTranslator
         form.SaveArchiveButton().Text = Translate(StringTable.axp(291652510), "", "", "", "");
         form.SaveFilesButton().Text = Translate(StringTable.axp(291652525), "", "", "", "");
         form.SaveNothingButton().Text = Translate(StringTable.axp(291652418), "", "", "", "");
-        form.__n475f61cab77c3fdea63e0988().Text = Translate(StringTable.axp(291652433), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
+        form.MessageLabel().Text = Translate(StringTable.axp(291652433), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
     }
 
     public static void TranslateReverseForm(string language)
