@@ -1517,9 +1517,6 @@ namespace TorriRen
 			}
 		}
 
-		internal virtual TabPage __n51dec8f7abfb072334243229() { return GetCounterTabPage(); }
-		internal virtual DataGridViewTextBoxColumn __nb8ff3b3955eade55f6cc0db1() { return GetTimerValueColumn(); }
-
 		private void FormLongtext_Load(object sender, EventArgs e)
 		{
 			FormTranslator.TranslateLongtextForm(FormTranslator.CurrentLanguage);

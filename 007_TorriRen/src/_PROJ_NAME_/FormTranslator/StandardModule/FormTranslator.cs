@@ -404,7 +404,7 @@ sealed class FormTranslator
         form.GetAnInputsTabPage().Text = Translate(StringTable.axp(291704628), "", "", "", "");
         form.GetAnOutputsTabPage().Text = Translate(StringTable.axp(291703980), "", "", "", "");
         form.GetTimerTabPage().Text = Translate(StringTable.axp(291703850), "", "", "", "");
-        form.__n51dec8f7abfb072334243229().Text = Translate(StringTable.axp(291704217), "", "", "", "");
+        form.GetCounterTabPage().Text = Translate(StringTable.axp(291704217), "", "", "", "");
         form.GetFlagsTabPage().Text = Translate(StringTable.axp(291704083), "", "", "", "");
         form.GetCycFlagsTabPage().Text = Translate(StringTable.axp(291703429), "", "", "", "");
         form.GetInputsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
@@ -416,7 +416,7 @@ sealed class FormTranslator
         form.GetAnOutputsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
         form.GetAnOutputsValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
         form.GetTimerKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
-        form.__nb8ff3b3955eade55f6cc0db1().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetTimerValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
         form.GetCounterKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
         form.GetCounterValueColumn().HeaderText = Translate(StringTable.axp(291731390), "", "", "", "");
         form.GetFlagsKeyColumn().HeaderText = Translate(StringTable.axp(291652653), "", "", "", "");
