@@ -11,6 +11,5 @@ namespace TorriRen
         internal virtual Button BrowseDestFolderButton() { return BrowseButton(); }
         // The comment of the new file (header entry 291709536).
         internal virtual TextBox ProjectPathTextBox() { return CommentTextBox(); }
-        internal virtual Label __n84ae88affb8c7775aefeff90() { return NameLabel(); }
     }
 }

@@ -782,7 +782,7 @@ sealed class FormTranslator
         DialogNew form = AppGlobals.GetForms().eif();
         form.Text = Translate(StringTable.axp(291654978), "", "", "", "");
         form.TemplateLabel().Text = Translate(StringTable.axp(291718679), "", "", "", "");
-        form.__n84ae88affb8c7775aefeff90().Text = Translate(StringTable.axp(291719104), "", "", "", "");
+        form.NameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
         form.CommentLabel().Text = Translate(StringTable.axp(291723717), "", "", "", "");
         form.DirectoryLabel().Text = Translate(StringTable.axp(291719092), "", "", "", "");
         form.BrowseButton().Text = Translate(StringTable.axp(291719057), "", "", "", "");
