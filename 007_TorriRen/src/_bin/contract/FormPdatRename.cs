@@ -1134,8 +1134,6 @@ namespace TorriRen
 			}
 		}
 
-		internal virtual Label __nf0103083162835fcce7101f5() { return GetLabelIndexFormat(); }
-		
 		private void FormPdatRename_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			FormMain mainWindow = AppGlobals.GetForms().GetFormMain();

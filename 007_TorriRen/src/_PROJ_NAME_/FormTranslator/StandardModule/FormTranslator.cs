@@ -759,7 +759,7 @@ sealed class FormTranslator
         form.GetLabelPrefixCp().Text = Translate(StringTable.axp(291654698), "", "", "", "");
         form.GetLabelIndexStart().Text = Translate(StringTable.axp(291741841), "", "", "", "");
         form.GetLabelIndexStep().Text = Translate(StringTable.axp(291741928), "", "", "", "");
-        form.__nf0103083162835fcce7101f5().Text = Translate(StringTable.axp(291742582), "", "", "", "");
+        form.GetLabelIndexFormat().Text = Translate(StringTable.axp(291742582), "", "", "", "");
         form.GetLabelSuffix().Text = Translate(StringTable.axp(291655480), "", "", "", "");
         form.GetLabel8().Text = Translate(StringTable.axp(291744966), "", "", "", "") + StringTable.axp(291654857);
         form.GetLabelInfo().Text = Strings.Replace(Translate(StringTable.axp(291654719), "", "", "", ""), StringTable.axp(291719520), StringTable.axp(291719529), 1, -1, CompareMethod.Binary);
