@@ -831,7 +831,7 @@ sealed class FormTranslator
         item.Text = language;
         item.Click += new EventHandler(OnLanguageMenuClick);
         AppGlobals.GetForms().ejj().LanguageMenuItem().DropDownItems.Add(item);
-        AppGlobals.GetForms().ejg().__ne84e2f956e1285aa83d5bade().Items.Add(language);
+        AppGlobals.GetForms().ejg().LanguageListView().Items.Add(language);
     }
 
     private static void LoadTranslationFile(string language)

@@ -147,7 +147,6 @@ namespace TorriRen
 		}
 
 		internal virtual ListView LanguageListView() { return ListView1; }
-		internal virtual ListView __ne84e2f956e1285aa83d5bade() { return ListView1; }
 		private void FormLanguage_Load( object sender, EventArgs e )
 		{
 			this.ListView1.Items[0].Selected = true;
