@@ -184,10 +184,10 @@ namespace TorriRen.Tests
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "ClearDataListToolStripMenuItem").PerformClick(),
                 () =>
                 {
-                    if (!Listed("FormDatClean", f => ((FormDatClean)f).__n7d870bbcb09b8e3119be8944()))
+                    if (!Listed("FormDatClean", f => ((FormDatClean)f).DeclarationList()))
                         return false;
                     FormDatClean clean = (FormDatClean)Open("FormDatClean");
-                    listed = clean.__n7d870bbcb09b8e3119be8944().Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
+                    listed = clean.DeclarationList().Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
                     return true;
                 },
                 () => Press("FormDatClean", "OK"),

@@ -27,34 +27,34 @@ namespace TorriRen
         private void InitializeComponent()
         {
             SetLayoutPanel(new global::System.Windows.Forms.TableLayoutPanel());
-            __n2227000a5882fc7df3f0724a(new global::System.Windows.Forms.Button());
-            __n0cbeeef9d27de2663116a78d(new global::System.Windows.Forms.Button());
-            __n60df66bc3f8396dfcee1a860(new global::System.Windows.Forms.GroupBox());
-            __naf92f4fc975bfaeb17e788ec(new global::System.Windows.Forms.Label());
-            __n8aeb4759949563753dfa5fd7(new global::System.Windows.Forms.ComboBox());
-            __n7d870bbcb09b8e3119be8944(new global::System.Windows.Forms.ListView());
+            OkButton(new global::System.Windows.Forms.Button());
+            DismissButton(new global::System.Windows.Forms.Button());
+            VariablesGroupBox(new global::System.Windows.Forms.GroupBox());
+            VarListLabel(new global::System.Windows.Forms.Label());
+            FilterCombo(new global::System.Windows.Forms.ComboBox());
+            DeclarationList(new global::System.Windows.Forms.ListView());
             SetNameHeader(new global::System.Windows.Forms.ColumnHeader());
             SetTypeHeader(new global::System.Windows.Forms.ColumnHeader());
             SetFileHeader(new global::System.Windows.Forms.ColumnHeader());
             SetPathHeader(new global::System.Windows.Forms.ColumnHeader());
             SetLineHeader(new global::System.Windows.Forms.ColumnHeader());
             SetTextHeader(new global::System.Windows.Forms.ColumnHeader());
-            __n4540a41c6c579ebea7df67ac(new global::System.Windows.Forms.Button());
-            __n72fecfabb25fd92056467b05(new global::System.Windows.Forms.Button());
-            __n877a633909653f3768d79f9b(new global::System.Windows.Forms.Label());
-            __n6571ac5050e5ef750fe35534(new global::System.Windows.Forms.GroupBox());
-            __n0e303a8a247c3b51f04475b6(new global::System.Windows.Forms.Label());
-            __n5d83f570bda74fe6458f966b(new global::System.Windows.Forms.ListBox());
-            __n3b8255e3a7038d49e77315ec(new global::System.Windows.Forms.Button());
-            __n66b153e90886a909aff949d4(new global::System.Windows.Forms.Button());
-            __n9330bb5ae276a0988f54eec8(new global::System.Windows.Forms.Button());
-            __n25ef4588e228070b6e1817d1(new global::System.Windows.Forms.CheckBox());
-            __nfa73b58e30f875a1634973d4(new global::System.Windows.Forms.CheckBox());
-            __nf79de073dc575036917a174d(new global::System.Windows.Forms.RadioButton());
-            __nd89529b5a20a023a0172b2ab(new global::System.Windows.Forms.RadioButton());
+            SelectAllButton(new global::System.Windows.Forms.Button());
+            SelectInvertButton(new global::System.Windows.Forms.Button());
+            SelectedLabel(new global::System.Windows.Forms.Label());
+            SearchGroupBox(new global::System.Windows.Forms.GroupBox());
+            FilesLabel(new global::System.Windows.Forms.Label());
+            MaskListBox(new global::System.Windows.Forms.ListBox());
+            AddMaskButton(new global::System.Windows.Forms.Button());
+            RemoveMaskButton(new global::System.Windows.Forms.Button());
+            DefaultMaskButton(new global::System.Windows.Forms.Button());
+            SubFoldersCheckBox(new global::System.Windows.Forms.CheckBox());
+            GlobalCheckBox(new global::System.Windows.Forms.CheckBox());
+            DeleteRadioButton(new global::System.Windows.Forms.RadioButton());
+            CommentRadioButton(new global::System.Windows.Forms.RadioButton());
             LayoutPanel().SuspendLayout();
-            __n60df66bc3f8396dfcee1a860().SuspendLayout();
-            __n6571ac5050e5ef750fe35534().SuspendLayout();
+            VariablesGroupBox().SuspendLayout();
+            SearchGroupBox().SuspendLayout();
             this.SuspendLayout();
             //
             // TableLayoutPanel1
@@ -63,8 +63,8 @@ namespace TorriRen
             LayoutPanel().ColumnCount = 2;
             LayoutPanel().ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Percent, 50f));
             LayoutPanel().ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Percent, 50f));
-            LayoutPanel().Controls.Add(__n2227000a5882fc7df3f0724a(), 0, 0);
-            LayoutPanel().Controls.Add(__n0cbeeef9d27de2663116a78d(), 1, 0);
+            LayoutPanel().Controls.Add(OkButton(), 0, 0);
+            LayoutPanel().Controls.Add(DismissButton(), 1, 0);
             LayoutPanel().Location = new global::System.Drawing.Point(452, 274);
             LayoutPanel().Name = "TableLayoutPanel1";
             LayoutPanel().RowCount = 1;
@@ -74,70 +74,70 @@ namespace TorriRen
             //
             // OK_Button
             //
-            __n2227000a5882fc7df3f0724a().Anchor = global::System.Windows.Forms.AnchorStyles.None;
-            __n2227000a5882fc7df3f0724a().Location = new global::System.Drawing.Point(3, 3);
-            __n2227000a5882fc7df3f0724a().Name = "OK_Button";
-            __n2227000a5882fc7df3f0724a().Size = new global::System.Drawing.Size(67, 23);
-            __n2227000a5882fc7df3f0724a().TabIndex = 0;
-            __n2227000a5882fc7df3f0724a().Text = "OK";
+            OkButton().Anchor = global::System.Windows.Forms.AnchorStyles.None;
+            OkButton().Location = new global::System.Drawing.Point(3, 3);
+            OkButton().Name = "OK_Button";
+            OkButton().Size = new global::System.Drawing.Size(67, 23);
+            OkButton().TabIndex = 0;
+            OkButton().Text = "OK";
             //
             // Cancel_Button
             //
-            __n0cbeeef9d27de2663116a78d().Anchor = global::System.Windows.Forms.AnchorStyles.None;
-            __n0cbeeef9d27de2663116a78d().DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
-            __n0cbeeef9d27de2663116a78d().Location = new global::System.Drawing.Point(76, 3);
-            __n0cbeeef9d27de2663116a78d().Name = "Cancel_Button";
-            __n0cbeeef9d27de2663116a78d().Size = new global::System.Drawing.Size(67, 23);
-            __n0cbeeef9d27de2663116a78d().TabIndex = 1;
-            __n0cbeeef9d27de2663116a78d().Text = "Cancel";
+            DismissButton().Anchor = global::System.Windows.Forms.AnchorStyles.None;
+            DismissButton().DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
+            DismissButton().Location = new global::System.Drawing.Point(76, 3);
+            DismissButton().Name = "Cancel_Button";
+            DismissButton().Size = new global::System.Drawing.Size(67, 23);
+            DismissButton().TabIndex = 1;
+            DismissButton().Text = "Cancel";
             //
             // GroupBoxVariables
             //
-            __n60df66bc3f8396dfcee1a860().Controls.Add(__n877a633909653f3768d79f9b());
-            __n60df66bc3f8396dfcee1a860().Controls.Add(__n72fecfabb25fd92056467b05());
-            __n60df66bc3f8396dfcee1a860().Controls.Add(__n4540a41c6c579ebea7df67ac());
-            __n60df66bc3f8396dfcee1a860().Controls.Add(__n7d870bbcb09b8e3119be8944());
-            __n60df66bc3f8396dfcee1a860().Controls.Add(__n8aeb4759949563753dfa5fd7());
-            __n60df66bc3f8396dfcee1a860().Controls.Add(__naf92f4fc975bfaeb17e788ec());
-            __n60df66bc3f8396dfcee1a860().Location = new global::System.Drawing.Point(12, 12);
-            __n60df66bc3f8396dfcee1a860().Name = "GroupBoxVariables";
-            __n60df66bc3f8396dfcee1a860().Size = new global::System.Drawing.Size(398, 256);
-            __n60df66bc3f8396dfcee1a860().TabIndex = 0;
-            __n60df66bc3f8396dfcee1a860().TabStop = false;
-            __n60df66bc3f8396dfcee1a860().Text = "Variables";
+            VariablesGroupBox().Controls.Add(SelectedLabel());
+            VariablesGroupBox().Controls.Add(SelectInvertButton());
+            VariablesGroupBox().Controls.Add(SelectAllButton());
+            VariablesGroupBox().Controls.Add(DeclarationList());
+            VariablesGroupBox().Controls.Add(FilterCombo());
+            VariablesGroupBox().Controls.Add(VarListLabel());
+            VariablesGroupBox().Location = new global::System.Drawing.Point(12, 12);
+            VariablesGroupBox().Name = "GroupBoxVariables";
+            VariablesGroupBox().Size = new global::System.Drawing.Size(398, 256);
+            VariablesGroupBox().TabIndex = 0;
+            VariablesGroupBox().TabStop = false;
+            VariablesGroupBox().Text = "Variables";
             //
             // LabelVarList
             //
-            __naf92f4fc975bfaeb17e788ec().AutoSize = true;
-            __naf92f4fc975bfaeb17e788ec().Location = new global::System.Drawing.Point(6, 22);
-            __naf92f4fc975bfaeb17e788ec().Name = "LabelVarList";
-            __naf92f4fc975bfaeb17e788ec().Size = new global::System.Drawing.Size(150, 13);
-            __naf92f4fc975bfaeb17e788ec().TabIndex = 0;
-            __naf92f4fc975bfaeb17e788ec().Text = "Unused declarations:";
+            VarListLabel().AutoSize = true;
+            VarListLabel().Location = new global::System.Drawing.Point(6, 22);
+            VarListLabel().Name = "LabelVarList";
+            VarListLabel().Size = new global::System.Drawing.Size(150, 13);
+            VarListLabel().TabIndex = 0;
+            VarListLabel().Text = "Unused declarations:";
             //
             // ComboBoxVarList
             //
-            __n8aeb4759949563753dfa5fd7().DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
-            __n8aeb4759949563753dfa5fd7().FormattingEnabled = true;
-            __n8aeb4759949563753dfa5fd7().Items.AddRange(new object[] { "Positions", "All", "Variables", "" });
-            __n8aeb4759949563753dfa5fd7().Location = new global::System.Drawing.Point(243, 19);
-            __n8aeb4759949563753dfa5fd7().Name = "ComboBoxVarList";
-            __n8aeb4759949563753dfa5fd7().Size = new global::System.Drawing.Size(149, 21);
-            __n8aeb4759949563753dfa5fd7().TabIndex = 1;
+            FilterCombo().DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
+            FilterCombo().FormattingEnabled = true;
+            FilterCombo().Items.AddRange(new object[] { "Positions", "All", "Variables", "" });
+            FilterCombo().Location = new global::System.Drawing.Point(243, 19);
+            FilterCombo().Name = "ComboBoxVarList";
+            FilterCombo().Size = new global::System.Drawing.Size(149, 21);
+            FilterCombo().TabIndex = 1;
             //
             // ListViewVar
             //
-            __n7d870bbcb09b8e3119be8944().CheckBoxes = true;
-            __n7d870bbcb09b8e3119be8944().Columns.AddRange(new global::System.Windows.Forms.ColumnHeader[] { NameHeader(), TypeHeader(), FileHeader(), PathHeader(), LineHeader(), TextHeader() });
-            __n7d870bbcb09b8e3119be8944().FullRowSelect = true;
-            __n7d870bbcb09b8e3119be8944().GridLines = true;
-            __n7d870bbcb09b8e3119be8944().Location = new global::System.Drawing.Point(9, 46);
-            __n7d870bbcb09b8e3119be8944().Name = "ListViewVar";
-            __n7d870bbcb09b8e3119be8944().ShowItemToolTips = true;
-            __n7d870bbcb09b8e3119be8944().Size = new global::System.Drawing.Size(383, 173);
-            __n7d870bbcb09b8e3119be8944().TabIndex = 2;
-            __n7d870bbcb09b8e3119be8944().UseCompatibleStateImageBehavior = false;
-            __n7d870bbcb09b8e3119be8944().View = global::System.Windows.Forms.View.Details;
+            DeclarationList().CheckBoxes = true;
+            DeclarationList().Columns.AddRange(new global::System.Windows.Forms.ColumnHeader[] { NameHeader(), TypeHeader(), FileHeader(), PathHeader(), LineHeader(), TextHeader() });
+            DeclarationList().FullRowSelect = true;
+            DeclarationList().GridLines = true;
+            DeclarationList().Location = new global::System.Drawing.Point(9, 46);
+            DeclarationList().Name = "ListViewVar";
+            DeclarationList().ShowItemToolTips = true;
+            DeclarationList().Size = new global::System.Drawing.Size(383, 173);
+            DeclarationList().TabIndex = 2;
+            DeclarationList().UseCompatibleStateImageBehavior = false;
+            DeclarationList().View = global::System.Windows.Forms.View.Details;
             NameHeader().Text = "Name";
             NameHeader().Width = 110;
             TypeHeader().Text = "Type";
@@ -153,147 +153,147 @@ namespace TorriRen
             //
             // ButtonSelectAll
             //
-            __n4540a41c6c579ebea7df67ac().Location = new global::System.Drawing.Point(9, 225);
-            __n4540a41c6c579ebea7df67ac().Name = "ButtonSelectAll";
-            __n4540a41c6c579ebea7df67ac().Size = new global::System.Drawing.Size(110, 25);
-            __n4540a41c6c579ebea7df67ac().TabIndex = 3;
-            __n4540a41c6c579ebea7df67ac().Text = "Select all";
-            __n4540a41c6c579ebea7df67ac().UseVisualStyleBackColor = true;
+            SelectAllButton().Location = new global::System.Drawing.Point(9, 225);
+            SelectAllButton().Name = "ButtonSelectAll";
+            SelectAllButton().Size = new global::System.Drawing.Size(110, 25);
+            SelectAllButton().TabIndex = 3;
+            SelectAllButton().Text = "Select all";
+            SelectAllButton().UseVisualStyleBackColor = true;
             //
             // ButtonSelectInv
             //
-            __n72fecfabb25fd92056467b05().Location = new global::System.Drawing.Point(125, 225);
-            __n72fecfabb25fd92056467b05().Name = "ButtonSelectInv";
-            __n72fecfabb25fd92056467b05().Size = new global::System.Drawing.Size(110, 25);
-            __n72fecfabb25fd92056467b05().TabIndex = 4;
-            __n72fecfabb25fd92056467b05().Text = "Invert selection";
-            __n72fecfabb25fd92056467b05().UseVisualStyleBackColor = true;
+            SelectInvertButton().Location = new global::System.Drawing.Point(125, 225);
+            SelectInvertButton().Name = "ButtonSelectInv";
+            SelectInvertButton().Size = new global::System.Drawing.Size(110, 25);
+            SelectInvertButton().TabIndex = 4;
+            SelectInvertButton().Text = "Invert selection";
+            SelectInvertButton().UseVisualStyleBackColor = true;
             //
             // LabelSelected
             //
-            __n877a633909653f3768d79f9b().AutoSize = true;
-            __n877a633909653f3768d79f9b().Location = new global::System.Drawing.Point(241, 231);
-            __n877a633909653f3768d79f9b().Name = "LabelSelected";
-            __n877a633909653f3768d79f9b().Size = new global::System.Drawing.Size(87, 13);
-            __n877a633909653f3768d79f9b().TabIndex = 5;
-            __n877a633909653f3768d79f9b().Text = "0/0";
+            SelectedLabel().AutoSize = true;
+            SelectedLabel().Location = new global::System.Drawing.Point(241, 231);
+            SelectedLabel().Name = "LabelSelected";
+            SelectedLabel().Size = new global::System.Drawing.Size(87, 13);
+            SelectedLabel().TabIndex = 5;
+            SelectedLabel().Text = "0/0";
             //
             // GroupBoxSearch
             //
-            __n6571ac5050e5ef750fe35534().Controls.Add(__nd89529b5a20a023a0172b2ab());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__nf79de073dc575036917a174d());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__nfa73b58e30f875a1634973d4());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__n25ef4588e228070b6e1817d1());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__n9330bb5ae276a0988f54eec8());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__n66b153e90886a909aff949d4());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__n3b8255e3a7038d49e77315ec());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__n5d83f570bda74fe6458f966b());
-            __n6571ac5050e5ef750fe35534().Controls.Add(__n0e303a8a247c3b51f04475b6());
-            __n6571ac5050e5ef750fe35534().Location = new global::System.Drawing.Point(416, 12);
-            __n6571ac5050e5ef750fe35534().Name = "GroupBoxSearch";
-            __n6571ac5050e5ef750fe35534().Size = new global::System.Drawing.Size(182, 256);
-            __n6571ac5050e5ef750fe35534().TabIndex = 1;
-            __n6571ac5050e5ef750fe35534().TabStop = false;
-            __n6571ac5050e5ef750fe35534().Text = "Search";
+            SearchGroupBox().Controls.Add(CommentRadioButton());
+            SearchGroupBox().Controls.Add(DeleteRadioButton());
+            SearchGroupBox().Controls.Add(GlobalCheckBox());
+            SearchGroupBox().Controls.Add(SubFoldersCheckBox());
+            SearchGroupBox().Controls.Add(DefaultMaskButton());
+            SearchGroupBox().Controls.Add(RemoveMaskButton());
+            SearchGroupBox().Controls.Add(AddMaskButton());
+            SearchGroupBox().Controls.Add(MaskListBox());
+            SearchGroupBox().Controls.Add(FilesLabel());
+            SearchGroupBox().Location = new global::System.Drawing.Point(416, 12);
+            SearchGroupBox().Name = "GroupBoxSearch";
+            SearchGroupBox().Size = new global::System.Drawing.Size(182, 256);
+            SearchGroupBox().TabIndex = 1;
+            SearchGroupBox().TabStop = false;
+            SearchGroupBox().Text = "Search";
             //
             // LabelFiles
             //
-            __n0e303a8a247c3b51f04475b6().AutoSize = true;
-            __n0e303a8a247c3b51f04475b6().Location = new global::System.Drawing.Point(6, 22);
-            __n0e303a8a247c3b51f04475b6().Name = "LabelFiles";
-            __n0e303a8a247c3b51f04475b6().Size = new global::System.Drawing.Size(120, 13);
-            __n0e303a8a247c3b51f04475b6().TabIndex = 0;
-            __n0e303a8a247c3b51f04475b6().Text = "Used in files:";
+            FilesLabel().AutoSize = true;
+            FilesLabel().Location = new global::System.Drawing.Point(6, 22);
+            FilesLabel().Name = "LabelFiles";
+            FilesLabel().Size = new global::System.Drawing.Size(120, 13);
+            FilesLabel().TabIndex = 0;
+            FilesLabel().Text = "Used in files:";
             //
             // ListBoxFiles
             //
-            __n5d83f570bda74fe6458f966b().FormattingEnabled = true;
-            __n5d83f570bda74fe6458f966b().Items.AddRange(new object[] { "*.src" });
-            __n5d83f570bda74fe6458f966b().Location = new global::System.Drawing.Point(9, 40);
-            __n5d83f570bda74fe6458f966b().Name = "ListBoxFiles";
-            __n5d83f570bda74fe6458f966b().Size = new global::System.Drawing.Size(167, 69);
-            __n5d83f570bda74fe6458f966b().TabIndex = 1;
+            MaskListBox().FormattingEnabled = true;
+            MaskListBox().Items.AddRange(new object[] { "*.src" });
+            MaskListBox().Location = new global::System.Drawing.Point(9, 40);
+            MaskListBox().Name = "ListBoxFiles";
+            MaskListBox().Size = new global::System.Drawing.Size(167, 69);
+            MaskListBox().TabIndex = 1;
             //
             // ButtonAdd
             //
-            __n3b8255e3a7038d49e77315ec().Location = new global::System.Drawing.Point(9, 115);
-            __n3b8255e3a7038d49e77315ec().Name = "ButtonAdd";
-            __n3b8255e3a7038d49e77315ec().Size = new global::System.Drawing.Size(53, 23);
-            __n3b8255e3a7038d49e77315ec().TabIndex = 2;
-            __n3b8255e3a7038d49e77315ec().Text = "Add";
-            __n3b8255e3a7038d49e77315ec().UseVisualStyleBackColor = true;
+            AddMaskButton().Location = new global::System.Drawing.Point(9, 115);
+            AddMaskButton().Name = "ButtonAdd";
+            AddMaskButton().Size = new global::System.Drawing.Size(53, 23);
+            AddMaskButton().TabIndex = 2;
+            AddMaskButton().Text = "Add";
+            AddMaskButton().UseVisualStyleBackColor = true;
             //
             // ButtonRemove
             //
-            __n66b153e90886a909aff949d4().Location = new global::System.Drawing.Point(66, 115);
-            __n66b153e90886a909aff949d4().Name = "ButtonRemove";
-            __n66b153e90886a909aff949d4().Size = new global::System.Drawing.Size(53, 23);
-            __n66b153e90886a909aff949d4().TabIndex = 3;
-            __n66b153e90886a909aff949d4().Text = "Remove";
-            __n66b153e90886a909aff949d4().UseVisualStyleBackColor = true;
+            RemoveMaskButton().Location = new global::System.Drawing.Point(66, 115);
+            RemoveMaskButton().Name = "ButtonRemove";
+            RemoveMaskButton().Size = new global::System.Drawing.Size(53, 23);
+            RemoveMaskButton().TabIndex = 3;
+            RemoveMaskButton().Text = "Remove";
+            RemoveMaskButton().UseVisualStyleBackColor = true;
             //
             // ButtonDefault
             //
-            __n9330bb5ae276a0988f54eec8().Location = new global::System.Drawing.Point(123, 115);
-            __n9330bb5ae276a0988f54eec8().Name = "ButtonDefault";
-            __n9330bb5ae276a0988f54eec8().Size = new global::System.Drawing.Size(53, 23);
-            __n9330bb5ae276a0988f54eec8().TabIndex = 4;
-            __n9330bb5ae276a0988f54eec8().Text = "Default";
-            __n9330bb5ae276a0988f54eec8().UseVisualStyleBackColor = true;
+            DefaultMaskButton().Location = new global::System.Drawing.Point(123, 115);
+            DefaultMaskButton().Name = "ButtonDefault";
+            DefaultMaskButton().Size = new global::System.Drawing.Size(53, 23);
+            DefaultMaskButton().TabIndex = 4;
+            DefaultMaskButton().Text = "Default";
+            DefaultMaskButton().UseVisualStyleBackColor = true;
             //
             // CheckBoxSubFolders
             //
-            __n25ef4588e228070b6e1817d1().AutoSize = true;
-            __n25ef4588e228070b6e1817d1().Location = new global::System.Drawing.Point(9, 146);
-            __n25ef4588e228070b6e1817d1().Name = "CheckBoxSubFolders";
-            __n25ef4588e228070b6e1817d1().Size = new global::System.Drawing.Size(110, 17);
-            __n25ef4588e228070b6e1817d1().TabIndex = 5;
-            __n25ef4588e228070b6e1817d1().Text = "Include subfolders";
-            __n25ef4588e228070b6e1817d1().UseVisualStyleBackColor = true;
+            SubFoldersCheckBox().AutoSize = true;
+            SubFoldersCheckBox().Location = new global::System.Drawing.Point(9, 146);
+            SubFoldersCheckBox().Name = "CheckBoxSubFolders";
+            SubFoldersCheckBox().Size = new global::System.Drawing.Size(110, 17);
+            SubFoldersCheckBox().TabIndex = 5;
+            SubFoldersCheckBox().Text = "Include subfolders";
+            SubFoldersCheckBox().UseVisualStyleBackColor = true;
             //
             // CheckBoxGlobal
             //
-            __nfa73b58e30f875a1634973d4().AutoSize = true;
-            __nfa73b58e30f875a1634973d4().Checked = true;
-            __nfa73b58e30f875a1634973d4().CheckState = global::System.Windows.Forms.CheckState.Checked;
-            __nfa73b58e30f875a1634973d4().Location = new global::System.Drawing.Point(9, 169);
-            __nfa73b58e30f875a1634973d4().Name = "CheckBoxGlobal";
-            __nfa73b58e30f875a1634973d4().Size = new global::System.Drawing.Size(150, 17);
-            __nfa73b58e30f875a1634973d4().TabIndex = 6;
-            __nfa73b58e30f875a1634973d4().Text = "Keep GLOBAL declarations";
-            __nfa73b58e30f875a1634973d4().UseVisualStyleBackColor = true;
+            GlobalCheckBox().AutoSize = true;
+            GlobalCheckBox().Checked = true;
+            GlobalCheckBox().CheckState = global::System.Windows.Forms.CheckState.Checked;
+            GlobalCheckBox().Location = new global::System.Drawing.Point(9, 169);
+            GlobalCheckBox().Name = "CheckBoxGlobal";
+            GlobalCheckBox().Size = new global::System.Drawing.Size(150, 17);
+            GlobalCheckBox().TabIndex = 6;
+            GlobalCheckBox().Text = "Keep GLOBAL declarations";
+            GlobalCheckBox().UseVisualStyleBackColor = true;
             //
             // RadioDelete
             //
-            __nf79de073dc575036917a174d().AutoSize = true;
-            __nf79de073dc575036917a174d().Checked = true;
-            __nf79de073dc575036917a174d().Location = new global::System.Drawing.Point(9, 202);
-            __nf79de073dc575036917a174d().Name = "RadioDelete";
-            __nf79de073dc575036917a174d().Size = new global::System.Drawing.Size(120, 17);
-            __nf79de073dc575036917a174d().TabIndex = 7;
-            __nf79de073dc575036917a174d().TabStop = true;
-            __nf79de073dc575036917a174d().Text = "Delete declarations";
-            __nf79de073dc575036917a174d().UseVisualStyleBackColor = true;
+            DeleteRadioButton().AutoSize = true;
+            DeleteRadioButton().Checked = true;
+            DeleteRadioButton().Location = new global::System.Drawing.Point(9, 202);
+            DeleteRadioButton().Name = "RadioDelete";
+            DeleteRadioButton().Size = new global::System.Drawing.Size(120, 17);
+            DeleteRadioButton().TabIndex = 7;
+            DeleteRadioButton().TabStop = true;
+            DeleteRadioButton().Text = "Delete declarations";
+            DeleteRadioButton().UseVisualStyleBackColor = true;
             //
             // RadioComment
             //
-            __nd89529b5a20a023a0172b2ab().AutoSize = true;
-            __nd89529b5a20a023a0172b2ab().Location = new global::System.Drawing.Point(9, 225);
-            __nd89529b5a20a023a0172b2ab().Name = "RadioComment";
-            __nd89529b5a20a023a0172b2ab().Size = new global::System.Drawing.Size(120, 17);
-            __nd89529b5a20a023a0172b2ab().TabIndex = 8;
-            __nd89529b5a20a023a0172b2ab().Text = "Comment out";
-            __nd89529b5a20a023a0172b2ab().UseVisualStyleBackColor = true;
+            CommentRadioButton().AutoSize = true;
+            CommentRadioButton().Location = new global::System.Drawing.Point(9, 225);
+            CommentRadioButton().Name = "RadioComment";
+            CommentRadioButton().Size = new global::System.Drawing.Size(120, 17);
+            CommentRadioButton().TabIndex = 8;
+            CommentRadioButton().Text = "Comment out";
+            CommentRadioButton().UseVisualStyleBackColor = true;
             //
             // FormDatClean
             //
-            this.AcceptButton = __n2227000a5882fc7df3f0724a();
+            this.AcceptButton = OkButton();
             this.AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = __n0cbeeef9d27de2663116a78d();
+            this.CancelButton = DismissButton();
             this.ClientSize = new global::System.Drawing.Size(610, 315);
-            this.Controls.Add(__n6571ac5050e5ef750fe35534());
-            this.Controls.Add(__n60df66bc3f8396dfcee1a860());
+            this.Controls.Add(SearchGroupBox());
+            this.Controls.Add(VariablesGroupBox());
             this.Controls.Add(LayoutPanel());
             this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -303,10 +303,10 @@ namespace TorriRen
             this.StartPosition = global::System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "FormDatClean";
             LayoutPanel().ResumeLayout(false);
-            __n60df66bc3f8396dfcee1a860().ResumeLayout(false);
-            __n60df66bc3f8396dfcee1a860().PerformLayout();
-            __n6571ac5050e5ef750fe35534().ResumeLayout(false);
-            __n6571ac5050e5ef750fe35534().PerformLayout();
+            VariablesGroupBox().ResumeLayout(false);
+            VariablesGroupBox().PerformLayout();
+            SearchGroupBox().ResumeLayout(false);
+            SearchGroupBox().PerformLayout();
             this.ResumeLayout(false);
         }
 
@@ -323,122 +323,122 @@ namespace TorriRen
             _LayoutPanel = value;
         }
 
-        private global::System.Windows.Forms.Button _n2227000a5882fc7df3f0724a;
+        private global::System.Windows.Forms.Button _OkButton;
 
-        internal virtual global::System.Windows.Forms.Button __n2227000a5882fc7df3f0724a()
+        internal virtual global::System.Windows.Forms.Button OkButton()
         {
-            return _n2227000a5882fc7df3f0724a;
+            return _OkButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n2227000a5882fc7df3f0724a(global::System.Windows.Forms.Button value)
+        internal virtual void OkButton(global::System.Windows.Forms.Button value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(OkButton_Click);
-            global::System.Windows.Forms.Button current = _n2227000a5882fc7df3f0724a;
+            global::System.Windows.Forms.Button current = _OkButton;
             if (current != null)
             {
                 current.Click -= handler;
             }
-            _n2227000a5882fc7df3f0724a = value;
-            current = _n2227000a5882fc7df3f0724a;
+            _OkButton = value;
+            current = _OkButton;
             if (current != null)
             {
                 current.Click += handler;
             }
         }
 
-        private global::System.Windows.Forms.Button _n0cbeeef9d27de2663116a78d;
+        private global::System.Windows.Forms.Button _DismissButton;
 
-        internal virtual global::System.Windows.Forms.Button __n0cbeeef9d27de2663116a78d()
+        internal virtual global::System.Windows.Forms.Button DismissButton()
         {
-            return _n0cbeeef9d27de2663116a78d;
+            return _DismissButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n0cbeeef9d27de2663116a78d(global::System.Windows.Forms.Button value)
+        internal virtual void DismissButton(global::System.Windows.Forms.Button value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(DismissButton_Click);
-            global::System.Windows.Forms.Button current = _n0cbeeef9d27de2663116a78d;
+            global::System.Windows.Forms.Button current = _DismissButton;
             if (current != null)
             {
                 current.Click -= handler;
             }
-            _n0cbeeef9d27de2663116a78d = value;
-            current = _n0cbeeef9d27de2663116a78d;
+            _DismissButton = value;
+            current = _DismissButton;
             if (current != null)
             {
                 current.Click += handler;
             }
         }
 
-        private global::System.Windows.Forms.GroupBox _n60df66bc3f8396dfcee1a860;
+        private global::System.Windows.Forms.GroupBox _VariablesGroupBox;
 
-        internal virtual global::System.Windows.Forms.GroupBox __n60df66bc3f8396dfcee1a860()
+        internal virtual global::System.Windows.Forms.GroupBox VariablesGroupBox()
         {
-            return _n60df66bc3f8396dfcee1a860;
+            return _VariablesGroupBox;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n60df66bc3f8396dfcee1a860(global::System.Windows.Forms.GroupBox value)
+        internal virtual void VariablesGroupBox(global::System.Windows.Forms.GroupBox value)
         {
-            _n60df66bc3f8396dfcee1a860 = value;
+            _VariablesGroupBox = value;
         }
 
-        private global::System.Windows.Forms.Label _naf92f4fc975bfaeb17e788ec;
+        private global::System.Windows.Forms.Label _VarListLabel;
 
-        internal virtual global::System.Windows.Forms.Label __naf92f4fc975bfaeb17e788ec()
+        internal virtual global::System.Windows.Forms.Label VarListLabel()
         {
-            return _naf92f4fc975bfaeb17e788ec;
-        }
-
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __naf92f4fc975bfaeb17e788ec(global::System.Windows.Forms.Label value)
-        {
-            _naf92f4fc975bfaeb17e788ec = value;
-        }
-
-        private global::System.Windows.Forms.ComboBox _n8aeb4759949563753dfa5fd7;
-
-        internal virtual global::System.Windows.Forms.ComboBox __n8aeb4759949563753dfa5fd7()
-        {
-            return _n8aeb4759949563753dfa5fd7;
+            return _VarListLabel;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n8aeb4759949563753dfa5fd7(global::System.Windows.Forms.ComboBox value)
+        internal virtual void VarListLabel(global::System.Windows.Forms.Label value)
+        {
+            _VarListLabel = value;
+        }
+
+        private global::System.Windows.Forms.ComboBox _FilterCombo;
+
+        internal virtual global::System.Windows.Forms.ComboBox FilterCombo()
+        {
+            return _FilterCombo;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void FilterCombo(global::System.Windows.Forms.ComboBox value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(FilterCombo_SelectedIndexChanged);
-            global::System.Windows.Forms.ComboBox current = _n8aeb4759949563753dfa5fd7;
+            global::System.Windows.Forms.ComboBox current = _FilterCombo;
             if (current != null)
             {
                 current.SelectedIndexChanged -= handler;
             }
-            _n8aeb4759949563753dfa5fd7 = value;
-            current = _n8aeb4759949563753dfa5fd7;
+            _FilterCombo = value;
+            current = _FilterCombo;
             if (current != null)
             {
                 current.SelectedIndexChanged += handler;
             }
         }
 
-        private global::System.Windows.Forms.ListView _n7d870bbcb09b8e3119be8944;
+        private global::System.Windows.Forms.ListView _DeclarationList;
 
-        internal virtual global::System.Windows.Forms.ListView __n7d870bbcb09b8e3119be8944()
+        internal virtual global::System.Windows.Forms.ListView DeclarationList()
         {
-            return _n7d870bbcb09b8e3119be8944;
+            return _DeclarationList;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n7d870bbcb09b8e3119be8944(global::System.Windows.Forms.ListView value)
+        internal virtual void DeclarationList(global::System.Windows.Forms.ListView value)
         {
             global::System.Windows.Forms.ItemCheckedEventHandler handler = new global::System.Windows.Forms.ItemCheckedEventHandler(DeclarationList_ItemChecked);
-            global::System.Windows.Forms.ListView current = _n7d870bbcb09b8e3119be8944;
+            global::System.Windows.Forms.ListView current = _DeclarationList;
             if (current != null)
             {
                 current.ItemChecked -= handler;
             }
-            _n7d870bbcb09b8e3119be8944 = value;
-            current = _n7d870bbcb09b8e3119be8944;
+            _DeclarationList = value;
+            current = _DeclarationList;
             if (current != null)
             {
                 current.ItemChecked += handler;
@@ -523,250 +523,250 @@ namespace TorriRen
             _TextHeader = value;
         }
 
-        private global::System.Windows.Forms.Button _n4540a41c6c579ebea7df67ac;
+        private global::System.Windows.Forms.Button _SelectAllButton;
 
-        internal virtual global::System.Windows.Forms.Button __n4540a41c6c579ebea7df67ac()
+        internal virtual global::System.Windows.Forms.Button SelectAllButton()
         {
-            return _n4540a41c6c579ebea7df67ac;
+            return _SelectAllButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n4540a41c6c579ebea7df67ac(global::System.Windows.Forms.Button value)
+        internal virtual void SelectAllButton(global::System.Windows.Forms.Button value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(SelectAllButton_Click);
-            global::System.Windows.Forms.Button current = _n4540a41c6c579ebea7df67ac;
+            global::System.Windows.Forms.Button current = _SelectAllButton;
             if (current != null)
             {
                 current.Click -= handler;
             }
-            _n4540a41c6c579ebea7df67ac = value;
-            current = _n4540a41c6c579ebea7df67ac;
+            _SelectAllButton = value;
+            current = _SelectAllButton;
             if (current != null)
             {
                 current.Click += handler;
             }
         }
 
-        private global::System.Windows.Forms.Button _n72fecfabb25fd92056467b05;
+        private global::System.Windows.Forms.Button _SelectInvertButton;
 
-        internal virtual global::System.Windows.Forms.Button __n72fecfabb25fd92056467b05()
+        internal virtual global::System.Windows.Forms.Button SelectInvertButton()
         {
-            return _n72fecfabb25fd92056467b05;
+            return _SelectInvertButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n72fecfabb25fd92056467b05(global::System.Windows.Forms.Button value)
+        internal virtual void SelectInvertButton(global::System.Windows.Forms.Button value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(SelectInvertButton_Click);
-            global::System.Windows.Forms.Button current = _n72fecfabb25fd92056467b05;
+            global::System.Windows.Forms.Button current = _SelectInvertButton;
             if (current != null)
             {
                 current.Click -= handler;
             }
-            _n72fecfabb25fd92056467b05 = value;
-            current = _n72fecfabb25fd92056467b05;
+            _SelectInvertButton = value;
+            current = _SelectInvertButton;
             if (current != null)
             {
                 current.Click += handler;
             }
         }
 
-        private global::System.Windows.Forms.Label _n877a633909653f3768d79f9b;
+        private global::System.Windows.Forms.Label _SelectedLabel;
 
-        internal virtual global::System.Windows.Forms.Label __n877a633909653f3768d79f9b()
+        internal virtual global::System.Windows.Forms.Label SelectedLabel()
         {
-            return _n877a633909653f3768d79f9b;
+            return _SelectedLabel;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n877a633909653f3768d79f9b(global::System.Windows.Forms.Label value)
+        internal virtual void SelectedLabel(global::System.Windows.Forms.Label value)
         {
-            _n877a633909653f3768d79f9b = value;
+            _SelectedLabel = value;
         }
 
-        private global::System.Windows.Forms.GroupBox _n6571ac5050e5ef750fe35534;
+        private global::System.Windows.Forms.GroupBox _SearchGroupBox;
 
-        internal virtual global::System.Windows.Forms.GroupBox __n6571ac5050e5ef750fe35534()
+        internal virtual global::System.Windows.Forms.GroupBox SearchGroupBox()
         {
-            return _n6571ac5050e5ef750fe35534;
-        }
-
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n6571ac5050e5ef750fe35534(global::System.Windows.Forms.GroupBox value)
-        {
-            _n6571ac5050e5ef750fe35534 = value;
-        }
-
-        private global::System.Windows.Forms.Label _n0e303a8a247c3b51f04475b6;
-
-        internal virtual global::System.Windows.Forms.Label __n0e303a8a247c3b51f04475b6()
-        {
-            return _n0e303a8a247c3b51f04475b6;
+            return _SearchGroupBox;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n0e303a8a247c3b51f04475b6(global::System.Windows.Forms.Label value)
+        internal virtual void SearchGroupBox(global::System.Windows.Forms.GroupBox value)
         {
-            _n0e303a8a247c3b51f04475b6 = value;
+            _SearchGroupBox = value;
         }
 
-        private global::System.Windows.Forms.ListBox _n5d83f570bda74fe6458f966b;
+        private global::System.Windows.Forms.Label _FilesLabel;
 
-        internal virtual global::System.Windows.Forms.ListBox __n5d83f570bda74fe6458f966b()
+        internal virtual global::System.Windows.Forms.Label FilesLabel()
         {
-            return _n5d83f570bda74fe6458f966b;
-        }
-
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n5d83f570bda74fe6458f966b(global::System.Windows.Forms.ListBox value)
-        {
-            _n5d83f570bda74fe6458f966b = value;
-        }
-
-        private global::System.Windows.Forms.Button _n3b8255e3a7038d49e77315ec;
-
-        internal virtual global::System.Windows.Forms.Button __n3b8255e3a7038d49e77315ec()
-        {
-            return _n3b8255e3a7038d49e77315ec;
+            return _FilesLabel;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n3b8255e3a7038d49e77315ec(global::System.Windows.Forms.Button value)
+        internal virtual void FilesLabel(global::System.Windows.Forms.Label value)
+        {
+            _FilesLabel = value;
+        }
+
+        private global::System.Windows.Forms.ListBox _MaskListBox;
+
+        internal virtual global::System.Windows.Forms.ListBox MaskListBox()
+        {
+            return _MaskListBox;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void MaskListBox(global::System.Windows.Forms.ListBox value)
+        {
+            _MaskListBox = value;
+        }
+
+        private global::System.Windows.Forms.Button _AddMaskButton;
+
+        internal virtual global::System.Windows.Forms.Button AddMaskButton()
+        {
+            return _AddMaskButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void AddMaskButton(global::System.Windows.Forms.Button value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(AddMaskButton_Click);
-            global::System.Windows.Forms.Button current = _n3b8255e3a7038d49e77315ec;
+            global::System.Windows.Forms.Button current = _AddMaskButton;
             if (current != null)
             {
                 current.Click -= handler;
             }
-            _n3b8255e3a7038d49e77315ec = value;
-            current = _n3b8255e3a7038d49e77315ec;
+            _AddMaskButton = value;
+            current = _AddMaskButton;
             if (current != null)
             {
                 current.Click += handler;
             }
         }
 
-        private global::System.Windows.Forms.Button _n66b153e90886a909aff949d4;
+        private global::System.Windows.Forms.Button _RemoveMaskButton;
 
-        internal virtual global::System.Windows.Forms.Button __n66b153e90886a909aff949d4()
+        internal virtual global::System.Windows.Forms.Button RemoveMaskButton()
         {
-            return _n66b153e90886a909aff949d4;
+            return _RemoveMaskButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n66b153e90886a909aff949d4(global::System.Windows.Forms.Button value)
+        internal virtual void RemoveMaskButton(global::System.Windows.Forms.Button value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(RemoveMaskButton_Click);
-            global::System.Windows.Forms.Button current = _n66b153e90886a909aff949d4;
+            global::System.Windows.Forms.Button current = _RemoveMaskButton;
             if (current != null)
             {
                 current.Click -= handler;
             }
-            _n66b153e90886a909aff949d4 = value;
-            current = _n66b153e90886a909aff949d4;
+            _RemoveMaskButton = value;
+            current = _RemoveMaskButton;
             if (current != null)
             {
                 current.Click += handler;
             }
         }
 
-        private global::System.Windows.Forms.Button _n9330bb5ae276a0988f54eec8;
+        private global::System.Windows.Forms.Button _DefaultMaskButton;
 
-        internal virtual global::System.Windows.Forms.Button __n9330bb5ae276a0988f54eec8()
+        internal virtual global::System.Windows.Forms.Button DefaultMaskButton()
         {
-            return _n9330bb5ae276a0988f54eec8;
+            return _DefaultMaskButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n9330bb5ae276a0988f54eec8(global::System.Windows.Forms.Button value)
+        internal virtual void DefaultMaskButton(global::System.Windows.Forms.Button value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(DefaultMaskButton_Click);
-            global::System.Windows.Forms.Button current = _n9330bb5ae276a0988f54eec8;
+            global::System.Windows.Forms.Button current = _DefaultMaskButton;
             if (current != null)
             {
                 current.Click -= handler;
             }
-            _n9330bb5ae276a0988f54eec8 = value;
-            current = _n9330bb5ae276a0988f54eec8;
+            _DefaultMaskButton = value;
+            current = _DefaultMaskButton;
             if (current != null)
             {
                 current.Click += handler;
             }
         }
 
-        private global::System.Windows.Forms.CheckBox _n25ef4588e228070b6e1817d1;
+        private global::System.Windows.Forms.CheckBox _SubFoldersCheckBox;
 
-        internal virtual global::System.Windows.Forms.CheckBox __n25ef4588e228070b6e1817d1()
+        internal virtual global::System.Windows.Forms.CheckBox SubFoldersCheckBox()
         {
-            return _n25ef4588e228070b6e1817d1;
+            return _SubFoldersCheckBox;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __n25ef4588e228070b6e1817d1(global::System.Windows.Forms.CheckBox value)
+        internal virtual void SubFoldersCheckBox(global::System.Windows.Forms.CheckBox value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(Option_CheckedChanged);
-            global::System.Windows.Forms.CheckBox current = _n25ef4588e228070b6e1817d1;
+            global::System.Windows.Forms.CheckBox current = _SubFoldersCheckBox;
             if (current != null)
             {
                 current.CheckedChanged -= handler;
             }
-            _n25ef4588e228070b6e1817d1 = value;
-            current = _n25ef4588e228070b6e1817d1;
+            _SubFoldersCheckBox = value;
+            current = _SubFoldersCheckBox;
             if (current != null)
             {
                 current.CheckedChanged += handler;
             }
         }
 
-        private global::System.Windows.Forms.CheckBox _nfa73b58e30f875a1634973d4;
+        private global::System.Windows.Forms.CheckBox _GlobalCheckBox;
 
-        internal virtual global::System.Windows.Forms.CheckBox __nfa73b58e30f875a1634973d4()
+        internal virtual global::System.Windows.Forms.CheckBox GlobalCheckBox()
         {
-            return _nfa73b58e30f875a1634973d4;
+            return _GlobalCheckBox;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nfa73b58e30f875a1634973d4(global::System.Windows.Forms.CheckBox value)
+        internal virtual void GlobalCheckBox(global::System.Windows.Forms.CheckBox value)
         {
             global::System.EventHandler handler = new global::System.EventHandler(Option_CheckedChanged);
-            global::System.Windows.Forms.CheckBox current = _nfa73b58e30f875a1634973d4;
+            global::System.Windows.Forms.CheckBox current = _GlobalCheckBox;
             if (current != null)
             {
                 current.CheckedChanged -= handler;
             }
-            _nfa73b58e30f875a1634973d4 = value;
-            current = _nfa73b58e30f875a1634973d4;
+            _GlobalCheckBox = value;
+            current = _GlobalCheckBox;
             if (current != null)
             {
                 current.CheckedChanged += handler;
             }
         }
 
-        private global::System.Windows.Forms.RadioButton _nf79de073dc575036917a174d;
+        private global::System.Windows.Forms.RadioButton _DeleteRadioButton;
 
-        internal virtual global::System.Windows.Forms.RadioButton __nf79de073dc575036917a174d()
+        internal virtual global::System.Windows.Forms.RadioButton DeleteRadioButton()
         {
-            return _nf79de073dc575036917a174d;
+            return _DeleteRadioButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nf79de073dc575036917a174d(global::System.Windows.Forms.RadioButton value)
+        internal virtual void DeleteRadioButton(global::System.Windows.Forms.RadioButton value)
         {
-            _nf79de073dc575036917a174d = value;
+            _DeleteRadioButton = value;
         }
 
-        private global::System.Windows.Forms.RadioButton _nd89529b5a20a023a0172b2ab;
+        private global::System.Windows.Forms.RadioButton _CommentRadioButton;
 
-        internal virtual global::System.Windows.Forms.RadioButton __nd89529b5a20a023a0172b2ab()
+        internal virtual global::System.Windows.Forms.RadioButton CommentRadioButton()
         {
-            return _nd89529b5a20a023a0172b2ab;
+            return _CommentRadioButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void __nd89529b5a20a023a0172b2ab(global::System.Windows.Forms.RadioButton value)
+        internal virtual void CommentRadioButton(global::System.Windows.Forms.RadioButton value)
         {
-            _nd89529b5a20a023a0172b2ab = value;
+            _CommentRadioButton = value;
         }
     }
 }

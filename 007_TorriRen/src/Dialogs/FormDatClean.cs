@@ -35,13 +35,13 @@ namespace TorriRen
         private void FormDatClean_Shown(object sender, EventArgs e)
         {
             this.Refresh();
-            if (__n8aeb4759949563753dfa5fd7().SelectedIndex == 1)
+            if (FilterCombo().SelectedIndex == 1)
             {
                 FillList();
             }
             else
             {
-                __n8aeb4759949563753dfa5fd7().SelectedIndex = 1;
+                FilterCombo().SelectedIndex = 1;
             }
         }
 
@@ -207,12 +207,12 @@ namespace TorriRen
 
         private void FillList()
         {
-            ListView list = __n7d870bbcb09b8e3119be8944();
+            ListView list = DeclarationList();
             list.BeginUpdate();
             try
             {
                 list.Items.Clear();
-                int filter = __n8aeb4759949563753dfa5fd7().SelectedIndex;
+                int filter = FilterCombo().SelectedIndex;
                 sDatFile = FindDatFile();
                 if (filter < 0 || filter > 2 || Operators.CompareString(sDatFile, string.Empty, false) == 0)
                 {
@@ -223,9 +223,9 @@ namespace TorriRen
                 // Words of the files that use the .dat
                 Dictionary<string, int> usedWords = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
                 string folder = Path.GetDirectoryName(sDatFile);
-                SearchOption option = __n25ef4588e228070b6e1817d1().Checked ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
+                SearchOption option = SubFoldersCheckBox().Checked ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
                 List<string> searched = new List<string>();
-                foreach (object mask in __n5d83f570bda74fe6458f966b().Items)
+                foreach (object mask in MaskListBox().Items)
                 {
                     string pattern = Conversions.ToString(mask).Trim();
                     if (pattern.Length == 0 || !Directory.Exists(folder))
@@ -253,7 +253,7 @@ namespace TorriRen
                     CountWords(AppFileHelper.GetBeforeSeparator(line), datWords);
                 }
 
-                bool keepGlobal = __nfa73b58e30f875a1634973d4().Checked;
+                bool keepGlobal = GlobalCheckBox().Checked;
                 bool inData = false;
                 for (int index = 0; index < datLines.Length; index = checked(index + 1))
                 {
@@ -324,10 +324,10 @@ namespace TorriRen
 
         private void UpdateSelectedCount()
         {
-            int total = __n7d870bbcb09b8e3119be8944().Items.Count;
-            int selected = __n7d870bbcb09b8e3119be8944().CheckedItems.Count;
-            __n2227000a5882fc7df3f0724a().Enabled = selected > 0;
-            __n877a633909653f3768d79f9b().Text = Conversions.ToString(selected) + "/" + Conversions.ToString(total);
+            int total = DeclarationList().Items.Count;
+            int selected = DeclarationList().CheckedItems.Count;
+            OkButton().Enabled = selected > 0;
+            SelectedLabel().Text = Conversions.ToString(selected) + "/" + Conversions.ToString(total);
         }
 
         private void DeclarationList_ItemChecked(object sender, ItemCheckedEventArgs e)
@@ -337,7 +337,7 @@ namespace TorriRen
 
         private void SelectAllButton_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in __n7d870bbcb09b8e3119be8944().Items)
+            foreach (ListViewItem item in DeclarationList().Items)
             {
                 item.Checked = true;
             }
@@ -345,7 +345,7 @@ namespace TorriRen
 
         private void SelectInvertButton_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in __n7d870bbcb09b8e3119be8944().Items)
+            foreach (ListViewItem item in DeclarationList().Items)
             {
                 item.Checked = !item.Checked;
             }
@@ -354,26 +354,26 @@ namespace TorriRen
         private void AddMaskButton_Click(object sender, EventArgs e)
         {
             string mask = Interaction.InputBox(FormTranslator.Translate("File mask (e.g. *.src)", string.Empty, string.Empty, string.Empty, string.Empty), this.Text, "*.src").Trim();
-            if (mask.Length > 0 && !__n5d83f570bda74fe6458f966b().Items.Contains(mask))
+            if (mask.Length > 0 && !MaskListBox().Items.Contains(mask))
             {
-                __n5d83f570bda74fe6458f966b().Items.Add(mask);
+                MaskListBox().Items.Add(mask);
                 FillList();
             }
         }
 
         private void RemoveMaskButton_Click(object sender, EventArgs e)
         {
-            if (__n5d83f570bda74fe6458f966b().SelectedIndex >= 0)
+            if (MaskListBox().SelectedIndex >= 0)
             {
-                __n5d83f570bda74fe6458f966b().Items.RemoveAt(__n5d83f570bda74fe6458f966b().SelectedIndex);
+                MaskListBox().Items.RemoveAt(MaskListBox().SelectedIndex);
                 FillList();
             }
         }
 
         private void DefaultMaskButton_Click(object sender, EventArgs e)
         {
-            __n5d83f570bda74fe6458f966b().Items.Clear();
-            __n5d83f570bda74fe6458f966b().Items.Add("*.src");
+            MaskListBox().Items.Clear();
+            MaskListBox().Items.Add("*.src");
             FillList();
         }
 
@@ -385,11 +385,11 @@ namespace TorriRen
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            if (__n7d870bbcb09b8e3119be8944().CheckedItems.Count == 0 || Operators.CompareString(sDatFile, string.Empty, false) == 0)
+            if (DeclarationList().CheckedItems.Count == 0 || Operators.CompareString(sDatFile, string.Empty, false) == 0)
             {
                 return;
             }
-            bool commentOut = __nd89529b5a20a023a0172b2ab().Checked;
+            bool commentOut = CommentRadioButton().Checked;
             string question = commentOut ? "Comment out the selected declarations in {0}?" : "Delete the selected declarations from {0}?";
             if (Interaction.MsgBox(string.Format(FormTranslator.Translate(question, string.Empty, string.Empty, string.Empty, string.Empty), Path.GetFileName(sDatFile)), MsgBoxStyle.YesNo | MsgBoxStyle.Question, null) != MsgBoxResult.Yes)
             {
@@ -399,7 +399,7 @@ namespace TorriRen
             {
                 List<string> lines = new List<string>(SplitLines(ReadFileText(sDatFile)));
                 List<int> indexes = new List<int>();
-                foreach (ListViewItem item in __n7d870bbcb09b8e3119be8944().CheckedItems)
+                foreach (ListViewItem item in DeclarationList().CheckedItems)
                 {
                     int index = Conversions.ToInteger(item.SubItems[4].Text);
                     // Only lines that are still as they were listed
