@@ -29,7 +29,7 @@ namespace TorriRen
 			SetLayoutPanel(new global::System.Windows.Forms.TableLayoutPanel());
 			SetOkButton(new global::System.Windows.Forms.Button());
 			SetDismissButton(new global::System.Windows.Forms.Button());
-			__n8b91d6913c3dec8ab00c3e5c(new global::System.Windows.Forms.Label());
+			TemplateLabel(new global::System.Windows.Forms.Label());
 			SetTemplateListView(new global::System.Windows.Forms.ListView());
 			SetNameLabel(new global::System.Windows.Forms.Label());
 			SetNameTextBox(new global::System.Windows.Forms.TextBox());
@@ -76,12 +76,12 @@ namespace TorriRen
 			//
 			// lblTemplate
 			//
-			__n8b91d6913c3dec8ab00c3e5c().AutoSize = true;
-			__n8b91d6913c3dec8ab00c3e5c().Location = new global::System.Drawing.Point(12, 9);
-			__n8b91d6913c3dec8ab00c3e5c().Name = "lblTemplate";
-			__n8b91d6913c3dec8ab00c3e5c().Size = new global::System.Drawing.Size(51, 13);
-			__n8b91d6913c3dec8ab00c3e5c().TabIndex = 2;
-			__n8b91d6913c3dec8ab00c3e5c().Text = "Template";
+			TemplateLabel().AutoSize = true;
+			TemplateLabel().Location = new global::System.Drawing.Point(12, 9);
+			TemplateLabel().Name = "lblTemplate";
+			TemplateLabel().Size = new global::System.Drawing.Size(51, 13);
+			TemplateLabel().TabIndex = 2;
+			TemplateLabel().Text = "Template";
 			//
 			// ListView1
 			//
@@ -148,7 +148,7 @@ namespace TorriRen
 			this.Controls.Add(NameTextBox());
 			this.Controls.Add(NameLabel());
 			this.Controls.Add(TemplateListView());
-			this.Controls.Add(__n8b91d6913c3dec8ab00c3e5c());
+			this.Controls.Add(TemplateLabel());
 			this.Controls.Add(LayoutPanel());
 			FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
@@ -225,13 +225,13 @@ namespace TorriRen
 
 		private global::System.Windows.Forms.Label _templateLabel;
 
-		internal virtual global::System.Windows.Forms.Label __n8b91d6913c3dec8ab00c3e5c()
+		internal virtual global::System.Windows.Forms.Label TemplateLabel()
 		{
 			return _templateLabel;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		internal virtual void __n8b91d6913c3dec8ab00c3e5c(global::System.Windows.Forms.Label value)
+		internal virtual void TemplateLabel(global::System.Windows.Forms.Label value)
 		{
 			_templateLabel = value;
 		}

@@ -794,7 +794,7 @@ sealed class FormTranslator
     {
         DialogNewRobot form = AppGlobals.GetForms().eig();
         form.Text = Translate(StringTable.axp(291654978), "", "", "", "");
-        form.__n8b91d6913c3dec8ab00c3e5c().Text = Translate(StringTable.axp(291718679), "", "", "", "");
+        form.TemplateLabel().Text = Translate(StringTable.axp(291718679), "", "", "", "");
         form.NameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
         form.DirectoryLabel().Text = Translate(StringTable.axp(291719092), "", "", "", "");
         form.BrowseButton().Text = Translate(StringTable.axp(291719057), "", "", "", "");
