@@ -707,7 +707,7 @@ namespace TorriRen
 			}
 		}
 
-		internal virtual Label __n0d78ffea5399e20068174990() { return VariableTypeLabel; }
+		internal virtual Label GetVariableTypeLabel() { return VariableTypeLabel; }
 
 		private void FormArray_FormClosed(object a, FormClosedEventArgs b)
 		{

@@ -594,7 +594,7 @@ sealed class FormTranslator
         form.Text = Translate(StringTable.axp(291657930), "", "", "", "");
         form.InputGroup.Text = Translate(StringTable.axp(291731269), "", "", "", "");
         form.IncludeHeaderCheck.Text = Translate(StringTable.axp(291732896), "", "", "", "");
-        form.__n0d78ffea5399e20068174990().Text = Translate(StringTable.axp(291732977), "", "", "", "");
+        form.GetVariableTypeLabel().Text = Translate(StringTable.axp(291732977), "", "", "", "");
         form.PrefixLabel.Text = Translate(StringTable.axp(291731390), "", "", "", "");
         form.SizeLabel.Text = Translate(StringTable.axp(291732949), "", "", "", "");
         form.SuffixLabel.Text = Translate(StringTable.axp(291731309), "", "", "", "");
