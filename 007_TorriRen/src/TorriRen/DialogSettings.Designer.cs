@@ -1124,10 +1124,10 @@ namespace TorriRen
             }
         }
 
-        internal virtual System.Windows.Forms.CheckBox __n7f97f4fcea90165bec62b71b() { return CheckBox4; }
-        internal virtual System.Windows.Forms.RadioButton __n52dedc33d04e728d8e10b5a3() { return RadioButton2; }
-        internal virtual System.Windows.Forms.TabPage __n0bfeee4dd7d14b4a31400c59() { return TabPage4; }
-        internal virtual System.Windows.Forms.Button __na2a636fe9f63109b4daad240() { return OK_Button; }
+        internal virtual System.Windows.Forms.CheckBox GetFoldDoubleClickCheckBox() { return CheckBox4; }
+        internal virtual System.Windows.Forms.RadioButton GetEmptyEditorRadioButton() { return RadioButton2; }
+        internal virtual System.Windows.Forms.TabPage GetFileExtensionsTabPage() { return TabPage4; }
+        internal virtual System.Windows.Forms.Button GetOkButton() { return OK_Button; }
 
         private void OK_Button_Click(object sender, System.EventArgs e)
         {
