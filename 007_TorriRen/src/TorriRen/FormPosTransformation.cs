@@ -1970,10 +1970,10 @@ namespace TorriRen
             }
         }
 
-        internal virtual Label __necee0c5fc4e5b4a697e17e83() { return Label12; }
-        internal virtual ListView __n2775800afac966b4a75b75be() { return ListView1; }
-        internal virtual Button __n4c59e926c76f0b9fadcc70ba() { return Button4; }
-        internal virtual TabPage __nfafe2af52ec2a4be228a661f() { return TabPage2; }
+        internal virtual Label GetNameLabel() { return Label12; }
+        internal virtual ListView GetPositionListView() { return ListView1; }
+        internal virtual Button GetInvertSelectionButton() { return Button4; }
+        internal virtual TabPage GetBaseTabPage() { return TabPage2; }
 
         private void Close_Form(object sender, FormClosedEventArgs e)
         {

@@ -351,12 +351,12 @@ sealed class FormTranslator
         form.ComboBox1.Items.Add(Translate(StringTable.axp(291652835), "", "", "", ""));
         form.ComboBox1.Items.Add("");
         form.GroupBox1.Text = Translate(StringTable.axp(291730496), "", "", "", "");
-        form.__necee0c5fc4e5b4a697e17e83().Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.__n2775800afac966b4a75b75be().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
-        form.__n2775800afac966b4a75b75be().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
-        form.__n2775800afac966b4a75b75be().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
+        form.GetNameLabel().Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetPositionListView().Columns[0].Text = Translate(StringTable.axp(291731390), "", "", "", "");
+        form.GetPositionListView().Columns[1].Text = Translate(StringTable.axp(291731269), "", "", "", "");
+        form.GetPositionListView().Columns[4].Text = Translate(StringTable.axp(291731309), "", "", "", "");
         form.Button5.Text = Translate(StringTable.axp(291657831), "", "", "", "");
-        form.__n4c59e926c76f0b9fadcc70ba().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.GetInvertSelectionButton().Text = Translate(StringTable.axp(291652851), "", "", "", "");
         form.Label13.Text = Translate(StringTable.axp(291732708), "", "", "", "");
         form.GroupBox2.Text = Translate(StringTable.axp(291745179), "", "", "", "");
         form.OK_Button.Text = Translate(StringTable.axp(291652746), "", "", "", "");
@@ -366,7 +366,7 @@ sealed class FormTranslator
         form.lblOldTool.Text = Translate(StringTable.axp(291744650), "", "", "", "");
         form.lblNewTool.Text = Translate(StringTable.axp(291744737), "", "", "", "");
         form.TabPage1.Text = Translate(StringTable.axp(291726323), "", "", "", "");
-        form.__nfafe2af52ec2a4be228a661f().Text = Translate(StringTable.axp(291731302), "", "", "", "");
+        form.GetBaseTabPage().Text = Translate(StringTable.axp(291731302), "", "", "", "");
         form.TabPage3.Text = Translate(StringTable.axp(291731291), "", "", "", "");
         form.LabelEx.Text = Translate(StringTable.axp(291652756), "", "", "", "");
     }
