@@ -383,8 +383,8 @@ namespace TorriRen
         internal virtual System.Windows.Forms.CheckBox CheckBox2 { get; set; }
         internal virtual System.Windows.Forms.Label Label13 { get; set; }
         internal virtual System.Windows.Forms.CheckBox CheckBox3 { get; set; }
-        internal virtual System.Windows.Forms.Label __ned93234809a161b0cabb4d0e() { return Label2; }
-        internal virtual System.Windows.Forms.Button __nefa0fe7ef05aee1441b4dfed() { return Cancel_Button; }
+        internal virtual System.Windows.Forms.Label GetVersionLabel() { return Label2; }
+        internal virtual System.Windows.Forms.Button GetCancelButton() { return Cancel_Button; }
 
         private void OK_Button_Click(object sender, System.EventArgs e)
         {

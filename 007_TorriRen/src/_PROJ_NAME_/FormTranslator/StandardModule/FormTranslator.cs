@@ -607,7 +607,7 @@ sealed class FormTranslator
     {
         DialogFileAttributes form = AppGlobals.GetForms().eie();
         form.Text = Translate(StringTable.axp(291718768), "", "", "", "");
-        form.__ned93234809a161b0cabb4d0e().Text = Translate(StringTable.axp(291723745), "", "", "", "");
+        form.GetVersionLabel().Text = Translate(StringTable.axp(291723745), "", "", "", "");
         form.Label3.Text = Translate(StringTable.axp(291723694), "", "", "", "");
         form.Label1.Text = Translate(StringTable.axp(291723717), "", "", "", "");
         form.Label6.Text = Translate(StringTable.axp(291723628), "", "", "", "");
@@ -617,7 +617,7 @@ sealed class FormTranslator
         form.CheckBox3.Text = Translate(StringTable.axp(291651942), "", "", "", "");
         form.Label9.Text = Translate(StringTable.axp(291723567), "", "", "", "");
         form.OKButton.Text = Translate(StringTable.axp(291721373), "", "", "", "");
-        form.__nefa0fe7ef05aee1441b4dfed().Text = Translate(StringTable.axp(291721386), "", "", "", "");
+        form.GetCancelButton().Text = Translate(StringTable.axp(291721386), "", "", "", "");
     }
 
     public static void TranslateDatCleanForm(string language)
