@@ -487,7 +487,7 @@ sealed class FormTranslator
         form.Text = Translate(StringTable.axp(291734287), "", "", "", "");
         form.GroupBox2.Text = Translate(StringTable.axp(291730125), "", "", "", "");
         form.GroupBox4.Text = Translate(StringTable.axp(291729472), "", "", "", "");
-        form.__n31e3aa5cfedf4a85e434d913().Text = Translate(StringTable.axp(291731374), "", "", "", "");
+        form.GetFilesFoundGroupBox().Text = Translate(StringTable.axp(291731374), "", "", "", "");
         form.Label1.Text = Translate(StringTable.axp(291653429), "", "", "", "");
         form.ComboBox1.Items.Clear();
         form.ComboBox1.Items.Add(Translate(StringTable.axp(291653176), "", "", "", ""));
@@ -504,10 +504,10 @@ sealed class FormTranslator
         form.Button5.Text = Translate(StringTable.axp(291657831), "", "", "", "");
         form.Button4.Text = Translate(StringTable.axp(291652851), "", "", "", "");
         form.Label13.Text = Translate(StringTable.axp(291732708), "", "", "", "");
-        form.__nbd9adfe6c888cd321814a13e().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.GetOkButton().Text = Translate(StringTable.axp(291652746), "", "", "", "");
         form.Cancel_Button.Text = Translate(StringTable.axp(291732482), "", "", "", "");
         form.lblA1.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291653054);
-        form.__na5ab37c29bacb9537ba07dbd().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652935);
+        form.GetAxis2Label().Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652935);
         form.lblA3.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652940);
         form.lblA4.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652949);
         form.lblA5.Text = Translate(StringTable.axp(291742920), "", "", "", "") + StringTable.axp(291652962);
@@ -515,7 +515,7 @@ sealed class FormTranslator
         form.lblBit0.Text = Translate(StringTable.axp(291652976), "", "", "", "");
         form.lblBit1.Text = Translate(StringTable.axp(291729460), "", "", "", "");
         form.lblBit2.Text = Translate(StringTable.axp(291729418), "", "", "", "");
-        form.__n4087b1622a47e0cbecde0ba9().Text = Translate(StringTable.axp(291652886), "", "", "", "");
+        form.GetFlip1Label().Text = Translate(StringTable.axp(291652886), "", "", "", "");
         form.lblFlip2.Text = Translate(StringTable.axp(291652886), "", "", "", "");
         form.lblIgnore1.Text = Translate(StringTable.axp(291652893), "", "", "", "");
         form.lblIgnore2.Text = Translate(StringTable.axp(291652893), "", "", "", "");
