@@ -1864,13 +1864,13 @@ namespace TorriRen
 			}
 		}
 
-		internal virtual Label __n99e5c4a18b9152da373d6d70() { return lblNotify; }
-		internal virtual Button __n56cdbc13df4c52eb47d1da41() { return Button5; }
-		internal virtual Button __n156bd5d3df1777ed9c684a7e() { return Button4; }
-		internal virtual Label __nb1da5f6bcc974e0af44fd06c() { return Label13; }
-		internal virtual Button __n217264f0105c2f19a050bab8() { return OK_Button; }
-		internal virtual Button __nfc73c0130319383dd2a7b416() { return Cancel_Button; }
-		internal virtual GroupBox __na9cb8c9b2e284fbe15a68a4b() { return GroupBox1; }
+		internal virtual Label GetNotifyLabel() { return lblNotify; }
+		internal virtual Button GetSelectAllButton() { return Button5; }
+		internal virtual Button GetInvertSelectionButton() { return Button4; }
+		internal virtual Label GetSelectedLabel() { return Label13; }
+		internal virtual Button GetOkButton() { return OK_Button; }
+		internal virtual Button GetCancelButton() { return Cancel_Button; }
+		internal virtual GroupBox GetBlocksGroupBox() { return GroupBox1; }
 		[AccessedThroughProperty("CheckBox3")]
 		private CheckBox _CheckBox3;
 

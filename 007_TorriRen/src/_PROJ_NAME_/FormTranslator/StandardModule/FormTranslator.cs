@@ -376,13 +376,13 @@ sealed class FormTranslator
         CurrentLanguage = language;
         FormBlockEdit form = AppGlobals.GetForms().eim();
         form.Text = Translate(StringTable.axp(291658622), "", "", "", "");
-        form.__n99e5c4a18b9152da373d6d70().Text = Translate(StringTable.axp(291652776), "", "", "", "");
-        form.__n56cdbc13df4c52eb47d1da41().Text = Translate(StringTable.axp(291657831), "", "", "", "");
-        form.__n156bd5d3df1777ed9c684a7e().Text = Translate(StringTable.axp(291652851), "", "", "", "");
-        form.__nb1da5f6bcc974e0af44fd06c().Text = Translate(StringTable.axp(291732708), "", "", "", "");
-        form.__n217264f0105c2f19a050bab8().Text = Translate(StringTable.axp(291652746), "", "", "", "");
-        form.__nfc73c0130319383dd2a7b416().Text = Translate(StringTable.axp(291732482), "", "", "", "");
-        form.__na9cb8c9b2e284fbe15a68a4b().Text = Translate(StringTable.axp(291731885), "", "", "", "");
+        form.GetNotifyLabel().Text = Translate(StringTable.axp(291652776), "", "", "", "");
+        form.GetSelectAllButton().Text = Translate(StringTable.axp(291657831), "", "", "", "");
+        form.GetInvertSelectionButton().Text = Translate(StringTable.axp(291652851), "", "", "", "");
+        form.GetSelectedLabel().Text = Translate(StringTable.axp(291732708), "", "", "", "");
+        form.GetOkButton().Text = Translate(StringTable.axp(291652746), "", "", "", "");
+        form.GetCancelButton().Text = Translate(StringTable.axp(291732482), "", "", "", "");
+        form.GetBlocksGroupBox().Text = Translate(StringTable.axp(291731885), "", "", "", "");
     }
 
     public static void TranslateLongtextForm(string language)
