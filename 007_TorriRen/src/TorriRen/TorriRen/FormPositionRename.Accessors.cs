@@ -17,7 +17,7 @@ namespace TorriRen
         internal virtual Label GetLabelIndexStep() { return LabelIndexStep; }
         internal virtual Label GetLabelIndexFormat() { return LabelIndexFormat; }
         internal virtual Label GetLabelSuffix() { return LabelSuffix; }
-        internal virtual Label __nfe9dddaf20b913208ce7c84a() { return Label8; }
+        internal virtual Label GetLabel8() { return Label8; }
         internal virtual Label GetLabelInfo() { return LabelInfo; }
         internal virtual Label GetLabelStar() { return LabelStar; }
         internal virtual Button GetButtonSelectAll() { return ButtonSelectAll; }

@@ -727,7 +727,7 @@ sealed class FormTranslator
         form.GetLabelIndexStep().Text = Translate(StringTable.axp(291741928), "", "", "", "");
         form.GetLabelIndexFormat().Text = Translate(StringTable.axp(291742582), "", "", "", "");
         form.GetLabelSuffix().Text = Translate(StringTable.axp(291655480), "", "", "", "");
-        form.__nfe9dddaf20b913208ce7c84a().Text = Translate(StringTable.axp(291744966), "", "", "", "") + StringTable.axp(291654857);
+        form.GetLabel8().Text = Translate(StringTable.axp(291744966), "", "", "", "") + StringTable.axp(291654857);
         form.GetLabelInfo().Text = Strings.Replace(Translate(StringTable.axp(291654871), "", "", "", ""), StringTable.axp(291719520), StringTable.axp(291719529), 1, -1, CompareMethod.Binary);
         form.GetLabelStar().Text = Translate(StringTable.axp(291654723), "", "", "", "");
         form.GetButtonSelectAll().Text = Translate(StringTable.axp(291657831), "", "", "", "");
