@@ -219,13 +219,13 @@ internal sealed class AppGlobals
       return this.FileAttributesWindow;
     }
 
-    public TorriRen.DialogNew eif()
+    public TorriRen.DialogNew GetNewFileForm()
     {
       this.NewDocumentWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.DialogNew>(this.NewDocumentWindow);
       return this.NewDocumentWindow;
     }
 
-    public TorriRen.DialogNewRobot eig()
+    public TorriRen.DialogNewRobot GetImportForm()
     {
       this.NewRobotWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.DialogNewRobot>(this.NewRobotWindow);
       return this.NewRobotWindow;
@@ -237,7 +237,7 @@ internal sealed class AppGlobals
       return this.SettingsWindow;
     }
 
-    public TorriRen.FormAbout eii()
+    public TorriRen.FormAbout GetFormInfo()
     {
       this.AboutWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormAbout>(this.AboutWindow);
       return this.AboutWindow;
@@ -255,7 +255,7 @@ internal sealed class AppGlobals
       return this.AdjustSTWindow;
     }
 
-    public TorriRen.FormArray eil()
+    public TorriRen.FormArray GetFormArray()
     {
       this.ArrayWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormArray>(this.ArrayWindow);
       return this.ArrayWindow;
@@ -285,7 +285,7 @@ internal sealed class AppGlobals
       return this.ChangedFilesWindow;
     }
 
-    public TorriRen.FormChangedFilesDialog eiq()
+    public TorriRen.FormChangedFilesDialog GetSaveChangesDialog()
     {
       this.ChangedFilesDialogWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormChangedFilesDialog>(this.ChangedFilesDialogWindow);
       return this.ChangedFilesDialogWindow;
@@ -345,19 +345,19 @@ internal sealed class AppGlobals
       return this.GoToLineWindow;
     }
 
-    public TorriRen.FormIlfOptions eja()
+    public TorriRen.FormIlfOptions GetFormOptions()
     {
       this.IlfOptionsWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormIlfOptions>(this.IlfOptionsWindow);
       return this.IlfOptionsWindow;
     }
 
-    public TorriRen.FormIndentCode ejb()
+    public TorriRen.FormIndentCode GetFormIndentCode()
     {
       this.IndentCodeWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormIndentCode>(this.IndentCodeWindow);
       return this.IndentCodeWindow;
     }
 
-    public TorriRen.FormIntelli ejc()
+    public TorriRen.FormIntelli GetFormIntelli()
     {
       this.IntelliWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormIntelli>(this.IntelliWindow);
       return this.IntelliWindow;
@@ -375,13 +375,13 @@ internal sealed class AppGlobals
       return this.KfdDialogWindow;
     }
 
-    public TorriRen.FormKop ejf()
+    public TorriRen.FormKop GetFormProjectSettings()
     {
       this.KopWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormKop>(this.KopWindow);
       return this.KopWindow;
     }
 
-    public TorriRen.FormLanguage ejg()
+    public TorriRen.FormLanguage GetLanguageForm()
     {
       this.LanguageWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormLanguage>(this.LanguageWindow);
       return this.LanguageWindow;
@@ -393,13 +393,13 @@ internal sealed class AppGlobals
       return this.LicensesWindow;
     }
 
-    public TorriRen.FormLongtext eji()
+    public TorriRen.FormLongtext GetEditorForm()
     {
       this.LongtextWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormLongtext>(this.LongtextWindow);
       return this.LongtextWindow;
     }
 
-    public TorriRen.FormMain ejj()
+    public TorriRen.FormMain GetFormMain()
     {
       this.MainWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormMain>(this.MainWindow);
       return this.MainWindow;
@@ -417,13 +417,13 @@ internal sealed class AppGlobals
       return this.ObjectBrowserWindow;
     }
 
-    public TorriRen.FormParamList ejm()
+    public TorriRen.FormParamList GetFormParamList()
     {
       this.ParamListWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormParamList>(this.ParamListWindow);
       return this.ParamListWindow;
     }
 
-    public TorriRen.FormPdatRename ejn()
+    public TorriRen.FormPdatRename GetFormPdatRename()
     {
       this.PdatRenameWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormPdatRename>(this.PdatRenameWindow);
       return this.PdatRenameWindow;
@@ -441,31 +441,31 @@ internal sealed class AppGlobals
       return this.PosTransformationWindow;
     }
 
-    public TorriRen.FormReverse ejq()
+    public TorriRen.FormReverse GetFormReverse()
     {
       this.ReverseWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormReverse>(this.ReverseWindow);
       return this.ReverseWindow;
     }
 
-    public TorriRen.FormSearch ejr()
+    public TorriRen.FormSearch GetFormSearch()
     {
       this.SearchWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSearch>(this.SearchWindow);
       return this.SearchWindow;
     }
 
-    public TorriRen.FormSelectTPVersion ejs()
+    public TorriRen.FormSelectTPVersion GetChoiceForm()
     {
       this.SelectTPVersionWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSelectTPVersion>(this.SelectTPVersionWindow);
       return this.SelectTPVersionWindow;
     }
 
-    public TorriRen.FormSocket ejt()
+    public TorriRen.FormSocket GetFormSocket()
     {
       this.SocketWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSocket>(this.SocketWindow);
       return this.SocketWindow;
     }
 
-    public TorriRen.FormSplash2 eju()
+    public TorriRen.FormSplash2 GetSplashForm()
     {
       this.Splash2Window = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormSplash2>(this.Splash2Window);
       return this.Splash2Window;
@@ -477,7 +477,7 @@ internal sealed class AppGlobals
       return this.TextContainerWindow;
     }
 
-    public TorriRen.FormToolBaseOverview ejw()
+    public TorriRen.FormToolBaseOverview GetFormToolBaseOverview()
     {
       this.ToolBaseOverviewWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormToolBaseOverview>(this.ToolBaseOverviewWindow);
       return this.ToolBaseOverviewWindow;
@@ -494,149 +494,54 @@ internal sealed class AppGlobals
       return (TorriRen.FormEditorConfiguration) this.eie();
     }
 
-    public TorriRen.FormMain GetFormMain()
-    {
-      return this.ejj();
-    }
-
     public TorriRen.FormMain GetMainForm()
     {
-      return this.ejj();
+      return this.GetFormMain();
     }
 
     public TorriRen.FormMain GetParser()
     {
-      return this.ejj();
+      return this.GetFormMain();
     }
 
     public TorriRen.FormMain frmMain()
     {
-      return this.ejj();
-    }
-
-    public TorriRen.FormSearch GetFormSearch()
-    {
-      return this.ejr();
+      return this.GetFormMain();
     }
 
     public TorriRen.FormSearch GetSearchForm()
     {
-      return this.ejr();
+      return this.GetFormSearch();
     }
 
     public TorriRen.FormSearch GetFindAllForm()
     {
-      return this.ejr();
-    }
-
-    public TorriRen.FormReverse GetFormReverse()
-    {
-      return this.ejq();
-    }
-
-    public TorriRen.FormIndentCode GetFormIndentCode()
-    {
-      return this.ejb();
-    }
-
-    public TorriRen.FormArray GetFormArray()
-    {
-      return this.eil();
-    }
-
-    public TorriRen.FormSocket GetFormSocket()
-    {
-      return this.ejt();
-    }
-
-    public TorriRen.FormIlfOptions GetFormOptions()
-    {
-      return this.eja();
+      return this.GetFormSearch();
     }
 
     public TorriRen.FormKop OptionsForm()
     {
-      return this.ejf();
-    }
-
-    public TorriRen.FormKop GetFormProjectSettings()
-    {
-      return this.ejf();
-    }
-
-    public TorriRen.FormIntelli GetFormIntelli()
-    {
-      return this.ejc();
+      return this.GetFormProjectSettings();
     }
 
     public TorriRen.FormIntelli GetCompletionForm()
     {
-      return this.ejc();
+      return this.GetFormIntelli();
     }
 
     public TorriRen.FormIntelli GetImageForm()
     {
-      return this.ejc();
+      return this.GetFormIntelli();
     }
 
     public TorriRen.FormIntelli GetPopupForm()
     {
-      return this.ejc();
-    }
-
-    public TorriRen.FormParamList GetFormParamList()
-    {
-      return this.ejm();
-    }
-
-    public TorriRen.FormSelectTPVersion GetChoiceForm()
-    {
-      return this.ejs();
-    }
-
-    public TorriRen.FormChangedFilesDialog GetSaveChangesDialog()
-    {
-      return this.eiq();
-    }
-
-    public TorriRen.DialogNewRobot GetImportForm()
-    {
-      return this.eig();
-    }
-
-    public TorriRen.DialogNew GetNewFileForm()
-    {
-      return this.eif();
-    }
-
-    public TorriRen.FormSplash2 GetSplashForm()
-    {
-      return this.eju();
+      return this.GetFormIntelli();
     }
 
     public TorriRen.FormSplash2 GetStartPage()
     {
-      return this.eju();
-    }
-
-    public TorriRen.FormLongtext GetEditorForm()
-    {
-      return this.eji();
-    }
-
-    public TorriRen.FormToolBaseOverview GetFormToolBaseOverview()
-    {
-      return this.ejw();
-    }
-
-    public TorriRen.FormPdatRename GetFormPdatRename()
-    {
-      return this.ejn();
-    }
-
-    public TorriRen.FormLanguage GetLanguageForm()
-    {
-      return this.ejg();
+      return this.GetSplashForm();
     }
 
     public TorriRen.FormActivation GetFormActivation()
@@ -644,16 +549,11 @@ internal sealed class AppGlobals
       return this.eij();
     }
 
-    public TorriRen.FormAbout GetFormInfo()
-    {
-      return this.eii();
-    }
-
     public TorriRen.FormMain FormMain
     {
       get
       {
-        return this.ejj();
+        return this.GetFormMain();
       }
     }
 

@@ -69,15 +69,15 @@ internal sealed class AppHost : WindowsFormsApplicationBase
     try
     {
       AppFileHelper.InitializePaths();
-      AppGlobals.GetForms().ejj().LoadImageLists();
-      AppGlobals.GetForms().ejj().LoadConfig();
+      AppGlobals.GetForms().GetFormMain().LoadImageLists();
+      AppGlobals.GetForms().GetFormMain().LoadConfig();
       FormTranslator.LoadLanguageList();
-      AppGlobals.GetForms().ejj().Text = AppGlobals.GetForms().ejj().sKrcEditor;
+      AppGlobals.GetForms().GetFormMain().Text = AppGlobals.GetForms().GetFormMain().sKrcEditor;
       if (e.CommandLine.Count <= 0)
         return;
       int num = checked (e.CommandLine.Count - 1);
       for (int index = 0; index <= num; ++index)
-        AppGlobals.GetForms().ejj().sCommandLine[index] = e.CommandLine[index].Replace("/DEBUG", string.Empty);
+        AppGlobals.GetForms().GetFormMain().sCommandLine[index] = e.CommandLine[index].Replace("/DEBUG", string.Empty);
     }
     catch (Exception ExceptionP)
     {
@@ -96,9 +96,9 @@ internal sealed class AppHost : WindowsFormsApplicationBase
         return;
       try
       {
-        if (AppGlobals.GetForms().ejj().WindowState == FormWindowState.Minimized)
-          AppGlobals.GetForms().ejj().WindowState = AppGlobals.GetForms().ejj().wsFormMain;
-        AppGlobals.GetForms().ejj().Activate();
+        if (AppGlobals.GetForms().GetFormMain().WindowState == FormWindowState.Minimized)
+          AppGlobals.GetForms().GetFormMain().WindowState = AppGlobals.GetForms().GetFormMain().wsFormMain;
+        AppGlobals.GetForms().GetFormMain().Activate();
         e.BringToForeground = true;
       }
       catch (Exception ExceptionP)
@@ -108,7 +108,7 @@ internal sealed class AppHost : WindowsFormsApplicationBase
       }
       int num = checked (e.CommandLine.Count - 1);
       for (int index = 0; index <= num; ++index)
-        AppGlobals.GetForms().ejj().LoadFile(e.CommandLine[index].Replace("/DEBUG", string.Empty), true, true, -1, -1, 0);
+        AppGlobals.GetForms().GetFormMain().LoadFile(e.CommandLine[index].Replace("/DEBUG", string.Empty), true, true, -1, -1, 0);
     }
     catch (Exception ExceptionP)
     {
@@ -123,7 +123,7 @@ internal sealed class AppHost : WindowsFormsApplicationBase
   {
     try
     {
-      AppGlobals.GetForms().ejj().ShowErrorDetails();
+      AppGlobals.GetForms().GetFormMain().ShowErrorDetails();
     }
     catch (Exception ExceptionP)
     {
@@ -135,6 +135,6 @@ internal sealed class AppHost : WindowsFormsApplicationBase
   [DebuggerStepThrough]
   protected override void OnCreateMainForm()
   {
-    this.MainForm = (Form) AppGlobals.GetForms().eju();
+    this.MainForm = (Form) AppGlobals.GetForms().GetSplashForm();
   }
 }

@@ -711,7 +711,7 @@ namespace TorriRen
 
 		private void FormArray_FormClosed(object a, FormClosedEventArgs b)
 		{
-			FormMain form = AppGlobals.GetForms().ejj();
+			FormMain form = AppGlobals.GetForms().GetFormMain();
 			object obj = this;
 			form.UpdateWindowPosition(ref obj);
 		}
@@ -890,14 +890,14 @@ namespace TorriRen
 		{
 			this.GenerateDefinition();
 			this._VariableTypeBox.Items.Clear();
-			FormMain form = AppGlobals.GetForms().ejj();
+			FormMain form = AppGlobals.GetForms().GetFormMain();
 			int num = form.LastVariableTypeIndex();
 			int num2 = 0;
 			while (num2 <= num)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sVarType[num2, 0], string.Empty, TextCompare: false) != 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sVarType[num2, 0], string.Empty, TextCompare: false) != 0)
 				{
-					this._VariableTypeBox.Items.Add(AppGlobals.GetForms().ejj().sVarType[num2, 0]);
+					this._VariableTypeBox.Items.Add(AppGlobals.GetForms().GetFormMain().sVarType[num2, 0]);
 				}
 				checked
 				{

@@ -508,7 +508,7 @@ namespace TorriRen
 
 		private void FormCalculator_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			FormMain mainForm = AppGlobals.GetForms().ejj();
+			FormMain mainForm = AppGlobals.GetForms().GetFormMain();
 			object thisForm = this;
 			mainForm.UpdateWindowPosition(ref thisForm);
 		}
@@ -542,35 +542,35 @@ namespace TorriRen
 			FormTranslator.TranslateCalculatorForm(FormTranslator.CurrentLanguage);
 			this.AcceptButton = this.CalculateButton();
 			this.frmLst = new List<FrameStruc>();
-			int num = Information.UBound(AppGlobals.GetForms().ejj().sVar, 1);
+			int num = Information.UBound(AppGlobals.GetForms().GetFormMain().sVar, 1);
 			for (int I = 0; I <= num; I++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sVar[I, 0], "", false) != 0 && (Operators.CompareString(AppGlobals.GetForms().ejj().sVar[I, 7], "", false) == 0 && (Operators.CompareString(AppGlobals.GetForms().ejj().sVar[I, 3], "", false) != 0 && !AppGlobals.GetForms().ejj().sVar[I, 0].Contains("User Frame: "))) && (Operators.CompareString(AppGlobals.GetForms().ejj().sVar[I, 1], "Local", false) == 0 || Operators.CompareString(AppGlobals.GetForms().ejj().sVar[I, 1], "Remote", false) == 0 || Operators.CompareString(AppGlobals.GetForms().ejj().sVar[I, 1], "External Tool", false) == 0))
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sVar[I, 0], "", false) != 0 && (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sVar[I, 7], "", false) == 0 && (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sVar[I, 3], "", false) != 0 && !AppGlobals.GetForms().GetFormMain().sVar[I, 0].Contains("User Frame: "))) && (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sVar[I, 1], "Local", false) == 0 || Operators.CompareString(AppGlobals.GetForms().GetFormMain().sVar[I, 1], "Remote", false) == 0 || Operators.CompareString(AppGlobals.GetForms().GetFormMain().sVar[I, 1], "External Tool", false) == 0))
 				{
-					this.frmLst.Add(new FrameStruc(AppGlobals.GetForms().ejj().sVar[I, 0] + " - " + Path.GetFileName(AppGlobals.GetForms().ejj().sVar[I, 3]), AppGlobals.GetForms().ejj().sVar[I, 2]));
+					this.frmLst.Add(new FrameStruc(AppGlobals.GetForms().GetFormMain().sVar[I, 0] + " - " + Path.GetFileName(AppGlobals.GetForms().GetFormMain().sVar[I, 3]), AppGlobals.GetForms().GetFormMain().sVar[I, 2]));
 				}
 			}
 			this.frmLst.Sort((x, y) => x.DisplayName.CompareTo(y.DisplayName));
-			for (int I = AppGlobals.GetForms().ejj().iBaseCount; I >= 1; I += -1)
+			for (int I = AppGlobals.GetForms().GetFormMain().iBaseCount; I >= 1; I += -1)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sBaseToolName[I, 0], "", false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sBaseToolName[I, 0], "", false) == 0)
 				{
-					this.frmLst.Insert(0, new FrameStruc("Base " + I.ToString() + " - No Name", AppGlobals.GetForms().ejj().sBaseToolData[I, 0]));
+					this.frmLst.Insert(0, new FrameStruc("Base " + I.ToString() + " - No Name", AppGlobals.GetForms().GetFormMain().sBaseToolData[I, 0]));
 				}
 				else
 				{
-					this.frmLst.Insert(0, new FrameStruc("Base " + I.ToString() + " - " + AppGlobals.GetForms().ejj().sBaseToolName[I, 0], AppGlobals.GetForms().ejj().sBaseToolData[I, 0]));
+					this.frmLst.Insert(0, new FrameStruc("Base " + I.ToString() + " - " + AppGlobals.GetForms().GetFormMain().sBaseToolName[I, 0], AppGlobals.GetForms().GetFormMain().sBaseToolData[I, 0]));
 				}
 			}
-			for (int I = AppGlobals.GetForms().ejj().iToolCount; I >= 1; I += -1)
+			for (int I = AppGlobals.GetForms().GetFormMain().iToolCount; I >= 1; I += -1)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sBaseToolName[I, 1], "", false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sBaseToolName[I, 1], "", false) == 0)
 				{
-					this.frmLst.Insert(0, new FrameStruc("Tip " + I.ToString() + " - No Name", AppGlobals.GetForms().ejj().sBaseToolData[I, 1]));
+					this.frmLst.Insert(0, new FrameStruc("Tip " + I.ToString() + " - No Name", AppGlobals.GetForms().GetFormMain().sBaseToolData[I, 1]));
 				}
 				else
 				{
-					this.frmLst.Insert(0, new FrameStruc("Tip " + I.ToString() + " - " + AppGlobals.GetForms().ejj().sBaseToolName[I, 1], AppGlobals.GetForms().ejj().sBaseToolData[I, 1]));
+					this.frmLst.Insert(0, new FrameStruc("Tip " + I.ToString() + " - " + AppGlobals.GetForms().GetFormMain().sBaseToolName[I, 1], AppGlobals.GetForms().GetFormMain().sBaseToolData[I, 1]));
 				}
 			}
 			this.frmLst.Insert(0, new FrameStruc("World", "P[0,0,0,0,0,0]1:X 0.0,Y 0.0,Z 0.0,A 0.0,B 0.0,C 0.0;"));

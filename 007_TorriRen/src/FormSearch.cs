@@ -1230,7 +1230,7 @@ namespace TorriRen
 		{
 			if (ModeTabControl().SelectedIndex == 0)
 			{
-				base.ClientSize = checked(new Size((int)Math.Round((double)(500f * AppGlobals.GetForms().ejj().GetDpiScale())), (int)Math.Round((double)(188f * AppGlobals.GetForms().ejj().GetDpiScale()))));
+				base.ClientSize = checked(new Size((int)Math.Round((double)(500f * AppGlobals.GetForms().GetFormMain().GetDpiScale())), (int)Math.Round((double)(188f * AppGlobals.GetForms().GetFormMain().GetDpiScale()))));
 				AcceptButton = SearchButton1();
 				Invalidate();
 				SearchForCombo1().Focus();
@@ -1239,7 +1239,7 @@ namespace TorriRen
 			}
 			else if (ModeTabControl().SelectedIndex == 1)
 			{
-				base.ClientSize = checked(new Size((int)Math.Round((double)(500f * AppGlobals.GetForms().ejj().GetDpiScale())), (int)Math.Round((double)(210f * AppGlobals.GetForms().ejj().GetDpiScale()))));
+				base.ClientSize = checked(new Size((int)Math.Round((double)(500f * AppGlobals.GetForms().GetFormMain().GetDpiScale())), (int)Math.Round((double)(210f * AppGlobals.GetForms().GetFormMain().GetDpiScale()))));
 				AcceptButton = ReplaceTabSearchButton();
 				ReplaceWithCombo().Focus();
 				SearchForCombo2().Text = SearchForCombo1().Text;
@@ -1247,7 +1247,7 @@ namespace TorriRen
 			}
 			else if (ModeTabControl().SelectedIndex == 2)
 			{
-				base.ClientSize = checked(new Size((int)Math.Round((double)(500f * AppGlobals.GetForms().ejj().GetDpiScale())), (int)Math.Round((double)(168f * AppGlobals.GetForms().ejj().GetDpiScale()))));
+				base.ClientSize = checked(new Size((int)Math.Round((double)(500f * AppGlobals.GetForms().GetFormMain().GetDpiScale())), (int)Math.Round((double)(168f * AppGlobals.GetForms().GetFormMain().GetDpiScale()))));
 				AcceptButton = SearchInFilesButton();
 				SearchForCombo3().Focus();
 				SearchForCombo3().Text = SearchForCombo1().Text;
@@ -1257,7 +1257,7 @@ namespace TorriRen
 
 		private void FormSearch_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			FormMain formMain = AppGlobals.GetForms().ejj();
+			FormMain formMain = AppGlobals.GetForms().GetFormMain();
 			object formSearch = this;
 			formMain.UpdateWindowPosition(ref formSearch);
 		}
@@ -1274,16 +1274,16 @@ namespace TorriRen
 		{
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastSearch[index], SearchForCombo1().Text, TextCompare: false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastSearch[index], SearchForCombo1().Text, TextCompare: false) == 0)
 				{
 					return;
 				}
 			}
 			for (int index = 3; index >= 0; index--)
 			{
-				AppGlobals.GetForms().ejj().sLastSearch[index + 1] = AppGlobals.GetForms().ejj().sLastSearch[index];
+				AppGlobals.GetForms().GetFormMain().sLastSearch[index + 1] = AppGlobals.GetForms().GetFormMain().sLastSearch[index];
 			}
-			AppGlobals.GetForms().ejj().sLastSearch[0] = SearchForCombo1().Text;
+			AppGlobals.GetForms().GetFormMain().sLastSearch[0] = SearchForCombo1().Text;
 			FillSearchHistory();
 		}
 
@@ -1291,16 +1291,16 @@ namespace TorriRen
 		{
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastSearch[index], SearchForCombo2().Text, TextCompare: false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastSearch[index], SearchForCombo2().Text, TextCompare: false) == 0)
 				{
 					return;
 				}
 			}
 			for (int index = 3; index >= 0; index--)
 			{
-				AppGlobals.GetForms().ejj().sLastSearch[index + 1] = AppGlobals.GetForms().ejj().sLastSearch[index];
+				AppGlobals.GetForms().GetFormMain().sLastSearch[index + 1] = AppGlobals.GetForms().GetFormMain().sLastSearch[index];
 			}
-			AppGlobals.GetForms().ejj().sLastSearch[0] = SearchForCombo2().Text;
+			AppGlobals.GetForms().GetFormMain().sLastSearch[0] = SearchForCombo2().Text;
 			FillSearchHistory();
 		}
 
@@ -1308,16 +1308,16 @@ namespace TorriRen
 		{
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastSearch[index], SearchForCombo3().Text, TextCompare: false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastSearch[index], SearchForCombo3().Text, TextCompare: false) == 0)
 				{
 					return;
 				}
 			}
 			for (int index = 3; index >= 0; index--)
 			{
-				AppGlobals.GetForms().ejj().sLastSearch[index + 1] = AppGlobals.GetForms().ejj().sLastSearch[index];
+				AppGlobals.GetForms().GetFormMain().sLastSearch[index + 1] = AppGlobals.GetForms().GetFormMain().sLastSearch[index];
 			}
-			AppGlobals.GetForms().ejj().sLastSearch[0] = SearchForCombo3().Text;
+			AppGlobals.GetForms().GetFormMain().sLastSearch[0] = SearchForCombo3().Text;
 			FillSearchHistory();
 		}
 
@@ -1325,16 +1325,16 @@ namespace TorriRen
 		{
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastReplace[index], ReplaceWithCombo().Text, TextCompare: false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastReplace[index], ReplaceWithCombo().Text, TextCompare: false) == 0)
 				{
 					return;
 				}
 			}
 			for (int index = 3; index >= 0; index--)
 			{
-				AppGlobals.GetForms().ejj().sLastReplace[index + 1] = AppGlobals.GetForms().ejj().sLastReplace[index];
+				AppGlobals.GetForms().GetFormMain().sLastReplace[index + 1] = AppGlobals.GetForms().GetFormMain().sLastReplace[index];
 			}
-			AppGlobals.GetForms().ejj().sLastReplace[0] = ReplaceWithCombo().Text;
+			AppGlobals.GetForms().GetFormMain().sLastReplace[0] = ReplaceWithCombo().Text;
 			FillReplaceHistory();
 		}
 
@@ -1342,16 +1342,16 @@ namespace TorriRen
 		{
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastReplace[index], ReplaceWithCombo2().Text, TextCompare: false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastReplace[index], ReplaceWithCombo2().Text, TextCompare: false) == 0)
 				{
 					return;
 				}
 			}
 			for (int index = 3; index >= 0; index--)
 			{
-				AppGlobals.GetForms().ejj().sLastReplace[index + 1] = AppGlobals.GetForms().ejj().sLastReplace[index];
+				AppGlobals.GetForms().GetFormMain().sLastReplace[index + 1] = AppGlobals.GetForms().GetFormMain().sLastReplace[index];
 			}
-			AppGlobals.GetForms().ejj().sLastReplace[0] = ReplaceWithCombo2().Text;
+			AppGlobals.GetForms().GetFormMain().sLastReplace[0] = ReplaceWithCombo2().Text;
 			FillReplaceHistory();
 		}
 
@@ -1363,16 +1363,16 @@ namespace TorriRen
 			}
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastDirectory[index], DirectoryCombo().Text, TextCompare: false) == 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastDirectory[index], DirectoryCombo().Text, TextCompare: false) == 0)
 				{
 					return;
 				}
 			}
 			for (int index = 3; index >= 0; index--)
 			{
-				AppGlobals.GetForms().ejj().sLastDirectory[index + 1] = AppGlobals.GetForms().ejj().sLastDirectory[index];
+				AppGlobals.GetForms().GetFormMain().sLastDirectory[index + 1] = AppGlobals.GetForms().GetFormMain().sLastDirectory[index];
 			}
-			AppGlobals.GetForms().ejj().sLastDirectory[0] = DirectoryCombo().Text;
+			AppGlobals.GetForms().GetFormMain().sLastDirectory[0] = DirectoryCombo().Text;
 			FillDirectoryHistory();
 		}
 
@@ -1383,11 +1383,11 @@ namespace TorriRen
 			SearchForCombo3().Items.Clear();
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastSearch[index], string.Empty, TextCompare: false) != 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastSearch[index], string.Empty, TextCompare: false) != 0)
 				{
-					SearchForCombo1().Items.Add(AppGlobals.GetForms().ejj().sLastSearch[index]);
-					SearchForCombo2().Items.Add(AppGlobals.GetForms().ejj().sLastSearch[index]);
-					SearchForCombo3().Items.Add(AppGlobals.GetForms().ejj().sLastSearch[index]);
+					SearchForCombo1().Items.Add(AppGlobals.GetForms().GetFormMain().sLastSearch[index]);
+					SearchForCombo2().Items.Add(AppGlobals.GetForms().GetFormMain().sLastSearch[index]);
+					SearchForCombo3().Items.Add(AppGlobals.GetForms().GetFormMain().sLastSearch[index]);
 				}
 			}
 		}
@@ -1398,10 +1398,10 @@ namespace TorriRen
 			ReplaceWithCombo2().Items.Clear();
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastReplace[index], string.Empty, TextCompare: false) != 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastReplace[index], string.Empty, TextCompare: false) != 0)
 				{
-					ReplaceWithCombo().Items.Add(AppGlobals.GetForms().ejj().sLastReplace[index]);
-					ReplaceWithCombo2().Items.Add(AppGlobals.GetForms().ejj().sLastReplace[index]);
+					ReplaceWithCombo().Items.Add(AppGlobals.GetForms().GetFormMain().sLastReplace[index]);
+					ReplaceWithCombo2().Items.Add(AppGlobals.GetForms().GetFormMain().sLastReplace[index]);
 				}
 			}
 		}
@@ -1411,14 +1411,14 @@ namespace TorriRen
 			DirectoryCombo().Items.Clear();
 			for (int index = 0; index <= 4; index++)
 			{
-				if (Operators.CompareString(AppGlobals.GetForms().ejj().sLastDirectory[index], string.Empty, TextCompare: false) != 0)
+				if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sLastDirectory[index], string.Empty, TextCompare: false) != 0)
 				{
-					DirectoryCombo().Items.Add(AppGlobals.GetForms().ejj().sLastDirectory[index]);
+					DirectoryCombo().Items.Add(AppGlobals.GetForms().GetFormMain().sLastDirectory[index]);
 				}
 			}
 			string text = StringTable.axp(291705562) + FormTranslator.Translate(StringTable.axp(291705887), string.Empty, string.Empty, string.Empty, string.Empty) + StringTable.axp(291705554);
 			DirectoryCombo().Items.Add(text);
-			foreach (TreeNode treeNode in AppGlobals.GetForms().ejj().NavigationTree().Nodes)
+			foreach (TreeNode treeNode in AppGlobals.GetForms().GetFormMain().NavigationTree().Nodes)
 			{
 				if (treeNode.Level == 0)
 				{
@@ -1436,42 +1436,42 @@ namespace TorriRen
 			FillDirectoryHistory();
 			try
 			{
-				if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null), string.Empty, TextCompare: false))
+				if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null), string.Empty, TextCompare: false))
 				{
-					SearchForCombo1().Text = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null));
+					SearchForCombo1().Text = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null));
 					SearchForCombo2().Text = SearchForCombo1().Text;
-					SearchForCombo3().Text = AppGlobals.GetForms().ejj().sLastSearch[0];
+					SearchForCombo3().Text = AppGlobals.GetForms().GetFormMain().sLastSearch[0];
 				}
 				else
 				{
-					SearchForCombo1().Text = AppGlobals.GetForms().ejj().sLastSearch[0];
-					SearchForCombo2().Text = AppGlobals.GetForms().ejj().sLastSearch[0];
-					SearchForCombo3().Text = AppGlobals.GetForms().ejj().sLastSearch[0];
+					SearchForCombo1().Text = AppGlobals.GetForms().GetFormMain().sLastSearch[0];
+					SearchForCombo2().Text = AppGlobals.GetForms().GetFormMain().sLastSearch[0];
+					SearchForCombo3().Text = AppGlobals.GetForms().GetFormMain().sLastSearch[0];
 				}
 			}
 			catch (Exception)
 			{
 			}
-			ReplaceWithCombo().Text = AppGlobals.GetForms().ejj().sLastReplace[0];
+			ReplaceWithCombo().Text = AppGlobals.GetForms().GetFormMain().sLastReplace[0];
 		}
 
 		private void SearchButton1_Click(object sender, EventArgs e)
 		{
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = true;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = true;
 			SearchText(SearchForCombo1().Text, SearchInCombo1().SelectedIndex, SearchCheckBox1().Checked, SearchCheckBox2().Checked, SearchCheckBox7().Checked, SearchCheckBox3().Checked);
 			RememberSearchText1();
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 		}
 
 		private void SearchText(string text, int searchIn, bool matchCase, bool wholeWord, bool toTop, bool inFolds)
 		{
-			if (!AppGlobals.GetForms().ejj().HasListItems(true))
+			if (!AppGlobals.GetForms().GetFormMain().HasListItems(true))
 			{
 				return;
 			}
 			if (Operators.CompareString(text, string.Empty, TextCompare: false) == 0)
 			{
-				AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+				AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 				return;
 			}
 			switch (searchIn)
@@ -1484,11 +1484,11 @@ namespace TorriRen
 				break;
 			case 2:
 				SearchNext(text, matchCase, wholeWord, toTop, inFolds);
-				AppGlobals.GetForms().ejj().FindActiveItemIndex(true);
+				AppGlobals.GetForms().GetFormMain().FindActiveItemIndex(true);
 				SearchNext(text, matchCase, wholeWord, toTop, inFolds);
 				break;
 			case 3:
-				foreach (ListViewItem item in AppGlobals.GetForms().ejj().FileListView().Items)
+				foreach (ListViewItem item in AppGlobals.GetForms().GetFormMain().FileListView().Items)
 				{
 					item.Selected = true;
 					SearchNext(text, matchCase, wholeWord, toTop, inFolds);
@@ -1517,8 +1517,8 @@ namespace TorriRen
 			while (searchAgain)
 			{
 				searchAgain = false;
-				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
-				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
+				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
+				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
 				int start;
 				int end;
 				if (bToTop)
@@ -1529,32 +1529,32 @@ namespace TorriRen
 				else
 				{
 					start = checked(selStart + selLength);
-					end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
+					end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
 				}
-				object found = NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { sTxt, start, end, options }, null, null, null);
+				object found = NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[4] { sTxt, start, end, options }, null, null, null);
 				if (Operators.ConditionalCompareObjectLess(found, 0, TextCompare: false))
 				{
-					object wrapped = NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[3] { sTxt, 0, wrapOptions }, null, null, null);
+					object wrapped = NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[3] { sTxt, 0, wrapOptions }, null, null, null);
 					if (Operators.ConditionalCompareObjectLess(wrapped, 0, TextCompare: false))
 					{
-						AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657195), sTxt, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+						AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657195), sTxt, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
 					}
 					else
 					{
-						AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657095), sTxt, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+						AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657095), sTxt, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
 						if (bLoop)
 						{
-							NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[1] { 1 }, null, null);
-							NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
+							NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[1] { 1 }, null, null);
+							NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
 						}
 					}
 				}
-				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
+				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 				{
 					if (bInFolds)
 					{
-						AppGlobals.GetForms().ejj().SelectRange(0);
-						AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657048), sTxt, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+						AppGlobals.GetForms().GetFormMain().SelectRange(0);
+						AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657048), sTxt, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
 					}
 					else
 					{
@@ -1567,21 +1567,21 @@ namespace TorriRen
 		private void CountMatches(string text, int searchIn, bool matchCase, bool wholeWord, bool toTop, bool inFolds)
 		{
 			matchCount = 0;
-			if (!AppGlobals.GetForms().ejj().HasListItems(true))
+			if (!AppGlobals.GetForms().GetFormMain().HasListItems(true))
 			{
 				return;
 			}
 			if (Operators.CompareString(text, string.Empty, TextCompare: false) == 0)
 			{
-				AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+				AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 				return;
 			}
 			switch (searchIn)
 			{
 			case 0:
-				if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, TextCompare: false))
+				if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, TextCompare: false))
 				{
-					AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657078), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+					AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657078), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 					return;
 				}
 				CountInSelection(text, matchCase, wholeWord, toTop, inFolds);
@@ -1591,38 +1591,38 @@ namespace TorriRen
 				break;
 			case 2:
 				CountInDocument(text, matchCase, wholeWord, toTop, inFolds);
-				AppGlobals.GetForms().ejj().FindActiveItemIndex(true);
+				AppGlobals.GetForms().GetFormMain().FindActiveItemIndex(true);
 				CountInDocument(text, matchCase, wholeWord, toTop, inFolds);
 				break;
 			case 3:
-				foreach (ListViewItem item in AppGlobals.GetForms().ejj().FileListView().Items)
+				foreach (ListViewItem item in AppGlobals.GetForms().GetFormMain().FileListView().Items)
 				{
 					item.Selected = true;
 					CountInDocument(text, matchCase, wholeWord, toTop, inFolds);
 				}
 				break;
 			}
-			AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291656969), Conversions.ToString(matchCount), text, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+			AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291656969), Conversions.ToString(matchCount), text, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
 		}
 
 		private void MarkMatches(string text, int searchIn, bool matchCase, bool wholeWord, bool toTop, bool inFolds)
 		{
 			matchCount = 0;
-			if (!AppGlobals.GetForms().ejj().HasListItems(true))
+			if (!AppGlobals.GetForms().GetFormMain().HasListItems(true))
 			{
 				return;
 			}
 			if (Operators.CompareString(text, string.Empty, TextCompare: false) == 0)
 			{
-				AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+				AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 				return;
 			}
 			switch (searchIn)
 			{
 			case 0:
-				if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, TextCompare: false))
+				if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, TextCompare: false))
 				{
-					AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657078), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+					AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657078), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 					return;
 				}
 				MarkInSelection(text, matchCase, wholeWord, toTop, inFolds);
@@ -1632,18 +1632,18 @@ namespace TorriRen
 				break;
 			case 2:
 				MarkInDocument(text, matchCase, wholeWord, toTop, inFolds);
-				AppGlobals.GetForms().ejj().FindActiveItemIndex(true);
+				AppGlobals.GetForms().GetFormMain().FindActiveItemIndex(true);
 				MarkInDocument(text, matchCase, wholeWord, toTop, inFolds);
 				break;
 			case 3:
-				foreach (ListViewItem item in AppGlobals.GetForms().ejj().FileListView().Items)
+				foreach (ListViewItem item in AppGlobals.GetForms().GetFormMain().FileListView().Items)
 				{
 					item.Selected = true;
 					MarkInDocument(text, matchCase, wholeWord, toTop, inFolds);
 				}
 				break;
 			}
-			AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657008), Conversions.ToString(matchCount), text, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+			AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657008), Conversions.ToString(matchCount), text, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
 			if (matchCount > 0)
 			{
 				Interaction.MsgBox(FormTranslator.Translate(StringTable.axp(291656410), string.Empty, string.Empty, string.Empty, string.Empty), MsgBoxStyle.Information);
@@ -1662,19 +1662,19 @@ namespace TorriRen
 			{
 				options |= RichTextBoxFinds.WholeWord;
 			}
-			int start = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
+			int start = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
 			int originalStart = start;
-			int originalLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
+			int originalLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
 			int end = checked(start + originalLength);
 			while (searchOn)
 			{
 				searchOn = false;
-				object found = NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null);
+				object found = NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null);
 				if (Operators.ConditionalCompareObjectLess(found, 0, TextCompare: false))
 				{
 					searchOn = false;
 				}
-				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
+				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 				{
 					if (inFolds)
 					{
@@ -1687,10 +1687,10 @@ namespace TorriRen
 					matchCount = checked(matchCount + 1);
 					searchOn = true;
 				}
-				start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)));
+				start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)));
 			}
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[1] { originalStart }, null, null);
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[1] { originalLength }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[1] { originalStart }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[1] { originalLength }, null, null);
 		}
 
 		private void MarkInSelection(string text, bool matchCase, bool wholeWord, bool toTop, bool inFolds)
@@ -1709,48 +1709,48 @@ namespace TorriRen
 			string viewName = null;
 			if (inFolds)
 			{
-				viewName = AppGlobals.GetForms().ejj().FindViewName(-1);
+				viewName = AppGlobals.GetForms().GetFormMain().FindViewName(-1);
 				if (Operators.CompareString(viewName, StringTable.axp(291720782), TextCompare: false) != 0)
 				{
-					AppGlobals.GetForms().ejj().MarkFailed();
+					AppGlobals.GetForms().GetFormMain().MarkFailed();
 				}
 			}
-			int start = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
+			int start = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
 			int originalStart = start;
-			int originalLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
+			int originalLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
 			int end = checked(start + originalLength);
 			while (searchOn)
 			{
 				searchOn = false;
-				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
+				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
 				if (found < 0 || found == lastFound)
 				{
 					searchOn = false;
 				}
-				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
+				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 				{
 					searchOn = true;
 				}
 				else
 				{
-					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291656320), new object[1] { Color.Yellow }, null, null);
+					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291656320), new object[1] { Color.Yellow }, null, null);
 					matchCount = checked(matchCount + 1);
 					searchOn = true;
 				}
-				start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)));
+				start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)));
 				lastFound = found;
 			}
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[1] { originalStart }, null, null);
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[1] { originalLength }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[1] { originalStart }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[1] { originalLength }, null, null);
 			if (inFolds)
 			{
 				if (Operators.CompareString(viewName, StringTable.axp(291717127), TextCompare: false) == 0)
 				{
-					AppGlobals.GetForms().ejj().MarkDone();
+					AppGlobals.GetForms().GetFormMain().MarkDone();
 				}
 				else if (Operators.CompareString(viewName, StringTable.axp(291720768), TextCompare: false) == 0)
 				{
-					AppGlobals.GetForms().ejj().MarkInProgress();
+					AppGlobals.GetForms().GetFormMain().MarkInProgress();
 				}
 			}
 		}
@@ -1768,21 +1768,21 @@ namespace TorriRen
 			{
 				options |= RichTextBoxFinds.WholeWord;
 			}
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[1] { 0 }, null, null);
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[1] { 0 }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
 			while (searchOn)
 			{
 				searchOn = false;
-				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
-				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
+				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
+				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
 				int start = checked(selStart + selLength);
-				int end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
-				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
+				int end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
+				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
 				if (found < 0 || found == lastFound)
 				{
 					searchOn = false;
 				}
-				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
+				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 				{
 					if (inFolds)
 					{
@@ -1812,32 +1812,32 @@ namespace TorriRen
 			{
 				options |= RichTextBoxFinds.WholeWord;
 			}
-			if (inFolds && Operators.CompareString(AppGlobals.GetForms().ejj().FindViewName(-1), StringTable.axp(291720782), TextCompare: false) != 0)
+			if (inFolds && Operators.CompareString(AppGlobals.GetForms().GetFormMain().FindViewName(-1), StringTable.axp(291720782), TextCompare: false) != 0)
 			{
-				AppGlobals.GetForms().ejj().MarkFailed();
+				AppGlobals.GetForms().GetFormMain().MarkFailed();
 			}
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[1] { 0 }, null, null);
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[1] { 0 }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
 			while (searchOn)
 			{
 				searchOn = false;
-				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
-				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
+				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
+				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
 				int start = checked(selStart + selLength);
-				int end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
-				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
+				int end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
+				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
 				if (found < 0 || found == lastFound)
 				{
 					searchOn = false;
 				}
-				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
+				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 				{
 					searchOn = true;
 				}
 				else
 				{
 					matchCount = checked(matchCount + 1);
-					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291656320), new object[1] { Color.Yellow }, null, null);
+					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291656320), new object[1] { Color.Yellow }, null, null);
 					searchOn = true;
 				}
 				lastFound = found;
@@ -1847,21 +1847,21 @@ namespace TorriRen
 		private void ReplaceMatches(string text, int searchIn, bool matchCase, bool wholeWord, bool toTop, bool inFolds)
 		{
 			matchCount = 0;
-			if (!AppGlobals.GetForms().ejj().HasListItems(true))
+			if (!AppGlobals.GetForms().GetFormMain().HasListItems(true))
 			{
 				return;
 			}
 			if (Operators.CompareString(text, string.Empty, TextCompare: false) == 0)
 			{
-				AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+				AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 				return;
 			}
 			switch (searchIn)
 			{
 			case 0:
-				if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, TextCompare: false))
+				if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, TextCompare: false))
 				{
-					AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657078), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+					AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657078), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 					return;
 				}
 				ReplaceInSelection(text, matchCase, wholeWord, toTop, inFolds);
@@ -1871,18 +1871,18 @@ namespace TorriRen
 				break;
 			case 2:
 				ReplaceInDocument(text, matchCase, wholeWord, toTop, inFolds);
-				AppGlobals.GetForms().ejj().FindActiveItemIndex(true);
+				AppGlobals.GetForms().GetFormMain().FindActiveItemIndex(true);
 				ReplaceInDocument(text, matchCase, wholeWord, toTop, inFolds);
 				break;
 			case 3:
-				foreach (ListViewItem item in AppGlobals.GetForms().ejj().FileListView().Items)
+				foreach (ListViewItem item in AppGlobals.GetForms().GetFormMain().FileListView().Items)
 				{
 					item.Selected = true;
 					ReplaceInDocument(text, matchCase, wholeWord, toTop, inFolds);
 				}
 				break;
 			}
-			AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291656345), Conversions.ToString(matchCount), text, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+			AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291656345), Conversions.ToString(matchCount), text, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
 		}
 
 		private void ReplaceInDocument(string text, bool matchCase, bool wholeWord, bool toTop, bool inFolds)
@@ -1905,29 +1905,29 @@ namespace TorriRen
 			string viewName = null;
 			if (inFolds)
 			{
-				viewName = AppGlobals.GetForms().ejj().FindViewName(-1);
-				AppGlobals.GetForms().ejj().MarkFailed();
+				viewName = AppGlobals.GetForms().GetFormMain().FindViewName(-1);
+				AppGlobals.GetForms().GetFormMain().MarkFailed();
 			}
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[1] { 0 }, null, null);
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[1] { 0 }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[1] { 0 }, null, null);
 			while (searchOn)
 			{
 				searchOn = false;
-				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
-				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
+				int selStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
+				int selLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
 				int start = checked(selStart + selLength);
-				int end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
-				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
+				int end = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
+				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
 				if (found < 0 || (found == lastFound && Strings.Len(ReplaceWithCombo().Text) > 0))
 				{
 					searchOn = false;
 				}
-				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
+				else if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 				{
 					if (inFolds)
 					{
 						searchOn = true;
-						NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
+						NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
 						matchCount = checked(matchCount + 1);
 					}
 					else
@@ -1938,7 +1938,7 @@ namespace TorriRen
 				else
 				{
 					searchOn = true;
-					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
+					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
 					matchCount = checked(matchCount + 1);
 				}
 				lastFound = found;
@@ -1947,11 +1947,11 @@ namespace TorriRen
 			{
 				if (Operators.CompareString(viewName, StringTable.axp(291717127), TextCompare: false) == 0)
 				{
-					AppGlobals.GetForms().ejj().MarkDone();
+					AppGlobals.GetForms().GetFormMain().MarkDone();
 				}
 				else if (Operators.CompareString(viewName, StringTable.axp(291720768), TextCompare: false) == 0)
 				{
-					AppGlobals.GetForms().ejj().MarkInProgress();
+					AppGlobals.GetForms().GetFormMain().MarkInProgress();
 				}
 			}
 		}
@@ -1972,27 +1972,27 @@ namespace TorriRen
 			string viewName = null;
 			if (inFolds)
 			{
-				viewName = AppGlobals.GetForms().ejj().FindViewName(-1);
+				viewName = AppGlobals.GetForms().GetFormMain().FindViewName(-1);
 				if (Operators.CompareString(viewName, StringTable.axp(291720782), TextCompare: false) != 0)
 				{
-					AppGlobals.GetForms().ejj().MarkFailed();
+					AppGlobals.GetForms().GetFormMain().MarkFailed();
 				}
 			}
-			int start = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
+			int start = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null));
 			int originalStart = start;
-			int originalLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
+			int originalLength = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null));
 			int end = checked(start + originalLength);
 			while (searchOn)
 			{
 				searchOn = false;
-				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
+				int found = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291657270), new object[4] { text, start, end, options }, null, null, null));
 				if (found < 0 || (found == lastFound && Strings.Len(ReplaceWithCombo().Text) > 0))
 				{
 					searchOn = false;
 				}
 				else
 				{
-					if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
+					if (Operators.CompareString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291707100), new object[0], null, null, null).ToString(), StringTable.axp(291657141), TextCompare: false) == 0)
 					{
 						searchOn = true;
 						if (inFolds)
@@ -2001,7 +2001,7 @@ namespace TorriRen
 						}
 						else
 						{
-							start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)));
+							start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)));
 							lastFound = found;
 							continue;
 						}
@@ -2011,33 +2011,33 @@ namespace TorriRen
 						matchCount = checked(matchCount + 1);
 						searchOn = true;
 					}
-					start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), Strings.Len(ReplaceWithCombo().Text)));
-					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
+					start = Conversions.ToInteger(Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), Strings.Len(ReplaceWithCombo().Text)));
+					NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
 					end = checked(end + Strings.Len(ReplaceWithCombo().Text) - Strings.Len(text));
 				}
 				lastFound = found;
 			}
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[1] { originalStart }, null, null);
-			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[1] { originalLength }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[1] { originalStart }, null, null);
+			NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[1] { originalLength }, null, null);
 			if (inFolds)
 			{
 				if (Operators.CompareString(viewName, StringTable.axp(291717127), TextCompare: false) == 0)
 				{
-					AppGlobals.GetForms().ejj().MarkDone();
+					AppGlobals.GetForms().GetFormMain().MarkDone();
 				}
 				else if (Operators.CompareString(viewName, StringTable.axp(291720768), TextCompare: false) == 0)
 				{
-					AppGlobals.GetForms().ejj().MarkInProgress();
+					AppGlobals.GetForms().GetFormMain().MarkInProgress();
 				}
 			}
 		}
 
 		private void CountButton_Click(object sender, EventArgs e)
 		{
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = true;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = true;
 			CountMatches(SearchForCombo1().Text, SearchInCombo1().SelectedIndex, SearchCheckBox1().Checked, SearchCheckBox2().Checked, SearchCheckBox7().Checked, SearchCheckBox3().Checked);
 			RememberSearchText1();
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 		}
 
 		private void FormSearch_Resize(object sender, EventArgs e)
@@ -2057,52 +2057,52 @@ namespace TorriRen
 
 		private void ReplaceTabSearchButton_Click(object sender, EventArgs e)
 		{
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = true;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = true;
 			SearchText(SearchForCombo2().Text, ReplaceSearchInCombo().SelectedIndex, ReplaceCheckBox4().Checked, ReplaceCheckBox5().Checked, ReplaceCheckBox8().Checked, ReplaceCheckBox6().Checked);
 			RememberSearchText2();
 			RememberReplaceText();
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 		}
 
 		private void ReplaceButton_Click(object sender, EventArgs e)
 		{
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = true;
-			if (!AppGlobals.GetForms().ejj().HasListItems(true))
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = true;
+			if (!AppGlobals.GetForms().GetFormMain().HasListItems(true))
 			{
-				AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+				AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 				return;
 			}
 			if (Operators.CompareString(SearchForCombo2().Text, string.Empty, TextCompare: false) == 0)
 			{
-				AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
-				AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+				AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+				AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 				return;
 			}
-			if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null), null, StringTable.axp(291752606), new object[0], null, null, null), SearchForCombo2().Text.ToLower(), TextCompare: false))
+			if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null), null, StringTable.axp(291752606), new object[0], null, null, null), SearchForCombo2().Text.ToLower(), TextCompare: false))
 			{
-				NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
+				NewLateBinding.LateSet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[1] { ReplaceWithCombo().Text }, null, null);
 			}
 			RememberSearchText2();
 			RememberReplaceText();
 			SearchText(SearchForCombo2().Text, ReplaceSearchInCombo().SelectedIndex, ReplaceCheckBox4().Checked, ReplaceCheckBox5().Checked, ReplaceCheckBox8().Checked, ReplaceCheckBox6().Checked);
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 		}
 
 		private void ReplaceAllButton_Click(object sender, EventArgs e)
 		{
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = true;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = true;
 			ReplaceMatches(SearchForCombo2().Text, ReplaceSearchInCombo().SelectedIndex, ReplaceCheckBox4().Checked, ReplaceCheckBox5().Checked, ReplaceCheckBox8().Checked, ReplaceCheckBox6().Checked);
 			RememberSearchText2();
 			RememberReplaceText();
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 		}
 
 		private void SearchMarkButton_Click(object sender, EventArgs e)
 		{
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = true;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = true;
 			MarkMatches(SearchForCombo1().Text, SearchInCombo1().SelectedIndex, SearchCheckBox1().Checked, SearchCheckBox2().Checked, SearchCheckBox7().Checked, SearchCheckBox3().Checked);
 			RememberSearchText1();
-			AppGlobals.GetForms().ejj().nEditorNoSelChange = false;
+			AppGlobals.GetForms().GetFormMain().nEditorNoSelChange = false;
 		}
 
 		private void SearchInFilesButton_Click(object sender, EventArgs e)
@@ -2112,19 +2112,19 @@ namespace TorriRen
 			FormFindResult formFindResult = new FormFindResult();
 			if (Operators.CompareString(SearchForCombo3().Text, string.Empty, TextCompare: false) == 0)
 			{
-				AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+				AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291657168), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 				formFindResult.Dispose();
 				return;
 			}
 			formFindResult.sSearch = SearchForCombo3().Text;
 			if (DirectoryCombo().Text.Contains(FormTranslator.Translate(StringTable.axp(291705887), string.Empty, string.Empty, string.Empty, string.Empty)))
 			{
-				formFindResult.sPath = AppGlobals.GetForms().ejj().sEnvPath;
+				formFindResult.sPath = AppGlobals.GetForms().GetFormMain().sEnvPath;
 			}
 			else if (DirectoryCombo().Text.Contains(StringTable.axp(291705562)))
 			{
 				string directory = DirectoryCombo().Text.Replace(StringTable.axp(291705562), string.Empty).Replace(StringTable.axp(291705554), string.Empty);
-				foreach (TreeNode treeNode in AppGlobals.GetForms().ejj().NavigationTree().Nodes)
+				foreach (TreeNode treeNode in AppGlobals.GetForms().GetFormMain().NavigationTree().Nodes)
 				{
 					if (treeNode.Level == 0 && Operators.CompareString(treeNode.Text, directory, TextCompare: false) == 0)
 					{
@@ -2140,7 +2140,7 @@ namespace TorriRen
 			}
 			if (!Directory.Exists(formFindResult.sPath))
 			{
-				AppGlobals.GetForms().ejj().AddEntry(FormTranslator.Translate(StringTable.axp(291656257), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+				AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291656257), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
 				formFindResult.Dispose();
 				return;
 			}
@@ -2167,7 +2167,7 @@ namespace TorriRen
 			folderBrowserDialog.Description = FormTranslator.Translate(StringTable.axp(291656293), string.Empty, string.Empty, string.Empty, string.Empty);
 			if (Operators.CompareString(DirectoryCombo().Text, string.Empty, TextCompare: false) == 0)
 			{
-				folderBrowserDialog.SelectedPath = AppGlobals.GetForms().ejj().sActDir;
+				folderBrowserDialog.SelectedPath = AppGlobals.GetForms().GetFormMain().sActDir;
 			}
 			else
 			{

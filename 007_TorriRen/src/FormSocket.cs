@@ -169,12 +169,12 @@ namespace TorriRen
         private void FormSocket_FormClosed(object sender, FormClosedEventArgs e)
         {
             object wnd = this;
-            AppGlobals.GetForms().ejj().UpdateWindowPosition(ref wnd);
+            AppGlobals.GetForms().GetFormMain().UpdateWindowPosition(ref wnd);
         }
 
         private void ConnectButton_Click(object sender, EventArgs e)
         {
-            AppGlobals.GetForms().ejj().EnableAutoCheck();
+            AppGlobals.GetForms().GetFormMain().EnableAutoCheck();
             AppFileHelper.ProductFolderName = this.GetHostTextBox().Text;
             AppFileHelper.VendorFolderName = this.GetPortTextBox().Text;
             this.GetConnectButton().Enabled = false;
@@ -185,7 +185,7 @@ namespace TorriRen
 
         private void DisconnectButton_Click(object sender, EventArgs e)
         {
-            AppGlobals.GetForms().ejj().DisableAutoCheck();
+            AppGlobals.GetForms().GetFormMain().DisableAutoCheck();
             this.GetConnectButton().Enabled = true;
             this.GetDisconnectButton().Enabled = false;
             this.GetHostTextBox().Enabled = true;
@@ -196,7 +196,7 @@ namespace TorriRen
         {
             this.GetHostTextBox().Text = AppFileHelper.ProductFolderName;
             this.GetPortTextBox().Text = AppFileHelper.VendorFolderName;
-            if (!AppGlobals.GetForms().ejj().GetAutoSaveTimer().Enabled)
+            if (!AppGlobals.GetForms().GetFormMain().GetAutoSaveTimer().Enabled)
             {
                 this.GetConnectButton().Enabled = true;
                 this.GetDisconnectButton().Enabled = false;

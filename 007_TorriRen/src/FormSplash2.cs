@@ -92,7 +92,7 @@ namespace TorriRen
 
         private void FormSplash2_Shown(object sender, EventArgs e)
         {
-            var mainForm = AppGlobals.GetForms().ejj();
+            var mainForm = AppGlobals.GetForms().GetFormMain();
             mainForm.Show();
         }
 

@@ -21,7 +21,7 @@ namespace TorriRen.Tests
             {
                 if (form == null)
                 {
-                    form = AppGlobals.GetForms().ejj();
+                    form = AppGlobals.GetForms().GetFormMain();
                     AppFileHelper.InitializePaths();
                     form.LoadImageLists();
                     form.LoadConfig();

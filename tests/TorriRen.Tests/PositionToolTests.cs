@@ -135,7 +135,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             EditorHost.Field<ToolStripMenuItem>(form, "ArrayWizardToolStripMenuItem").PerformClick();
-            FormArray array = AppGlobals.GetForms().eil();
+            FormArray array = AppGlobals.GetForms().GetFormArray();
             try
             {
                 array.VariableTypeBox.Text = "INT";
@@ -354,7 +354,7 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form;
             LoadPair(form);
             EditorHost.Field<ToolStripMenuItem>(form, "ToolBaseOverviewToolStripMenuItem").PerformClick();
-            FormToolBaseOverview overview = AppGlobals.GetForms().ejw();
+            FormToolBaseOverview overview = AppGlobals.GetForms().GetFormToolBaseOverview();
             try
             {
                 string[] tools = overview.GetToolsList().Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();

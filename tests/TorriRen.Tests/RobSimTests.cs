@@ -50,7 +50,7 @@ namespace TorriRen.Tests
             StringWriter output = new StringWriter();
             Simulator simulator = new Simulator(0, TextWriter.Synchronized(output));
             simulator.Start();
-            FormSocket socket = AppGlobals.GetForms().ejt();
+            FormSocket socket = AppGlobals.GetForms().GetFormSocket();
             socket.Show();
             try
             {

@@ -29,7 +29,7 @@ namespace TorriRen
 
         private FormMain MainForm
         {
-            get { return AppGlobals.GetForms().ejj(); }
+            get { return AppGlobals.GetForms().GetFormMain(); }
         }
 
         private void FormDatClean_Shown(object sender, EventArgs e)

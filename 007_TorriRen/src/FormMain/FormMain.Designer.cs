@@ -389,7 +389,7 @@ namespace TorriRen
 					else
 					{
 						this.GetEditorCaption().Text = string.Empty;
-						AppGlobals.GetForms().ejm().Close();
+						AppGlobals.GetForms().GetFormParamList().Close();
 						this.ItemLabels[0].Dispose();
 						this.ApplyButton.Dispose();
 						this.CancelButton2.Dispose();
@@ -497,9 +497,9 @@ namespace TorriRen
 				int index = 1;
 				do
 				{
-					AppGlobals.GetForms().ejm().dsd[index].Visible = false;
-					this.SetEntryValue(AppGlobals.GetForms().ejm().dsf[index].Name, AppGlobals.GetForms().ejm().dsf[index].Text, 5, false);
-					this.RefreshEntryColumn(AppGlobals.GetForms().ejm().dse[index].Name, AppGlobals.GetForms().ejm().dse[index].SelectedIndex);
+					AppGlobals.GetForms().GetFormParamList().dsd[index].Visible = false;
+					this.SetEntryValue(AppGlobals.GetForms().GetFormParamList().dsf[index].Name, AppGlobals.GetForms().GetFormParamList().dsf[index].Text, 5, false);
+					this.RefreshEntryColumn(AppGlobals.GetForms().GetFormParamList().dse[index].Name, AppGlobals.GetForms().GetFormParamList().dse[index].SelectedIndex);
 					index++;
 				}
 				while (index <= 10);
@@ -514,7 +514,7 @@ namespace TorriRen
 		private void OnCloseClicked(object sender, EventArgs e)
 		{
 			this.SaveFieldValues();
-			AppGlobals.GetForms().ejm().Close();
+			AppGlobals.GetForms().GetFormParamList().Close();
 		}
 	}
 }

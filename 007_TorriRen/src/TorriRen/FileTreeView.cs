@@ -196,7 +196,7 @@ public sealed partial class FileTreeView : TreeView, IComparable
 
             string[] files = Directory.GetFiles(
                 text,
-                AppGlobals.GetForms().ejj().GetEncodingSelector().Text
+                AppGlobals.GetForms().GetFormMain().GetEncodingSelector().Text
             );
             Array.Sort(files);
             string[] array2 = files;

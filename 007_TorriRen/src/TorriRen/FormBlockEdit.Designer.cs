@@ -1876,7 +1876,7 @@ namespace TorriRen
 
 		private void FormBlockEdit_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			FormMain main = AppGlobals.GetForms().ejj();
+			FormMain main = AppGlobals.GetForms().GetFormMain();
 			object form = this;
 			main.UpdateWindowPosition(ref form);
 		}
@@ -1932,25 +1932,25 @@ namespace TorriRen
 							command = Strings.Replace(command, StringTable.axp(291727067) + velocity, StringTable.axp(291727067) + txtPtpVel.Text, 1, 1, CompareMethod.Binary);
 							command = Strings.Replace(command, StringTable.axp(291727087) + velocity, StringTable.axp(291727087) + txtPtpVel.Text, 1, 1, CompareMethod.Binary);
 							command = Strings.Replace(command, StringTable.axp(291727100) + velocity, StringTable.axp(291727100) + txtPtpVel.Text, 1, 1, CompareMethod.Binary);
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726994) + dataName + StringTable.axp(291727002), txtPtpVel.Text + StringTable.axp(291727009), isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726994) + dataName + StringTable.axp(291727002), txtPtpVel.Text + StringTable.axp(291727009), isLast);
 						}
 						if (txtPtpAcc.Text != string.Empty)
 						{
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726994) + dataName + StringTable.axp(291727022), txtPtpAcc.Text + StringTable.axp(291727009), isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726994) + dataName + StringTable.axp(291727022), txtPtpAcc.Text + StringTable.axp(291727009), isLast);
 						}
 						if (txtPtpApo.Text != string.Empty)
 						{
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726994) + dataName + StringTable.axp(291727029), txtPtpApo.Text + StringTable.axp(291727009), isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726994) + dataName + StringTable.axp(291727029), txtPtpApo.Text + StringTable.axp(291727009), isLast);
 						}
 						if (txtPtpTool.Text != string.Empty)
 						{
 							command = ReplaceBetween(StringTable.axp(291726917), StringTable.axp(291726934), command, StringTable.axp(291726917) + txtPtpTool.Text + StringTable.axp(291730698));
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726955), txtPtpTool.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726955), txtPtpTool.Text, isLast);
 						}
 						if (txtPtpBase.Text != string.Empty)
 						{
 							command = ReplaceBetween(StringTable.axp(291726934), StringTable.axp(291726970), command, StringTable.axp(291726934) + txtPtpBase.Text + StringTable.axp(291730698));
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726855), txtPtpBase.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726855), txtPtpBase.Text, isLast);
 						}
 						if (cbxPtpCont.Text == StringTable.axp(291732366))
 						{
@@ -2003,25 +2003,25 @@ namespace TorriRen
 							command = Strings.Replace(command, StringTable.axp(291727158) + velocity, StringTable.axp(291727158) + txtLinVel.Text, 1, 1, CompareMethod.Binary);
 							command = Strings.Replace(command, StringTable.axp(291726533) + velocity, StringTable.axp(291726533) + txtLinVel.Text, 1, 1, CompareMethod.Binary);
 							command = Strings.Replace(command, StringTable.axp(291726549) + velocity, StringTable.axp(291726549) + txtLinVel.Text, 1, 1, CompareMethod.Binary);
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727002), txtLinVel.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727002), txtLinVel.Text, isLast);
 						}
 						if (txtLinAcc.Text != string.Empty)
 						{
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727022), txtLinAcc.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727022), txtLinAcc.Text, isLast);
 						}
 						if (txtLinApo.Text != string.Empty)
 						{
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727029), txtLinApo.Text + StringTable.axp(291727009), isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727029), txtLinApo.Text + StringTable.axp(291727009), isLast);
 						}
 						if (txtLinTool.Text != string.Empty)
 						{
 							command = ReplaceBetween(StringTable.axp(291726917), StringTable.axp(291726934), command, StringTable.axp(291726917) + txtLinTool.Text + StringTable.axp(291730698));
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726955), txtLinTool.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726955), txtLinTool.Text, isLast);
 						}
 						if (txtLinBase.Text != string.Empty)
 						{
 							command = ReplaceBetween(StringTable.axp(291726934), StringTable.axp(291726970), command, StringTable.axp(291726934) + txtLinBase.Text + StringTable.axp(291730698));
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726855), txtLinBase.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726855), txtLinBase.Text, isLast);
 						}
 						if (cbxLinCont.Text == StringTable.axp(291732366))
 						{
@@ -2076,25 +2076,25 @@ namespace TorriRen
 							command = Strings.Replace(command, StringTable.axp(291727158) + velocity, StringTable.axp(291727158) + txtCircVel.Text, 1, 1, CompareMethod.Binary);
 							command = Strings.Replace(command, StringTable.axp(291726533) + velocity, StringTable.axp(291726533) + txtCircVel.Text, 1, 1, CompareMethod.Binary);
 							command = Strings.Replace(command, StringTable.axp(291726549) + velocity, StringTable.axp(291726549) + txtCircVel.Text, 1, 1, CompareMethod.Binary);
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727002), txtCircVel.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727002), txtCircVel.Text, isLast);
 						}
 						if (txtCircAcc.Text != string.Empty)
 						{
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727022), txtCircAcc.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727022), txtCircAcc.Text, isLast);
 						}
 						if (txtCircApo.Text != string.Empty)
 						{
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727029), txtCircApo.Text + StringTable.axp(291727009), isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726564) + dataName + StringTable.axp(291727029), txtCircApo.Text + StringTable.axp(291727009), isLast);
 						}
 						if (txtCircTool.Text != string.Empty)
 						{
 							command = ReplaceBetween(StringTable.axp(291726917), StringTable.axp(291726934), command, StringTable.axp(291726917) + txtCircTool.Text + StringTable.axp(291730698));
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726955), txtCircTool.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726955), txtCircTool.Text, isLast);
 						}
 						if (txtCircBase.Text != string.Empty)
 						{
 							command = ReplaceBetween(StringTable.axp(291726934), StringTable.axp(291726970), command, StringTable.axp(291726934) + txtCircBase.Text + StringTable.axp(291730698));
-							AppGlobals.GetForms().ejj().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726855), txtCircBase.Text, isLast);
+							AppGlobals.GetForms().GetFormMain().SetValue(StringTable.axp(291726947) + pointName + StringTable.axp(291726855), txtCircBase.Text, isLast);
 						}
 						if (cbxCircCont.Text == StringTable.axp(291732366))
 						{
@@ -2140,18 +2140,18 @@ namespace TorriRen
 				ProgressBar1.Visible = false;
 				if (_useWholeText)
 				{
-					int itemNumber = AppGlobals.GetForms().ejj().FindActiveItemNumber(false);
-					AppGlobals.GetForms().ejj().FormatLinesToEditor(text, itemNumber);
+					int itemNumber = AppGlobals.GetForms().GetFormMain().FindActiveItemNumber(false);
+					AppGlobals.GetForms().GetFormMain().FormatLinesToEditor(text, itemNumber);
 				}
 				else
 				{
-					int selected = AppGlobals.GetForms().ejj().iSelected;
-					AppGlobals.GetForms().ejj().SelectEditor(text, selected);
+					int selected = AppGlobals.GetForms().GetFormMain().iSelected;
+					AppGlobals.GetForms().GetFormMain().SelectEditor(text, selected);
 				}
-				int itemIndex = AppGlobals.GetForms().ejj().FindActiveItemIndex(false);
+				int itemIndex = AppGlobals.GetForms().GetFormMain().FindActiveItemIndex(false);
 				if (itemIndex >= 0)
 				{
-					AppGlobals.GetForms().ejj().FormatLinesToEditor(Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[itemIndex], null, StringTable.axp(291733354), new object[0], null, null, null)), itemIndex);
+					AppGlobals.GetForms().GetFormMain().FormatLinesToEditor(Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[itemIndex], null, StringTable.axp(291733354), new object[0], null, null, null)), itemIndex);
 				}
 				else
 				{
@@ -2277,17 +2277,17 @@ namespace TorriRen
 			cbxLinCont.SelectedIndex = 0;
 			cbxCircCont.SelectedIndex = 0;
 			string[] lines;
-			if (Operators.ConditionalCompareObjectGreater(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, false))
+			if (Operators.ConditionalCompareObjectGreater(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null), 0, false))
 			{
 				_useWholeText = false;
-				int selectionStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726049), new object[0], null, null, null));
-				int lastLine = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725962), new object[] { Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)) }, null, null, null));
-				int lineEnd = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725985), new object[] { checked(lastLine + 1) }, null, null, null), 1));
+				int selectionStart = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726049), new object[0], null, null, null));
+				int lastLine = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291725962), new object[] { Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291731341), new object[0], null, null, null), NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291726031), new object[0], null, null, null)) }, null, null, null));
+				int lineEnd = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291725985), new object[] { checked(lastLine + 1) }, null, null, null), 1));
 				if (lineEnd < 0)
 				{
-					lineEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
+					lineEnd = Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291725889), new object[0], null, null, null));
 				}
-				object editor = FormMain.Editor[AppGlobals.GetForms().ejj().iSelected];
+				object editor = FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected];
 				object[] arguments = new object[] { lineEnd, checked(selectionStart - lineEnd - 1) };
 				bool[] copyBack = new bool[] { true, false };
 				NewLateBinding.LateCall(editor, null, StringTable.axp(291725910), arguments, null, null, copyBack, true);
@@ -2295,12 +2295,12 @@ namespace TorriRen
 				{
 					lineEnd = (int)Conversions.ChangeType(arguments[0], typeof(int));
 				}
-				lines = Strings.Split(Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null)), StringTable.axp(291719529), -1, CompareMethod.Binary);
+				lines = Strings.Split(Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733500), new object[0], null, null, null)), StringTable.axp(291719529), -1, CompareMethod.Binary);
 			}
 			else if (skipPrompt || Interaction.MsgBox(FormTranslator.Translate(StringTable.axp(291725923), string.Empty, string.Empty, string.Empty, string.Empty), MsgBoxStyle.OkCancel) == MsgBoxResult.Ok)
 			{
 				_useWholeText = true;
-				lines = Strings.Split(Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, StringTable.axp(291733354), new object[0], null, null, null)), StringTable.axp(291719529), -1, CompareMethod.Binary);
+				lines = Strings.Split(Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, StringTable.axp(291733354), new object[0], null, null, null)), StringTable.axp(291719529), -1, CompareMethod.Binary);
 			}
 			else
 			{

@@ -1977,7 +1977,7 @@ namespace TorriRen
 
         private void Close_Form(object sender, FormClosedEventArgs e)
         {
-            FormMain wMain = AppGlobals.GetForms().ejj();
+            FormMain wMain = AppGlobals.GetForms().GetFormMain();
             object wForm = this;
             wMain.UpdateWindowPosition(ref wForm);
         }
@@ -2026,16 +2026,16 @@ namespace TorriRen
         {
             if (pEditNum < 0)
             {
-                pEditNum = AppGlobals.GetForms().ejj().FindActiveItemNumber(false);
+                pEditNum = AppGlobals.GetForms().GetFormMain().FindActiveItemNumber(false);
             }
             if (pEditNum >= 0)
             {
-                string wFileName = AppGlobals.GetForms().ejj().GetFileNameByIndex(pEditNum);
+                string wFileName = AppGlobals.GetForms().GetFormMain().GetFileNameByIndex(pEditNum);
                 string wFile = Strings.Mid(wFileName, 1, checked(Strings.Len(wFileName) - 4)) + ".dat";
                 string[] arrFileContent = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[pEditNum], null, "LineToEnd", new object[0], null, null, null), null, "Split", new object[] { "\n" }, null, null, null);
                 foreach (string wLineValue in arrFileContent)
                 {
-                    string[] wParts = AppGlobals.GetForms().ejj().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
+                    string[] wParts = AppGlobals.GetForms().GetFormMain().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
                     if (wParts.Length > 1 && wParts.Length < 4)
                     {
                         if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPTP", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SLIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
@@ -2061,16 +2061,16 @@ namespace TorriRen
         {
             if (pEditNum < 0)
             {
-                pEditNum = AppGlobals.GetForms().ejj().FindActiveItemNumber(false);
+                pEditNum = AppGlobals.GetForms().GetFormMain().FindActiveItemNumber(false);
             }
             if (pEditNum >= 0)
             {
-                string wFileName = AppGlobals.GetForms().ejj().GetFileNameByIndex(pEditNum);
+                string wFileName = AppGlobals.GetForms().GetFormMain().GetFileNameByIndex(pEditNum);
                 string wFile = Strings.Mid(wFileName, 1, checked(Strings.Len(wFileName) - 4)) + ".dat";
                 string[] arrFileContent = (string[])NewLateBinding.LateGet(NewLateBinding.LateGet(FormMain.Editor[pEditNum], null, "LocalToGlobalInTestCorrect", new object[0], null, null, null), null, "Split", new object[] { "\n" }, null, null, null);
                 foreach (string wLineValue in arrFileContent)
                 {
-                    string[] wParts = AppGlobals.GetForms().ejj().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
+                    string[] wParts = AppGlobals.GetForms().GetFormMain().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
                     if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPTP", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SLIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
                     {
                         PopulateListForFrame(wParts[1], wFile);
@@ -2093,11 +2093,11 @@ namespace TorriRen
         {
             if (pEditNum < 0)
             {
-                pEditNum = AppGlobals.GetForms().ejj().FindActiveItemIndex(false);
+                pEditNum = AppGlobals.GetForms().GetFormMain().FindActiveItemIndex(false);
             }
             if (pEditNum >= 0)
             {
-                string wFileName = AppGlobals.GetForms().ejj().GetFileNameByIndex(pEditNum);
+                string wFileName = AppGlobals.GetForms().GetFormMain().GetFileNameByIndex(pEditNum);
                 string wFile = Strings.Mid(wFileName, 1, checked(Strings.Len(wFileName) - 4)) + ".dat";
                 PopulateListForFrame(string.Empty, wFile);
             }
@@ -2105,7 +2105,7 @@ namespace TorriRen
 
         private void TabSelected()
         {
-            foreach (System.Windows.Forms.ListViewItem wItem in AppGlobals.GetForms().ejj().FileListView().Items)
+            foreach (System.Windows.Forms.ListViewItem wItem in AppGlobals.GetForms().GetFormMain().FileListView().Items)
             {
                 if (string.Equals(Path.GetExtension(wItem.SubItems[2].Text).ToLower(), ".src", StringComparison.Ordinal))
                 {
@@ -2116,7 +2116,7 @@ namespace TorriRen
 
         private void BlocSelected()
         {
-            foreach (System.Windows.Forms.ListViewItem wItem in AppGlobals.GetForms().ejj().FileListView().Items)
+            foreach (System.Windows.Forms.ListViewItem wItem in AppGlobals.GetForms().GetFormMain().FileListView().Items)
             {
                 if (string.Equals(Path.GetExtension(wItem.SubItems[2].Text).ToLower(), ".dat", StringComparison.Ordinal))
                 {
@@ -2130,45 +2130,45 @@ namespace TorriRen
             bool tFileFound = false;
             var tWithVar_Item = new System.Windows.Forms.ListViewItem();
             tWithVar_Item.Text = pLineNoValue;
-            int i = AppGlobals.GetForms().ejj().GetLastVariableIndex();
+            int i = AppGlobals.GetForms().GetFormMain().GetLastVariableIndex();
             for (int j = 0; j <= i; j++)
             {
-                if (string.Equals(AppGlobals.GetForms().ejj().sVar[j, 0].ToLower(), pLineNoValue.ToLower(), StringComparison.Ordinal) || string.Equals(pLineNoValue, string.Empty, StringComparison.Ordinal))
+                if (string.Equals(AppGlobals.GetForms().GetFormMain().sVar[j, 0].ToLower(), pLineNoValue.ToLower(), StringComparison.Ordinal) || string.Equals(pLineNoValue, string.Empty, StringComparison.Ordinal))
                 {
-                    if (string.Equals(AppGlobals.GetForms().ejj().sVar[j, 3].ToLower(), pFileName.ToLower(), StringComparison.Ordinal) && FFileExistInLine(AppGlobals.GetForms().ejj().sVar[j, 1]))
+                    if (string.Equals(AppGlobals.GetForms().GetFormMain().sVar[j, 3].ToLower(), pFileName.ToLower(), StringComparison.Ordinal) && FFileExistInLine(AppGlobals.GetForms().GetFormMain().sVar[j, 1]))
                     {
                         if (string.Equals(pLineNoValue, string.Empty, StringComparison.Ordinal))
                         {
                             tWithVar_Item = new System.Windows.Forms.ListViewItem();
-                            tWithVar_Item.Text = AppGlobals.GetForms().ejj().sVar[j, 0];
+                            tWithVar_Item.Text = AppGlobals.GetForms().GetFormMain().sVar[j, 0];
                         }
                         string tToolName = "$Tool";
                         string tBaseName = "$Tool";
-                        var loopTo1 = AppGlobals.GetForms().ejj().GetLastVariableIndex();
+                        var loopTo1 = AppGlobals.GetForms().GetFormMain().GetLastVariableIndex();
                         for (int k = 0; k <= loopTo1; k++)
                         {
-                            if (string.Equals(AppGlobals.GetForms().ejj().sVar[k, 0].ToLower(), "f" + Strings.Mid(AppGlobals.GetForms().ejj().sVar[j, 0], 2).ToLower(), StringComparison.Ordinal))
+                            if (string.Equals(AppGlobals.GetForms().GetFormMain().sVar[k, 0].ToLower(), "f" + Strings.Mid(AppGlobals.GetForms().GetFormMain().sVar[j, 0], 2).ToLower(), StringComparison.Ordinal))
                             {
-                                if (!string.Equals(AppGlobals.GetForms().ejj().sVar[k, 3].ToLower(), pFileName.ToLower(), StringComparison.Ordinal))
+                                if (!string.Equals(AppGlobals.GetForms().GetFormMain().sVar[k, 3].ToLower(), pFileName.ToLower(), StringComparison.Ordinal))
                                 {
-                                    if (!string.Equals(AppGlobals.GetForms().ejj().sVar[j, 4], true.ToString(), StringComparison.Ordinal))
+                                    if (!string.Equals(AppGlobals.GetForms().GetFormMain().sVar[j, 4], true.ToString(), StringComparison.Ordinal))
                                     {
                                         continue;
                                     }
                                 }
-                                if (string.Equals(AppGlobals.GetForms().ejj().sVar[k, 1].ToLower(), "fdat", StringComparison.Ordinal))
+                                if (string.Equals(AppGlobals.GetForms().GetFormMain().sVar[k, 1].ToLower(), "fdat", StringComparison.Ordinal))
                                 {
-                                    tToolName = PoseMath.FindTokenValue("TOOL_NO", AppGlobals.GetForms().ejj().sVar[k, 2]);
-                                    tBaseName = PoseMath.FindTokenValue("BASE_NO", AppGlobals.GetForms().ejj().sVar[k, 2]);
+                                    tToolName = PoseMath.FindTokenValue("TOOL_NO", AppGlobals.GetForms().GetFormMain().sVar[k, 2]);
+                                    tBaseName = PoseMath.FindTokenValue("BASE_NO", AppGlobals.GetForms().GetFormMain().sVar[k, 2]);
                                     break;
                                 }
                             }
                         }
-                        tWithVar_Item.SubItems.Add(System.IO.Path.GetFileName(AppGlobals.GetForms().ejj().sVar[j, 3]));
+                        tWithVar_Item.SubItems.Add(System.IO.Path.GetFileName(AppGlobals.GetForms().GetFormMain().sVar[j, 3]));
                         tWithVar_Item.SubItems.Add(tToolName);
                         tWithVar_Item.SubItems.Add(tBaseName);
-                        tWithVar_Item.SubItems.Add(AppGlobals.GetForms().ejj().sVar[j, 2]);
-                        tWithVar_Item.SubItems.Add(AppGlobals.GetForms().ejj().sVar[j, 3]);
+                        tWithVar_Item.SubItems.Add(AppGlobals.GetForms().GetFormMain().sVar[j, 2]);
+                        tWithVar_Item.SubItems.Add(AppGlobals.GetForms().GetFormMain().sVar[j, 3]);
                         tWithVar_Item.SubItems.Add(Conversions.ToString(j));
                         tWithVar_Item.Checked = true;
                         tFileFound = true;
@@ -2271,7 +2271,7 @@ namespace TorriRen
             }
             catch (Exception ex)
             {
-                AppGlobals.GetForms().ejj().AddEntry(ex.Message, "Transformation cancelled", 0, 0);
+                AppGlobals.GetForms().GetFormMain().AddEntry(ex.Message, "Transformation cancelled", 0, 0);
                 return;
             }
             PoseMath.Pose6 wNewPosition = default;
@@ -2310,11 +2310,11 @@ namespace TorriRen
                         wItem.SubItems[4].Text = PoseMath.FormatPoseCommand(wItem.SubItems[4].Text, wNewPosition, tBorderResult, tBorderWith);
                         if (ProgressBar1.Value < ProgressBar1.Maximum)
                         {
-                            AppGlobals.GetForms().ejj().dcr(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, false);
+                            AppGlobals.GetForms().GetFormMain().dcr(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, false);
                         }
                         else
                         {
-                            AppGlobals.GetForms().ejj().dcr(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, true);
+                            AppGlobals.GetForms().GetFormMain().dcr(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, true);
                         }
                         ListView1.Refresh();
                     }
@@ -2334,8 +2334,8 @@ namespace TorriRen
         private void FormPosTransformation_Load(object sender, EventArgs e)
         {
             ComboBoxEx.Text = "X";
-            AppGlobals.GetForms().ejj().sBaseToolData[0, 0] = "$Tool";
-            AppGlobals.GetForms().ejj().sBaseToolData[0, 1] = "$Tool";
+            AppGlobals.GetForms().GetFormMain().sBaseToolData[0, 0] = "$Tool";
+            AppGlobals.GetForms().GetFormMain().sBaseToolData[0, 1] = "$Tool";
             cbxOldBase.Items.Clear();
             cbxOldBase.Items.Add("0 - Nullframe");
             cbxNewBase.Items.Clear();
@@ -2346,38 +2346,38 @@ namespace TorriRen
             ComboBox3.Items.Add("TAB");
             ComboBox2.Items.Add("BLOC");
             ComboBox3.Items.Add("BLOC");
-            int wEndCount = AppGlobals.GetForms().ejj().iBaseCount;
+            int wEndCount = AppGlobals.GetForms().GetFormMain().iBaseCount;
             for (int i = 1; i <= wEndCount; i++)
             {
                 ComboBox3.Items.Add(i.ToString());
-                if (AppGlobals.GetForms().ejj().sBaseToolName[i, 0] == null)
+                if (AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 0] == null)
                 {
                     cbxOldBase.Items.Add(i.ToString() + " - Base " + i.ToString() + "^");
                     cbxNewBase.Items.Add(i.ToString() + " - Base " + i.ToString() + "^");
                 }
                 else
                 {
-                    cbxOldBase.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().ejj().sBaseToolName[i, 0]);
-                    cbxNewBase.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().ejj().sBaseToolName[i, 0]);
+                    cbxOldBase.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 0]);
+                    cbxNewBase.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 0]);
                 }
             }
             cbxOldTool.Items.Clear();
             cbxOldTool.Items.Add("0 - Nullframe");
             cbxNewTool.Items.Clear();
             cbxNewTool.Items.Add("0 - Nullframe");
-            int wEndCount1 = AppGlobals.GetForms().ejj().iToolCount;
+            int wEndCount1 = AppGlobals.GetForms().GetFormMain().iToolCount;
             for (int i = 1; i <= wEndCount1; i++)
             {
                 ComboBox2.Items.Add(i.ToString());
-                if (string.IsNullOrEmpty(AppGlobals.GetForms().ejj().sBaseToolName[i, 1]))
+                if (string.IsNullOrEmpty(AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 1]))
                 {
                     cbxOldTool.Items.Add(i.ToString() + " - Tool " + i.ToString() + "^");
                     cbxNewTool.Items.Add(i.ToString() + " - Tool " + i.ToString() + "^");
                 }
                 else
                 {
-                    cbxOldTool.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().ejj().sBaseToolName[i, 1]);
-                    cbxNewTool.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().ejj().sBaseToolName[i, 1]);
+                    cbxOldTool.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 1]);
+                    cbxNewTool.Items.Add(i.ToString() + " - " + AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 1]);
                 }
             }
         }
@@ -2485,7 +2485,7 @@ namespace TorriRen
                 }
                 ComboBox2.SelectedIndex = 0;
                 ComboBox3.SelectedIndex = 0;
-                if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().ejj().iSelected], null, "LineToEnd", new object[0], null, null, null), string.Empty, false))
+                if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(FormMain.Editor[AppGlobals.GetForms().GetFormMain().iSelected], null, "LineToEnd", new object[0], null, null, null), string.Empty, false))
                 {
                     ComboBox1.SelectedIndex = 0;
                 }
@@ -2509,14 +2509,14 @@ namespace TorriRen
         private void cbxBase_SelectedIndexChanged(object sender, EventArgs e)
         {
             ChangeInTextBox = (ComboBox)sender;
-            OldRadioButtonItem = AppGlobals.GetForms().ejj().sBaseToolData[Conversions.ToInteger(NewLateBinding.LateGet(sender, null, "SelectedIndex", new object[0], null, null, null)), 0];
+            OldRadioButtonItem = AppGlobals.GetForms().GetFormMain().sBaseToolData[Conversions.ToInteger(NewLateBinding.LateGet(sender, null, "SelectedIndex", new object[0], null, null, null)), 0];
             timDelay.Start();
         }
 
         private void cbxTool_SelectedIndexChanged(object sender, EventArgs e)
         {
             ChangeInTextBox = (ComboBox)sender;
-            OldRadioButtonItem = AppGlobals.GetForms().ejj().sBaseToolData[Conversions.ToInteger(NewLateBinding.LateGet(sender, null, "SelectedIndex", new object[0], null, null, null)), 1];
+            OldRadioButtonItem = AppGlobals.GetForms().GetFormMain().sBaseToolData[Conversions.ToInteger(NewLateBinding.LateGet(sender, null, "SelectedIndex", new object[0], null, null, null)), 1];
             timDelay.Start();
         }
     }

@@ -22,7 +22,7 @@ namespace TorriRen
 
         private void FormToolBaseOverview_FormClosed(object sender, FormClosedEventArgs e)
         {
-            FormMain MyBase = AppGlobals.GetForms().ejj();
+            FormMain MyBase = AppGlobals.GetForms().GetFormMain();
             object s = this;
             MyBase.UpdateWindowPosition(ref s);
         }
@@ -41,21 +41,21 @@ namespace TorriRen
                 GetBasesList().Items.Clear();
 
                 GetToolsList().SetRowHeight(60);
-                for (int l = AppGlobals.GetForms().ejj().iToolCount, i = 1; i <= l; i++)
+                for (int l = AppGlobals.GetForms().GetFormMain().iToolCount, i = 1; i <= l; i++)
                 {
-                    if (!GetFilterToolsCheck().Checked || !AppGlobals.GetForms().ejj().sBaseToolType[i, 1].StartsWith(StringTable.axp(291656183)))
+                    if (!GetFilterToolsCheck().Checked || !AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 1].StartsWith(StringTable.axp(291656183)))
                     {
-                        if (Operators.CompareString(AppGlobals.GetForms().ejj().sBaseToolType[i, 1], string.Empty, false) != 0)
+                        if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 1], string.Empty, false) != 0)
                         {
-                            string txt = AppGlobals.GetForms().ejj().sBaseToolName[i, 1];
+                            string txt = AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 1];
 
                             if (txt == null) txt = string.Empty;
                             ListViewItem lvi = new ListViewItem(i.ToString());
                             lvi.SubItems.Add(txt);
-                            lvi.SubItems.Add(AppGlobals.GetForms().ejj().sBaseToolData[i, 1]);
-                            lvi.SubItems.Add(formatMw(AppGlobals.GetForms().ejj().sBaseToolType[i, 1]));
-                            lvi.SubItems.Add(AppGlobals.GetForms().ejj().sBaseToolType[i, 1]);//Typ
-                            lvi.SubItems.Add(FormTranslator.Translate(StringTable.axp(291656188), string.Empty, string.Empty, string.Empty, string.Empty) + StringTable.axp(291714543) + AppGlobals.GetForms().ejj().sBaseToolLoad[i, 1] + StringTable.axp(291725660));
+                            lvi.SubItems.Add(AppGlobals.GetForms().GetFormMain().sBaseToolData[i, 1]);
+                            lvi.SubItems.Add(formatMw(AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 1]));
+                            lvi.SubItems.Add(AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 1]);//Typ
+                            lvi.SubItems.Add(FormTranslator.Translate(StringTable.axp(291656188), string.Empty, string.Empty, string.Empty, string.Empty) + StringTable.axp(291714543) + AppGlobals.GetForms().GetFormMain().sBaseToolLoad[i, 1] + StringTable.axp(291725660));
                             GetToolsList().Items.Add(lvi);
                         }
                     }
@@ -65,20 +65,20 @@ namespace TorriRen
 
                 GetBasesList().SetRowHeight(39);
 
-                for (int l = AppGlobals.GetForms().ejj().iBaseCount, i = 1; i <= l; i++)
+                for (int l = AppGlobals.GetForms().GetFormMain().iBaseCount, i = 1; i <= l; i++)
                 {
-                    if (!GetFilterBasesCheck().Checked || !AppGlobals.GetForms().ejj().sBaseToolType[i, 0].StartsWith(StringTable.axp(291656183)))
+                    if (!GetFilterBasesCheck().Checked || !AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 0].StartsWith(StringTable.axp(291656183)))
                     {
-                        if (Operators.CompareString(AppGlobals.GetForms().ejj().sBaseToolType[i, 0], string.Empty, false) != 0)
+                        if (Operators.CompareString(AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 0], string.Empty, false) != 0)
                         {
-                            string txt = AppGlobals.GetForms().ejj().sBaseToolName[i, 0];
+                            string txt = AppGlobals.GetForms().GetFormMain().sBaseToolName[i, 0];
 
                             if (txt == null) txt = string.Empty;
                             ListViewItem lvi = new ListViewItem(i.ToString());
                             lvi.SubItems.Add(txt);
-                            lvi.SubItems.Add(AppGlobals.GetForms().ejj().sBaseToolData[i, 0]);
-                            lvi.SubItems.Add(formatWerk(AppGlobals.GetForms().ejj().sBaseToolType[i, 0]));
-                            lvi.SubItems.Add(AppGlobals.GetForms().ejj().sBaseToolType[i, 0]);//Typ
+                            lvi.SubItems.Add(AppGlobals.GetForms().GetFormMain().sBaseToolData[i, 0]);
+                            lvi.SubItems.Add(formatWerk(AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 0]));
+                            lvi.SubItems.Add(AppGlobals.GetForms().GetFormMain().sBaseToolType[i, 0]);//Typ
                             GetBasesList().Items.Add(lvi);
                         }
                     }
@@ -178,7 +178,7 @@ namespace TorriRen
                 }
 
                 SaveFileDialog SaveFile = new SaveFileDialog();
-                SaveFile.InitialDirectory = AppGlobals.GetForms().ejj().sActDir;
+                SaveFile.InitialDirectory = AppGlobals.GetForms().GetFormMain().sActDir;
                 SaveFile.Filter = FormTranslator.Translate(StringTable.axp(291655988), string.Empty, string.Empty, string.Empty, string.Empty);
 
                 if (SaveFile.ShowDialog() == DialogResult.OK)
@@ -217,7 +217,7 @@ namespace TorriRen
                 }
 
                 SaveFileDialog SaveFile = new SaveFileDialog();
-                SaveFile.InitialDirectory = AppGlobals.GetForms().ejj().sActDir;
+                SaveFile.InitialDirectory = AppGlobals.GetForms().GetFormMain().sActDir;
                 SaveFile.Filter = FormTranslator.Translate(StringTable.axp(291655988), string.Empty, string.Empty, string.Empty, string.Empty);
 
                 if (SaveFile.ShowDialog() == DialogResult.OK)

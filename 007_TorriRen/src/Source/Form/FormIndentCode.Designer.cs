@@ -484,7 +484,7 @@ namespace TorriRen
 
         private void FormIndentCode_FormClosed(object sender, global::System.Windows.Forms.FormClosedEventArgs e)
         {
-            FormMain w = global::AppGlobals.GetForms().ejj();
+            FormMain w = global::AppGlobals.GetForms().GetFormMain();
             object form = this;
             w.UpdateWindowPosition(ref form);
         }

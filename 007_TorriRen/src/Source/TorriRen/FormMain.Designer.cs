@@ -129,8 +129,8 @@ namespace TorriRen
                             {
                                 if (Operators.CompareString(c, global::StringTable.axp(291753973), false) == 0)
                                 {
-                                    global::AppGlobals.GetForms().ejt().Owner = this;
-                                    global::AppGlobals.GetForms().ejt().Show();
+                                    global::AppGlobals.GetForms().GetFormSocket().Owner = this;
+                                    global::AppGlobals.GetForms().GetFormSocket().Show();
                                     return;
                                 }
                                 break;
@@ -201,7 +201,7 @@ namespace TorriRen
                 }
                 else
                 {
-                    global::AppGlobals.GetForms().ejr().SearchNext(GetSearchBox().Text, false, false, false, false, true);
+                    global::AppGlobals.GetForms().GetFormSearch().SearchNext(GetSearchBox().Text, false, false, false, false, true);
                 }
             }
         }
@@ -402,7 +402,7 @@ namespace TorriRen
         {
             if (HasListItems(true) == true && !Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(Editor[iSelected], null, global::StringTable.axp(291733500), new object[0], null, null, null), string.Empty, false))
             {
-                global::AppGlobals.GetForms().ejr().SearchNext(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, global::StringTable.axp(291733500), new object[0], null, null, null)), false, false, false, false, true);
+                global::AppGlobals.GetForms().GetFormSearch().SearchNext(Conversions.ToString(NewLateBinding.LateGet(Editor[iSelected], null, global::StringTable.axp(291733500), new object[0], null, null, null)), false, false, false, false, true);
             }
         }
         private void ShowPanelFromToolbar(object a, EventArgs b)
@@ -547,7 +547,7 @@ namespace TorriRen
         }
         private void ShowOptionsDialog(object a, EventArgs b)
         {
-            global::AppGlobals.GetForms().eii().ShowDialog();
+            global::AppGlobals.GetForms().GetFormInfo().ShowDialog();
         }
         private void RegisterFileExtensions()
         {

@@ -126,7 +126,7 @@ namespace TorriRen
 			FileListView().Focus();
 			if (DirectoryTextBox().Enabled)
 			{
-				DirectoryTextBox().Text = AppGlobals.GetForms().ejj().sActDir;
+				DirectoryTextBox().Text = AppGlobals.GetForms().GetFormMain().sActDir;
 			}
 			else
 			{

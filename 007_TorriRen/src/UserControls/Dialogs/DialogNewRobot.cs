@@ -70,7 +70,7 @@ namespace TorriRen
 			{
 				TemplateListView().Items[0].Selected = true;
 			}
-			DirectoryTextBox().Text = AppGlobals.GetForms().ejj().sActDir;
+			DirectoryTextBox().Text = AppGlobals.GetForms().GetFormMain().sActDir;
 			DirectoryTextBox().SelectionStart = Strings.Len(DirectoryTextBox().Text);
 			NameTextBox().Focus();
 		}

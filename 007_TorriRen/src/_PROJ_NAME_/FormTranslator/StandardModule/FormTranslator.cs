@@ -103,7 +103,7 @@ sealed class FormTranslator
     public static void TranslateMainForm(string language)
     {
         CurrentLanguage = language;
-        FormMain form = AppGlobals.GetForms().ejj();
+        FormMain form = AppGlobals.GetForms().GetFormMain();
         form.FileMenuItem().Text = Translate(StringTable.axp(291658840), "", "", "", "");
         form.MenuItem12().Text = Translate(StringTable.axp(291658852), "", "", "", "");
         form.MenuItem13().Text = Translate(StringTable.axp(291658867), "", "", "", "");
@@ -290,7 +290,7 @@ sealed class FormTranslator
     public static void TranslateSearchForm(string language)
     {
         CurrentLanguage = language;
-        FormSearch form = AppGlobals.GetForms().ejr();
+        FormSearch form = AppGlobals.GetForms().GetFormSearch();
         form.Text = Translate(StringTable.axp(291657270), "", "", "", "");
         form.SearchTab().Text = Translate(StringTable.axp(291657270), "", "", "", "");
         form.ReplaceTab().Text = Translate(StringTable.axp(291751263), "", "", "", "");
@@ -388,7 +388,7 @@ sealed class FormTranslator
     public static void TranslateLongtextForm(string language)
     {
         CurrentLanguage = language;
-        FormLongtext form = AppGlobals.GetForms().eji();
+        FormLongtext form = AppGlobals.GetForms().GetEditorForm();
         form.Text = Translate(StringTable.axp(291657948), "", "", "", "");
         form.GetLoadDefaultButton().Text = Translate(StringTable.axp(291652798), "", "", "", "");
         form.GetOpenButton().Text = Translate(StringTable.axp(291652715), "", "", "", "");
@@ -440,7 +440,7 @@ sealed class FormTranslator
     public static void TranslateToolBaseOverviewForm(string language)
     {
         CurrentLanguage = language;
-        FormToolBaseOverview form = AppGlobals.GetForms().ejw();
+        FormToolBaseOverview form = AppGlobals.GetForms().GetFormToolBaseOverview();
         form.Text = Translate(StringTable.axp(291657906), "", "", "", "");
         form.GetToolsTab().Text = Translate(StringTable.axp(291652667), "", "", "", "");
         form.GetBasesTab().Text = Translate(StringTable.axp(291653074), "", "", "", "");
@@ -553,7 +553,7 @@ sealed class FormTranslator
 
     public static void TranslateChangedFilesDialog(string language)
     {
-        FormChangedFilesDialog form = AppGlobals.GetForms().eiq();
+        FormChangedFilesDialog form = AppGlobals.GetForms().GetSaveChangesDialog();
         form.Text = Translate(StringTable.axp(291652214), "", "", "", "");
         form.SaveArchiveButton().Text = Translate(StringTable.axp(291652510), "", "", "", "");
         form.SaveFilesButton().Text = Translate(StringTable.axp(291652525), "", "", "", "");
@@ -563,7 +563,7 @@ sealed class FormTranslator
 
     public static void TranslateReverseForm(string language)
     {
-        FormReverse form = AppGlobals.GetForms().ejq();
+        FormReverse form = AppGlobals.GetForms().GetFormReverse();
         form.Text = Translate(StringTable.axp(291744191), "", "", "", "");
         form.OptionsGroup.Text = Translate(StringTable.axp(291743856), "", "", "", "");
         form.OkButton.Text = Translate(StringTable.axp(291652746), "", "", "", "");
@@ -572,7 +572,7 @@ sealed class FormTranslator
 
     public static void TranslateIndentCodeForm(string language)
     {
-        FormIndentCode form = AppGlobals.GetForms().ejb();
+        FormIndentCode form = AppGlobals.GetForms().GetFormIndentCode();
         form.Text = Translate(StringTable.axp(291707665), "", "", "", "");
         form.GetGroupBox1().Text = Translate(StringTable.axp(291651657), "", "", "", "");
         form.GetLabel1().Text = Translate(StringTable.axp(291651694), "", "", "", "");
@@ -590,7 +590,7 @@ sealed class FormTranslator
 
     public static void TranslateArrayForm(string language)
     {
-        FormArray form = AppGlobals.GetForms().eil();
+        FormArray form = AppGlobals.GetForms().GetFormArray();
         form.Text = Translate(StringTable.axp(291657930), "", "", "", "");
         form.InputGroup.Text = Translate(StringTable.axp(291731269), "", "", "", "");
         form.IncludeHeaderCheck.Text = Translate(StringTable.axp(291732896), "", "", "", "");
@@ -744,7 +744,7 @@ sealed class FormTranslator
 
     public static void TranslatePdatRenameForm(string language)
     {
-        FormPdatRename form = AppGlobals.GetForms().ejn();
+        FormPdatRename form = AppGlobals.GetForms().GetFormPdatRename();
         form.Text = Translate(StringTable.axp(291658595), "", "", "", "");
         form.GetGroupBoxPositions().Text = Translate(StringTable.axp(291654756), "", "", "", "");
         form.GetGroupBoxFilter().Text = Translate(StringTable.axp(291730496), "", "", "", "");
@@ -779,7 +779,7 @@ sealed class FormTranslator
 
     public static void TranslateNewDialog(string language)
     {
-        DialogNew form = AppGlobals.GetForms().eif();
+        DialogNew form = AppGlobals.GetForms().GetNewFileForm();
         form.Text = Translate(StringTable.axp(291654978), "", "", "", "");
         form.TemplateLabel().Text = Translate(StringTable.axp(291718679), "", "", "", "");
         form.NameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
@@ -792,7 +792,7 @@ sealed class FormTranslator
 
     public static void TranslateNewRobotDialog(string language)
     {
-        DialogNewRobot form = AppGlobals.GetForms().eig();
+        DialogNewRobot form = AppGlobals.GetForms().GetImportForm();
         form.Text = Translate(StringTable.axp(291654978), "", "", "", "");
         form.TemplateLabel().Text = Translate(StringTable.axp(291718679), "", "", "", "");
         form.NameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
@@ -830,8 +830,8 @@ sealed class FormTranslator
         ToolStripMenuItem item = new ToolStripMenuItem();
         item.Text = language;
         item.Click += new EventHandler(OnLanguageMenuClick);
-        AppGlobals.GetForms().ejj().LanguageMenuItem().DropDownItems.Add(item);
-        AppGlobals.GetForms().ejg().LanguageListView().Items.Add(language);
+        AppGlobals.GetForms().GetFormMain().LanguageMenuItem().DropDownItems.Add(item);
+        AppGlobals.GetForms().GetLanguageForm().LanguageListView().Items.Add(language);
     }
 
     private static void LoadTranslationFile(string language)
