@@ -212,7 +212,7 @@ internal sealed class AppGlobals
     }
 
 
-    public TorriRen.DialogFileAttributes eie()
+    public TorriRen.DialogFileAttributes GetDialogFileAttributes()
     {
       if (this.FileAttributesWindow == null || this.FileAttributesWindow.IsDisposed)
         this.FileAttributesWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormEditorConfiguration>(null);
@@ -231,7 +231,7 @@ internal sealed class AppGlobals
       return this.NewRobotWindow;
     }
 
-    public TorriRen.DialogSettings eih()
+    public TorriRen.DialogSettings GetDialogSettings()
     {
       this.SettingsWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.DialogSettings>(this.SettingsWindow);
       return this.SettingsWindow;
@@ -249,7 +249,7 @@ internal sealed class AppGlobals
       return this.ActivationWindow;
     }
 
-    public TorriRen.FormAdjustST eik()
+    public TorriRen.FormAdjustST GetFormAdjustST()
     {
       this.AdjustSTWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormAdjustST>(this.AdjustSTWindow);
       return this.AdjustSTWindow;
@@ -261,25 +261,25 @@ internal sealed class AppGlobals
       return this.ArrayWindow;
     }
 
-    public TorriRen.FormBlockEdit eim()
+    public TorriRen.FormBlockEdit GetFormBlockEdit()
     {
       this.BlockEditWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormBlockEdit>(this.BlockEditWindow);
       return this.BlockEditWindow;
     }
 
-    public TorriRen.FormBusy ein()
+    public TorriRen.FormBusy GetFormBusy()
     {
       this.BusyWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormBusy>(this.BusyWindow);
       return this.BusyWindow;
     }
 
-    public TorriRen.FormCalculator eio()
+    public TorriRen.FormCalculator GetFormCalculator()
     {
       this.CalculatorWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormCalculator>(this.CalculatorWindow);
       return this.CalculatorWindow;
     }
 
-    public TorriRen.FormChangedFiles eip()
+    public TorriRen.FormChangedFiles GetFormChangedFiles()
     {
       this.ChangedFilesWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormChangedFiles>(this.ChangedFilesWindow);
       return this.ChangedFilesWindow;
@@ -291,25 +291,25 @@ internal sealed class AppGlobals
       return this.ChangedFilesDialogWindow;
     }
 
-    public TorriRen.FormCrypt eir()
+    public TorriRen.FormCrypt GetFormCrypt()
     {
       this.CryptWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormCrypt>(this.CryptWindow);
       return this.CryptWindow;
     }
 
-    public TorriRen.FormDatClean eis()
+    public TorriRen.FormDatClean GetFormDatClean()
     {
       this.DatCleanWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormDatClean>(this.DatCleanWindow);
       return this.DatCleanWindow;
     }
 
-    public TorriRen.FormDatSort eit()
+    public TorriRen.FormDatSort GetFormDatSort()
     {
       this.DatSortWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormDatSort>(this.DatSortWindow);
       return this.DatSortWindow;
     }
 
-    public TorriRen.FormDonate eiu()
+    public TorriRen.FormDonate GetFormDonate()
     {
       this.DonateWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormDonate>(this.DonateWindow);
       return this.DonateWindow;
@@ -321,25 +321,25 @@ internal sealed class AppGlobals
       return this.EmailWindow;
     }
 
-    public TorriRen.FormEnvironment eiw()
+    public TorriRen.FormEnvironment GetFormEnvironment()
     {
       this.EnvironmentWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormEnvironment>(this.EnvironmentWindow);
       return this.EnvironmentWindow;
     }
 
-    public TorriRen.FormFindResult eix()
+    public TorriRen.FormFindResult GetFormFindResult()
     {
       this.FindResultWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormFindResult>(this.FindResultWindow);
       return this.FindResultWindow;
     }
 
-    public TorriRen.FormFolderNew eiy()
+    public TorriRen.FormFolderNew GetFormFolderNew()
     {
       this.FolderNewWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormFolderNew>(this.FolderNewWindow);
       return this.FolderNewWindow;
     }
 
-    public TorriRen.FormGoToLine eiz()
+    public TorriRen.FormGoToLine GetFormGoToLine()
     {
       this.GoToLineWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormGoToLine>(this.GoToLineWindow);
       return this.GoToLineWindow;
@@ -363,13 +363,13 @@ internal sealed class AppGlobals
       return this.IntelliWindow;
     }
 
-    public TorriRen.FormKfdAssistent ejd()
+    public TorriRen.FormKfdAssistent GetFormKfdAssistent()
     {
       this.KfdAssistentWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormKfdAssistent>(this.KfdAssistentWindow);
       return this.KfdAssistentWindow;
     }
 
-    public TorriRen.FormKfdDialog eje()
+    public TorriRen.FormKfdDialog GetFormKfdDialog()
     {
       this.KfdDialogWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormKfdDialog>(this.KfdDialogWindow);
       return this.KfdDialogWindow;
@@ -405,13 +405,13 @@ internal sealed class AppGlobals
       return this.MainWindow;
     }
 
-    public TorriRen.FormMirror ejk()
+    public TorriRen.FormMirror GetFormMirror()
     {
       this.MirrorWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormMirror>(this.MirrorWindow);
       return this.MirrorWindow;
     }
 
-    public TorriRen.FormObjectBrowser ejl()
+    public TorriRen.FormObjectBrowser GetFormObjectBrowser()
     {
       this.ObjectBrowserWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormObjectBrowser>(this.ObjectBrowserWindow);
       return this.ObjectBrowserWindow;
@@ -429,13 +429,13 @@ internal sealed class AppGlobals
       return this.PdatRenameWindow;
     }
 
-    public TorriRen.FormPositionRename ejo()
+    public TorriRen.FormPositionRename GetFormPositionRename()
     {
       this.PositionRenameWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormPositionRename>(this.PositionRenameWindow);
       return this.PositionRenameWindow;
     }
 
-    public TorriRen.FormPosTransformation ejp()
+    public TorriRen.FormPosTransformation GetFormPosTransformation()
     {
       this.PosTransformationWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormPosTransformation>(this.PosTransformationWindow);
       return this.PosTransformationWindow;
@@ -471,7 +471,7 @@ internal sealed class AppGlobals
       return this.Splash2Window;
     }
 
-    public TorriRen.FormTextContainer ejv()
+    public TorriRen.FormTextContainer GetFormTextContainer()
     {
       this.TextContainerWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormTextContainer>(this.TextContainerWindow);
       return this.TextContainerWindow;
@@ -483,7 +483,7 @@ internal sealed class AppGlobals
       return this.ToolBaseOverviewWindow;
     }
 
-    public TorriRen.FormUpdate ejx()
+    public TorriRen.FormUpdate GetFormUpdate()
     {
       this.UpdateWindow = AppGlobals.FormRegistry.Create__Instance__<TorriRen.FormUpdate>(this.UpdateWindow);
       return this.UpdateWindow;
@@ -491,7 +491,7 @@ internal sealed class AppGlobals
 
     public TorriRen.FormEditorConfiguration GetEditorConfigurationForm()
     {
-      return (TorriRen.FormEditorConfiguration) this.eie();
+      return (TorriRen.FormEditorConfiguration) this.GetDialogFileAttributes();
     }
 
     public TorriRen.FormMain GetMainForm()

@@ -1279,7 +1279,7 @@ namespace TorriRen
         {
             try
             {
-                FormBusy formBusy = AppGlobals.GetForms().ein();
+                FormBusy formBusy = AppGlobals.GetForms().GetFormBusy();
                 formBusy.GetLabel1().Text = FormTranslator.Translate("Please wait ...", string.Empty, string.Empty, string.Empty, string.Empty);
                 object form = formBusy;
                 this.PlaceOnScreen(ref form, false);
@@ -1301,7 +1301,7 @@ namespace TorriRen
         {
             try
             {
-                FormBusy formBusy = AppGlobals.GetForms().ein();
+                FormBusy formBusy = AppGlobals.GetForms().GetFormBusy();
                 if (formBusy.Visible)
                 {
                     formBusy.Hide();

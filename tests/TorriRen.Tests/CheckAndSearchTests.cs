@@ -281,11 +281,11 @@ namespace TorriRen.Tests
             {
                 form.GetSearchBox().Text = "FormCrypt";
                 EditorHost.Call(form, "HandleKeyDown", form.GetSearchBox(), new KeyEventArgs(Keys.Return));
-                Assert.True(AppGlobals.GetForms().eir().Visible);
+                Assert.True(AppGlobals.GetForms().GetFormCrypt().Visible);
             }
             finally
             {
-                AppGlobals.GetForms().eir().Hide();
+                AppGlobals.GetForms().GetFormCrypt().Hide();
                 form.GetSearchBox().Text = string.Empty;
                 form.FileListView().Items.AddRange(files);
             }

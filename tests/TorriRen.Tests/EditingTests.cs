@@ -349,7 +349,7 @@ namespace TorriRen.Tests
             timer.Tick += (s, e) =>
             {
                 timer.Stop();
-                FormGoToLine dialog = AppGlobals.GetForms().eiz();
+                FormGoToLine dialog = AppGlobals.GetForms().GetFormGoToLine();
                 shown = dialog.GetLineNumberBox().Text;
                 dialog.GetLineNumberBox().Text = "5";
                 dialog.GetOkButton().PerformClick();
@@ -372,8 +372,8 @@ namespace TorriRen.Tests
             timer.Tick += (s, e) =>
             {
                 timer.Stop();
-                shown = AppGlobals.GetForms().eiz().Visible;
-                AppGlobals.GetForms().eiz().Close();
+                shown = AppGlobals.GetForms().GetFormGoToLine().Visible;
+                AppGlobals.GetForms().GetFormGoToLine().Close();
             };
             timer.Start();
             // the key as the message loop hands it to the focused editor (PreProcessMessage), which passes it up to the menu's shortcuts

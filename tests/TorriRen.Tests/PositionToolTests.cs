@@ -156,7 +156,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             EditorHost.Field<ToolStripMenuItem>(form, "CalculatorToolStripMenuItem").PerformClick();
-            FormCalculator calculator = AppGlobals.GetForms().eio();
+            FormCalculator calculator = AppGlobals.GetForms().GetFormCalculator();
             try
             {
                 calculator.TransformInput1Box().SelectedIndex = 0;
@@ -274,11 +274,11 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             EditorHost.Field<ToolStripMenuItem>(form, "CalculatorToolStripMenuItem").PerformClick();
-            FormCalculator calculator = AppGlobals.GetForms().eio();
+            FormCalculator calculator = AppGlobals.GetForms().GetFormCalculator();
             calculator.Location = new System.Drawing.Point(123, 111);
             calculator.Close();
             EditorHost.Field<ToolStripMenuItem>(form, "CalculatorToolStripMenuItem").PerformClick();
-            calculator = AppGlobals.GetForms().eio();
+            calculator = AppGlobals.GetForms().GetFormCalculator();
             System.Drawing.Point at = calculator.Location;
             calculator.Close();
             Assert.Equal(new System.Drawing.Point(123, 111), at);

@@ -131,7 +131,7 @@ namespace TorriRen.Tests
             timer.Tick += (s, e) =>
             {
                 timer.Stop();
-                FormEnvironment env = AppGlobals.GetForms().eiw();
+                FormEnvironment env = AppGlobals.GetForms().GetFormEnvironment();
                 env.GetDirTextBox().Text = dir;
                 env.GetActivateButton().PerformClick();
                 labels = new[] { env.GetR1PathLabel().Text, env.GetDataPathLabel().Text, env.GetUserTechPathLabel().Text };
@@ -324,7 +324,7 @@ namespace TorriRen.Tests
             string target = Path.Combine(dir, "export");
             Directory.CreateDirectory(target);
             EditorHost.Field<ToolStripMenuItem>(form, "ObjectBrowserToolStripMenuItem").PerformClick();
-            FormObjectBrowser browser = AppGlobals.GetForms().ejl();
+            FormObjectBrowser browser = AppGlobals.GetForms().GetFormObjectBrowser();
             try
             {
                 // the folder dialog (Mono's, modal): the folder is picked and OK clicked

@@ -39,7 +39,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             EditorHost.Field<ToolStripMenuItem>(form, "OpenKfdWizardToolStripMenuItem").PerformClick();
-            FormKfdAssistent assistant = AppGlobals.GetForms().ejd();
+            FormKfdAssistent assistant = AppGlobals.GetForms().GetFormKfdAssistent();
             try
             {
                 Assert.True(assistant.Visible);
@@ -57,7 +57,7 @@ namespace TorriRen.Tests
 
             ProjectTests.AnswerNextDialog("Button2");
             form.MenuItemEight().PerformClick();
-            Assert.Equal(2, AppGlobals.GetForms().eje().iAnswer);
+            Assert.Equal(2, AppGlobals.GetForms().GetFormKfdDialog().iAnswer);
         }
     }
 }

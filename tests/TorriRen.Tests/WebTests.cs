@@ -40,7 +40,7 @@ namespace TorriRen.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                FormUpdate update = AppGlobals.GetForms().ejx();
+                FormUpdate update = AppGlobals.GetForms().GetFormUpdate();
                 if (update.Visible)
                 {
                     timer.Stop();

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace TorriRen
 {
     // The file attributes dialog as FormMain.ShowSettingsDialog uses it: the same form as
-    // DialogFileAttributes (AppGlobals.FormRegistry.FileAttributesWindow, eie()), reached by the
+    // DialogFileAttributes (AppGlobals.FormRegistry.FileAttributesWindow, GetDialogFileAttributes()), reached by the
     // names that dialog's caller gives its controls. The header entries are read and written with
     // ReadEditorEntry/ApplySettingToEditors, the two file attributes with IsFileFlagSet/SetFileReadOnlyOrHidden.
     public class FormEditorConfiguration : DialogFileAttributes

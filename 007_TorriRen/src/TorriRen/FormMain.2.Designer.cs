@@ -508,12 +508,12 @@ namespace TorriRen
 
         private void KfdFileMenu_Click(object sender, EventArgs e)
         {
-            AppGlobals.GetForms().eje().ShowDialog();
+            AppGlobals.GetForms().GetFormKfdDialog().ShowDialog();
         }
 
         private void OpenKfdWizardMenu_Click(object sender, EventArgs e)
         {
-            AppGlobals.GetForms().ejd().Show();
+            AppGlobals.GetForms().GetFormKfdAssistent().Show();
         }
 
         internal virtual ToolStripMenuItem MenuItemNine()

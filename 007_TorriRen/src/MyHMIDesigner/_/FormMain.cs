@@ -529,8 +529,8 @@ namespace TorriRen
 		{
 			if (this.HasListItems(true))
 			{
-				AppGlobals.GetForms().eiz().Owner = this;
-				AppGlobals.GetForms().eiz().ShowDialog();
+				AppGlobals.GetForms().GetFormGoToLine().Owner = this;
+				AppGlobals.GetForms().GetFormGoToLine().ShowDialog();
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace TorriRen
                             {
                                 if (Operators.CompareString(c, global::StringTable.axp(291728777), false) == 0)
                                 {
-                                    global::AppGlobals.GetForms().eir().Show();
+                                    global::AppGlobals.GetForms().GetFormCrypt().Show();
                                 }
                                 break;
                             }
@@ -49,7 +49,7 @@ namespace TorriRen
                             {
                                 if (Operators.CompareString(c, global::StringTable.axp(291753583), false) == 0)
                                 {
-                                    global::AppGlobals.GetForms().ejx().ShowDialog();
+                                    global::AppGlobals.GetForms().GetFormUpdate().ShowDialog();
                                 }
                                 break;
                             }
@@ -407,21 +407,21 @@ namespace TorriRen
         }
         private void ShowPanelFromToolbar(object a, EventArgs b)
         {
-            if (global::AppGlobals.GetForms().ejl().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormObjectBrowser().CanFocus == true)
             {
-                global::AppGlobals.GetForms().ejl().BringToFront();
+                global::AppGlobals.GetForms().GetFormObjectBrowser().BringToFront();
                 return;
             }
-            global::AppGlobals.GetForms().ejl().Show();
+            global::AppGlobals.GetForms().GetFormObjectBrowser().Show();
         }
         private void ShowPanelFromMenu(object a, EventArgs b)
         {
-            if (global::AppGlobals.GetForms().ejl().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormObjectBrowser().CanFocus == true)
             {
-                global::AppGlobals.GetForms().ejl().BringToFront();
+                global::AppGlobals.GetForms().GetFormObjectBrowser().BringToFront();
                 return;
             }
-            global::AppGlobals.GetForms().ejl().Show();
+            global::AppGlobals.GetForms().GetFormObjectBrowser().Show();
         }
         private void OpenCalculatorFromToolbar(object a, EventArgs b)
         {
@@ -433,113 +433,113 @@ namespace TorriRen
         }
         internal void ShowCalculator()
         {
-            if (global::AppGlobals.GetForms().eio().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormCalculator().CanFocus == true)
             {
-                global::AppGlobals.GetForms().eio().BringToFront();
+                global::AppGlobals.GetForms().GetFormCalculator().BringToFront();
                 return;
             }
-            object eio = global::AppGlobals.GetForms().eio();
-            PlaceOnScreen(ref eio, false);
-            global::AppGlobals.GetForms().aam((FormCalculator)eio);
-            global::AppGlobals.GetForms().eio().Owner = this;
-            global::AppGlobals.GetForms().eio().Show();
+            object form = global::AppGlobals.GetForms().GetFormCalculator();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormCalculator)form);
+            global::AppGlobals.GetForms().GetFormCalculator().Owner = this;
+            global::AppGlobals.GetForms().GetFormCalculator().Show();
         }
         internal void ShowEnvironment()
         {
-            if (global::AppGlobals.GetForms().eiw().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormEnvironment().CanFocus == true)
             {
-                global::AppGlobals.GetForms().eiw().BringToFront();
+                global::AppGlobals.GetForms().GetFormEnvironment().BringToFront();
                 return;
             }
-            object eiw = global::AppGlobals.GetForms().eiw();
-            PlaceOnScreen(ref eiw, false);
-            global::AppGlobals.GetForms().aam((FormEnvironment)eiw);
-            global::AppGlobals.GetForms().eiw().Owner = this;
-            global::AppGlobals.GetForms().eiw().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormEnvironment();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormEnvironment)form);
+            global::AppGlobals.GetForms().GetFormEnvironment().Owner = this;
+            global::AppGlobals.GetForms().GetFormEnvironment().ShowDialog();
         }
         internal void ShowBlockEdit()
         {
-            if (global::AppGlobals.GetForms().eim().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormBlockEdit().CanFocus == true)
             {
-                global::AppGlobals.GetForms().eim().BringToFront();
+                global::AppGlobals.GetForms().GetFormBlockEdit().BringToFront();
                 return;
             }
-            object eim = global::AppGlobals.GetForms().eim();
-            PlaceOnScreen(ref eim, false);
-            global::AppGlobals.GetForms().aam((FormBlockEdit)eim);
-            global::AppGlobals.GetForms().eim().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormBlockEdit();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormBlockEdit)form);
+            global::AppGlobals.GetForms().GetFormBlockEdit().ShowDialog();
         }
         internal void ShowPosTransformation()
         {
-            if (global::AppGlobals.GetForms().ejp().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormPosTransformation().CanFocus == true)
             {
-                global::AppGlobals.GetForms().ejp().BringToFront();
+                global::AppGlobals.GetForms().GetFormPosTransformation().BringToFront();
                 return;
             }
-            object ejp = global::AppGlobals.GetForms().ejp();
-            PlaceOnScreen(ref ejp, false);
-            global::AppGlobals.GetForms().aam((FormPosTransformation)ejp);
-            global::AppGlobals.GetForms().ejp().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormPosTransformation();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormPosTransformation)form);
+            global::AppGlobals.GetForms().GetFormPosTransformation().ShowDialog();
         }
         internal void ShowMirror()
         {
-            if (global::AppGlobals.GetForms().ejk().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormMirror().CanFocus == true)
             {
-                global::AppGlobals.GetForms().ejk().BringToFront();
+                global::AppGlobals.GetForms().GetFormMirror().BringToFront();
                 return;
             }
-            object ejk = global::AppGlobals.GetForms().ejk();
-            PlaceOnScreen(ref ejk, false);
-            global::AppGlobals.GetForms().aam((FormMirror)ejk);
-            global::AppGlobals.GetForms().ejk().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormMirror();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormMirror)form);
+            global::AppGlobals.GetForms().GetFormMirror().ShowDialog();
         }
         internal void ShowAdjustST()
         {
-            if (global::AppGlobals.GetForms().eik().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormAdjustST().CanFocus == true)
             {
-                global::AppGlobals.GetForms().eik().BringToFront();
+                global::AppGlobals.GetForms().GetFormAdjustST().BringToFront();
                 return;
             }
-            object eik = global::AppGlobals.GetForms().eik();
-            PlaceOnScreen(ref eik, false);
-            global::AppGlobals.GetForms().aam((FormAdjustST)eik);
-            global::AppGlobals.GetForms().eik().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormAdjustST();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormAdjustST)form);
+            global::AppGlobals.GetForms().GetFormAdjustST().ShowDialog();
         }
         internal void ShowDatClean()
         {
-            if (global::AppGlobals.GetForms().eis().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormDatClean().CanFocus == true)
             {
-                global::AppGlobals.GetForms().eis().BringToFront();
+                global::AppGlobals.GetForms().GetFormDatClean().BringToFront();
                 return;
             }
-            object eis = global::AppGlobals.GetForms().eis();
-            PlaceOnScreen(ref eis, false);
-            global::AppGlobals.GetForms().aam((FormDatClean)eis);
-            global::AppGlobals.GetForms().eis().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormDatClean();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormDatClean)form);
+            global::AppGlobals.GetForms().GetFormDatClean().ShowDialog();
         }
         internal void ShowDatSort()
         {
-            if (global::AppGlobals.GetForms().eit().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormDatSort().CanFocus == true)
             {
-                global::AppGlobals.GetForms().eit().BringToFront();
+                global::AppGlobals.GetForms().GetFormDatSort().BringToFront();
                 return;
             }
-            object eit = global::AppGlobals.GetForms().eit();
-            PlaceOnScreen(ref eit, false);
-            global::AppGlobals.GetForms().aam((FormDatSort)eit);
-            global::AppGlobals.GetForms().eit().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormDatSort();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormDatSort)form);
+            global::AppGlobals.GetForms().GetFormDatSort().ShowDialog();
         }
         internal void ShowPositionRename()
         {
-            if (global::AppGlobals.GetForms().ejo().CanFocus == true)
+            if (global::AppGlobals.GetForms().GetFormPositionRename().CanFocus == true)
             {
-                global::AppGlobals.GetForms().ejo().BringToFront();
+                global::AppGlobals.GetForms().GetFormPositionRename().BringToFront();
                 return;
             }
-            object ejo = global::AppGlobals.GetForms().ejo();
-            PlaceOnScreen(ref ejo, false);
-            global::AppGlobals.GetForms().aam((FormPositionRename)ejo);
-            global::AppGlobals.GetForms().ejo().ShowDialog();
+            object form = global::AppGlobals.GetForms().GetFormPositionRename();
+            PlaceOnScreen(ref form, false);
+            global::AppGlobals.GetForms().aam((FormPositionRename)form);
+            global::AppGlobals.GetForms().GetFormPositionRename().ShowDialog();
         }
         private void OnOpenPanelClick(object a, EventArgs b)
         {
@@ -604,7 +604,7 @@ namespace TorriRen
         {
             string o_Font = sFont;
             string o_VisualStyle = sVisualStyle;
-            if (global::AppGlobals.GetForms().eih().ShowDialog() == DialogResult.OK)
+            if (global::AppGlobals.GetForms().GetDialogSettings().ShowDialog() == DialogResult.OK)
             {
                 SaveConfig();
                 try

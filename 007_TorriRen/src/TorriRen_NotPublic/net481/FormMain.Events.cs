@@ -519,18 +519,18 @@ namespace TorriRen
 					}
 					return;
 				}
-				AppGlobals.GetForms().ejx().lNotify.Text = notice;
-				AppGlobals.GetForms().ejx().BeLater.Checked = this.IsCacheValid;
-				if (AppGlobals.GetForms().ejx().ShowDialog() != DialogResult.Yes)
+				AppGlobals.GetForms().GetFormUpdate().lNotify.Text = notice;
+				AppGlobals.GetForms().GetFormUpdate().BeLater.Checked = this.IsCacheValid;
+				if (AppGlobals.GetForms().GetFormUpdate().ShowDialog() != DialogResult.Yes)
 				{
-					this.IsCacheValid = AppGlobals.GetForms().ejx().BeLater.Checked;
+					this.IsCacheValid = AppGlobals.GetForms().GetFormUpdate().BeLater.Checked;
 					if (!silent)
 					{
 						this.AddEntry(FormTranslator.Translate(StringTable.axp(291762986), "", "", "", ""), "Orange.NET", 0, 0);
 					}
 					return;
 				}
-				this.IsCacheValid = AppGlobals.GetForms().ejx().BeLater.Checked;
+				this.IsCacheValid = AppGlobals.GetForms().GetFormUpdate().BeLater.Checked;
 				if (!this.CanWriteToPath(Application.ExecutablePath + ".temp"))
 				{
 					Interaction.MsgBox(FormTranslator.Translate(StringTable.axp(291762376), "", "", "", ""), MsgBoxStyle.OkOnly, null);

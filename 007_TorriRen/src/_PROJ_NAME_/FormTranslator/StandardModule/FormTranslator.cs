@@ -339,7 +339,7 @@ sealed class FormTranslator
     public static void TranslatePosTransformationForm(string language)
     {
         CurrentLanguage = language;
-        FormPosTransformation form = AppGlobals.GetForms().ejp();
+        FormPosTransformation form = AppGlobals.GetForms().GetFormPosTransformation();
         form.Text = Translate(StringTable.axp(291744600), "", "", "", "");
         form.GroupBox3.Text = Translate(StringTable.axp(291731374), "", "", "", "");
         form.Label1.Text = Translate(StringTable.axp(291653429), "", "", "", "");
@@ -374,7 +374,7 @@ sealed class FormTranslator
     public static void TranslateBlockEditForm(string language)
     {
         CurrentLanguage = language;
-        FormBlockEdit form = AppGlobals.GetForms().eim();
+        FormBlockEdit form = AppGlobals.GetForms().GetFormBlockEdit();
         form.Text = Translate(StringTable.axp(291658622), "", "", "", "");
         form.GetNotifyLabel().Text = Translate(StringTable.axp(291652776), "", "", "", "");
         form.GetSelectAllButton().Text = Translate(StringTable.axp(291657831), "", "", "", "");
@@ -428,7 +428,7 @@ sealed class FormTranslator
     public static void TranslateEnvironmentForm(string language)
     {
         CurrentLanguage = language;
-        FormEnvironment form = AppGlobals.GetForms().eiw();
+        FormEnvironment form = AppGlobals.GetForms().GetFormEnvironment();
         form.Text = Translate(StringTable.axp(291705887), "", "", "", "");
         form.GetNameLabel().Text = Translate(StringTable.axp(291719104), "", "", "", "");
         form.GetDirLabel().Text = Translate(StringTable.axp(291719092), "", "", "", "");
@@ -453,7 +453,7 @@ sealed class FormTranslator
     public static void TranslateMirrorForm(string language)
     {
         CurrentLanguage = language;
-        FormMirror form = AppGlobals.GetForms().ejk();
+        FormMirror form = AppGlobals.GetForms().GetFormMirror();
         form.Text = Translate(StringTable.axp(291658527), "", "", "", "");
         form.GetFilesFoundGroupBox().Text = Translate(StringTable.axp(291731374), "", "", "", "");
         form.GroupBox2.Text = Translate(StringTable.axp(291743631), "", "", "", "");
@@ -483,7 +483,7 @@ sealed class FormTranslator
     public static void TranslateAdjustSTForm(string language)
     {
         CurrentLanguage = language;
-        FormAdjustST form = AppGlobals.GetForms().eik();
+        FormAdjustST form = AppGlobals.GetForms().GetFormAdjustST();
         form.Text = Translate(StringTable.axp(291734287), "", "", "", "");
         form.GroupBox2.Text = Translate(StringTable.axp(291730125), "", "", "", "");
         form.GroupBox4.Text = Translate(StringTable.axp(291729472), "", "", "", "");
@@ -525,7 +525,7 @@ sealed class FormTranslator
 
     public static void TranslateCalculatorForm(string language)
     {
-        FormCalculator form = AppGlobals.GetForms().eio();
+        FormCalculator form = AppGlobals.GetForms().GetFormCalculator();
         form.Text = Translate(StringTable.axp(291725327), "", "", "", "");
         form.CalculateButton().Text = Translate(StringTable.axp(291726307), "", "", "", "");
         form.TransformDescription().Text = Translate(StringTable.axp(291652320), "", "", "", "").Replace(StringTable.axp(291719520), StringTable.axp(291719529));
@@ -536,7 +536,7 @@ sealed class FormTranslator
 
     public static void TranslateObjectBrowserForm(string language)
     {
-        FormObjectBrowser form = AppGlobals.GetForms().ejl();
+        FormObjectBrowser form = AppGlobals.GetForms().GetFormObjectBrowser();
         form.Text = Translate(StringTable.axp(291658634), "", "", "", "");
         form.ClearSearchButton.Text = Translate(StringTable.axp(291652202), "", "", "", "");
         form.GotoDefinitionMenuItem.Text = Translate(StringTable.axp(291657844), "", "", "", "");
@@ -605,7 +605,7 @@ sealed class FormTranslator
 
     public static void TranslateFileAttributesDialog(string language)
     {
-        DialogFileAttributes form = AppGlobals.GetForms().eie();
+        DialogFileAttributes form = AppGlobals.GetForms().GetDialogFileAttributes();
         form.Text = Translate(StringTable.axp(291718768), "", "", "", "");
         form.GetVersionLabel().Text = Translate(StringTable.axp(291723745), "", "", "", "");
         form.Label3.Text = Translate(StringTable.axp(291723694), "", "", "", "");
@@ -622,7 +622,7 @@ sealed class FormTranslator
 
     public static void TranslateDatCleanForm(string language)
     {
-        FormDatClean form = AppGlobals.GetForms().eis();
+        FormDatClean form = AppGlobals.GetForms().GetFormDatClean();
         form.Text = Translate(StringTable.axp(291651955), "", "", "", "");
         form.VariablesGroupBox().Text = Translate(StringTable.axp(291742766), "", "", "", "");
         form.SearchGroupBox().Text = Translate(StringTable.axp(291651844), "", "", "", "");
@@ -655,7 +655,7 @@ sealed class FormTranslator
 
     public static void TranslateDatSortForm(string language)
     {
-        FormDatSort form = AppGlobals.GetForms().eit();
+        FormDatSort form = AppGlobals.GetForms().GetFormDatSort();
         form.Text = Translate(StringTable.axp(291658550), "", "", "", "");
         form.VariablesGroup.Text = Translate(StringTable.axp(291742766), "", "", "", "");
         form.SortGroup.Text = Translate(StringTable.axp(291727473), "", "", "", "");
@@ -679,7 +679,7 @@ sealed class FormTranslator
 
     public static void TranslateSettingsDialog(string language)
     {
-        DialogSettings form = AppGlobals.GetForms().eih();
+        DialogSettings form = AppGlobals.GetForms().GetDialogSettings();
         form.Text = Translate(StringTable.axp(291727950), "", "", "", "");
         form.TabPage1.Text = Translate(StringTable.axp(291717675), "", "", "", "");
         form.CheckBox3.Text = Translate(StringTable.axp(291717519), "", "", "", "");
@@ -711,7 +711,7 @@ sealed class FormTranslator
 
     public static void TranslatePositionRenameForm(string language)
     {
-        FormPositionRename form = AppGlobals.GetForms().ejo();
+        FormPositionRename form = AppGlobals.GetForms().GetFormPositionRename();
         form.Text = Translate(StringTable.axp(291658568), "", "", "", "");
         form.GetGroupBoxPositions().Text = Translate(StringTable.axp(291655451), "", "", "", "");
         form.GetGroupBoxFilter().Text = Translate(StringTable.axp(291730496), "", "", "", "");
