@@ -565,47 +565,47 @@ internal sealed class AppGlobals
       }
     }
 
-    public void aam(TorriRen.FormAdjustST value)
+    public void SetForm(TorriRen.FormAdjustST value)
     {
       this.Dispose__Instance__<TorriRen.FormAdjustST>(ref this.AdjustSTWindow, value);
     }
 
-    public void aam(TorriRen.FormBlockEdit value)
+    public void SetForm(TorriRen.FormBlockEdit value)
     {
       this.Dispose__Instance__<TorriRen.FormBlockEdit>(ref this.BlockEditWindow, value);
     }
 
-    public void aam(TorriRen.FormCalculator value)
+    public void SetForm(TorriRen.FormCalculator value)
     {
       this.Dispose__Instance__<TorriRen.FormCalculator>(ref this.CalculatorWindow, value);
     }
 
-    public void aam(TorriRen.FormDatClean value)
+    public void SetForm(TorriRen.FormDatClean value)
     {
       this.Dispose__Instance__<TorriRen.FormDatClean>(ref this.DatCleanWindow, value);
     }
 
-    public void aam(TorriRen.FormDatSort value)
+    public void SetForm(TorriRen.FormDatSort value)
     {
       this.Dispose__Instance__<TorriRen.FormDatSort>(ref this.DatSortWindow, value);
     }
 
-    public void aam(TorriRen.FormEnvironment value)
+    public void SetForm(TorriRen.FormEnvironment value)
     {
       this.Dispose__Instance__<TorriRen.FormEnvironment>(ref this.EnvironmentWindow, value);
     }
 
-    public void aam(TorriRen.FormMirror value)
+    public void SetForm(TorriRen.FormMirror value)
     {
       this.Dispose__Instance__<TorriRen.FormMirror>(ref this.MirrorWindow, value);
     }
 
-    public void aam(TorriRen.FormPosTransformation value)
+    public void SetForm(TorriRen.FormPosTransformation value)
     {
       this.Dispose__Instance__<TorriRen.FormPosTransformation>(ref this.PosTransformationWindow, value);
     }
 
-    public void aam(TorriRen.FormPositionRename value)
+    public void SetForm(TorriRen.FormPositionRename value)
     {
       this.Dispose__Instance__<TorriRen.FormPositionRename>(ref this.PositionRenameWindow, value);
     }

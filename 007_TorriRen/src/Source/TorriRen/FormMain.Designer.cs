@@ -440,7 +440,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormCalculator();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormCalculator)form);
+            global::AppGlobals.GetForms().SetForm((FormCalculator)form);
             global::AppGlobals.GetForms().GetFormCalculator().Owner = this;
             global::AppGlobals.GetForms().GetFormCalculator().Show();
         }
@@ -453,7 +453,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormEnvironment();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormEnvironment)form);
+            global::AppGlobals.GetForms().SetForm((FormEnvironment)form);
             global::AppGlobals.GetForms().GetFormEnvironment().Owner = this;
             global::AppGlobals.GetForms().GetFormEnvironment().ShowDialog();
         }
@@ -466,7 +466,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormBlockEdit();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormBlockEdit)form);
+            global::AppGlobals.GetForms().SetForm((FormBlockEdit)form);
             global::AppGlobals.GetForms().GetFormBlockEdit().ShowDialog();
         }
         internal void ShowPosTransformation()
@@ -478,7 +478,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormPosTransformation();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormPosTransformation)form);
+            global::AppGlobals.GetForms().SetForm((FormPosTransformation)form);
             global::AppGlobals.GetForms().GetFormPosTransformation().ShowDialog();
         }
         internal void ShowMirror()
@@ -490,7 +490,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormMirror();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormMirror)form);
+            global::AppGlobals.GetForms().SetForm((FormMirror)form);
             global::AppGlobals.GetForms().GetFormMirror().ShowDialog();
         }
         internal void ShowAdjustST()
@@ -502,7 +502,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormAdjustST();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormAdjustST)form);
+            global::AppGlobals.GetForms().SetForm((FormAdjustST)form);
             global::AppGlobals.GetForms().GetFormAdjustST().ShowDialog();
         }
         internal void ShowDatClean()
@@ -514,7 +514,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormDatClean();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormDatClean)form);
+            global::AppGlobals.GetForms().SetForm((FormDatClean)form);
             global::AppGlobals.GetForms().GetFormDatClean().ShowDialog();
         }
         internal void ShowDatSort()
@@ -526,7 +526,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormDatSort();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormDatSort)form);
+            global::AppGlobals.GetForms().SetForm((FormDatSort)form);
             global::AppGlobals.GetForms().GetFormDatSort().ShowDialog();
         }
         internal void ShowPositionRename()
@@ -538,7 +538,7 @@ namespace TorriRen
             }
             object form = global::AppGlobals.GetForms().GetFormPositionRename();
             PlaceOnScreen(ref form, false);
-            global::AppGlobals.GetForms().aam((FormPositionRename)form);
+            global::AppGlobals.GetForms().SetForm((FormPositionRename)form);
             global::AppGlobals.GetForms().GetFormPositionRename().ShowDialog();
         }
         private void OnOpenPanelClick(object a, EventArgs b)
