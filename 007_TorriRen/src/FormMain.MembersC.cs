@@ -56,15 +56,9 @@ namespace TorriRen
         private const string subDelimiterBraceOpen = "{";
         private const string subDelimiterBraceClose = "}";
 
-        // Log line (message, kind, start, length).
-        internal void dcr(string a, string b, int c, int d)
-        {
-            AddEntry(a, b, c, d);
-        }
-
         // New value of a record in a batch (name, new value, file, scope, reload at the last one): the value
         // that follows the name's declaration in the file's editor is replaced (ApplyRecordEdit renames).
-        internal void dcr(string a, string b, string c, string d, bool e)
+        internal void ReplaceRecordValue(string a, string b, string c, string d, bool e)
         {
             int editorIndex = FindItemIdByPath(c, false);
             int last = GetLastVariableIndex();
@@ -90,18 +84,13 @@ namespace TorriRen
 
         internal void LoadNCFile(string a, string b, string c, string d, bool e)
         {
-            dcr(a, b, c, d, e);
+            ReplaceRecordValue(a, b, c, d, e);
         }
 
         // splits into the tokens between blanks and the separator b
-        internal string[] ert(string a, string b)
+        internal string[] SplitTokens(string a, string b)
         {
             return SplitNonEmpty(Strings.Replace(a, b, " ", 1, -1, CompareMethod.Binary), " ");
-        }
-
-        internal void ddl()
-        {
-            ShowErrorDetails();
         }
 
         internal void ShowError()

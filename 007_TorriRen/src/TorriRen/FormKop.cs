@@ -233,11 +233,11 @@ namespace TorriRen
                         ProjectData.ClearProjectError();
                     }
 
-                    AppGlobals.GetForms().GetFormMain().dcr(FormTranslator.Translate(StringTable.axp(291701435), ctl.TitleLabel().Text, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+                    AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701435), ctl.TitleLabel().Text, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
                 }
                 else
                 {
-                    AppGlobals.GetForms().GetFormMain().dcr(FormTranslator.Translate(StringTable.axp(291701359), ctl.TitleLabel().Text, iRes.ToString(), string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+                    AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701359), ctl.TitleLabel().Text, iRes.ToString(), string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
                 }
             }
         }
@@ -283,7 +283,7 @@ namespace TorriRen
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                AppGlobals.GetForms().GetFormMain().dcr(FormTranslator.Translate(StringTable.axp(291701292), tempDir, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+                AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701292), tempDir, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
                 ProjectData.ClearProjectError();
             }
 
@@ -331,7 +331,7 @@ namespace TorriRen
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                AppGlobals.GetForms().GetFormMain().dcr(FormTranslator.Translate(StringTable.axp(291701292), tempDir, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
+                AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701292), tempDir, string.Empty, string.Empty, string.Empty), StringTable.axp(291724138), 0, 0);
                 ProjectData.ClearProjectError();
             }
 
@@ -430,7 +430,7 @@ namespace TorriRen
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        AppGlobals.GetForms().GetFormMain().dcr(FormTranslator.Translate(StringTable.axp(291701240), _ini.qu(StringTable.axp(291700975), i.ToString()), string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+                        AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701240), _ini.qu(StringTable.axp(291700975), i.ToString()), string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -482,7 +482,7 @@ namespace TorriRen
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    AppGlobals.GetForms().GetFormMain().dcr(FormTranslator.Translate(StringTable.axp(291701081), file.Name, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+                    AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701081), file.Name, string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
                     throw new Exception();
                 }
             }

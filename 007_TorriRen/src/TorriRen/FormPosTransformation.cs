@@ -2310,11 +2310,11 @@ namespace TorriRen
                         wItem.SubItems[4].Text = PoseMath.FormatPoseCommand(wItem.SubItems[4].Text, wNewPosition, tBorderResult, tBorderWith);
                         if (ProgressBar1.Value < ProgressBar1.Maximum)
                         {
-                            AppGlobals.GetForms().GetFormMain().dcr(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, false);
+                            AppGlobals.GetForms().GetFormMain().ReplaceRecordValue(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, false);
                         }
                         else
                         {
-                            AppGlobals.GetForms().GetFormMain().dcr(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, true);
+                            AppGlobals.GetForms().GetFormMain().ReplaceRecordValue(wItem.Text, wItem.SubItems[4].Text, wItem.SubItems[5].Text, string.Empty, true);
                         }
                         ListView1.Refresh();
                     }

@@ -172,7 +172,7 @@ internal sealed class PoseMath
 			try
 			{
 				text = text.Replace("{", string.Empty).Replace("}", string.Empty).Replace(',', ' ');
-				string[] tokens = AppGlobals.GetForms().GetFormMain().ert(text, ",");
+				string[] tokens = AppGlobals.GetForms().GetFormMain().SplitTokens(text, ",");
 				double x = 0.0;
 				double y = 0.0;
 				double z = 0.0;
@@ -218,7 +218,7 @@ internal sealed class PoseMath
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				AppGlobals.GetForms().GetFormMain().ddl();
+				AppGlobals.GetForms().GetFormMain().ShowErrorDetails();
 				ProjectData.ClearProjectError();
 			}
 			return result;
@@ -1153,7 +1153,7 @@ internal sealed class PoseMath
 	public static string FindTokenValue(string key, string text)
 	{
 		text = text.Replace("{", string.Empty).Replace("}", string.Empty).Replace(',', ' ');
-		string[] tokens = AppGlobals.GetForms().GetFormMain().ert(text, ",");
+		string[] tokens = AppGlobals.GetForms().GetFormMain().SplitTokens(text, ",");
 		string result = string.Empty;
 		checked
 		{
@@ -1366,7 +1366,7 @@ internal sealed class PoseMath
 			try
 			{
 				text = text.Replace("{", string.Empty).Replace("}", string.Empty).Replace(',', ' ');
-				string[] tokens = AppGlobals.GetForms().GetFormMain().ert(text, ",");
+				string[] tokens = AppGlobals.GetForms().GetFormMain().SplitTokens(text, ",");
 				double value1 = 0.0;
 				double value2 = 0.0;
 				double value3 = 0.0;
@@ -1424,7 +1424,7 @@ internal sealed class PoseMath
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				AppGlobals.GetForms().GetFormMain().ddl();
+				AppGlobals.GetForms().GetFormMain().ShowErrorDetails();
 				ProjectData.ClearProjectError();
 			}
 			return result;
@@ -1440,7 +1440,7 @@ internal sealed class PoseMath
 		string cText = " C-Axis = ";
 		string separator = StringTable.axp(291720718);
 		template = template.Replace("{", string.Empty).Replace("}", string.Empty).Replace(',', ' ');
-		string[] tokens = AppGlobals.GetForms().GetFormMain().ert(template, ",");
+		string[] tokens = AppGlobals.GetForms().GetFormMain().SplitTokens(template, ",");
 		string turnText = string.Empty;
 		string shiftText = string.Empty;
 		string article1Text = string.Empty;
@@ -1595,7 +1595,7 @@ internal sealed class PoseMath
 		string cText = " C-Axis = ";
 		string separator = StringTable.axp(291720718);
 		template = template.Replace("{", string.Empty).Replace("}", string.Empty).Replace(',', ' ');
-		string[] tokens = AppGlobals.GetForms().GetFormMain().ert(template, ",");
+		string[] tokens = AppGlobals.GetForms().GetFormMain().SplitTokens(template, ",");
 		string turnText = string.Empty;
 		string shiftText = string.Empty;
 		string article1Text = string.Empty;

@@ -415,7 +415,7 @@ namespace TorriRen
                 item.SubItems[4].Text = PoseMath.FormatSetpointCommand(item.SubItems[4].Text, setpoint, 0, 0f, chkDelStatus.Checked, chkDelTurn.Checked);
 
                 bool isLast = ProgressBar1.Value >= ProgressBar1.Maximum;
-                AppGlobals.GetForms().GetFormMain().dcr(item.Text, item.SubItems[4].Text, item.SubItems[5].Text, string.Empty, isLast);
+                AppGlobals.GetForms().GetFormMain().ReplaceRecordValue(item.Text, item.SubItems[4].Text, item.SubItems[5].Text, string.Empty, isLast);
                 ListView1.Refresh();
             }
 
