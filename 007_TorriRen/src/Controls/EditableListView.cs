@@ -181,17 +181,12 @@ public class EditableListItem : ListViewItem
 		return children;
 	}
 
-	public EditableListItemCollection eoi()
-	{
-		return children;
-	}
-
 	public void SetCaption(string caption)
 	{
 		Text = caption;
 	}
 
-	public string eob()
+	public string GetCaption()
 	{
 		return Text;
 	}
@@ -336,11 +331,6 @@ public class EditableListView : ListView
 	}
 
 	public EditableListItemCollection GetPages()
-	{
-		return rootItems;
-	}
-
-	public EditableListItemCollection emp()
 	{
 		return rootItems;
 	}

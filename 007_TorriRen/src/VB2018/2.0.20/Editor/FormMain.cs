@@ -209,11 +209,11 @@ namespace TorriRen
 				}
 				if (Operators.CompareString(editorType, (string.Intern("TEXTUALOELEEDIT")), false) == 0)
 				{
-					foreach (EditableListItem group in this.GetSecondaryTabs().emp())
+					foreach (EditableListItem group in this.GetSecondaryTabs().GetAllItems())
 					{
-						foreach (EditableListItem item in group.eoi())
+						foreach (EditableListItem item in group.GetChildItems())
 						{
-							if (Operators.CompareString(item.SubItems[1].Text, filePath, false) == 0 && Operators.CompareString(item.SubItems[2].Text + (string.Intern(":")), caption, false) == 0 && Operators.CompareString(item.SubItems[3].Text, commandId, false) == 0 && Operators.CompareString(item.eob(), caption + commandId, false) != 0)
+							if (Operators.CompareString(item.SubItems[1].Text, filePath, false) == 0 && Operators.CompareString(item.SubItems[2].Text + (string.Intern(":")), caption, false) == 0 && Operators.CompareString(item.SubItems[3].Text, commandId, false) == 0 && Operators.CompareString(item.GetCaption(), caption + commandId, false) != 0)
 							{
 								caption = string.Empty;
 							}
@@ -222,11 +222,11 @@ namespace TorriRen
 				}
 				else if (Operators.CompareString(editorType, (string.Intern("OELEEDITTREEVIEW")), false) == 0)
 				{
-					foreach (EditableListItem group in this.GetDocumentTabs().emp())
+					foreach (EditableListItem group in this.GetDocumentTabs().GetAllItems())
 					{
-						foreach (EditableListItem item in group.eoi())
+						foreach (EditableListItem item in group.GetChildItems())
 						{
-							if (Operators.CompareString(item.SubItems[1].Text, filePath, false) == 0 && Operators.CompareString(item.SubItems[2].Text + (string.Intern(":")), caption, false) == 0 && Operators.CompareString(item.SubItems[3].Text, commandId, false) == 0 && Operators.CompareString(item.eob(), caption + commandId, false) != 0)
+							if (Operators.CompareString(item.SubItems[1].Text, filePath, false) == 0 && Operators.CompareString(item.SubItems[2].Text + (string.Intern(":")), caption, false) == 0 && Operators.CompareString(item.SubItems[3].Text, commandId, false) == 0 && Operators.CompareString(item.GetCaption(), caption + commandId, false) != 0)
 							{
 								caption = string.Empty;
 							}
