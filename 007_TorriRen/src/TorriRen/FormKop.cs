@@ -126,11 +126,11 @@ namespace TorriRen
                             }
 
                             msTemp.Position = 0L;
-                            _ini.qu(msTemp);
+                            _ini.Load(msTemp);
                             {
-                                string txt = _ini.qu(StringTable.axp(291724146), StringTable.axp(291702028));
+                                string txt = _ini.GetValue(StringTable.axp(291724146), StringTable.axp(291702028));
                                 {
-                                    string kip = _ini.qu(StringTable.axp(291724146), StringTable.axp(291724146)).Replace(StringTable.axp(291702041), string.Empty);
+                                    string kip = _ini.GetValue(StringTable.axp(291724146), StringTable.axp(291724146)).Replace(StringTable.axp(291702041), string.Empty);
                                     {
                                         bool ctlExists = false;
                                         foreach (VersionInfoControl existing in GetKopPanel().Controls)
@@ -166,14 +166,14 @@ namespace TorriRen
             string path = Path.Combine(_krcPath, StringTable.axp(291702049));
             if (File.Exists(path))
             {
-                _ini.qu(path, false);
-                string[] lines = _ini.qu(StringTable.axp(291702066), StringTable.axp(291702066)).Split('|');
+                _ini.Load(path, false);
+                string[] lines = _ini.GetValue(StringTable.axp(291702066), StringTable.axp(291702066)).Split('|');
                 for (int i = 0, loopTo = lines.Length - 1; i <= loopTo; i = checked(i + 1))
                 {
                     string line = lines[i];
                     if (Operators.CompareString(line, string.Empty, false) != 0)
                     {
-                        var ctl = new VersionInfoControl(line, _ini.qu(StringTable.axp(291702066), line), false);
+                        var ctl = new VersionInfoControl(line, _ini.GetValue(StringTable.axp(291702066), line), false);
                         ctl.Width = checked(GetKopPanel().Width - 2);
                         GetKopPanel().Controls.Add(ctl);
                     }
@@ -189,11 +189,11 @@ namespace TorriRen
                 File.WriteAllText(path, StringTable.axp(291701442));
             }
 
-            _ini.qu(path, false);
-            string lines = _ini.qu(StringTable.axp(291702066), StringTable.axp(291702066));
-            _ini.qu(StringTable.axp(291702066), StringTable.axp(291702066), lines + txt + StringTable.axp(291707121));
-            _ini.qu(StringTable.axp(291702066), txt, data);
-            _ini.qu(path);
+            _ini.Load(path, false);
+            string lines = _ini.GetValue(StringTable.axp(291702066), StringTable.axp(291702066));
+            _ini.SetValue(StringTable.axp(291702066), StringTable.axp(291702066), lines + txt + StringTable.axp(291707121));
+            _ini.SetValue(StringTable.axp(291702066), txt, data);
+            _ini.Save(path);
         }
 
         private void FlpKop_Resize(object sender, EventArgs e)
@@ -342,7 +342,7 @@ namespace TorriRen
         {
             try
             {
-                _ini.qu(tempDir + StringTable.axp(291701736), false);
+                _ini.Load(tempDir + StringTable.axp(291701736), false);
             }
             catch (Exception ex)
             {
@@ -390,12 +390,12 @@ namespace TorriRen
             string sedPath = mldPath + StringTable.axp(291700958);
             try
             {
-                int iScriptIDX = _ini.qv(StringTable.axp(291700975)).aav().Count;
+                int iScriptIDX = _ini.GetSection(StringTable.axp(291700975)).GetEntries().Count;
                 for (int i = 1, loopTo = iScriptIDX; i <= loopTo; i = checked(i + 1))
                 {
                     try
                     {
-                        string s = _ini.qu(StringTable.axp(291700975), i.ToString());
+                        string s = _ini.GetValue(StringTable.axp(291700975), i.ToString());
                         if (Operators.CompareString(s.Trim(), string.Empty, false) == 0)
                         {
                             continue;
@@ -430,7 +430,7 @@ namespace TorriRen
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701240), _ini.qu(StringTable.axp(291700975), i.ToString()), string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
+                        AppGlobals.GetForms().GetFormMain().AddEntry(FormTranslator.Translate(StringTable.axp(291701240), _ini.GetValue(StringTable.axp(291700975), i.ToString()), string.Empty, string.Empty, string.Empty), StringTable.axp(291701284), 0, 0);
                         ProjectData.ClearProjectError();
                     }
                 }

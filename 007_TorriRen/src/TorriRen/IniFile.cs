@@ -7,11 +7,11 @@ namespace TorriRen
 {
     // An INI file in memory ([section] / key=value lines), as FormKop reads and writes
     // package descriptions and the list of installed packages.
-    //   qu(stream) / qu(path, keep)   load
-    //   qu(section, key)              read a value ("" when missing)
-    //   qu(section, key, value)       write a value
-    //   qu(path)                      save
-    //   qv(section)                   a section (aav(): its entries)
+    //   Load(stream) / Load(path, keep)   load
+    //   GetValue(section, key)            read a value ("" when missing)
+    //   SetValue(section, key, value)     write a value
+    //   Save(path)                        save
+    //   GetSection(section)               a section (GetEntries(): its entries)
     internal sealed class IniFile
     {
         internal sealed class IniSection
@@ -26,7 +26,7 @@ namespace TorriRen
             }
 
             // The entries of the section, key -> value, in file order.
-            public Dictionary<string, string> aav()
+            public Dictionary<string, string> GetEntries()
             {
                 return entries;
             }
@@ -39,7 +39,7 @@ namespace TorriRen
         }
 
         // Loads the INI text from a stream (replaces what was loaded before).
-        public void qu(Stream stream)
+        public void Load(Stream stream)
         {
             sections.Clear();
             using (StreamReader reader = new StreamReader(stream, Encoding.Default, true))
@@ -49,7 +49,7 @@ namespace TorriRen
         }
 
         // Loads an INI file; with keep = false the former content is dropped first.
-        public void qu(string path, bool keep)
+        public void Load(string path, bool keep)
         {
             if (!keep)
             {
@@ -58,30 +58,30 @@ namespace TorriRen
             Parse(File.ReadAllText(path, Encoding.Default));
         }
 
-        public string qu(string section, string key)
+        public string GetValue(string section, string key)
         {
-            IniSection iniSection = qv(section);
+            IniSection iniSection = GetSection(section);
             string value = null;
-            if (iniSection != null && iniSection.aav().TryGetValue(key, out value))
+            if (iniSection != null && iniSection.GetEntries().TryGetValue(key, out value))
             {
                 return value;
             }
             return string.Empty;
         }
 
-        public void qu(string section, string key, string value)
+        public void SetValue(string section, string key, string value)
         {
-            IniSection iniSection = qv(section);
+            IniSection iniSection = GetSection(section);
             if (iniSection == null)
             {
                 iniSection = new IniSection(section);
                 sections.Add(iniSection);
             }
-            iniSection.aav()[key] = value ?? string.Empty;
+            iniSection.GetEntries()[key] = value ?? string.Empty;
         }
 
         // Saves the INI text to a file.
-        public void qu(string path)
+        public void Save(string path)
         {
             StringBuilder text = new StringBuilder();
             foreach (IniSection iniSection in sections)
@@ -90,7 +90,7 @@ namespace TorriRen
                 {
                     text.Append('[').Append(iniSection.Name).Append(']').Append("\r\n");
                 }
-                foreach (KeyValuePair<string, string> entry in iniSection.aav())
+                foreach (KeyValuePair<string, string> entry in iniSection.GetEntries())
                 {
                     text.Append(entry.Key).Append('=').Append(entry.Value).Append("\r\n");
                 }
@@ -100,7 +100,7 @@ namespace TorriRen
         }
 
         // The section of that name, or Nothing.
-        public IniSection qv(string section)
+        public IniSection GetSection(string section)
         {
             foreach (IniSection iniSection in sections)
             {
@@ -126,7 +126,7 @@ namespace TorriRen
                 if (line.StartsWith("[") && line.EndsWith("]"))
                 {
                     string name = line.Substring(1, checked(line.Length - 2)).Trim();
-                    current = qv(name);
+                    current = GetSection(name);
                     if (current == null)
                     {
                         current = new IniSection(name);
@@ -141,14 +141,14 @@ namespace TorriRen
                 }
                 if (current == null)
                 {
-                    current = qv(string.Empty);
+                    current = GetSection(string.Empty);
                     if (current == null)
                     {
                         current = new IniSection(string.Empty);
                         sections.Add(current);
                     }
                 }
-                current.aav()[line.Substring(0, equal).Trim()] = line.Substring(checked(equal + 1)).Trim();
+                current.GetEntries()[line.Substring(0, equal).Trim()] = line.Substring(checked(equal + 1)).Trim();
             }
         }
     }
