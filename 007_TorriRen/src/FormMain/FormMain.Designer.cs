@@ -497,9 +497,9 @@ namespace TorriRen
 				int index = 1;
 				do
 				{
-					AppGlobals.GetForms().GetFormParamList().dsd[index].Visible = false;
-					this.SetEntryValue(AppGlobals.GetForms().GetFormParamList().dsf[index].Name, AppGlobals.GetForms().GetFormParamList().dsf[index].Text, 5, false);
-					this.RefreshEntryColumn(AppGlobals.GetForms().GetFormParamList().dse[index].Name, AppGlobals.GetForms().GetFormParamList().dse[index].SelectedIndex);
+					AppGlobals.GetForms().GetFormParamList().groupBoxes[index].Visible = false;
+					this.SetEntryValue(AppGlobals.GetForms().GetFormParamList().textBoxes[index].Name, AppGlobals.GetForms().GetFormParamList().textBoxes[index].Text, 5, false);
+					this.RefreshEntryColumn(AppGlobals.GetForms().GetFormParamList().comboBoxes[index].Name, AppGlobals.GetForms().GetFormParamList().comboBoxes[index].SelectedIndex);
 					index++;
 				}
 				while (index <= 10);

@@ -36,9 +36,6 @@ namespace TorriRen
         internal TextBox[] textBoxes;
         internal ProgressBar[] progressBars;
         internal Label[] labels;
-        internal GroupBox[] dsd => groupBoxes;
-        internal ComboBox[] dse => comboBoxes;
-        internal TextBox[] dsf => textBoxes;
         private void SavePositionOnClose(object sender, FormClosedEventArgs e)
         {
             FormMain mainForm = global::AppGlobals.GetForms().GetFormMain();
