@@ -1,8 +1,8 @@
 // The string hash the compiler uses for a Select Case / switch over strings
-// (FNV-1a, 32 bit): FormMain.HandleKeyDown switches on ka(text) and then compares the text.
+// (FNV-1a, 32 bit): FormMain.HandleKeyDown switches on ComputeStringHash(text) and then compares the text.
 internal sealed class ExtensionHash
 {
-  internal static uint ka(string s)
+  internal static uint ComputeStringHash(string s)
   {
     uint hash = 0u;
     if (s != null)

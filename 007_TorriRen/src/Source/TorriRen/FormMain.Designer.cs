@@ -25,7 +25,7 @@ namespace TorriRen
                 if (!HasListItems(false))
                 {
                     string c = GetSearchBox().Text;
-                    switch (global::ExtensionHash.ka(c))
+                    switch (global::ExtensionHash.ComputeStringHash(c))
                     {
                         case 1639364813u:
                             {
