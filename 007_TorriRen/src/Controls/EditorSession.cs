@@ -59,7 +59,7 @@ namespace TorriRen
 		private static bool _noWin32 = Type.GetType("Mono.Runtime") != null;
 
 		// Prints the characters from charFrom to charTo that fit on the page; returns the first character not printed.
-		public int abn(int charFrom, int charTo, PrintPageEventArgs e)
+		public int PrintRange(int charFrom, int charTo, PrintPageEventArgs e)
 		{
 			if (!_noWin32)
 			{

@@ -746,7 +746,7 @@ namespace TorriRen
 
 		private void PrintPageContent(object sender, PrintPageEventArgs e)
 		{
-			ScrollPosition = this.RichTextBoxPrintCtrl().abn(ScrollPosition, this.RichTextBoxPrintCtrl().TextLength, e);
+			ScrollPosition = this.RichTextBoxPrintCtrl().PrintRange(ScrollPosition, this.RichTextBoxPrintCtrl().TextLength, e);
 			checked
 			{
 				if (ScrollPosition < this.RichTextBoxPrintCtrl().TextLength)
