@@ -13,12 +13,12 @@ using Microsoft.VisualBasic.CompilerServices;
 internal sealed class DocumentArchive : IDisposable
 {
   // One part of an archive that work is done for (see PendingBatch): the archive and the entry name.
-  public sealed class cd
+  public sealed class ArchiveEntry
   {
     public DocumentArchive Archive;
     public string Name;
 
-    public cd(DocumentArchive archive, string name)
+    public ArchiveEntry(DocumentArchive archive, string name)
     {
       Archive = archive;
       Name = name;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 internal sealed class PendingBatch
 {
-    public DocumentArchive.cd Owner;
+    public DocumentArchive.ArchiveEntry Owner;
 
     public int Index;
 
@@ -10,7 +10,7 @@ internal sealed class PendingBatch
 
     public List<NameValue> Items = new List<NameValue>();
 
-    public PendingBatch(DocumentArchive.cd a, int b, int c)
+    public PendingBatch(DocumentArchive.ArchiveEntry a, int b, int c)
     {
         Owner = a;
         Index = b;
