@@ -14,7 +14,7 @@ namespace TorriRen
         private ToolStripMenuItem SaveModuleAsToolStripMenuItem;
 
         // Index of the next bookmark set with the mouse (counts down; RobSim markers come with their own).
-        private int cmd;
+        private int nextBookmarkIndex;
 
         internal BackgroundWorker bw
         {

@@ -224,13 +224,13 @@ namespace TorriRen
 				}
 				else
 				{
-					this.SetMarker(Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Tag", new object[0], null, null, null)), this.GetFileNameByIndex(this.iSelected), num4, num6, this.cmd);
+					this.SetMarker(Conversions.ToInteger(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Tag", new object[0], null, null, null)), this.GetFileNameByIndex(this.iSelected), num4, num6, this.nextBookmarkIndex);
 					if (Operators.ConditionalCompareObjectGreater(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Tag", new object[0], null, null, null), 0, false) && this.SocketPort == 3 && num6 > 0)
 					{
-						this.SendMessage2(SharedSocket, Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<bookmark-deled ", NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Tag", new object[0], null, null, null)), " (file=\""), this.GetFileNameByIndex(this.iSelected)), StringTable.Get(291720718)), num4), StringTable.Get(291720718)), num6), StringTable.Get(291720718)), this.cmd)));
+						this.SendMessage2(SharedSocket, Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<bookmark-deled ", NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "Tag", new object[0], null, null, null)), " (file=\""), this.GetFileNameByIndex(this.iSelected)), StringTable.Get(291720718)), num4), StringTable.Get(291720718)), num6), StringTable.Get(291720718)), this.nextBookmarkIndex)));
 					}
-					int num7 = this.cmd;
-					this.cmd = checked(num7 - 1);
+					int num7 = this.nextBookmarkIndex;
+					this.nextBookmarkIndex = checked(num7 - 1);
 				}
 			}
 		}
