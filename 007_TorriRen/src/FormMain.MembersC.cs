@@ -12,7 +12,7 @@ namespace TorriRen
     public partial class FormMain : Form
     {
         // The highlighter in OseCmdWords.cs (MarkUpWords/MarkUpLine) is the readable twin of
-        // HighlightLine (CommunicationSV/FormMain.cs); its names stand for the same strings.
+        // HighlightLine (FormMain.LineHighlightAndLongtexts.cs); its names stand for the same strings.
         internal static class srCode
         {
             // characters marked as operators (HighlightLine: markChars)

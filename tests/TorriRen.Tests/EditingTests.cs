@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorriRen.Tests
 {
-    /// <summary>Editing commands of the editor (issue 13), through FormMain's menu items.</summary>
+    /// <summary>Editing commands of the editor, through FormMain's menu items.</summary>
     public class EditingTests
     {
         const string Program = "DEF edit( )\r\n  INT I\r\n  I = 1\r\n  PTP HOME\r\n  LIN P1\r\n  CIRC P2, P3\r\nEND\r\n";
