@@ -130,7 +130,7 @@ namespace TorriRen
                 {
                     global::AppGlobals.GetForms().GetPopupForm().Close();
                 }
-                if (this.GetCodeViewButton().Checked || bLoadFirstFile)
+                if (this.EditorOnlyMenuItem().Checked || bLoadFirstFile)
                 {
                     Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "SelectedItem", new object[] {
                            this.GetEditorHost() }, null, null);
@@ -204,30 +204,30 @@ namespace TorriRen
                 {
                     case "Auf Datei":
                         {
-                            this.GetOnFileItem().Checked = true;
-                            this.GetReadOnlyItem().Checked = false;
-                            this.GetWriteLockItem().Checked = false;
+                            this.ViewModeMenuItem1().Checked = true;
+                            this.ViewModeMenuItem2().Checked = false;
+                            this.ViewModeMenuItem3().Checked = false;
                             break;
                         }
                     case "Nur lesen":
                         {
-                            this.GetOnFileItem().Checked = false;
-                            this.GetReadOnlyItem().Checked = true;
-                            this.GetWriteLockItem().Checked = false;
+                            this.ViewModeMenuItem1().Checked = false;
+                            this.ViewModeMenuItem2().Checked = true;
+                            this.ViewModeMenuItem3().Checked = false;
                             break;
                         }
                     case "Schreibsperre":
                         {
-                            this.GetOnFileItem().Checked = false;
-                            this.GetReadOnlyItem().Checked = false;
-                            this.GetWriteLockItem().Checked = true;
+                            this.ViewModeMenuItem1().Checked = false;
+                            this.ViewModeMenuItem2().Checked = false;
+                            this.ViewModeMenuItem3().Checked = true;
                             break;
                         }
                     default:
                         {
-                            this.GetOnFileItem().Checked = false;
-                            this.GetReadOnlyItem().Checked = false;
-                            this.GetWriteLockItem().Checked = false;
+                            this.ViewModeMenuItem1().Checked = false;
+                            this.ViewModeMenuItem2().Checked = false;
+                            this.ViewModeMenuItem3().Checked = false;
                             break;
                         }
                 }

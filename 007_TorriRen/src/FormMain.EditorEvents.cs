@@ -426,8 +426,8 @@ namespace TorriRen
 		private void ShowProgress(string text, int maximum)
 		{
 			FileEncoding = StatusLabel2().Text;
-			ImageCache = ProgressIcon().Image;
-			ProgressIcon().Image = (Image)LocalizedResources.GetBitmapResource110();
+			ImageCache = StatusIconLabel().Image;
+			StatusIconLabel().Image = (Image)LocalizedResources.GetBitmapResource110();
 			StatusLabel2().Text = text;
 			ProgressBar().Maximum = maximum;
 			ProgressBar().Value = 0;
@@ -441,7 +441,7 @@ namespace TorriRen
 		private void HideProgress()
 		{
 			StatusLabel2().Text = FileEncoding;
-			ProgressIcon().Image = ImageCache;
+			StatusIconLabel().Image = ImageCache;
 			ProgressBar().Visible = false;
 		}
 		private void CopySelection(object sender, EventArgs e)

@@ -149,8 +149,8 @@ namespace TorriRen
 			checked
 			{
 				FileListView().Columns[1].Width = FileListView().Width - FileListView().Columns[0].Width - 1;
-				FileScrollBar().Height = FileListView().Height;
-				FileScrollBar().Left = FileListView().Columns[0].Width + 2;
+				ColumnSplitter().Height = FileListView().Height;
+				ColumnSplitter().Left = FileListView().Columns[0].Width + 2;
 			}
 		}
 

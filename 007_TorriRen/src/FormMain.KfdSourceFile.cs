@@ -53,7 +53,7 @@ namespace TorriRen
 				this.TextCache = string.Empty;
 				this.TextCacheKey = string.Empty;
 				bool hasProperties = false;
-				cboDefaultValue().Items.Clear();
+				GetLanguageCombo().Items.Clear();
 				this.InitEntryDefaults();
 				this.ClearAliasMap();
 				this.ClearWordMap();
@@ -76,11 +76,11 @@ namespace TorriRen
 							{
 								if (Operators.CompareString(this.ExtractParameter(line, (string.Intern(" DefaultValue="))).Trim(), string.Empty, false) == 0)
 								{
-									cboDefaultValue().Items.Add(Strings.Mid(line, 16, Strings.InStr(line, (string.Intern(" ")), CompareMethod.Text) - 16).Trim());
+									GetLanguageCombo().Items.Add(Strings.Mid(line, 16, Strings.InStr(line, (string.Intern(" ")), CompareMethod.Text) - 16).Trim());
 								}
 								else
 								{
-									cboDefaultValue().Items.Add(this.ExtractParameter(line, (string.Intern(" DefaultValue="))).Trim());
+									GetLanguageCombo().Items.Add(this.ExtractParameter(line, (string.Intern(" DefaultValue="))).Trim());
 								}
 								hasProperties = true;
 							}
@@ -236,14 +236,14 @@ namespace TorriRen
 				if (this.IsGoToOpen)
 				{
 					this.GetEditorCaption().Text = caption;
-					cboDefaultValue().Text = defaultValue;
-					cboDefaultValue().Width = this.MeasureTextWidth(defaultValue) + 17;
-					cboDefaultValue().Visible = true;
+					GetLanguageCombo().Text = defaultValue;
+					GetLanguageCombo().Width = this.MeasureTextWidth(defaultValue) + 17;
+					GetLanguageCombo().Visible = true;
 				}
 				else
 				{
 					this.GetEditorCaption().Text = caption + defaultValue;
-					cboDefaultValue().Visible = false;
+					GetLanguageCombo().Visible = false;
 				}
 				this.RebuildFormControls();
 				if (Operators.CompareString(this.TextCacheKey, string.Empty, false) != 0)

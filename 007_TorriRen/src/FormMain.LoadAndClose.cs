@@ -118,7 +118,7 @@ namespace TorriRen
 				GetMainToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				MainToolStrip2().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				GetMainToolStrip2().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
-				EditorToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
+				MainToolStrip3().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				SecondaryToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				PreviewPanel().OpenButton().Click += OpenCurrentPreview;
 				FileMenuItem().ForeColor = Color.White;

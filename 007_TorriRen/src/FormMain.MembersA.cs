@@ -69,11 +69,6 @@ namespace TorriRen
             return this.ColumnSplitter();
         }
 
-        internal virtual Panel FileScrollBar()
-        {
-            return this.ColumnSplitter();
-        }
-
         // Split container of the file list and the detail panes (config.SplitH2).
         internal virtual SplitContainer DetailSplitContainer()
         {
@@ -89,11 +84,6 @@ namespace TorriRen
         internal virtual SplitContainer EditorSplitContainer()
         {
             return this.GetEditorSplitter();
-        }
-
-        internal virtual ToolStrip EditorToolStrip()
-        {
-            return this.MainToolStrip3();
         }
 
         internal ContextMenuStrip FileContextMenuStrip
@@ -170,11 +160,6 @@ namespace TorriRen
             this.ToolStripStatusTime = a;
         }
 
-        internal virtual ToolStripStatusLabel FindTextBox()
-        {
-            return this.StatusLabel1();
-        }
-
         internal virtual ToolStripStatusLabel StatusIconLabel()
         {
             return this.ToolStripStatusType;
@@ -184,16 +169,6 @@ namespace TorriRen
         internal virtual void StatusIconLabel(ToolStripStatusLabel a)
         {
             this.ToolStripStatusType = a;
-        }
-
-        internal virtual ToolStripStatusLabel SearchModeButton()
-        {
-            return this.StatusIconLabel();
-        }
-
-        internal virtual ToolStripStatusLabel ProgressIcon()
-        {
-            return this.StatusIconLabel();
         }
 
         internal virtual ToolStripStatusLabel GetPreviousStatusButton()
@@ -218,11 +193,6 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripStatusLabel HistoryBackButton()
-        {
-            return this.GetPreviousStatusButton();
-        }
-
         internal virtual ToolStripStatusLabel GetNextStatusButton()
         {
             return this.ToolStripStatusMsgDown;
@@ -245,38 +215,7 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripStatusLabel HistoryForwardButton()
-        {
-            return this.GetNextStatusButton();
-        }
-
-        // Message list: caption and the filter button of the warnings.
-        internal virtual Label GetResultLabel()
-        {
-            return this.GetMessagesLabel();
-        }
-
-        internal virtual ToolStripButton GetWarningsButton()
-        {
-            return this.GetMessagesButton();
-        }
-
         // View modes HMI / MIX / ASCII (list column 4): menu items and tool bar buttons.
-        internal virtual ToolStripMenuItem GetOnFileItem()
-        {
-            return this.ViewModeMenuItem1();
-        }
-
-        internal virtual ToolStripMenuItem GetReadOnlyItem()
-        {
-            return this.ViewModeMenuItem2();
-        }
-
-        internal virtual ToolStripMenuItem GetWriteLockItem()
-        {
-            return this.ViewModeMenuItem3();
-        }
-
         internal virtual ToolStripButton GetInsertModeButton()
         {
             return this.HmiViewToolStripButton;
@@ -322,11 +261,6 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem GetCodeViewButton()
-        {
-            return this.EditorOnlyMenuItem();
-        }
-
         internal virtual ToolStripMenuItem VerticalLayoutMenuItem()
         {
             return this.VerticalLayoutToolStripMenuItem;
@@ -361,11 +295,6 @@ namespace TorriRen
         }
 
         // Tool bar toggles.
-        internal virtual ToolStripButton CopyButton()
-        {
-            return this.GetCopyButton();
-        }
-
         internal virtual ToolStripMenuItem OpenButton()
         {
             return this.FoldsProtectedMenuItem;
@@ -374,32 +303,6 @@ namespace TorriRen
         internal virtual ToolStripButton MyHmiButton()
         {
             return this.GetMyHmiButton();
-        }
-
-        internal virtual ToolStripButton GetEditButton()
-        {
-            return this.GetDeleteButton();
-        }
-
-        // Inline-form panel: the command combo box (caption + variant).
-        internal virtual ComboBox GetValueTextBox()
-        {
-            return this.GetLanguageCombo();
-        }
-
-        internal virtual ComboBox GetStructVarLabel()
-        {
-            return this.GetLanguageCombo();
-        }
-
-        internal virtual ComboBox GetComboBoxTemplate()
-        {
-            return this.GetLanguageCombo();
-        }
-
-        internal virtual Panel GetInfoPanel()
-        {
-            return this.GetFooterPanel();
         }
 
         // News pictures.

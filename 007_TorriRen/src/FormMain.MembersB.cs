@@ -1510,12 +1510,6 @@ namespace TorriRen
             }
         }
 
-        // inline-form default-value combo (GetLanguageCombo)
-        internal virtual ComboBox cboDefaultValue()
-        {
-            return ComboIlfCmd;
-        }
-
         // print document
         internal virtual System.Drawing.Printing.PrintDocument PrintDocumentCtrl()
         {

@@ -295,29 +295,29 @@ namespace TorriRen
 			if (Operators.CompareString(this.Rows[checked(this.SymbolCount + 1), 0], string.Empty, false) != 0)
 			{
 				this.SymbolCount = checked(this.SymbolCount + 1);
-				this.FindTextBox().Text = this.Rows[this.SymbolCount, 0];
+				this.StatusLabel1().Text = this.Rows[this.SymbolCount, 0];
 				this.StatusLabel2().Text = this.Rows[this.SymbolCount, 2];
 				string lhs = this.Rows[this.SymbolCount, 1];
 				if (Operators.CompareString(lhs, StringTable.Get(291724138), false) != 0)
 				{
 					if (Operators.CompareString(lhs, StringTable.Get(291701284), false) == 0)
 					{
-						this.SearchModeButton().Image = global::LocalizedResources.GetBitmapResource133();
+						this.StatusIconLabel().Image = global::LocalizedResources.GetBitmapResource133();
 					}
 				}
 				else
 				{
-					this.SearchModeButton().Image = global::LocalizedResources.GetBitmapResource063();
+					this.StatusIconLabel().Image = global::LocalizedResources.GetBitmapResource063();
 				}
-				this.HistoryBackButton().Enabled = true;
+				this.GetPreviousStatusButton().Enabled = true;
 				if (Operators.CompareString(this.Rows[checked(this.SymbolCount + 1), 0], string.Empty, false) == 0)
 				{
-					this.HistoryForwardButton().Enabled = false;
+					this.GetNextStatusButton().Enabled = false;
 				}
 			}
 			else
 			{
-				this.HistoryForwardButton().Enabled = false;
+				this.GetNextStatusButton().Enabled = false;
 			}
 		}
 

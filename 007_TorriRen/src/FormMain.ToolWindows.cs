@@ -236,13 +236,13 @@ namespace TorriRen
 
 		private void OnEnabledToggled(object sender, EventArgs e)
 		{
-			if (this.CopyButton().Checked)
+			if (this.GetCopyButton().Checked)
 			{
 				NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "wwSpellCheck", new object[]
 				{
 					false
 				}, null, null);
-				this.CopyButton().Checked = false;
+				this.GetCopyButton().Checked = false;
 			}
 			else
 			{
@@ -250,7 +250,7 @@ namespace TorriRen
 				{
 					true
 				}, null, null);
-				this.CopyButton().Checked = true;
+				this.GetCopyButton().Checked = true;
 			}
 		}
 

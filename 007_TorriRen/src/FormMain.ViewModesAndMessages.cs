@@ -441,7 +441,7 @@ namespace TorriRen
 
 		private void AddCachedRow()
 		{
-			bool flag = Operators.CompareString(this.Rows[0, 1], "W", false) == 0 && this.GetWarningsButton().Checked;
+			bool flag = Operators.CompareString(this.Rows[0, 1], "W", false) == 0 && this.GetMessagesButton().Checked;
 			if (flag)
 			{
 				ListViewItem listViewItem = new ListViewItem();
@@ -516,8 +516,8 @@ namespace TorriRen
 				}
 				this.GetBoldButton().Text = num3.ToString() + " " + FormTranslator.Translate("Errors", string.Empty, string.Empty, string.Empty, string.Empty);
 				this.GetItalicButton().Text = num2.ToString() + " " + FormTranslator.Translate("Infos", string.Empty, string.Empty, string.Empty, string.Empty);
-				this.GetWarningsButton().Text = num.ToString() + " " + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty);
-				this.GetResultLabel().Text = Resources.Result + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty) + Resources._out + Conversions.ToString(num3 + num2 + num) + Resources.message;
+				this.GetMessagesButton().Text = num.ToString() + " " + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty);
+				this.GetMessagesLabel().Text = Resources.Result + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty) + Resources._out + Conversions.ToString(num3 + num2 + num) + Resources.message;
 			}
 		}
 
@@ -530,7 +530,7 @@ namespace TorriRen
 				while (enumerator.MoveNext())
 				{
 					FormMain.ClassEntry entry = enumerator.Current;
-					bool flag = Operators.CompareString(entry.path, "W", false) == 0 && this.GetWarningsButton().Checked;
+					bool flag = Operators.CompareString(entry.path, "W", false) == 0 && this.GetMessagesButton().Checked;
 					bool flag2 = flag;
 					if (flag2)
 					{
