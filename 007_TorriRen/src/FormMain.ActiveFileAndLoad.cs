@@ -163,9 +163,9 @@ namespace TorriRen
                 this.Text = this.BuildTitleName() + this.FileListView().Items[iIndex].Text + " - " + this.sKrcEditor;
                 try
                 {
-                    this.MenuItem23().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanUndo", new object[] {
+                    this.UndoMenuItem().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanUndo", new object[] {
                     }, null, null, null));
-                    this.MenuItem24().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanRedo", new object[] {
+                    this.RedoMenuItem().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanRedo", new object[] {
                     }, null, null, null));
                     this.ToolButton53().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanUndo", new object[] {
                     }, null, null, null));
@@ -189,8 +189,8 @@ namespace TorriRen
                 catch (Exception ex)
                 {
                     Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                    this.MenuItem23().Enabled = false;
-                    this.MenuItem24().Enabled = false;
+                    this.UndoMenuItem().Enabled = false;
+                    this.RedoMenuItem().Enabled = false;
                     this.ToolButton53().Enabled = false;
                     this.ToolButton57().Enabled = false;
                     this.ToolButton53().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false);
@@ -204,30 +204,30 @@ namespace TorriRen
                 {
                     case "Auf Datei":
                         {
-                            this.ViewModeMenuItem1().Checked = true;
-                            this.ViewModeMenuItem2().Checked = false;
-                            this.ViewModeMenuItem3().Checked = false;
+                            this.HmiViewMenuItem().Checked = true;
+                            this.MixedViewMenuItem().Checked = false;
+                            this.AsciiViewMenuItem().Checked = false;
                             break;
                         }
                     case "Nur lesen":
                         {
-                            this.ViewModeMenuItem1().Checked = false;
-                            this.ViewModeMenuItem2().Checked = true;
-                            this.ViewModeMenuItem3().Checked = false;
+                            this.HmiViewMenuItem().Checked = false;
+                            this.MixedViewMenuItem().Checked = true;
+                            this.AsciiViewMenuItem().Checked = false;
                             break;
                         }
                     case "Schreibsperre":
                         {
-                            this.ViewModeMenuItem1().Checked = false;
-                            this.ViewModeMenuItem2().Checked = false;
-                            this.ViewModeMenuItem3().Checked = true;
+                            this.HmiViewMenuItem().Checked = false;
+                            this.MixedViewMenuItem().Checked = false;
+                            this.AsciiViewMenuItem().Checked = true;
                             break;
                         }
                     default:
                         {
-                            this.ViewModeMenuItem1().Checked = false;
-                            this.ViewModeMenuItem2().Checked = false;
-                            this.ViewModeMenuItem3().Checked = false;
+                            this.HmiViewMenuItem().Checked = false;
+                            this.MixedViewMenuItem().Checked = false;
+                            this.AsciiViewMenuItem().Checked = false;
                             break;
                         }
                 }

@@ -46,13 +46,13 @@ namespace TorriRen
             this.PageSetupDialog1 = a;
         }
 
-        internal virtual ToolStripMenuItem MenuItemOne()
+        internal virtual ToolStripMenuItem PageSetupMenuItem()
         {
             return this.PageSetupToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemOne(ToolStripMenuItem a)
+        internal virtual void PageSetupMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(this.ShowPageSetup);
             ToolStripMenuItem c = this.PageSetupToolStripMenuItem;
@@ -429,13 +429,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemSeven()
+        internal virtual ToolStripMenuItem ReverseOrderMenuItem()
         {
             return this.ReverseOrderToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemSeven(ToolStripMenuItem a)
+        internal virtual void ReverseOrderMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(ReverseOrderMenu_Click);
             ToolStripMenuItem toolStripMenuItem = ReverseOrderToolStripMenuItem;
@@ -538,13 +538,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTen()
+        internal virtual ToolStripMenuItem IndentCodeMenuItem()
         {
             return this.CodeIndentToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTen(ToolStripMenuItem a)
+        internal virtual void IndentCodeMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(CodeIndentMenu_Click);
             ToolStripMenuItem c = this.CodeIndentToolStripMenuItem;
@@ -582,13 +582,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemEleven()
+        internal virtual ToolStripMenuItem RecentFileMenuItem6()
         {
             return this.ToolStripMenuItem18;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemEleven(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem6(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem18;
@@ -604,13 +604,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwelve()
+        internal virtual ToolStripMenuItem RecentFileMenuItem7()
         {
             return this.ToolStripMenuItem19;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwelve(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem7(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem19;
@@ -626,13 +626,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemThirteen()
+        internal virtual ToolStripMenuItem RecentFileMenuItem8()
         {
             return this.ToolStripMenuItem20;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemThirteen(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem8(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem20;
@@ -648,13 +648,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemFourteen()
+        internal virtual ToolStripMenuItem RecentFileMenuItem9()
         {
             return this.ToolStripMenuItem21;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemFourteen(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem9(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem21;
@@ -670,13 +670,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemFifteen()
+        internal virtual ToolStripMenuItem RecentFileMenuItem10()
         {
             return this.ToolStripMenuItem22;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemFifteen(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem10(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem22;
@@ -692,13 +692,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemSixteen()
+        internal virtual ToolStripMenuItem RecentFileMenuItem11()
         {
             return this.ToolStripMenuItem23;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemSixteen(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem11(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem23;
@@ -714,13 +714,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemSeventeen()
+        internal virtual ToolStripMenuItem RecentFileMenuItem12()
         {
             return this.ToolStripMenuItem24;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemSeventeen(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem12(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem24;
@@ -736,13 +736,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemEighteen()
+        internal virtual ToolStripMenuItem RecentFileMenuItem13()
         {
             return this.ToolStripMenuItem25;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemEighteen(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem13(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem25;
@@ -758,13 +758,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemNineteen()
+        internal virtual ToolStripMenuItem RecentFileMenuItem14()
         {
             return this.ToolStripMenuItem26;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemNineteen(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem14(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem26;
@@ -780,13 +780,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwenty()
+        internal virtual ToolStripMenuItem RecentFileMenuItem15()
         {
             return this.ToolStripMenuItem27;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwenty(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem15(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem27;
@@ -802,13 +802,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwentyOne()
+        internal virtual ToolStripMenuItem RecentFileMenuItem16()
         {
             return this.ToolStripMenuItem28;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwentyOne(ToolStripMenuItem a)
+        internal virtual void RecentFileMenuItem16(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SharedMenuItem_Click);
             ToolStripMenuItem toolStripMenuItem = this.ToolStripMenuItem28;
@@ -846,13 +846,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwentyTwo()
+        internal virtual ToolStripMenuItem ArrayWizardMenuItem()
         {
             return this.ArrayWizardToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwentyTwo(ToolStripMenuItem a)
+        internal virtual void ArrayWizardMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(ArrayWizard_Click);
             ToolStripMenuItem toolStripMenuItem = this.ArrayWizardToolStripMenuItem;
@@ -923,13 +923,13 @@ namespace TorriRen
             this.TimerSocketLoadFile = a;
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwentyThree()
+        internal virtual ToolStripMenuItem MirrorPositionsMenuItem()
         {
             return this.MirrorPositionToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwentyThree(ToolStripMenuItem a)
+        internal virtual void MirrorPositionsMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(MirrorPositionMenu_Click);
             ToolStripMenuItem toolStripMenuItem = this.MirrorPositionToolStripMenuItem;
@@ -967,13 +967,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwentyFour()
+        internal virtual ToolStripMenuItem AdjustStMenuItem()
         {
             return this.AdjustStToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwentyFour(ToolStripMenuItem a)
+        internal virtual void AdjustStMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(AdjustStMenu_Click);
             ToolStripMenuItem toolStripMenuItem = this.AdjustStToolStripMenuItem;
@@ -1011,13 +1011,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwentyFive()
+        internal virtual ToolStripMenuItem BulkEditMenuItem()
         {
             return this.BlockEditToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwentyFive(ToolStripMenuItem a)
+        internal virtual void BulkEditMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(BlockEditMenu_Click);
             ToolStripMenuItem toolStripMenuItem = this.BlockEditToolStripMenuItem;
@@ -1055,7 +1055,7 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwentySix()
+        internal virtual ToolStripMenuItem SortDatMenuItem()
         {
             return this.DatSortToolStripMenuItem;
         }

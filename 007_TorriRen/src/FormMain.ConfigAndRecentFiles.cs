@@ -97,7 +97,7 @@ public partial class FormMain : System.Windows.Forms.Form
         this.iSyntaxStyle = this.config.SyntaxStyle;
         this.bSyntaxStyle4Var = this.config.SystaxStyleVar;
         this.bSyntaxCompletion = this.config.SyntaxCompletion;
-        GetSettingsMenuItem().Checked = this.bSyntaxCompletion;
+        SyntaxCompletionMenuItem().Checked = this.bSyntaxCompletion;
         this.sDefaultView = this.config.DefaultView;
         this.sVisualStyle = this.config.VisualStyle;
         this.LastStatus = this.config.Version;
@@ -105,7 +105,7 @@ public partial class FormMain : System.Windows.Forms.Form
         this.bLoadModule = this.config.LoadModule;
         this.bCloseFileDoubleClick = !this.config.DisableCloseByDoubleClick;
         this.IsCommandActive = this.config.FoldsCanChanged;
-        OpenButton().Checked = !this.IsCommandActive;
+        FoldsWriteProtectedMenuItem().Checked = !this.IsCommandActive;
         if (!string.IsNullOrEmpty(this.config.FileExtension))
         {
           this.sFileExtensions = this.config.FileExtension;
@@ -394,90 +394,90 @@ public partial class FormMain : System.Windows.Forms.Form
     if (!string.IsNullOrEmpty(this.BackupNames[5]))
     {
       int uni = this.GetIconIndex(this.BackupNames[5]);
-      MenuItemEleven().Visible = true;
-      MenuItemEleven().Text = System.IO.Path.GetFileName(this.BackupNames[5]);
-      MenuItemEleven().ToolTipText = this.BackupNames[5];
-      MenuItemEleven().Image = IconImageList().Images[uni];
+      RecentFileMenuItem6().Visible = true;
+      RecentFileMenuItem6().Text = System.IO.Path.GetFileName(this.BackupNames[5]);
+      RecentFileMenuItem6().ToolTipText = this.BackupNames[5];
+      RecentFileMenuItem6().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[6]))
     {
       int uni = this.GetIconIndex(this.BackupNames[6]);
-      MenuItemTwelve().Visible = true;
-      MenuItemTwelve().Text = System.IO.Path.GetFileName(this.BackupNames[6]);
-      MenuItemTwelve().ToolTipText = this.BackupNames[6];
-      MenuItemTwelve().Image = IconImageList().Images[uni];
+      RecentFileMenuItem7().Visible = true;
+      RecentFileMenuItem7().Text = System.IO.Path.GetFileName(this.BackupNames[6]);
+      RecentFileMenuItem7().ToolTipText = this.BackupNames[6];
+      RecentFileMenuItem7().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[7]))
     {
       int uni = this.GetIconIndex(this.BackupNames[7]);
-      MenuItemThirteen().Visible = true;
-      MenuItemThirteen().Text = System.IO.Path.GetFileName(this.BackupNames[7]);
-      MenuItemThirteen().ToolTipText = this.BackupNames[7];
-      MenuItemThirteen().Image = IconImageList().Images[uni];
+      RecentFileMenuItem8().Visible = true;
+      RecentFileMenuItem8().Text = System.IO.Path.GetFileName(this.BackupNames[7]);
+      RecentFileMenuItem8().ToolTipText = this.BackupNames[7];
+      RecentFileMenuItem8().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[8]))
     {
       int uni = this.GetIconIndex(this.BackupNames[8]);
-      MenuItemFourteen().Visible = true;
-      MenuItemFourteen().Text = System.IO.Path.GetFileName(this.BackupNames[8]);
-      MenuItemFourteen().ToolTipText = this.BackupNames[8];
-      MenuItemFourteen().Image = IconImageList().Images[uni];
+      RecentFileMenuItem9().Visible = true;
+      RecentFileMenuItem9().Text = System.IO.Path.GetFileName(this.BackupNames[8]);
+      RecentFileMenuItem9().ToolTipText = this.BackupNames[8];
+      RecentFileMenuItem9().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[9]))
     {
       int uni = this.GetIconIndex(this.BackupNames[9]);
-      MenuItemFifteen().Visible = true;
-      MenuItemFifteen().Text = System.IO.Path.GetFileName(this.BackupNames[9]);
-      MenuItemFifteen().ToolTipText = this.BackupNames[9];
-      MenuItemFifteen().Image = IconImageList().Images[uni];
+      RecentFileMenuItem10().Visible = true;
+      RecentFileMenuItem10().Text = System.IO.Path.GetFileName(this.BackupNames[9]);
+      RecentFileMenuItem10().ToolTipText = this.BackupNames[9];
+      RecentFileMenuItem10().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[10]))
     {
       int uni = this.GetIconIndex(this.BackupNames[10]);
-      MenuItemSixteen().Visible = true;
-      MenuItemSixteen().Text = System.IO.Path.GetFileName(this.BackupNames[10]);
-      MenuItemSixteen().ToolTipText = this.BackupNames[10];
-      MenuItemSixteen().Image = IconImageList().Images[uni];
+      RecentFileMenuItem11().Visible = true;
+      RecentFileMenuItem11().Text = System.IO.Path.GetFileName(this.BackupNames[10]);
+      RecentFileMenuItem11().ToolTipText = this.BackupNames[10];
+      RecentFileMenuItem11().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[11]))
     {
       int uni = this.GetIconIndex(this.BackupNames[11]);
-      MenuItemSeventeen().Visible = true;
-      MenuItemSeventeen().Text = System.IO.Path.GetFileName(this.BackupNames[11]);
-      MenuItemSeventeen().ToolTipText = this.BackupNames[11];
-      MenuItemSeventeen().Image = IconImageList().Images[uni];
+      RecentFileMenuItem12().Visible = true;
+      RecentFileMenuItem12().Text = System.IO.Path.GetFileName(this.BackupNames[11]);
+      RecentFileMenuItem12().ToolTipText = this.BackupNames[11];
+      RecentFileMenuItem12().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[12]))
     {
       int uni = this.GetIconIndex(this.BackupNames[12]);
-      MenuItemEighteen().Visible = true;
-      MenuItemEighteen().Text = System.IO.Path.GetFileName(this.BackupNames[12]);
-      MenuItemEighteen().ToolTipText = this.BackupNames[12];
-      MenuItemEighteen().Image = IconImageList().Images[uni];
+      RecentFileMenuItem13().Visible = true;
+      RecentFileMenuItem13().Text = System.IO.Path.GetFileName(this.BackupNames[12]);
+      RecentFileMenuItem13().ToolTipText = this.BackupNames[12];
+      RecentFileMenuItem13().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[13]))
     {
       int uni = this.GetIconIndex(this.BackupNames[13]);
-      MenuItemNineteen().Visible = true;
-      MenuItemNineteen().Text = System.IO.Path.GetFileName(this.BackupNames[13]);
-      MenuItemNineteen().ToolTipText = this.BackupNames[13];
-      MenuItemNineteen().Image = IconImageList().Images[uni];
+      RecentFileMenuItem14().Visible = true;
+      RecentFileMenuItem14().Text = System.IO.Path.GetFileName(this.BackupNames[13]);
+      RecentFileMenuItem14().ToolTipText = this.BackupNames[13];
+      RecentFileMenuItem14().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[14]))
     {
       int uni = this.GetIconIndex(this.BackupNames[14]);
-      MenuItemTwenty().Visible = true;
-      MenuItemTwenty().Text = System.IO.Path.GetFileName(this.BackupNames[14]);
-      MenuItemTwenty().ToolTipText = this.BackupNames[14];
-      MenuItemTwenty().Image = IconImageList().Images[uni];
+      RecentFileMenuItem15().Visible = true;
+      RecentFileMenuItem15().Text = System.IO.Path.GetFileName(this.BackupNames[14]);
+      RecentFileMenuItem15().ToolTipText = this.BackupNames[14];
+      RecentFileMenuItem15().Image = IconImageList().Images[uni];
     }
     if (!string.IsNullOrEmpty(this.BackupNames[15]))
     {
       int uni = this.GetIconIndex(this.BackupNames[15]);
-      MenuItemTwentyOne().Visible = true;
-      MenuItemTwentyOne().Text = System.IO.Path.GetFileName(this.BackupNames[15]);
-      MenuItemTwentyOne().ToolTipText = this.BackupNames[15];
-      MenuItemTwentyOne().Image = IconImageList().Images[uni];
+      RecentFileMenuItem16().Visible = true;
+      RecentFileMenuItem16().Text = System.IO.Path.GetFileName(this.BackupNames[15]);
+      RecentFileMenuItem16().ToolTipText = this.BackupNames[15];
+      RecentFileMenuItem16().Image = IconImageList().Images[uni];
     }
   }
   private int GetIconIndex(string a)

@@ -332,28 +332,28 @@ namespace TorriRen
 				}
 				if (editor.CanUndo)
 				{
-					MenuItem23().Enabled = true;
+					UndoMenuItem().Enabled = true;
 					ToolButton53().Enabled = true;
 					ToolButton53().ToolTipText = editor.UndoActionName;
 					ToolButton57().ToolTipText = editor.RedoActionName;
 				}
 				else
 				{
-					MenuItem23().Enabled = false;
+					UndoMenuItem().Enabled = false;
 					ToolButton53().Enabled = false;
 					ToolButton53().ToolTipText = editor.UndoActionName;
 					ToolButton57().ToolTipText = editor.RedoActionName;
 				}
 				if (editor.CanRedo)
 				{
-					MenuItem24().Enabled = true;
+					RedoMenuItem().Enabled = true;
 					ToolButton57().Enabled = true;
 					ToolButton57().ToolTipText = editor.RedoActionName;
 					ToolButton53().ToolTipText = editor.UndoActionName;
 				}
 				else
 				{
-					MenuItem24().Enabled = false;
+					RedoMenuItem().Enabled = false;
 					ToolButton57().Enabled = false;
 					ToolButton57().ToolTipText = editor.RedoActionName;
 					ToolButton53().ToolTipText = editor.UndoActionName;

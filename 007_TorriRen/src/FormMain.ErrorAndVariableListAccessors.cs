@@ -9,13 +9,13 @@ namespace TorriRen
 {
 	public partial class FormMain : Form
 	{
-		  internal virtual ToolStripMenuItem MainMenuItem()
+		  internal virtual ToolStripMenuItem GermanMenuItem()
     {
         return GermanToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MainMenuItem(ToolStripMenuItem a)
+    internal virtual void GermanMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnOpenWebsite;
         ToolStripMenuItem tmp = GermanToolStripMenuItem;
@@ -111,13 +111,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemF()
+    internal virtual ToolStripMenuItem RobSimMenuItem()
     {
         return RobSimToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemF(ToolStripMenuItem a)
+    internal virtual void RobSimMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnCheckConnectionRequested;
         ToolStripMenuItem tmp = RobSimToolStripMenuItem;
@@ -683,13 +683,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemQ()
+    internal virtual ToolStripMenuItem InlineFormSettingsMenuItem()
     {
         return SettingsInlineFormsToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemQ(ToolStripMenuItem a)
+    internal virtual void InlineFormSettingsMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnSettingsButtonClick;
         ToolStripMenuItem tmp = SettingsInlineFormsToolStripMenuItem;
@@ -729,13 +729,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemS()
+    internal virtual ToolStripMenuItem RenamePdatMenuItem()
     {
         return PdatRenameToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemS(ToolStripMenuItem a)
+    internal virtual void RenamePdatMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnRenameButtonClick;
         ToolStripMenuItem tmp = PdatRenameToolStripMenuItem;
@@ -775,13 +775,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemU()
+    internal virtual ToolStripMenuItem OpenCloseAllSpsFoldsMenuItem()
     {
         return ToggleAllSPSToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemU(ToolStripMenuItem a)
+    internal virtual void OpenCloseAllSpsFoldsMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnOpenExplorerClick;
         ToolStripMenuItem tmp = ToggleAllSPSToolStripMenuItem;
@@ -798,13 +798,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripSeparator FifthSeparator()
+    internal virtual ToolStripSeparator ToolsMenuSeparator1()
     {
         return ToolStripMenuItem16Separator;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FifthSeparator(ToolStripSeparator a)
+    internal virtual void ToolsMenuSeparator1(ToolStripSeparator a)
     {
         ToolStripMenuItem16Separator = a;
     }
@@ -855,13 +855,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemZ()
+    internal virtual ToolStripMenuItem ToolBaseOverviewMenuItem()
     {
         return ToolBaseOverviewToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemZ(ToolStripMenuItem a)
+    internal virtual void ToolBaseOverviewMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnToolOverviewButtonClick;
         ToolStripMenuItem tmp = ToolBaseOverviewToolStripMenuItem;

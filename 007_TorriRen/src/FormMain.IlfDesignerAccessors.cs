@@ -6,7 +6,7 @@ namespace TorriRen;
 public partial class FormMain : Form
 {
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetOpenMenuItem(ToolStripMenuItem value)
+	internal virtual void SortDatMenuItem(ToolStripMenuItem value)
 	{
 		EventHandler value2 = DatSortToolStripMenuItem_Click;
 		ToolStripMenuItem toolStripMenuItem = DatSortToolStripMenuItem;
@@ -92,13 +92,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual ToolStripMenuItem GetSettingsMenuItem()
+	internal virtual ToolStripMenuItem SyntaxCompletionMenuItem()
 	{
 		return miSyntaxCompletition;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSettingsMenuItem(ToolStripMenuItem value)
+	internal virtual void SyntaxCompletionMenuItem(ToolStripMenuItem value)
 	{
 		EventHandler value2 = miSyntaxCompletition_Click;
 		ToolStripMenuItem toolStripMenuItem = miSyntaxCompletition;

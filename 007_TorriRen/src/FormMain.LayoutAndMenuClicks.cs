@@ -730,8 +730,8 @@ namespace TorriRen
 
 		private void toolStripMenuItemSyntaxSearch_Click(object sender, EventArgs e)
 		{
-			this.bSyntaxCompletion = !this.GetSettingsMenuItem().Checked;
-			this.GetSettingsMenuItem().Checked = this.bSyntaxCompletion;
+			this.bSyntaxCompletion = !this.SyntaxCompletionMenuItem().Checked;
+			this.SyntaxCompletionMenuItem().Checked = this.bSyntaxCompletion;
 			if (this.bSyntaxCompletion)
 			{
 				this.AddEntry(FormTranslator.Translate(StringTable.GetString(291763657), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.GetString(291724138), 0, 0);

@@ -145,13 +145,13 @@ namespace TorriRen
             this.FileToolStripMenuItem = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem12()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem NewMenuItem()
         {
             return this.NewToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem12(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void NewMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnSearchCleared);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -166,13 +166,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem13()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem OpenMenuItem()
         {
             return this.OpenToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem13(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void OpenMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(HandleFormEvent);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -187,24 +187,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator14()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator FileMenuSeparator1()
         {
             return this.ToolStripSeparator;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator14(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void FileMenuSeparator1(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.ToolStripSeparator = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem15()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem SaveMenuItem()
         {
             return this.SaveToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem15(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void SaveMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnCloseRequested);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -219,13 +219,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem16()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem SaveAsMenuItem()
         {
             return this.SaveAsToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem16(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void SaveAsMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnTextCleared);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -240,24 +240,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator17()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator FileMenuSeparator2()
         {
             return this.ToolStripSeparator1;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator17(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void FileMenuSeparator2(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.ToolStripSeparator1 = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem18()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem PrintMenuItem()
         {
             return this.PrintToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem18(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void PrintMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(this.PrintCurrentDocument);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -272,13 +272,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem19()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem PrintPreviewMenuItem()
         {
             return this.PrintPreviewToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem19(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void PrintPreviewMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(ShowPrintPreview);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -293,24 +293,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator20()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator FileMenuSeparator3()
         {
             return this.ToolStripSeparator2;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator20(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void FileMenuSeparator3(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.ToolStripSeparator2 = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem21()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem ExitMenuItem()
         {
             return this.ExitToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem21(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void ExitMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnExitClicked);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -325,24 +325,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem22()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem EditMenuItem()
         {
             return this.EditToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem22(global::System.Windows.Forms.ToolStripMenuItem obj)
+        internal virtual void EditMenuItem(global::System.Windows.Forms.ToolStripMenuItem obj)
         {
             this.EditToolStripMenuItem = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem23()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem UndoMenuItem()
         {
             return this.UndoToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem23(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void UndoMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnInvokeEditorAction);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -357,13 +357,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem24()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem RedoMenuItem()
         {
             return this.RedoToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem24(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void RedoMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnInvokeEditorSecondary);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -378,24 +378,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator25()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator EditMenuSeparator1()
         {
             return this.ToolStripSeparator3;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator25(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void EditMenuSeparator1(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.ToolStripSeparator3 = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem26()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem CutMenuItem()
         {
             return this.CutToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem26(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void CutMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnStopClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -410,13 +410,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem27()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem CopyMenuItem()
         {
             return this.CopyToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem27(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void CopyMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(CopySelection);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -431,13 +431,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem28()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem PasteMenuItem()
         {
             return this.PasteToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem28(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void PasteMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnPasteClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -452,24 +452,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator29()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator EditMenuSeparator2()
         {
             return this.ToolStripSeparator4;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator29(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void EditMenuSeparator2(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.ToolStripSeparator4 = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem30()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem EditSelectAllMenuItem()
         {
             return this.SelectAllToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem30(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void EditSelectAllMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnSendKeysRequested);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -484,24 +484,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem31()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem ToolsMenuItem()
         {
             return this.ToolsToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem31(global::System.Windows.Forms.ToolStripMenuItem obj)
+        internal virtual void ToolsMenuItem(global::System.Windows.Forms.ToolStripMenuItem obj)
         {
             this.ToolsToolStripMenuItem = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem32()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem OptionsMenuItem()
         {
             return this.OptionsToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem32(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void OptionsMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(ApplyPreferences);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -516,35 +516,35 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem33()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem HelpMenuItem()
         {
             return this.HelpToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem33(global::System.Windows.Forms.ToolStripMenuItem obj)
+        internal virtual void HelpMenuItem(global::System.Windows.Forms.ToolStripMenuItem obj)
         {
             this.HelpToolStripMenuItem = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator34()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator HelpMenuSeparator()
         {
             return this.ToolStripSeparator5;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator34(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void HelpMenuSeparator(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.ToolStripSeparator5 = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem35()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem AboutMenuItem()
         {
             return this.InfoToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem35(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void AboutMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(ShowOptionsDialog);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -738,13 +738,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator45()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator FileMenuSeparator4()
         {
             return this.PropertiesToolStripSeparator;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator45(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void FileMenuSeparator4(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.PropertiesToolStripSeparator = obj;
         }
@@ -770,24 +770,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripSeparator Separator47()
+        internal virtual global::System.Windows.Forms.ToolStripSeparator EditMenuSeparator4()
         {
             return this.ToolStripMenuItem1Separator;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void Separator47(global::System.Windows.Forms.ToolStripSeparator obj)
+        internal virtual void EditMenuSeparator4(global::System.Windows.Forms.ToolStripSeparator obj)
         {
             this.ToolStripMenuItem1Separator = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem48()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem CloseMenuItem()
         {
             return this.CloseToolStripMenuItem1;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem48(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void CloseMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnCloseFileClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -802,13 +802,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem49()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem CloseAllMenuItem()
         {
             return this.CloseAllToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem49(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void CloseAllMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnActionButtonClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -845,13 +845,13 @@ namespace TorriRen
             this.ToolStripStatusMsg = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem52()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem ViewMenuItem()
         {
             return this.ViewToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem52(global::System.Windows.Forms.ToolStripMenuItem obj)
+        internal virtual void ViewMenuItem(global::System.Windows.Forms.ToolStripMenuItem obj)
         {
             this.ViewToolStripMenuItem = obj;
         }

@@ -295,7 +295,7 @@ namespace TorriRen
         }
 
         // Tool bar toggles.
-        internal virtual ToolStripMenuItem OpenButton()
+        internal virtual ToolStripMenuItem FoldsWriteProtectedMenuItem()
         {
             return this.FoldsProtectedMenuItem;
         }
@@ -576,7 +576,7 @@ namespace TorriRen
             this.ShowDatSort();
         }
 
-        // Recent files (MenuItemEleven .. MenuItemTwentyOne): the full path is the tool tip.
+        // Recent files (RecentFileMenuItem6 .. RecentFileMenuItem16): the full path is the tool tip.
         private void SharedMenuItem_Click(object sender, EventArgs e)
         {
             this.recentFileToolStripMenuItem_Click(sender, e);

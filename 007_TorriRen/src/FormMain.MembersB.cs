@@ -481,13 +481,13 @@ namespace TorriRen
         }
 
         // View > HMI view (MarkDone, view "HMI")
-        internal virtual ToolStripMenuItem ViewModeMenuItem1()
+        internal virtual ToolStripMenuItem HmiViewMenuItem()
         {
             return HmiViewToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void ViewModeMenuItem1(ToolStripMenuItem a)
+        internal virtual void HmiViewMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnMarkDoneClick;
             ToolStripMenuItem tmp = HmiViewToolStripMenuItem;
@@ -505,13 +505,13 @@ namespace TorriRen
         }
 
         // View > Mixed view (MarkInProgress, view "MIX")
-        internal virtual ToolStripMenuItem ViewModeMenuItem2()
+        internal virtual ToolStripMenuItem MixedViewMenuItem()
         {
             return MixViewToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void ViewModeMenuItem2(ToolStripMenuItem a)
+        internal virtual void MixedViewMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnSaveMenuClick;
             ToolStripMenuItem tmp = MixViewToolStripMenuItem;
@@ -529,13 +529,13 @@ namespace TorriRen
         }
 
         // View > ASCII view (MarkFailed, view "ASCII")
-        internal virtual ToolStripMenuItem ViewModeMenuItem3()
+        internal virtual ToolStripMenuItem AsciiViewMenuItem()
         {
             return AsciiViewToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void ViewModeMenuItem3(ToolStripMenuItem a)
+        internal virtual void AsciiViewMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnMarkFailedClick;
             ToolStripMenuItem tmp = AsciiViewToolStripMenuItem;
@@ -602,7 +602,7 @@ namespace TorriRen
 
         // View > Folds write-protected
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void OpenButton(ToolStripMenuItem a)
+        internal virtual void FoldsWriteProtectedMenuItem(ToolStripMenuItem a)
         {
             EventHandler value = OnSelectionToggled;
             ToolStripMenuItem tmp = FoldsProtectedMenuItem;

@@ -233,13 +233,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem GetFileMenuItem()
+        internal virtual ToolStripMenuItem OnlineUpdateMenuItem()
         {
             return OnlineUpdateToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFileMenuItem(ToolStripMenuItem value)
+        internal virtual void OnlineUpdateMenuItem(ToolStripMenuItem value)
         {
             EventHandler clickHandler = OnCheckUpdateClick;
             ToolStripMenuItem previous = OnlineUpdateToolStripMenuItem;
@@ -254,13 +254,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem GetEditMenuItem()
+        internal virtual ToolStripMenuItem GoToLineMenuItem()
         {
             return GoToLineToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetEditMenuItem(ToolStripMenuItem value)
+        internal virtual void GoToLineMenuItem(ToolStripMenuItem value)
         {
             EventHandler clickHandler = OnRefreshClick;
             ToolStripMenuItem previous = GoToLineToolStripMenuItem;
@@ -275,13 +275,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripSeparator GetEditSeparator()
+        internal virtual ToolStripSeparator EditMenuSeparator3()
         {
             return ToolStripSeparator9;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetEditSeparator(ToolStripSeparator value)
+        internal virtual void EditMenuSeparator3(ToolStripSeparator value)
         {
             ToolStripSeparator9 = value;
         }
@@ -310,13 +310,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem GetReplaceMenuItem()
+        internal virtual ToolStripMenuItem NavigateBackwardMenuItem()
         {
             return NavigateBackwardToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetReplaceMenuItem(ToolStripMenuItem value)
+        internal virtual void NavigateBackwardMenuItem(ToolStripMenuItem value)
         {
             EventHandler clickHandler = OnBackToolClick;
             ToolStripMenuItem previous = NavigateBackwardToolStripMenuItem;
@@ -331,13 +331,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem GetFindMenuItem()
+        internal virtual ToolStripMenuItem NavigateForwardMenuItem()
         {
             return NavigateForwardToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFindMenuItem(ToolStripMenuItem value)
+        internal virtual void NavigateForwardMenuItem(ToolStripMenuItem value)
         {
             EventHandler clickHandler = OnForwardToolClick;
             ToolStripMenuItem previous = NavigateForwardToolStripMenuItem;
@@ -628,13 +628,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem GetUndoMenuItem()
+        internal virtual ToolStripMenuItem LongTextEditorMenuItem()
         {
             return LongtextEditorToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetUndoMenuItem(ToolStripMenuItem value)
+        internal virtual void LongTextEditorMenuItem(ToolStripMenuItem value)
         {
             EventHandler clickHandler = ShowOrFocusEditor;
             ToolStripMenuItem previous = LongtextEditorToolStripMenuItem;

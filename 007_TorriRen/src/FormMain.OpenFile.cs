@@ -248,9 +248,9 @@ namespace TorriRen
 					editorBox.DragDrop += HandleFileDrop;
 					editorBox.DragEnter += HandleDragEnter;
 
-					ViewModeMenuItem1().Checked = false;
-					ViewModeMenuItem3().Checked = false;
-					ViewModeMenuItem2().Checked = false;
+					HmiViewMenuItem().Checked = false;
+					AsciiViewMenuItem().Checked = false;
+					MixedViewMenuItem().Checked = false;
 
 					MarkerText = File.ReadAllText(path, Encoding.Default);
 					MarkerText = MarkerText.Replace(StringTable.GetString(291732799), StringTable.GetString(291719529));
@@ -276,15 +276,15 @@ namespace TorriRen
 					string viewMode = newItem.SubItems[4].Text;
 					if (viewMode == StringTable.GetString(291717127))
 					{
-						ViewModeMenuItem1().Checked = true;
+						HmiViewMenuItem().Checked = true;
 					}
 					else if (viewMode == StringTable.GetString(291720768))
 					{
-						ViewModeMenuItem2().Checked = true;
+						MixedViewMenuItem().Checked = true;
 					}
 					else if (viewMode == StringTable.GetString(291720782))
 					{
-						ViewModeMenuItem3().Checked = true;
+						AsciiViewMenuItem().Checked = true;
 					}
 
 					NewLateBinding.LateSet(Editor[slot], null, StringTable.GetString(291723667), new object[] { true }, null, null);

@@ -258,14 +258,14 @@ namespace TorriRen
 		{
 			this.SuspendEditorUpdate();
 			this.nEditorNoSelChange = true;
-			if (this.OpenButton().Checked)
+			if (this.FoldsWriteProtectedMenuItem().Checked)
 			{
-				this.OpenButton().Checked = false;
+				this.FoldsWriteProtectedMenuItem().Checked = false;
 				this.IsCommandActive = true;
 			}
 			else
 			{
-				this.OpenButton().Checked = true;
+				this.FoldsWriteProtectedMenuItem().Checked = true;
 				this.IsCommandActive = false;
 			}
 			IEnumerator enumerator = default(IEnumerator);

@@ -44,7 +44,7 @@ namespace TorriRen.Tests
             var labels = new (object item, string text)[]
             {
                 (form.EditorCutMenuItem(), "Cu&t"), (form.EditorCopyMenuItem(), "&Copy"), (form.EditorPasteMenuItem(), "&Paste"),
-                (form.GetReplaceMenuItem(), "Navigate backward"), (form.GetFindMenuItem(), "Navigate forward"), (form.ZoomInMenuItem(), "Zoom in"),
+                (form.NavigateBackwardMenuItem(), "Navigate backward"), (form.NavigateForwardMenuItem(), "Navigate forward"), (form.ZoomInMenuItem(), "Zoom in"),
                 (form.GetNewButton(), "Refresh"), (form.GetDeleteButton(), "Delete"), (form.FourthButton(), "Inline form settings"),
                 (form.MenuItemY(), "Add files to archive"), (form.GetSaveMenuItem(), "Set as active environment"),
                 (form.MenuItemEight(), "KFD file"), (form.MenuItemNine(), "&Edit"),

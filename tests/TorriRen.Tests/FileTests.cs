@@ -42,7 +42,7 @@ namespace TorriRen.Tests
             editor.Select(editor.GetFirstCharIndexFromLine(1), 0);
             editor.SelectedText = "  count = 7\n";
 
-            form.MenuItem15().PerformClick();
+            form.SaveMenuItem().PerformClick();
 
             Assert.Equal(Encoding.UTF8.GetBytes("DEF saveme( )\r\n  count = 7\r\n; Greifer öffnen, Maß\r\nEND\r\n"), File.ReadAllBytes(src));
             Assert.Contains("  count = 7\n", editor.Text);
@@ -98,7 +98,7 @@ namespace TorriRen.Tests
             string src = EditorHost.WriteProgram("recent", "DEF recent( )\r\nEND\r\n", "DEFDAT recent\r\nENDDAT\r\n");
             Open(form, src);
             Assert.NotEqual(IntPtr.Zero, form.FileListView().Handle); // Mono lists the selected items of a list with a window only
-            form.MenuItem48().PerformClick();
+            form.CloseMenuItem().PerformClick();
             Assert.DoesNotContain(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == src);
 
             Assert.Equal("recent.src", form.RecentFileMenuItem1().Text);
@@ -161,7 +161,7 @@ namespace TorriRen.Tests
             };
             timer.Start();
 
-            form.MenuItem12().PerformClick();
+            form.NewMenuItem().PerformClick();
 
             Assert.True(commentEnabled); // a module's header takes a comment
             string src = Path.Combine(dir, "conveyor.src");
@@ -174,7 +174,7 @@ namespace TorriRen.Tests
             // a new file named as an existing one leaves that file as it is
             File.WriteAllText(src, "DEF conveyor( )\r\n  ; mine\r\nEND\r\n");
             timer.Start();
-            form.MenuItem12().PerformClick();
+            form.NewMenuItem().PerformClick();
             timer.Dispose();
             Assert.Contains("; mine", File.ReadAllText(src));
         }
@@ -190,7 +190,7 @@ namespace TorriRen.Tests
             no.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "No")?.PerformClick();
             no.Start();
 
-            form.MenuItem49().PerformClick();
+            form.CloseAllMenuItem().PerformClick();
 
             no.Dispose();
             Assert.Empty(form.FileListView().Items);
@@ -226,7 +226,7 @@ namespace TorriRen.Tests
             string copy = Path.Combine(Path.GetDirectoryName(src), "sp_b.src");
 
             using (AnswerSaveDialog("sp_a.src", copy))
-                form.MenuItem16().PerformClick();
+                form.SaveAsMenuItem().PerformClick();
 
             Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
             Assert.False(File.Exists(Path.ChangeExtension(copy, ".spy")));
@@ -267,7 +267,7 @@ namespace TorriRen.Tests
             form.bLoadModule = true;
             string copy = Path.Combine(Path.GetDirectoryName(src), "notes2.txt");
             using (AnswerSaveDialog("notes.txt", copy))
-                form.MenuItem16().PerformClick();
+                form.SaveAsMenuItem().PerformClick();
             form.bLoadModule = module;
             Assert.Contains("remember the gripper", File.ReadAllText(copy));
             Assert.Equal(first, form.FileListView().Items[0].SubItems[2].Text);

@@ -21,7 +21,7 @@ namespace TorriRen.Tests
             try
             {
                 ProjectTests.AnswerNextDialog("OK");
-                form.MenuItem18().PerformClick();
+                form.PrintMenuItem().PerformClick();
             }
             finally
             {

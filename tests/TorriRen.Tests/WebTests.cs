@@ -67,7 +67,7 @@ namespace TorriRen.Tests
         public void OnlineUpdateShowsTheNoticeForAHigherRevision()
         {
             FormMain form = EditorHost.Form;
-            Assert.Contains("999", UpdateNotice(() => form.GetFileMenuItem().PerformClick()));
+            Assert.Contains("999", UpdateNotice(() => form.OnlineUpdateMenuItem().PerformClick()));
         }
 
         [Fact]

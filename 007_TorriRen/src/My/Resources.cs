@@ -2,7 +2,7 @@ namespace TorriRen.My.Resources
 {
     // The project resources that FormMain reads by name (My.Resources in the VB project).
     // Insert / Overwrite / Columns are the three view names of a file (list column 4,
-    // ViewModeMenuItem1..3, DialogSettings RadioButton5..7), so they are the same strings.
+    // HmiViewMenuItem, MixedViewMenuItem, AsciiViewMenuItem, DialogSettings RadioButton5..7), so they are the same strings.
     [global::Microsoft.VisualBasic.HideModuleName]
     internal sealed class Resources
     {
