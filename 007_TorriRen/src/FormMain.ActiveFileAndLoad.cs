@@ -167,13 +167,13 @@ namespace TorriRen
                     }, null, null, null));
                     this.RedoMenuItem().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanRedo", new object[] {
                     }, null, null, null));
-                    this.ToolButton53().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanUndo", new object[] {
+                    this.UndoButton().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanUndo", new object[] {
                     }, null, null, null));
-                    this.ToolButton57().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanRedo", new object[] {
+                    this.RedoButton().Enabled = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "CanRedo", new object[] {
                     }, null, null, null));
-                    this.ToolButton53().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "UndoHint", new object[] {
+                    this.UndoButton().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "UndoHint", new object[] {
                     }, null, null, null));
-                    this.ToolButton57().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "RedoHint", new object[] {
+                    this.RedoButton().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "RedoHint", new object[] {
                     }, null, null, null));
                     if (this.GetCopyButton().Checked)
                     {
@@ -191,10 +191,10 @@ namespace TorriRen
                     Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                     this.UndoMenuItem().Enabled = false;
                     this.RedoMenuItem().Enabled = false;
-                    this.ToolButton53().Enabled = false;
-                    this.ToolButton57().Enabled = false;
-                    this.ToolButton53().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false);
-                    this.ToolButton57().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false);
+                    this.UndoButton().Enabled = false;
+                    this.RedoButton().Enabled = false;
+                    this.UndoButton().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false);
+                    this.RedoButton().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(false);
                     Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
                 this.sActFileTyp = Path.GetExtension(this.FileListView().Items[iIndex].SubItems[2].Text).ToLower();

@@ -68,13 +68,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonTwo()
+        internal virtual ToolStripButton HorizontalLayoutButton()
         {
             return this.ToolStripButton9;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonTwo(ToolStripButton a)
+        internal virtual void HorizontalLayoutButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(this.ToolStripButton9_Click);
             ToolStripButton c = this.ToolStripButton9;
@@ -407,13 +407,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonEight()
+        internal virtual ToolStripButton ReverseOrderButton()
         {
             return this.ReverseToolStripButton;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonEight(ToolStripButton a)
+        internal virtual void ReverseOrderButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(Reverse_Click);
             ToolStripButton toolStripButton = ReverseToolStripButton;
@@ -560,13 +560,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonTen()
+        internal virtual ToolStripButton IndentCodeButton()
         {
             return this.CodeIndentToolStripButton;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonTen(ToolStripButton a)
+        internal virtual void IndentCodeButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(CodeIndent_Click);
             ToolStripButton toolStripButton = this.CodeIndentToolStripButton;
@@ -824,13 +824,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonEleven()
+        internal virtual ToolStripButton ArrayWizardButton()
         {
             return this.ToolStripButton5;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonEleven(ToolStripButton a)
+        internal virtual void ArrayWizardButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(ToolStripButton5_Click);
             ToolStripButton toolStripButton = this.ToolStripButton5;
@@ -890,13 +890,13 @@ namespace TorriRen
             this.ImageListFunc = a;
         }
 
-        internal virtual ToolStripButton ToolbarButtonTwelve()
+        internal virtual ToolStripButton MirrorPositionsButton()
         {
             return this.MirrorPositionToolStripButton;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonTwelve(ToolStripButton a)
+        internal virtual void MirrorPositionsButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(MirrorPosition_Click);
             ToolStripButton toolStripButton = MirrorPositionToolStripButton;
@@ -945,13 +945,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonThirteen()
+        internal virtual ToolStripButton AdjustStButton()
         {
             return this.AdjustStToolStripButton;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonThirteen(ToolStripButton a)
+        internal virtual void AdjustStButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(AdjustSt_Click);
             ToolStripButton toolStripButton = AdjustStToolStripButton;
@@ -989,13 +989,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonFourteen()
+        internal virtual ToolStripButton BulkEditButton()
         {
             return this.BlockEditToolStripButton;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonFourteen(ToolStripButton a)
+        internal virtual void BulkEditButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(BlockEdit_Click);
             ToolStripButton toolStripButton = BlockEditToolStripButton;
@@ -1033,13 +1033,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonFifteen()
+        internal virtual ToolStripButton SortDatButton()
         {
             return this.DatSortToolStripButton;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonFifteen(ToolStripButton a)
+        internal virtual void SortDatButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(DatSort_Click);
             ToolStripButton toolStripButton = DatSortToolStripButton;

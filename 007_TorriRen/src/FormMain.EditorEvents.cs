@@ -333,30 +333,30 @@ namespace TorriRen
 				if (editor.CanUndo)
 				{
 					UndoMenuItem().Enabled = true;
-					ToolButton53().Enabled = true;
-					ToolButton53().ToolTipText = editor.UndoActionName;
-					ToolButton57().ToolTipText = editor.RedoActionName;
+					UndoButton().Enabled = true;
+					UndoButton().ToolTipText = editor.UndoActionName;
+					RedoButton().ToolTipText = editor.RedoActionName;
 				}
 				else
 				{
 					UndoMenuItem().Enabled = false;
-					ToolButton53().Enabled = false;
-					ToolButton53().ToolTipText = editor.UndoActionName;
-					ToolButton57().ToolTipText = editor.RedoActionName;
+					UndoButton().Enabled = false;
+					UndoButton().ToolTipText = editor.UndoActionName;
+					RedoButton().ToolTipText = editor.RedoActionName;
 				}
 				if (editor.CanRedo)
 				{
 					RedoMenuItem().Enabled = true;
-					ToolButton57().Enabled = true;
-					ToolButton57().ToolTipText = editor.RedoActionName;
-					ToolButton53().ToolTipText = editor.UndoActionName;
+					RedoButton().Enabled = true;
+					RedoButton().ToolTipText = editor.RedoActionName;
+					UndoButton().ToolTipText = editor.UndoActionName;
 				}
 				else
 				{
 					RedoMenuItem().Enabled = false;
-					ToolButton57().Enabled = false;
-					ToolButton57().ToolTipText = editor.RedoActionName;
-					ToolButton53().ToolTipText = editor.UndoActionName;
+					RedoButton().Enabled = false;
+					RedoButton().ToolTipText = editor.RedoActionName;
+					UndoButton().ToolTipText = editor.UndoActionName;
 				}
 				if (!BackgroundWorkerCache.IsBusy)
 				{

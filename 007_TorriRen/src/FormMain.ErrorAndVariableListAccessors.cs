@@ -201,13 +201,13 @@ namespace TorriRen
         pnlAdvertisement = a;
     }
 
-    internal virtual ToolStripButton FirstButton()
+    internal virtual ToolStripButton DonateButton()
     {
         return btnDonate;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FirstButton(ToolStripButton a)
+    internal virtual void DonateButton(ToolStripButton a)
     {
         EventHandler value = OnDonateClicked;
         ToolStripButton tmp = btnDonate;
@@ -257,13 +257,13 @@ namespace TorriRen
         ToolStripSeparator13 = a;
     }
 
-    internal virtual ToolStripSeparator ThirdSeparator()
+    internal virtual ToolStripSeparator DonateSeparator()
     {
         return ToolStripSeparator14Second;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ThirdSeparator(ToolStripSeparator a)
+    internal virtual void DonateSeparator(ToolStripSeparator a)
     {
         ToolStripSeparator14Second = a;
     }
@@ -706,13 +706,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripButton FifthButton()
+    internal virtual ToolStripButton RenamePdatButton()
     {
         return PdatToolStripButton;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FifthButton(ToolStripButton a)
+    internal virtual void RenamePdatButton(ToolStripButton a)
     {
         EventHandler value = OnRenameMenuClick;
         ToolStripButton tmp = PdatToolStripButton;
@@ -752,13 +752,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripButton SixthButton()
+    internal virtual ToolStripButton OpenCloseAllSpsFoldsButton()
     {
         return OpenSPSToolStripButton;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SixthButton(ToolStripButton a)
+    internal virtual void OpenCloseAllSpsFoldsButton(ToolStripButton a)
     {
         EventHandler value = NumberButtonClick;
         ToolStripButton tmp = OpenSPSToolStripButton;
@@ -832,13 +832,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripButton SeventhButton()
+    internal virtual ToolStripButton ToolBaseOverviewButton()
     {
         return ToolBaseOverviewToolStripButton;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SeventhButton(ToolStripButton a)
+    internal virtual void ToolBaseOverviewButton(ToolStripButton a)
     {
         EventHandler value = OnToolOverviewMenuClick;
         ToolStripButton tmp = ToolBaseOverviewToolStripButton;

@@ -44,13 +44,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual ToolStripButton GetSaveButton2()
+	internal virtual ToolStripButton FindInFilesButton()
 	{
 		return ToolStripButtonFindInFiles;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSaveButton2(ToolStripButton value)
+	internal virtual void FindInFilesButton(ToolStripButton value)
 	{
 		EventHandler value2 = toolStripMenuItemFindInFiles_Click;
 		if (ToolStripButtonFindInFiles != null)
@@ -136,101 +136,101 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual ToolStripLabel GetCursorLabel()
+	internal virtual ToolStripLabel ToolbarSpacer1()
 	{
 		return tbSplit1;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetCursorLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer1(ToolStripLabel value)
 	{
 		tbSplit1 = value;
 	}
 
-	internal virtual ToolStripLabel GetEncodingLabel()
+	internal virtual ToolStripLabel ToolbarSpacer2()
 	{
 		return tbSplit2;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetEncodingLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer2(ToolStripLabel value)
 	{
 		tbSplit2 = value;
 	}
 
-	internal virtual ToolStripLabel GetLineLabel()
+	internal virtual ToolStripLabel ToolbarSpacer3()
 	{
 		return tbSplit3;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetLineLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer3(ToolStripLabel value)
 	{
 		tbSplit3 = value;
 	}
 
-	internal virtual ToolStripLabel GetColumnLabel()
+	internal virtual ToolStripLabel ToolbarSpacer4()
 	{
 		return tbSplit4;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetColumnLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer4(ToolStripLabel value)
 	{
 		tbSplit4 = value;
 	}
 
-	internal virtual ToolStripLabel GetSplitLabel5()
+	internal virtual ToolStripLabel ToolbarSpacer5()
 	{
 		return tbSplit5;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSplitLabel5(ToolStripLabel value)
+	internal virtual void ToolbarSpacer5(ToolStripLabel value)
 	{
 		tbSplit5 = value;
 	}
 
-	internal virtual ToolStripLabel GetModifiedLabel()
+	internal virtual ToolStripLabel ToolbarSpacer6()
 	{
 		return tbSplit6;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetModifiedLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer6(ToolStripLabel value)
 	{
 		tbSplit6 = value;
 	}
 
-	internal virtual ToolStripLabel GetTotalLabel()
+	internal virtual ToolStripLabel ToolbarSpacer7()
 	{
 		return tbSplit7;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetTotalLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer7(ToolStripLabel value)
 	{
 		tbSplit7 = value;
 	}
 
-	internal virtual ToolStripLabel GetSelectionLabel()
+	internal virtual ToolStripLabel ToolbarSpacer8()
 	{
 		return tbSplit8;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSelectionLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer8(ToolStripLabel value)
 	{
 		tbSplit8 = value;
 	}
 
-	internal virtual ToolStripLabel GetZoomLabel()
+	internal virtual ToolStripLabel ToolbarSpacer9()
 	{
 		return tbSplit9;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetZoomLabel(ToolStripLabel value)
+	internal virtual void ToolbarSpacer9(ToolStripLabel value)
 	{
 		tbSplit9 = value;
 	}

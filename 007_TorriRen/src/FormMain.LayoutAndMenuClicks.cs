@@ -363,7 +363,7 @@ namespace TorriRen
 			}, null, null);
 			this.RowIndex = num;
 			this.VerticalLayoutMenuItem().Checked = (this.EditorSplitContainer().Orientation == Orientation.Vertical);
-			this.ToolbarButtonTwo().Checked = (this.EditorSplitContainer().Orientation != Orientation.Vertical);
+			this.HorizontalLayoutButton().Checked = (this.EditorSplitContainer().Orientation != Orientation.Vertical);
 			this.EditorOnlyMenuItem().Checked = false;
 		}
 
@@ -373,7 +373,7 @@ namespace TorriRen
 			this.EditorSplitContainer().Panel2Collapsed = true;
 			this.EditorOnlyMenuItem().Checked = true;
 			this.VerticalLayoutMenuItem().Checked = false;
-			this.ToolbarButtonTwo().Checked = false;
+			this.HorizontalLayoutButton().Checked = false;
 			if (this.FileListView().SelectedItems.Count == 1)
 			{
 				this.ActivateItem(this.FileListView().Items[this.GetListIndexByEditor(this.iSelected)].Index, true, true);

@@ -559,13 +559,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton36()
+        internal virtual global::System.Windows.Forms.ToolStripButton OpenButton()
         {
             return this.OpenToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton36(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void OpenButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnOpenFileClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -580,13 +580,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton37()
+        internal virtual global::System.Windows.Forms.ToolStripButton SaveButton()
         {
             return this.SaveToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton37(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void SaveButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnSearchClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -601,13 +601,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton38()
+        internal virtual global::System.Windows.Forms.ToolStripButton PrintButton()
         {
             return this.PrintToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton38(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void PrintButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(PrintWithDialog);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -622,13 +622,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton39()
+        internal virtual global::System.Windows.Forms.ToolStripButton CutButton()
         {
             return this.CutToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton39(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void CutButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnReloadConfig);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -643,13 +643,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton40()
+        internal virtual global::System.Windows.Forms.ToolStripButton CopyButton()
         {
             return this.CopyToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton40(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void CopyButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnApplyConfig);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -664,13 +664,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton41()
+        internal virtual global::System.Windows.Forms.ToolStripButton PasteButton()
         {
             return this.PasteToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton41(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void PasteButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnOpenEnvironment);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -685,13 +685,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton42()
+        internal virtual global::System.Windows.Forms.ToolStripButton HelpToolbarButton()
         {
             return this.HelpToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton42(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void HelpToolbarButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnExportClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -856,13 +856,13 @@ namespace TorriRen
             this.ViewToolStripMenuItem = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton53()
+        internal virtual global::System.Windows.Forms.ToolStripButton UndoButton()
         {
             return this.UndoToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton53(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void UndoButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnRefreshTooltips);
             global::System.EventHandler val2 = new global::System.EventHandler(OnRefreshTooltipLabel);
@@ -880,13 +880,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton54()
+        internal virtual global::System.Windows.Forms.ToolStripButton NewButton()
         {
             return this.NewToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton54(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void NewButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnResetFilter);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -901,13 +901,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton55()
+        internal virtual global::System.Windows.Forms.ToolStripButton SaveAsButton()
         {
             return this.SaveAsToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton55(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void SaveAsButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnNavigateForward2);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -922,13 +922,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton56()
+        internal virtual global::System.Windows.Forms.ToolStripButton FindButton()
         {
             return this.FindToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton56(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void FindButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnShowSearchDialog);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
@@ -943,13 +943,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton57()
+        internal virtual global::System.Windows.Forms.ToolStripButton RedoButton()
         {
             return this.RedoToolStripButton;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolButton57(global::System.Windows.Forms.ToolStripButton WithEventsValue)
+        internal virtual void RedoButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnRefreshStatus);
             global::System.EventHandler val2 = new global::System.EventHandler(OnRefreshTooltipText);
@@ -967,7 +967,7 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripButton ToolButton58()
+        internal virtual global::System.Windows.Forms.ToolStripButton RenamePositionsButton()
         {
             return this.RenamePositionsToolStripButton;
         }

@@ -216,13 +216,13 @@ namespace TorriRen
         }
 
         // View modes HMI / MIX / ASCII (list column 4): menu items and tool bar buttons.
-        internal virtual ToolStripButton GetInsertModeButton()
+        internal virtual ToolStripButton HmiViewButton()
         {
             return this.HmiViewToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void GetInsertModeButton(ToolStripButton a)
+        internal virtual void HmiViewButton(ToolStripButton a)
         {
             EventHandler value = OnMarkDoneClick;
             ToolStripButton tmp = this.HmiViewToolStripButton;

@@ -944,13 +944,13 @@ namespace TorriRen
         }
 
         // ASCII view button (MarkFailed)
-        internal virtual ToolStripButton GetColumnModeButton()
+        internal virtual ToolStripButton AsciiViewButton()
         {
             return AsciiViewToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void GetColumnModeButton(ToolStripButton a)
+        internal virtual void AsciiViewButton(ToolStripButton a)
         {
             EventHandler value = OnShowRecent;
             ToolStripButton tmp = AsciiViewToolStripButton;
@@ -968,13 +968,13 @@ namespace TorriRen
         }
 
         // Mixed view button (MarkInProgress)
-        internal virtual ToolStripButton GetOverwriteModeButton()
+        internal virtual ToolStripButton MixedViewButton()
         {
             return MixToolStripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void GetOverwriteModeButton(ToolStripButton a)
+        internal virtual void MixedViewButton(ToolStripButton a)
         {
             EventHandler value = OnSaveToolbarClick;
             ToolStripButton tmp = MixToolStripButton;

@@ -85,13 +85,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton GetOpenButton2()
+        internal virtual ToolStripButton NavigateBackwardButton()
         {
             return NavBwd;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetOpenButton(ToolStripButton value)
+        internal virtual void NavigateBackwardButton(ToolStripButton value)
         {
             EventHandler clickHandler = OnBackClick;
             ToolStripButton previous = NavBwd;
@@ -106,13 +106,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton GetSaveButton()
+        internal virtual ToolStripButton NavigateForwardButton()
         {
             return NavFwd;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSaveButton(ToolStripButton value)
+        internal virtual void NavigateForwardButton(ToolStripButton value)
         {
             EventHandler clickHandler = OnForwardClick;
             ToolStripButton previous = NavFwd;
@@ -565,13 +565,13 @@ namespace TorriRen
             ToolStripSeparator10 = value;
         }
 
-        internal virtual ToolStripButton GetCutButton()
+        internal virtual ToolStripButton EnvironmentButton()
         {
             return ToolStripButtonEnvironment;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetCutButton(ToolStripButton value)
+        internal virtual void EnvironmentButton(ToolStripButton value)
         {
             EventHandler clickHandler = OnFilterRefresh;
             ToolStripButton previous = ToolStripButtonEnvironment;
@@ -586,13 +586,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton GetCopyButton2()
+        internal virtual ToolStripButton LongTextEditorButton()
         {
             return ToolStripButtonLongtext;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetCopyButton2(ToolStripButton value)
+        internal virtual void LongTextEditorButton(ToolStripButton value)
         {
             EventHandler clickHandler = ActivateEditorWindow;
             ToolStripButton previous = ToolStripButtonLongtext;

@@ -645,12 +645,12 @@ namespace TorriRen
 
 		private void OnRefreshTooltipText(object sender, EventArgs e)
 		{
-			this.ToolButton57().ToolTipText = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "RedoHint", new object[0], null, null, null));
+			this.RedoButton().ToolTipText = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "RedoHint", new object[0], null, null, null));
 		}
 
 		private void OnRefreshTooltipLabel(object sender, EventArgs e)
 		{
-			this.ToolButton53().ToolTipText = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "UndoHint", new object[0], null, null, null));
+			this.UndoButton().ToolTipText = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "UndoHint", new object[0], null, null, null));
 		}
 
 		private void OnShowSearchClick(object sender, EventArgs e)

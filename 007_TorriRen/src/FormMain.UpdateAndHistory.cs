@@ -682,15 +682,15 @@ namespace TorriRen
 		{
 			try
 			{
-				this.GetSaveButton().Enabled = true;
-				this.GetOpenButton2().Enabled = true;
+				this.NavigateForwardButton().Enabled = true;
+				this.NavigateBackwardButton().Enabled = true;
 				if (this.RetryIndex <= 1)
 				{
-					this.GetOpenButton2().Enabled = false;
+					this.NavigateBackwardButton().Enabled = false;
 				}
 				if (this.RetryIndex > checked(this.Snippets.Count - 1))
 				{
-					this.GetSaveButton().Enabled = false;
+					this.NavigateForwardButton().Enabled = false;
 				}
 			}
 			catch (Exception ex)

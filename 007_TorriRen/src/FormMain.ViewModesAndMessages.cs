@@ -88,7 +88,7 @@ namespace TorriRen
 		{
 			try
 			{
-				this.GetInsertModeButton().Checked = false;
+				this.HmiViewButton().Checked = false;
 				bool flag = this.HasListItems(true);
 				if (flag)
 				{
@@ -127,9 +127,9 @@ namespace TorriRen
 							this.PosEnd = (int)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[1]), typeof(int));
 						}
 						this.busyFlags[this.iSelected] = false;
-						this.GetInsertModeButton().Checked = true;
-						this.GetOverwriteModeButton().Checked = false;
-						this.GetColumnModeButton().Checked = false;
+						this.HmiViewButton().Checked = true;
+						this.MixedViewButton().Checked = false;
+						this.AsciiViewButton().Checked = false;
 						this.ItemFlagged[this.iSelected] = false;
 						this.SetZoom(-1);
 					}
@@ -148,7 +148,7 @@ namespace TorriRen
 		{
 			try
 			{
-				this.GetOverwriteModeButton().Checked = false;
+				this.MixedViewButton().Checked = false;
 				bool flag = this.HasListItems(true);
 				if (flag)
 				{
@@ -187,9 +187,9 @@ namespace TorriRen
 							this.PosEnd = (int)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[1]), typeof(int));
 						}
 						this.busyFlags[this.iSelected] = false;
-						this.GetInsertModeButton().Checked = false;
-						this.GetOverwriteModeButton().Checked = true;
-						this.GetColumnModeButton().Checked = false;
+						this.HmiViewButton().Checked = false;
+						this.MixedViewButton().Checked = true;
+						this.AsciiViewButton().Checked = false;
 						this.ItemFlagged[this.iSelected] = false;
 						this.SetZoom(-1);
 					}
@@ -208,7 +208,7 @@ namespace TorriRen
 		{
 			try
 			{
-				this.GetColumnModeButton().Checked = false;
+				this.AsciiViewButton().Checked = false;
 				bool flag = this.HasListItems(true);
 				if (flag)
 				{
@@ -270,9 +270,9 @@ namespace TorriRen
 							this.PosEnd = (int)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array[1]), typeof(int));
 						}
 						this.busyFlags[this.iSelected] = false;
-						this.GetInsertModeButton().Checked = false;
-						this.GetOverwriteModeButton().Checked = false;
-						this.GetColumnModeButton().Checked = true;
+						this.HmiViewButton().Checked = false;
+						this.MixedViewButton().Checked = false;
+						this.AsciiViewButton().Checked = true;
 						this.ItemFlagged[this.iSelected] = true;
 						this.SetZoom(-1);
 					}

@@ -170,46 +170,46 @@ sealed class FormTranslator
         form.HelpMenuItem().Text = Translate(StringTable.axp(291657878), "", "", "", "");
         form.AboutMenuItem().Text = Translate(StringTable.axp(291657890), "", "", "", "");
         form.GetLicenceOverviewMenuItem().Text = Translate(StringTable.axp(291764830), "", "", "", "");
-        form.ToolButton54().Text = Translate(StringTable.axp(291658852), "", "", "", "");
-        form.ToolButton36().Text = Translate(StringTable.axp(291658867), "", "", "", "");
-        form.ToolButton37().Text = Translate(StringTable.axp(291658879), "", "", "", "");
-        form.ToolButton55().Text = Translate(StringTable.axp(291658763), "", "", "", "");
-        form.ToolButton38().Text = Translate(StringTable.axp(291659225), "", "", "", "");
-        form.ToolButton53().Text = Translate(StringTable.axp(291659170), "", "", "", "");
-        form.ToolButton57().Text = Translate(StringTable.axp(291659182), "", "", "", "");
-        form.GetOpenButton2().Text = Translate(StringTable.axp(291746538), "", "", "", "");
-        form.GetSaveButton().Text = Translate(StringTable.axp(291746469), "", "", "", "");
-        form.ToolButton39().Text = Translate(StringTable.axp(291659194), "", "", "", "");
-        form.ToolButton40().Text = Translate(StringTable.axp(291659073), "", "", "", "");
-        form.ToolButton41().Text = Translate(StringTable.axp(291659085), "", "", "", "");
-        form.ToolButton56().Text = Translate(StringTable.axp(291659116), "", "", "", "");
+        form.NewButton().Text = Translate(StringTable.axp(291658852), "", "", "", "");
+        form.OpenButton().Text = Translate(StringTable.axp(291658867), "", "", "", "");
+        form.SaveButton().Text = Translate(StringTable.axp(291658879), "", "", "", "");
+        form.SaveAsButton().Text = Translate(StringTable.axp(291658763), "", "", "", "");
+        form.PrintButton().Text = Translate(StringTable.axp(291659225), "", "", "", "");
+        form.UndoButton().Text = Translate(StringTable.axp(291659170), "", "", "", "");
+        form.RedoButton().Text = Translate(StringTable.axp(291659182), "", "", "", "");
+        form.NavigateBackwardButton().Text = Translate(StringTable.axp(291746538), "", "", "", "");
+        form.NavigateForwardButton().Text = Translate(StringTable.axp(291746469), "", "", "", "");
+        form.CutButton().Text = Translate(StringTable.axp(291659194), "", "", "", "");
+        form.CopyButton().Text = Translate(StringTable.axp(291659073), "", "", "", "");
+        form.PasteButton().Text = Translate(StringTable.axp(291659085), "", "", "", "");
+        form.FindButton().Text = Translate(StringTable.axp(291659116), "", "", "", "");
         form.CommentOutButton().Text = Translate(StringTable.axp(291659039), "", "", "", "");
         form.UncommentButton().Text = Translate(StringTable.axp(291659068), "", "", "", "");
-        form.ToolbarButtonTen().Text = Translate(StringTable.axp(291707665), "", "", "", "");
+        form.IndentCodeButton().Text = Translate(StringTable.axp(291707665), "", "", "", "");
         form.OpenCloseAllFoldsButton().Text = Translate(StringTable.axp(291658331), "", "", "", "");
         form.OpenCloseCurrentFoldButton().Text = Translate(StringTable.axp(291658356), "", "", "", "");
-        form.SixthButton().Text = Translate(StringTable.axp(291658259), "", "", "", "");
+        form.OpenCloseAllSpsFoldsButton().Text = Translate(StringTable.axp(291658259), "", "", "", "");
         form.FoldsProtectedButton().Text = Translate(StringTable.axp(291658291), "", "", "", "");
-        form.GetColumnModeButton().Text = Translate(StringTable.axp(291658691), "", "", "", "");
-        form.GetOverwriteModeButton().Text = Translate(StringTable.axp(291658705), "", "", "", "");
+        form.AsciiViewButton().Text = Translate(StringTable.axp(291658691), "", "", "", "");
+        form.MixedViewButton().Text = Translate(StringTable.axp(291658705), "", "", "", "");
         form.EditInlineFormButton().Text = Translate(StringTable.axp(291658664), "", "", "", "");
-        form.ToolButton58().Text = Translate(StringTable.axp(291658568), "", "", "", "");
-        form.FifthButton().Text = Translate(StringTable.axp(291658595), "", "", "", "");
-        form.ToolbarButtonEight().Text = Translate(StringTable.axp(291744191), "", "", "", "");
-        form.ToolbarButtonFourteen().Text = Translate(StringTable.axp(291658622), "", "", "", "");
+        form.RenamePositionsButton().Text = Translate(StringTable.axp(291658568), "", "", "", "");
+        form.RenamePdatButton().Text = Translate(StringTable.axp(291658595), "", "", "", "");
+        form.ReverseOrderButton().Text = Translate(StringTable.axp(291744191), "", "", "", "");
+        form.BulkEditButton().Text = Translate(StringTable.axp(291658622), "", "", "", "");
         form.CleanUpDatButton().Text = Translate(StringTable.axp(291658511), "", "", "", "");
         form.PointTransformationButton().Text = Translate(StringTable.axp(291744600), "", "", "", "");
-        form.ToolbarButtonTwelve().Text = Translate(StringTable.axp(291658527), "", "", "", "");
-        form.ToolbarButtonThirteen().Text = Translate(StringTable.axp(291734287), "", "", "", "");
-        form.ToolbarButtonFifteen().Text = Translate(StringTable.axp(291658550), "", "", "", "");
-        form.ToolbarButtonEleven().Text = Translate(StringTable.axp(291657930), "", "", "", "");
-        form.SeventhButton().Text = Translate(StringTable.axp(291657906), "", "", "", "");
+        form.MirrorPositionsButton().Text = Translate(StringTable.axp(291658527), "", "", "", "");
+        form.AdjustStButton().Text = Translate(StringTable.axp(291734287), "", "", "", "");
+        form.SortDatButton().Text = Translate(StringTable.axp(291658550), "", "", "", "");
+        form.ArrayWizardButton().Text = Translate(StringTable.axp(291657930), "", "", "", "");
+        form.ToolBaseOverviewButton().Text = Translate(StringTable.axp(291657906), "", "", "", "");
         form.ToolBaseOverviewMenuItem().Text = Translate(StringTable.axp(291657906), "", "", "", "");
-        form.GetCopyButton2().Text = Translate(StringTable.axp(291657948), "", "", "", "");
+        form.LongTextEditorButton().Text = Translate(StringTable.axp(291657948), "", "", "", "");
         form.FrameCalculatorButton().Text = Translate(StringTable.axp(291725327), "", "", "", "");
         form.ObjectBrowserButton().Text = Translate(StringTable.axp(291658634), "", "", "", "");
-        form.GetCutButton().Text = Translate(StringTable.axp(291705887), "", "", "", "");
-        form.ToolButton42().Text = Translate(StringTable.axp(291657878), "", "", "", "");
+        form.EnvironmentButton().Text = Translate(StringTable.axp(291705887), "", "", "", "");
+        form.HelpToolbarButton().Text = Translate(StringTable.axp(291657878), "", "", "", "");
         form.MenuItem44().Text = Translate(StringTable.axp(291658793), "", "", "", "");
         form.GetMyHmiDesignerMenuItem().Text = Translate(StringTable.axp(291657810), "", "", "", "");
         form.GetMyHmiButton().Text = Translate(StringTable.axp(291657810), "", "", "", "");
@@ -276,14 +276,14 @@ sealed class FormTranslator
         form.StatusLabel().Text = StringTable.axp(291658005) + Translate(StringTable.axp(291658017), "", "", "", "");
         form.FourthButton().Text = Translate(StringTable.axp(291708032), "", "", "", "");
         form.InlineFormSettingsMenuItem().Text = Translate(StringTable.axp(291658037), "", "", "", "");
-        form.FirstButton().Text = Translate(StringTable.axp(291653334), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
+        form.DonateButton().Text = Translate(StringTable.axp(291653334), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
         if (Operators.CompareString(CurrentLanguage, StringTable.axp(291720535), false) == 0)
         {
-            form.FirstButton().Image = (Image)LocalizedResources.GetBitmapResource034();
+            form.DonateButton().Image = (Image)LocalizedResources.GetBitmapResource034();
         }
         else
         {
-            form.FirstButton().Image = (Image)LocalizedResources.GetBitmapResource036();
+            form.DonateButton().Image = (Image)LocalizedResources.GetBitmapResource036();
         }
     }
 

@@ -190,7 +190,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             string dir = Path.GetDirectoryName(EditorHost.WriteProgram("fif", "DEF fif( )\r\n  counter = 1\r\nEND\r\n", "DEFDAT fif\r\nDECL INT counter=0\r\nENDDAT\r\n"));
-            form.GetSaveButton2().PerformClick();
+            form.FindInFilesButton().PerformClick();
             FormSearch search = AppGlobals.GetForms().GetFormSearch();
             try
             {
@@ -230,7 +230,7 @@ namespace TorriRen.Tests
             File.WriteAllText(Path.Combine(dir, "sub", "hit.src"), "DEF hit( )\r\n  counter = 1\r\nEND\r\n");
             // a .src that cannot be read (a link to nothing), beside the folder with the hit
             System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(dir, "gone") + "\" \"" + Path.Combine(dir, "broken.src") + "\"").WaitForExit();
-            form.GetSaveButton2().PerformClick();
+            form.FindInFilesButton().PerformClick();
             FormSearch search = AppGlobals.GetForms().GetFormSearch();
             search.SearchForCombo3().Text = "counter";
             search.DirectoryCombo().Text = dir;
@@ -250,7 +250,7 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             string dir = Path.GetDirectoryName(EditorHost.WriteProgram("fil", "DEF fil( )\r\n  x = counter\r\nEND\r\n", "DEFDAT fil\r\nENDDAT\r\n"));
-            form.GetSaveButton2().PerformClick();
+            form.FindInFilesButton().PerformClick();
             FormSearch search = AppGlobals.GetForms().GetFormSearch();
             search.SearchForCombo3().Text = "counter";
             search.DirectoryCombo().Text = dir;
