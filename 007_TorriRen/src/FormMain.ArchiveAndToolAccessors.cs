@@ -187,13 +187,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual Label StatusLabel3()
+        internal virtual Label ArchivePathLabel()
         {
             return this.LabelPathArchive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void StatusLabel2(Label a)
+        internal virtual void ArchivePathLabel(Label a)
         {
             this.LabelPathArchive = a;
         }

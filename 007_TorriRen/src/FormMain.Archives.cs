@@ -354,7 +354,7 @@ namespace TorriRen
                             File.Delete(str1 + "\\ACTPATH.CFG");
                             AppFileHelper.DeleteDirectoryTree(str1);
                             this.SetEditorEnabled(false);
-                            this.StatusLabel3().Text = string.Empty;
+                            this.ArchivePathLabel().Text = string.Empty;
                             foreach (TreeNode nee in this.NavigationTree().Nodes)
                             {
                                 object nodeTag = nee.Tag;

@@ -474,7 +474,7 @@ namespace TorriRen
         private void ShowNodePath(object sender, TreeViewEventArgs e)
         {
             var text = e.Node.FullPath;
-            StatusLabel3().Text = text;
+            ArchivePathLabel().Text = text;
             MenuEnabledDisableLibrary(true);
         }
 

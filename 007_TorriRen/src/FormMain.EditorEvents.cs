@@ -425,10 +425,10 @@ namespace TorriRen
 		}
 		private void ShowProgress(string text, int maximum)
 		{
-			FileEncoding = StatusLabel2().Text;
+			FileEncoding = StatusMessageLabel().Text;
 			ImageCache = StatusIconLabel().Image;
 			StatusIconLabel().Image = (Image)LocalizedResources.GetBitmapResource110();
-			StatusLabel2().Text = text;
+			StatusMessageLabel().Text = text;
 			ProgressBar().Maximum = maximum;
 			ProgressBar().Value = 0;
 			ProgressBar().Visible = true;
@@ -440,7 +440,7 @@ namespace TorriRen
 		}
 		private void HideProgress()
 		{
-			StatusLabel2().Text = FileEncoding;
+			StatusMessageLabel().Text = FileEncoding;
 			StatusIconLabel().Image = ImageCache;
 			ProgressBar().Visible = false;
 		}

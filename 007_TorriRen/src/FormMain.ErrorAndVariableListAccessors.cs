@@ -156,13 +156,13 @@ namespace TorriRen
         FlowLayoutPanel11 = a;
     }
 
-    internal virtual Label StatusLabel()
+    internal virtual Label AdvertisementLabel()
     {
         return lblAdvertisement;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void StatusLabel(Label a)
+    internal virtual void AdvertisementLabel(Label a)
     {
         EventHandler value = HideSecondaryPanel;
         Label tmp = lblAdvertisement;

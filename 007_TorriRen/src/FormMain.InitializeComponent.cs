@@ -64,7 +64,7 @@ namespace TorriRen
 			this.CloseMenuItem(new ToolStripMenuItem());
 			this.CloseAllMenuItem(new ToolStripMenuItem());
 			this.ProgressBar(new ToolStripProgressBar());
-			this.StatusLabel(new ToolStripStatusLabel());
+			this.StatusMessageLabel(new ToolStripStatusLabel());
 			this.ViewMenuItem(new ToolStripMenuItem());
 			this.UndoButton(new ToolStripButton());
 			this.NewButton(new ToolStripButton());
@@ -107,7 +107,7 @@ namespace TorriRen
 			this.GetPreviousStatusButton(new ToolStripStatusLabel());
 			this.GetNextStatusButton(new ToolStripStatusLabel());
 			this.StatusIconLabel(new ToolStripStatusLabel());
-			this.StatusLabel1(new ToolStripStatusLabel());
+			this.TimeLabel(new ToolStripStatusLabel());
 			this.PositionLabel(new ToolStripStatusLabel());
 			this.StatusTimer(new Timer(this.Components));
 			this.EditInlineFormButton(new ToolStripButton());
@@ -150,7 +150,7 @@ namespace TorriRen
 			this.CloseModuleMenuItem(new ToolStripMenuItem());
 			this.FileListCloseAllMenuItem(new ToolStripMenuItem());
 			this.FileListCloseModuleMenuItem(new ToolStripMenuItem());
-			this.CharIndexLabel(new ToolStripStatusLabel());
+			this.SelectionLengthLabel(new ToolStripStatusLabel());
 			this.GetStartupTimer(new Timer(this.Components));
 			this.WaitTimer(new Timer(this.Components));
 			this.MixedViewButton(new ToolStripButton());
@@ -186,7 +186,7 @@ namespace TorriRen
 			this.MainToolStrip(new ToolStrip());
 			this.ToolbarButtonThree(new ToolStripButton());
 			this.ToolbarButtonFour(new ToolStripButton());
-			this.StatusLabel2(new Label());
+			this.ArchivePathLabel(new Label());
 			this.ContextMenuOne(new ContextMenuStrip(this.Components));
 			this.MenuItemTwo(new ToolStripMenuItem());
 			this.SeparatorOne(new ToolStripSeparator());
@@ -358,7 +358,7 @@ namespace TorriRen
 			this.RobSimMenuItem(new ToolStripMenuItem());
 			this.MainSplitter(new SplitContainer());
 			this.FirstFlowPanel(new FlowLayoutPanel());
-			this.StatusLabel(new Label());
+			this.AdvertisementLabel(new Label());
 			this.SecondFlowPanel(new FlowLayoutPanel());
 			this.SidePanel(new Panel());
 			this.DonateButton(new ToolStripButton());

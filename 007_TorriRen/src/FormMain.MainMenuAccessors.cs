@@ -834,13 +834,13 @@ namespace TorriRen
             this.ToolStripProgressBar1 = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripStatusLabel StatusLabel2()
+        internal virtual global::System.Windows.Forms.ToolStripStatusLabel StatusMessageLabel()
         {
             return this.ToolStripStatusMsg;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void StatusLabel(global::System.Windows.Forms.ToolStripStatusLabel obj)
+        internal virtual void StatusMessageLabel(global::System.Windows.Forms.ToolStripStatusLabel obj)
         {
             this.ToolStripStatusMsg = obj;
         }

@@ -137,25 +137,25 @@ namespace TorriRen
             this.ToolStripStatusCursor = a;
         }
 
-        internal virtual ToolStripStatusLabel CharIndexLabel()
+        internal virtual ToolStripStatusLabel SelectionLengthLabel()
         {
             return this.ToolStripStatusSelLen;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void CharIndexLabel(ToolStripStatusLabel a)
+        internal virtual void SelectionLengthLabel(ToolStripStatusLabel a)
         {
             this.ToolStripStatusSelLen = a;
         }
 
         // Status bar: time, type icon and the two buttons that page through the messages.
-        internal virtual ToolStripStatusLabel StatusLabel1()
+        internal virtual ToolStripStatusLabel TimeLabel()
         {
             return this.ToolStripStatusTime;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void StatusLabel1(ToolStripStatusLabel a)
+        internal virtual void TimeLabel(ToolStripStatusLabel a)
         {
             this.ToolStripStatusTime = a;
         }

@@ -295,8 +295,8 @@ namespace TorriRen
 			if (Operators.CompareString(this.Rows[checked(this.SymbolCount + 1), 0], string.Empty, false) != 0)
 			{
 				this.SymbolCount = checked(this.SymbolCount + 1);
-				this.StatusLabel1().Text = this.Rows[this.SymbolCount, 0];
-				this.StatusLabel2().Text = this.Rows[this.SymbolCount, 2];
+				this.TimeLabel().Text = this.Rows[this.SymbolCount, 0];
+				this.StatusMessageLabel().Text = this.Rows[this.SymbolCount, 2];
 				string lhs = this.Rows[this.SymbolCount, 1];
 				if (Operators.CompareString(lhs, StringTable.Get(291724138), false) != 0)
 				{
@@ -346,7 +346,7 @@ namespace TorriRen
 				}
 				int lineNumber = Conversions.ToInteger(lineValue);
 				this.PositionLabel().Text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(global::FormTranslator.Translate(StringTable.Get(291706198), string.Empty, string.Empty, string.Empty, string.Empty) + StringTable.Get(291724062), Operators.AddObject(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, StringTable.Get(291750598), new object[0], null, null, null), 1)), StringTable.Get(291710242)), global::FormTranslator.Translate(StringTable.Get(291750613), string.Empty, string.Empty, string.Empty, string.Empty)), StringTable.Get(291724062)), NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, StringTable.Get(291750630), new object[0], null, null, null)));
-				this.CharIndexLabel().Text = Conversions.ToString(Operators.ConcatenateObject(global::FormTranslator.Translate(StringTable.Get(291732708), string.Empty, string.Empty, string.Empty, string.Empty) + StringTable.Get(291724062), NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, StringTable.Get(291726031), new object[0], null, null, null)));
+				this.SelectionLengthLabel().Text = Conversions.ToString(Operators.ConcatenateObject(global::FormTranslator.Translate(StringTable.Get(291732708), string.Empty, string.Empty, string.Empty, string.Empty) + StringTable.Get(291724062), NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, StringTable.Get(291726031), new object[0], null, null, null)));
 				if (!this.nEditorNoSelChange)
 				{
 					if (this.RecentCount != 0 && this.RecentCount != lineNumber)

@@ -104,8 +104,8 @@ namespace TorriRen
     {
       if (this.SymbolCount > 0)
         this.SymbolCount = checked (this.SymbolCount - 1);
-      this.StatusLabel1().Text = this.Rows[this.SymbolCount, 0];
-      this.StatusLabel2().Text = this.Rows[this.SymbolCount, 2];
+      this.TimeLabel().Text = this.Rows[this.SymbolCount, 0];
+      this.StatusMessageLabel().Text = this.Rows[this.SymbolCount, 2];
       string Left = this.Rows[this.SymbolCount, 1];
       if (Operators.CompareString(Left, StringTable.axp(291724138), false) == 0)
         this.StatusIconLabel().Image = (Image) LocalizedResources.GetBitmapResource063();

@@ -273,7 +273,7 @@ sealed class FormTranslator
         form.ColumnB().Text = Translate(StringTable.axp(291706198), "", "", "", "");
         form.ColumnC().Text = Translate(StringTable.axp(291706205), "", "", "", "");
         form.MenuItemG().Text = Translate(StringTable.axp(291657995), "", "", "", "");
-        form.StatusLabel().Text = StringTable.axp(291658005) + Translate(StringTable.axp(291658017), "", "", "", "");
+        form.AdvertisementLabel().Text = StringTable.axp(291658005) + Translate(StringTable.axp(291658017), "", "", "", "");
         form.FourthButton().Text = Translate(StringTable.axp(291708032), "", "", "", "");
         form.InlineFormSettingsMenuItem().Text = Translate(StringTable.axp(291658037), "", "", "", "");
         form.DonateButton().Text = Translate(StringTable.axp(291653334), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
