@@ -198,24 +198,24 @@ namespace TorriRen
             this.LabelPathArchive = a;
         }
 
-        internal virtual ContextMenuStrip ContextMenuOne()
+        internal virtual ContextMenuStrip ArchiveContextMenu()
         {
             return this.ContextMenuArchive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ContextMenuOne(ContextMenuStrip a)
+        internal virtual void ArchiveContextMenu(ContextMenuStrip a)
         {
             this.ContextMenuArchive = a;
         }
 
-        internal virtual ToolStripMenuItem MenuItemTwo()
+        internal virtual ToolStripMenuItem SaveArchiveMenuItem()
         {
             return this.SaveArchiveToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemTwo(ToolStripMenuItem a)
+        internal virtual void SaveArchiveMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(SaveArchiveMenu_Click);
             ToolStripMenuItem c = this.SaveArchiveToolStripMenuItem;
@@ -231,24 +231,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripSeparator SeparatorOne()
+        internal virtual ToolStripSeparator ArchiveMenuSeparator1()
         {
             return this.ToolStripMenuItem17Separator;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void SeparatorOne(ToolStripSeparator a)
+        internal virtual void ArchiveMenuSeparator1(ToolStripSeparator a)
         {
             this.ToolStripMenuItem17Separator = a;
         }
 
-        internal virtual ToolStripMenuItem MenuItemThree()
+        internal virtual ToolStripMenuItem CloseArchiveMenuItem()
         {
             return this.CloseArchiveToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemThree(ToolStripMenuItem a)
+        internal virtual void CloseArchiveMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(CloseArchiveMenu_Click);
             ToolStripMenuItem c = this.CloseArchiveToolStripMenuItem;
@@ -264,13 +264,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripSeparator SeparatorTwo()
+        internal virtual ToolStripSeparator ArchiveMenuSeparator2()
         {
             return this.ArchiveMenuSeparator;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void SeparatorTwo(ToolStripSeparator a)
+        internal virtual void ArchiveMenuSeparator2(ToolStripSeparator a)
         {
             this.ArchiveMenuSeparator = a;
         }
@@ -341,13 +341,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemFour()
+        internal virtual ToolStripMenuItem NewFileInArchiveMenuItem()
         {
             return this.NewFileInArchiveToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemFour(ToolStripMenuItem a)
+        internal virtual void NewFileInArchiveMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(NewFileInArchiveMenu_Click);
             ToolStripMenuItem toolStripMenuItem = NewFileInArchiveToolStripMenuItem;
@@ -363,13 +363,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemFive()
+        internal virtual ToolStripMenuItem DeleteFileFromArchiveMenuItem()
         {
             return this.RemoveInArchiveToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemFive(ToolStripMenuItem a)
+        internal virtual void DeleteFileFromArchiveMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(RemoveInArchiveMenu_Click);
             ToolStripMenuItem toolStripMenuItem = RemoveInArchiveToolStripMenuItem;
@@ -385,13 +385,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem MenuItemSix()
+        internal virtual ToolStripMenuItem NewFolderInArchiveMenuItem()
         {
             return this.NewFolderInArchiveToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemSix(ToolStripMenuItem a)
+        internal virtual void NewFolderInArchiveMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(NewFolderInArchiveMenu_Click);
             ToolStripMenuItem toolStripMenuItem = NewFolderInArchiveToolStripMenuItem;
@@ -473,24 +473,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual ContextMenuStrip ContextMenuTwo()
+        internal virtual ContextMenuStrip InlineFormListContextMenu()
         {
             return this.ContextMenuTpUser;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ContextMenuTwo(ContextMenuStrip a)
+        internal virtual void InlineFormListContextMenu(ContextMenuStrip a)
         {
             this.ContextMenuTpUser = a;
         }
 
-        internal virtual ToolStripMenuItem MenuItemEight()
+        internal virtual ToolStripMenuItem KfdFileMenuItem()
         {
             return this.KfdFileToolStripMenuItem;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemEight(ToolStripMenuItem a)
+        internal virtual void KfdFileMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(KfdFileMenu_Click);
             ToolStripMenuItem c = this.KfdFileToolStripMenuItem;
@@ -516,13 +516,13 @@ namespace TorriRen
             AppGlobals.GetForms().GetFormKfdAssistent().Show();
         }
 
-        internal virtual ToolStripMenuItem MenuItemNine()
+        internal virtual ToolStripMenuItem InlineFormListEditMenuItem()
         {
             return this.EditToolStripMenuItem1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItemNine(ToolStripMenuItem a)
+        internal virtual void InlineFormListEditMenuItem(ToolStripMenuItem a)
         {
             EventHandler b = new EventHandler(EditMenu_Click);
             ToolStripMenuItem c = this.EditToolStripMenuItem1;

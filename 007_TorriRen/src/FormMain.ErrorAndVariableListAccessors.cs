@@ -32,13 +32,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ContextMenuStrip ContextMenu()
+    internal virtual ContextMenuStrip MessageListContextMenu()
     {
         return cmsMsg;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ContextMenu(ContextMenuStrip a)
+    internal virtual void MessageListContextMenu(ContextMenuStrip a)
     {
         cmsMsg = a;
     }
@@ -77,24 +77,24 @@ namespace TorriRen
         pObjectBrowser = a;
     }
 
-    internal virtual ToolStripSeparator FirstSeparator()
+    internal virtual ToolStripSeparator ArchiveMenuSeparator3()
     {
         return ToolStripMenuItem3Separator;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FirstSeparator(ToolStripSeparator a)
+    internal virtual void ArchiveMenuSeparator3(ToolStripSeparator a)
     {
         ToolStripMenuItem3Separator = a;
     }
 
-    internal virtual ToolStripMenuItem MenuItemE()
+    internal virtual ToolStripMenuItem SearchInArchiveMenuItem()
     {
         return SearchInArchiveToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemE(ToolStripMenuItem a)
+    internal virtual void SearchInArchiveMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = UpdateTitleFromSelection;
         ToolStripMenuItem tmp = SearchInArchiveToolStripMenuItem;
@@ -434,13 +434,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemY()
+    internal virtual ToolStripMenuItem AddFilesToArchiveMenuItem()
     {
         return RefreshFolderToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemY(ToolStripMenuItem a)
+    internal virtual void AddFilesToArchiveMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnRefreshClick2;
         ToolStripMenuItem tmp = RefreshFolderToolStripMenuItem;
@@ -538,24 +538,24 @@ namespace TorriRen
         colErrCol = a;
     }
 
-    internal virtual ContextMenuStrip SecondContextMenu()
+    internal virtual ContextMenuStrip ErrorListContextMenu()
     {
         return cmsErrors;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SecondContextMenu(ContextMenuStrip a)
+    internal virtual void ErrorListContextMenu(ContextMenuStrip a)
     {
         cmsErrors = a;
     }
 
-    internal virtual ToolStripMenuItem MenuItemG()
+    internal virtual ToolStripMenuItem JumpToErrorMenuItem()
     {
         return tsmGoToError;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemG(ToolStripMenuItem a)
+    internal virtual void JumpToErrorMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnListItemOpenClick;
         ToolStripMenuItem tmp = tsmGoToError;
@@ -809,13 +809,13 @@ namespace TorriRen
         ToolStripMenuItem16Separator = a;
     }
 
-    internal virtual ToolStripMenuItem MenuItemV()
+    internal virtual ToolStripMenuItem OpenFolderInExplorerMenuItem()
     {
         return OpenFolderInExplorerToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemV(ToolStripMenuItem a)
+    internal virtual void OpenFolderInExplorerMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnOpenNodeClick;
         ToolStripMenuItem tmp = OpenFolderInExplorerToolStripMenuItem;
@@ -966,13 +966,13 @@ namespace TorriRen
         btnStop1 = a;
     }
 
-    internal virtual ToolStripMenuItem MenuItemC()
+    internal virtual ToolStripMenuItem FindAllReferencesMenuItem()
     {
         return SearchAllReferencesToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemC(ToolStripMenuItem a)
+    internal virtual void FindAllReferencesMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = FindReferencesClick;
         ToolStripMenuItem tmp = SearchAllReferencesToolStripMenuItem;
@@ -989,13 +989,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemI()
+    internal virtual ToolStripMenuItem FileListOpenFolderInExplorerMenuItem()
     {
         return OpenFolderInExplorerToolStripMenuItem1;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemI(ToolStripMenuItem a)
+    internal virtual void FileListOpenFolderInExplorerMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnShowFileInExplorerClick;
         ToolStripMenuItem tmp = OpenFolderInExplorerToolStripMenuItem1;

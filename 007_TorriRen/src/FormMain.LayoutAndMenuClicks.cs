@@ -68,11 +68,11 @@ namespace TorriRen
 			this.ToolbarButtonFive().Enabled = enableItem;
 			this.ToolbarButtonSeven().Enabled = enableItem;
 			this.ToolbarButtonSix().Enabled = enableItem;
-			this.MenuItemTwo().Enabled = enableItem;
-			this.MenuItemThree().Enabled = enableItem;
-			this.MenuItemFour().Enabled = enableItem;
-			this.MenuItemFive().Enabled = enableItem;
-			this.MenuItemSix().Enabled = enableItem;
+			this.SaveArchiveMenuItem().Enabled = enableItem;
+			this.CloseArchiveMenuItem().Enabled = enableItem;
+			this.NewFileInArchiveMenuItem().Enabled = enableItem;
+			this.DeleteFileFromArchiveMenuItem().Enabled = enableItem;
+			this.NewFolderInArchiveMenuItem().Enabled = enableItem;
 			this.ThirdButton().Enabled = enableItem;
 		}
 

@@ -706,24 +706,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual global::System.Windows.Forms.ContextMenuStrip ItemContextMenu()
+        internal virtual global::System.Windows.Forms.ContextMenuStrip FileListContextMenu()
         {
             return this.FileContextMenuStrip;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ItemContextMenu(global::System.Windows.Forms.ContextMenuStrip obj)
+        internal virtual void FileListContextMenu(global::System.Windows.Forms.ContextMenuStrip obj)
         {
             this.FileContextMenuStrip = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem44()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem FileListCloseMenuItem()
         {
             return this.CloseToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem44(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void FileListCloseMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnCloseButtonClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
@@ -749,13 +749,13 @@ namespace TorriRen
             this.PropertiesToolStripSeparator = obj;
         }
 
-        internal virtual global::System.Windows.Forms.ToolStripMenuItem MenuItem46()
+        internal virtual global::System.Windows.Forms.ToolStripMenuItem FileListFileAttributesMenuItem()
         {
             return this.PropertiesToolStripMenuItem;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MenuItem46(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
+        internal virtual void FileListFileAttributesMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
             global::System.EventHandler val = new global::System.EventHandler(OnSettingsClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;

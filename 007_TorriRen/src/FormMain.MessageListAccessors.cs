@@ -29,13 +29,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripMenuItem GetMainMenuItem()
+        internal virtual ToolStripMenuItem GoToDefinitionMenuItem()
         {
             return GoToDeclarationToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetMainMenuItem(ToolStripMenuItem value)
+        internal virtual void GoToDefinitionMenuItem(ToolStripMenuItem value)
         {
             EventHandler clickHandler = OnGoToDeclarationClick;
             ToolStripMenuItem previous = GoToDeclarationToolStripMenuItem;
@@ -50,13 +50,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripSeparator GetTopSeparator()
+        internal virtual ToolStripSeparator EditorMenuSeparator2()
         {
             return ToolStripSeparator8;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetTopSeparator(ToolStripSeparator value)
+        internal virtual void EditorMenuSeparator2(ToolStripSeparator value)
         {
             ToolStripSeparator8 = value;
         }
@@ -533,13 +533,13 @@ namespace TorriRen
             ColumnHeader14 = value;
         }
 
-        internal virtual ToolStripMenuItem GetSaveMenuItem()
+        internal virtual ToolStripMenuItem SetAsActiveEnvironmentMenuItem()
         {
             return SetAsActiveEnvironmentToolStripMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSaveMenuItem(ToolStripMenuItem value)
+        internal virtual void SetAsActiveEnvironmentMenuItem(ToolStripMenuItem value)
         {
             EventHandler clickHandler = OnTreeSelectionChanged;
             ToolStripMenuItem previous = SetAsActiveEnvironmentToolStripMenuItem;
@@ -554,13 +554,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripSeparator GetSaveSeparator()
+        internal virtual ToolStripSeparator ArchiveMenuSeparator4()
         {
             return ToolStripSeparator10;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSaveSeparator(ToolStripSeparator value)
+        internal virtual void ArchiveMenuSeparator4(ToolStripSeparator value)
         {
             ToolStripSeparator10 = value;
         }

@@ -252,7 +252,7 @@ namespace TorriRen
 			this.ErrorLines[2] = e.Item.SubItems[2].Text;
 			this.ErrorLines[3] = e.Item.SubItems[3].Text;
 			this.ErrorLines[4] = e.Item.SubItems[4].Text;
-			this.MenuItemEight().Text = StringTable.Get(291705562) + Path.GetFileName(this.ErrorLines[1]) + StringTable.Get(291705554);
+			this.KfdFileMenuItem().Text = StringTable.Get(291705562) + Path.GetFileName(this.ErrorLines[1]) + StringTable.Get(291705554);
 		}
 
 		private void OnOpenFile(object sender, MouseEventArgs e)

@@ -84,13 +84,13 @@ namespace TorriRen
 			}
 		}
 
-		internal virtual ToolStripSeparator GetSeparator29()
+		internal virtual ToolStripSeparator EditorMenuSeparator3()
 		{
 			return this.ToolStripMenuItem29Separator;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		internal virtual void SetSeparator29(ToolStripSeparator value)
+		internal virtual void EditorMenuSeparator3(ToolStripSeparator value)
 		{
 			this.ToolStripMenuItem29Separator = value;
 		}

@@ -32,7 +32,7 @@ namespace TorriRen.Tests
             Assert.Equal(editor.File, error.SubItems[4].Text);
             editor.Select(0, 0);
             error.Selected = true;
-            form.MenuItemG().PerformClick();
+            form.JumpToErrorMenuItem().PerformClick();
             Assert.Equal(3, editor.GetLineFromCharIndex(editor.SelectionStart));
             Assert.Equal("4", error.SubItems[1].Text);
 

@@ -46,8 +46,8 @@ namespace TorriRen.Tests
                 (form.EditorCutMenuItem(), "Cu&t"), (form.EditorCopyMenuItem(), "&Copy"), (form.EditorPasteMenuItem(), "&Paste"),
                 (form.NavigateBackwardMenuItem(), "Navigate backward"), (form.NavigateForwardMenuItem(), "Navigate forward"), (form.ZoomInMenuItem(), "Zoom in"),
                 (form.GetNewButton(), "Refresh"), (form.GetDeleteButton(), "Delete"), (form.FourthButton(), "Inline form settings"),
-                (form.MenuItemY(), "Add files to archive"), (form.GetSaveMenuItem(), "Set as active environment"),
-                (form.MenuItemEight(), "KFD file"), (form.MenuItemNine(), "&Edit"),
+                (form.AddFilesToArchiveMenuItem(), "Add files to archive"), (form.SetAsActiveEnvironmentMenuItem(), "Set as active environment"),
+                (form.KfdFileMenuItem(), "KFD file"), (form.InlineFormListEditMenuItem(), "&Edit"),
                 (form.DeleteAllItem(), "Delete all"), (form.GetSecondResultColumn(), "Time"),
             };
             void AllShown()

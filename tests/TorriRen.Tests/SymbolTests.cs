@@ -196,7 +196,7 @@ namespace TorriRen.Tests
             Caret(form, src, src.Text.IndexOf("mycol = #red") + 2);
 
             Assert.Equal("mycol", form.GetWordAt(EditorHost.Field<int>(form, "iSelected")));
-            form.GetMainMenuItem().PerformClick();
+            form.GoToDefinitionMenuItem().PerformClick();
 
             Assert.Same(dat, FormMain.Editor[EditorHost.Field<int>(form, "iSelected")]);
             Assert.Equal(dat.Text.IndexOf("mycol=#red"), dat.SelectionStart);
@@ -214,7 +214,7 @@ namespace TorriRen.Tests
             RichTextBoxEx src = Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.src"));
             Caret(form, src, src.Text.IndexOf("mycol = #red") + 2);
 
-            form.MenuItemC().PerformClick();
+            form.FindAllReferencesMenuItem().PerformClick();
             FormFindResult found = Application.OpenForms.OfType<FormFindResult>().Last();
             while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(found, "_searchWorker").IsBusy)
                 Application.DoEvents();
@@ -253,7 +253,7 @@ namespace TorriRen.Tests
         static RichTextBoxEx Definition(FormMain form, RichTextBoxEx editor, string at)
         {
             Caret(form, Open(form, editor.File), editor.Text.IndexOf(at) + 1);
-            form.GetMainMenuItem().PerformClick();
+            form.GoToDefinitionMenuItem().PerformClick();
             return (RichTextBoxEx)FormMain.Editor[EditorHost.Field<int>(form, "iSelected")];
         }
 
@@ -261,7 +261,7 @@ namespace TorriRen.Tests
         static string[] References(FormMain form, RichTextBoxEx editor, string at, string dir)
         {
             Caret(form, editor, editor.Text.IndexOf(at) + 1);
-            form.MenuItemC().PerformClick();
+            form.FindAllReferencesMenuItem().PerformClick();
             FormFindResult found = Application.OpenForms.OfType<FormFindResult>().Last();
             while (EditorHost.Field<System.ComponentModel.BackgroundWorker>(found, "_searchWorker").IsBusy)
                 Application.DoEvents();

@@ -56,7 +56,7 @@ namespace TorriRen.Tests
             }
 
             ProjectTests.AnswerNextDialog("Button2");
-            form.MenuItemEight().PerformClick();
+            form.KfdFileMenuItem().PerformClick();
             Assert.Equal(2, AppGlobals.GetForms().GetFormKfdDialog().iAnswer);
         }
     }
