@@ -175,7 +175,7 @@ namespace TorriRen
                     }, null, null, null));
                     this.RedoButton().ToolTipText = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "RedoHint", new object[] {
                     }, null, null, null));
-                    if (this.GetCopyButton().Checked)
+                    if (this.BrowseToButton().Checked)
                     {
                         Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "PathForOpenCode", new object[] {
                             true }, null, null);

@@ -90,13 +90,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual TableLayoutPanel LayoutPanel()
+        internal virtual TableLayoutPanel RobotsLayoutPanel()
         {
             return this.TableLayoutPanel1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void LayoutPanel(TableLayoutPanel a)
+        internal virtual void RobotsLayoutPanel(TableLayoutPanel a)
         {
             this.TableLayoutPanel1 = a;
         }
@@ -132,24 +132,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStrip MainToolStrip2()
+        internal virtual ToolStrip ArchiveToolStrip()
         {
             return this.ToolStrip2;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MainToolStrip(ToolStrip a)
+        internal virtual void ArchiveToolStrip(ToolStrip a)
         {
             this.ToolStrip2 = a;
         }
 
-        internal virtual ToolStripButton ToolbarButtonThree()
+        internal virtual ToolStripButton SaveArchiveButton()
         {
             return this.ToolStripButtonSaveArchive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonThree(ToolStripButton a)
+        internal virtual void SaveArchiveButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(SaveArchive_Click);
             ToolStripButton toolStripButton = ToolStripButtonSaveArchive;
@@ -165,13 +165,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonFour()
+        internal virtual ToolStripButton CloseArchiveButton()
         {
             return this.ToolStripButtonCloseArchive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonFour(ToolStripButton a)
+        internal virtual void CloseArchiveButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(CloseArchive_Click);
             ToolStripButton toolStripButton = ToolStripButtonCloseArchive;
@@ -275,13 +275,13 @@ namespace TorriRen
             this.ArchiveMenuSeparator = a;
         }
 
-        internal virtual ToolStripButton ToolbarButtonFive()
+        internal virtual ToolStripButton NewFileInArchiveButton()
         {
             return this.ToolStripButtonNewFileArchive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonFive(ToolStripButton a)
+        internal virtual void NewFileInArchiveButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(NewFileInArchive_Click);
             ToolStripButton toolStripButton = ToolStripButtonNewFileArchive;
@@ -297,13 +297,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonSix()
+        internal virtual ToolStripButton DeleteFileFromArchiveButton()
         {
             return this.ToolStripButtonDeleteFileArchive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonSix(ToolStripButton a)
+        internal virtual void DeleteFileFromArchiveButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(DeleteFileInArchive_Click);
             ToolStripButton toolStripButton = ToolStripButtonDeleteFileArchive;
@@ -319,13 +319,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonSeven()
+        internal virtual ToolStripButton NewFolderInArchiveButton()
         {
             return this.ToolStripButtonNewFolderArchive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonSeven(ToolStripButton a)
+        internal virtual void NewFolderInArchiveButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(NewFolderInArchive_Click);
             ToolStripButton toolStripButton = ToolStripButtonNewFolderArchive;
@@ -451,13 +451,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton ToolbarButtonNine()
+        internal virtual ToolStripButton RobSimButton()
         {
             return this.tsbRobSim;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ToolbarButtonNine(ToolStripButton a)
+        internal virtual void RobSimButton(ToolStripButton a)
         {
             EventHandler b = new EventHandler(OnCheckConnectionClicked);
             ToolStripButton toolStripButton = tsbRobSim;

@@ -194,7 +194,7 @@ namespace TorriRen
 				checked {
 					string text;
 					string text2;
-					if (GetOpenButton().Checked) {
+					if (NewFolderButton().Checked) {
 						text = "<cj>";
 						text2 = "<ck>";
 					}

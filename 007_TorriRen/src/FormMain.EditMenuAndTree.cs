@@ -416,14 +416,14 @@ namespace TorriRen
             try
             {
                 var fullPath = e.Node.FullPath.Replace(" | ", "\\");
-                GetStatusLabel().Text = fullPath;
+                ComputerPathLabel().Text = fullPath;
                 if (e.Node.SelectedImageIndex > 4)
                 {
-                    GetOpenButton().Enabled = true;
+                    NewFolderButton().Enabled = true;
                 }
                 else
                 {
-                    GetOpenButton().Enabled = false;
+                    NewFolderButton().Enabled = false;
                 }
 
                 if (e.Node.SelectedImageIndex < 6)

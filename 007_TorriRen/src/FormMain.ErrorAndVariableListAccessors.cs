@@ -235,24 +235,24 @@ namespace TorriRen
         ListView2 = a;
     }
 
-    internal virtual ToolStrip MainToolStrip3()
+    internal virtual ToolStrip RobotsToolStrip()
     {
         return ToolStrip4;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MainToolStrip3(ToolStrip a)
+    internal virtual void RobotsToolStrip(ToolStrip a)
     {
         ToolStrip4 = a;
     }
 
-    internal virtual ToolStripSeparator SecondSeparator()
+    internal virtual ToolStripSeparator RobotsToolStripSeparator1()
     {
         return ToolStripSeparator13;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SecondSeparator(ToolStripSeparator a)
+    internal virtual void RobotsToolStripSeparator1(ToolStripSeparator a)
     {
         ToolStripSeparator13 = a;
     }
@@ -308,13 +308,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripButton SecondButton()
+    internal virtual ToolStripButton ImportProjectButton()
     {
         return btnAddRobot;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SecondButton(ToolStripButton a)
+    internal virtual void ImportProjectButton(ToolStripButton a)
     {
         EventHandler value = OnImportClicked;
         ToolStripButton tmp = btnAddRobot;
@@ -331,24 +331,24 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripSeparator FourthSeparator()
+    internal virtual ToolStripSeparator RobotsToolStripSeparator2()
     {
         return ToolStripSeparator15;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FourthSeparator(ToolStripSeparator a)
+    internal virtual void RobotsToolStripSeparator2(ToolStripSeparator a)
     {
         ToolStripSeparator15 = a;
     }
 
-    internal virtual ToolStripButton ThirdButton()
+    internal virtual ToolStripButton OptionPackagesButton()
     {
         return btnAddKop;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ThirdButton(ToolStripButton a)
+    internal virtual void OptionPackagesButton(ToolStripButton a)
     {
         EventHandler value = OnProjectSettingsClick;
         ToolStripButton tmp = btnAddKop;
@@ -365,13 +365,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripSplitButton MainSplitButton()
+    internal virtual ToolStripSplitButton OpenArchiveSplitButton()
     {
         return btnOpenArchiveRobot;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MainSplitButton(ToolStripSplitButton a)
+    internal virtual void OpenArchiveSplitButton(ToolStripSplitButton a)
     {
         EventHandler value = OnOpenFilesClick;
         ToolStripSplitButton tmp = btnOpenArchiveRobot;
@@ -388,13 +388,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemW()
+    internal virtual ToolStripMenuItem OpenArchiveMenuItem()
     {
         return OpenArchiveToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemW(ToolStripMenuItem a)
+    internal virtual void OpenArchiveMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnOpenFilesClick;
         ToolStripMenuItem tmp = OpenArchiveToolStripMenuItem;
@@ -411,13 +411,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ToolStripMenuItem MenuItemX()
+    internal virtual ToolStripMenuItem OpenFolderMenuItem()
     {
         return OpenFolderToolStripMenuItem;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MenuItemX(ToolStripMenuItem a)
+    internal virtual void OpenFolderMenuItem(ToolStripMenuItem a)
     {
         EventHandler value = OnBrowseFolderClick;
         ToolStripMenuItem tmp = OpenFolderToolStripMenuItem;
@@ -878,90 +878,90 @@ namespace TorriRen
         }
     }
 
-    internal virtual TableLayoutPanel LayoutSecondary()
+    internal virtual TableLayoutPanel RobSimLayoutPanel()
     {
         return TableLayoutPanel3;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void LayoutSecondary(TableLayoutPanel a)
+    internal virtual void RobSimLayoutPanel(TableLayoutPanel a)
     {
         TableLayoutPanel3 = a;
     }
 
-    internal virtual FlowLayoutPanel ThirdFlowPanelB()
+    internal virtual FlowLayoutPanel RobSimFlowPanel()
     {
         return FlowLayoutPanel14;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ThirdFlowPanelB(FlowLayoutPanel a)
+    internal virtual void RobSimFlowPanel(FlowLayoutPanel a)
     {
         FlowLayoutPanel14 = a;
     }
 
-    internal virtual Button ActionButton()
+    internal virtual Button CompileButton()
     {
         return btnCompile1;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ActionButton(Button a)
+    internal virtual void CompileButton(Button a)
     {
         btnCompile1 = a;
     }
 
-    internal virtual Krc4Label FirstKrcLabel()
+    internal virtual Krc4Label SubmitLabel()
     {
         return lblSubmit1;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FirstKrcLabel(Krc4Label a)
+    internal virtual void SubmitLabel(Krc4Label a)
     {
         lblSubmit1 = a;
     }
 
-    internal virtual Krc4Label SecondKrcLabel()
+    internal virtual Krc4Label DrivesLabel()
     {
         return lblDrives1;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SecondKrcLabel(Krc4Label a)
+    internal virtual void DrivesLabel(Krc4Label a)
     {
         lblDrives1 = a;
     }
 
-    internal virtual Krc4Label ThirdKrcLabel()
+    internal virtual Krc4Label RobotLabel()
     {
         return lblRob1;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ThirdKrcLabel(Krc4Label a)
+    internal virtual void RobotLabel(Krc4Label a)
     {
         lblRob1 = a;
     }
 
-    internal virtual Button CancelButton()
+    internal virtual Button StartButton()
     {
         return btnStart1;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void CancelButton(Button a)
+    internal virtual void StartButton(Button a)
     {
         btnStart1 = a;
     }
 
-    internal virtual Button OkButton()
+    internal virtual Button StopButton()
     {
         return btnStop1;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void OkButton(Button a)
+    internal virtual void StopButton(Button a)
     {
         btnStop1 = a;
     }

@@ -420,12 +420,12 @@ namespace TorriRen
                 }
                 if (!Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(Editor[iSelected], null, global::StringTable.GetString(291733500), new object[0], null, null, null), string.Empty, TextCompare: false))
                 {
-                    if (GetOpenButton().Checked)
+                    if (NewFolderButton().Checked)
                     {
                         NewLateBinding.LateSet(Editor[iSelected], null, global::StringTable.GetString(291713359), new object[1] { false }, null, null);
                     }
                     NewLateBinding.LateSet(Editor[iSelected], null, global::StringTable.GetString(291707086), new object[1] { FormatFoldedText(array, num2, num5, false, string.Empty) }, null, null);
-                    if (GetOpenButton().Checked)
+                    if (NewFolderButton().Checked)
                     {
                         NewLateBinding.LateSet(Editor[iSelected], null, global::StringTable.GetString(291713359), new object[1] { true }, null, null);
                     }

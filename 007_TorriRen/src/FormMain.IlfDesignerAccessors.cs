@@ -235,13 +235,13 @@ public partial class FormMain : Form
 		tbSplit9 = value;
 	}
 
-	internal virtual Label GetTabTitleLabel()
+	internal virtual Label ComputerLabel()
 	{
 		return lblComputer;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetTabTitleLabel(Label value)
+	internal virtual void ComputerLabel(Label value)
 	{
 		EventHandler value2 = lblComputer_Click;
 		EventHandler value3 = Label_MouseEnter;
@@ -263,24 +263,24 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual FlowLayoutPanel GetTabStrip()
+	internal virtual FlowLayoutPanel ComputerLabelPanel()
 	{
 		return FlowLayoutPanel1;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetTabStrip(FlowLayoutPanel value)
+	internal virtual void ComputerLabelPanel(FlowLayoutPanel value)
 	{
 		FlowLayoutPanel1 = value;
 	}
 
-	internal virtual Label GetCloseTabLabel()
+	internal virtual Label RobotsLabel()
 	{
 		return lblRobots;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetCloseTabLabel(Label value)
+	internal virtual void RobotsLabel(Label value)
 	{
 		EventHandler value2 = lblRobots_Click;
 		EventHandler value3 = Label_MouseEnter;
@@ -302,13 +302,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual FlowLayoutPanel GetTabHeaderPanel()
+	internal virtual FlowLayoutPanel RobotsLabelPanel()
 	{
 		return FlowLayoutPanel2;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetTabHeaderPanel(FlowLayoutPanel value)
+	internal virtual void RobotsLabelPanel(FlowLayoutPanel value)
 	{
 		FlowLayoutPanel2 = value;
 	}
@@ -324,13 +324,13 @@ public partial class FormMain : Form
 		FlowLayoutPanel3 = value;
 	}
 
-	internal virtual Panel GetMainPanel()
+	internal virtual Panel ComputerPanel()
 	{
 		return pComputer;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetMainPanel(Panel value)
+	internal virtual void ComputerPanel(Panel value)
 	{
 		pComputer = value;
 	}
@@ -346,24 +346,24 @@ public partial class FormMain : Form
 		TableLayoutPanel2 = value;
 	}
 
-	internal virtual ToolStrip GetMainToolStrip()
+	internal virtual ToolStrip ComputerToolStrip()
 	{
 		return ToolStrip1;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetMainToolStrip(ToolStrip value)
+	internal virtual void ComputerToolStrip(ToolStrip value)
 	{
 		ToolStrip1 = value;
 	}
 
-	internal virtual ToolStripComboBox GetEncodingSelector()
+	internal virtual ToolStripComboBox FilePatternComboBox()
 	{
 		return ToolStripComboPattern;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetEncodingSelector(ToolStripComboBox value)
+	internal virtual void FilePatternComboBox(ToolStripComboBox value)
 	{
 		EventHandler value2 = ToolStripComboPattern_SelectedIndexChanged;
 		ToolStripComboBox toolStripComboBox = ToolStripComboPattern;
@@ -379,13 +379,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual ToolStripButton GetNewButton()
+	internal virtual ToolStripButton RefreshButton()
 	{
 		return ToolStripButtonRefresh;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetNewButton(ToolStripButton value)
+	internal virtual void RefreshButton(ToolStripButton value)
 	{
 		EventHandler value2 = ToolStripButtonRefresh_Click;
 		ToolStripButton toolStripButton = ToolStripButtonRefresh;
@@ -401,13 +401,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual ToolStripButton GetOpenButton()
+	internal virtual ToolStripButton NewFolderButton()
 	{
 		return ToolStripButtonFolderNew;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetOpenButton2(ToolStripButton value)
+	internal virtual void NewFolderButton(ToolStripButton value)
 	{
 		EventHandler value2 = ToolStripButtonFolderNew_Click;
 		ToolStripButton toolStripButton = ToolStripButtonFolderNew;
@@ -445,13 +445,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual ToolStripButton GetCopyButton()
+	internal virtual ToolStripButton BrowseToButton()
 	{
 		return ToolStripButtonBrowseTo;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetCopyButton(ToolStripButton value)
+	internal virtual void BrowseToButton(ToolStripButton value)
 	{
 		EventHandler value2 = ToolStripButtonBrowseTo_Click;
 		ToolStripButton toolStripButton = ToolStripButtonBrowseTo;
@@ -467,13 +467,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual Label GetStatusLabel()
+	internal virtual Label ComputerPathLabel()
 	{
 		return LabelPath;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetPathLabel(Label value)
+	internal virtual void ComputerPathLabel(Label value)
 	{
 		LabelPath = value;
 	}
@@ -509,13 +509,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual Panel GetExplorerPanel()
+	internal virtual Panel RobotsPanel()
 	{
 		return pRobots;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetExplorerPanel(Panel value)
+	internal virtual void RobotsPanel(Panel value)
 	{
 		pRobots = value;
 	}

@@ -64,7 +64,7 @@ namespace TorriRen
                         NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291713359), new object[] { false }, null, null);
                         NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291707086), new object[] { FormatFoldedText(tempSplitStrings, 0, 0, true, string.Empty) }, null, null);
 
-                        if (GetOpenButton().Checked == true)
+                        if (NewFolderButton().Checked == true)
                         {
                             NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291713359), new object[] { true }, null, null);
                         }
@@ -720,7 +720,7 @@ namespace TorriRen
                 NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291713359), new object[] { false }, null, null);
                 NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291707086), new object[] { FormatFoldedText(tempSplitArrayString, 0, 0, true, string.Empty) }, null, null);
 
-                if (GetOpenButton().Checked == true)
+                if (NewFolderButton().Checked == true)
                 {
                     NewLateBinding.LateSet(Editor[iSelected], null, StringTable.Get(291713359), new object[] { true }, null, null);
                 }

@@ -63,17 +63,17 @@ namespace TorriRen
 
 		private void vEnableMenus(bool enableItem)
 		{
-			this.ToolbarButtonFour().Enabled = enableItem;
-			this.ToolbarButtonThree().Enabled = enableItem;
-			this.ToolbarButtonFive().Enabled = enableItem;
-			this.ToolbarButtonSeven().Enabled = enableItem;
-			this.ToolbarButtonSix().Enabled = enableItem;
+			this.CloseArchiveButton().Enabled = enableItem;
+			this.SaveArchiveButton().Enabled = enableItem;
+			this.NewFileInArchiveButton().Enabled = enableItem;
+			this.NewFolderInArchiveButton().Enabled = enableItem;
+			this.DeleteFileFromArchiveButton().Enabled = enableItem;
 			this.SaveArchiveMenuItem().Enabled = enableItem;
 			this.CloseArchiveMenuItem().Enabled = enableItem;
 			this.NewFileInArchiveMenuItem().Enabled = enableItem;
 			this.DeleteFileFromArchiveMenuItem().Enabled = enableItem;
 			this.NewFolderInArchiveMenuItem().Enabled = enableItem;
-			this.ThirdButton().Enabled = enableItem;
+			this.OptionPackagesButton().Enabled = enableItem;
 		}
 
 		private void vFileOpenNext()
@@ -172,7 +172,7 @@ namespace TorriRen
 			if (this.IsZoomed)
 			{
 				this.GetExplorerTree().PopulateDrives();
-				this.GetStatusLabel().Text = string.Empty;
+				this.ComputerPathLabel().Text = string.Empty;
 			}
 		}
 
@@ -311,7 +311,7 @@ namespace TorriRen
 			if (this.IsZoomed)
 			{
 				this.GetExplorerTree().PopulateDrives();
-				this.GetStatusLabel().Text = string.Empty;
+				this.ComputerPathLabel().Text = string.Empty;
 			}
 		}
 

@@ -115,10 +115,10 @@ namespace TorriRen
 				UpdateControlState(false);
 				MainMenu().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				MainToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
-				GetMainToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
-				MainToolStrip2().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
+				ComputerToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
+				ArchiveToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				GetMainToolStrip2().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
-				MainToolStrip3().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
+				RobotsToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				SecondaryToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				PreviewPanel().OpenButton().Click += OpenCurrentPreview;
 				FileMenuItem().ForeColor = Color.White;

@@ -25,7 +25,7 @@ namespace TorriRen
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void MainToolStrip2(global::System.Windows.Forms.ToolStrip obj)
+        internal virtual void MainToolStrip(global::System.Windows.Forms.ToolStrip obj)
         {
             this.ToolStripMain = obj;
         }

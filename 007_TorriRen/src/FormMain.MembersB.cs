@@ -1601,12 +1601,12 @@ namespace TorriRen
 
         private void lblComputer_Click(object sender, EventArgs e)
         {
-            ShowPanel(GetMainPanel(), GetExplorerPanel());
+            ShowPanel(ComputerPanel(), RobotsPanel());
         }
 
         private void lblRobots_Click(object sender, EventArgs e)
         {
-            ShowPanel(GetExplorerPanel(), GetMainPanel());
+            ShowPanel(RobotsPanel(), ComputerPanel());
         }
 
         private void lblIlfBasis_Click(object sender, EventArgs e)

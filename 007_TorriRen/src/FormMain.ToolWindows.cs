@@ -236,13 +236,13 @@ namespace TorriRen
 
 		private void OnEnabledToggled(object sender, EventArgs e)
 		{
-			if (this.GetCopyButton().Checked)
+			if (this.BrowseToButton().Checked)
 			{
 				NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "wwSpellCheck", new object[]
 				{
 					false
 				}, null, null);
-				this.GetCopyButton().Checked = false;
+				this.BrowseToButton().Checked = false;
 			}
 			else
 			{
@@ -250,7 +250,7 @@ namespace TorriRen
 				{
 					true
 				}, null, null);
-				this.GetCopyButton().Checked = true;
+				this.BrowseToButton().Checked = true;
 			}
 		}
 

@@ -51,7 +51,7 @@ namespace TorriRen.Tests
             form.sActDir = folder;
 
             AnswerNextDialog("OK");
-            form.MenuItemX().PerformClick();
+            form.OpenFolderMenuItem().PerformClick();
 
             TreeNode project = form.NavigationTree().Nodes.Cast<TreeNode>().Last();
             Assert.Equal("Line7", project.Text);
@@ -92,7 +92,7 @@ namespace TorriRen.Tests
                 robot.GetProjectNameBox().Text = "Cell1";
                 robot.GetTargetFolderBox().Text = target;
             });
-            form.SecondButton().PerformClick();
+            form.ImportProjectButton().PerformClick();
 
             Assert.Equal("KRC4.zip", listed);
             Assert.True(Directory.Exists(Path.Combine(target, "Cell1", "KRC", "R1", "Program")));

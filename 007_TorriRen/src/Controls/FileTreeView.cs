@@ -196,7 +196,7 @@ public sealed partial class FileTreeView : TreeView, IComparable
 
             string[] files = Directory.GetFiles(
                 text,
-                AppGlobals.GetForms().GetFormMain().GetEncodingSelector().Text
+                AppGlobals.GetForms().GetFormMain().FilePatternComboBox().Text
             );
             Array.Sort(files);
             string[] array2 = files;
