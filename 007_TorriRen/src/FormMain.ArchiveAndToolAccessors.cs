@@ -868,24 +868,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual ImageList ImageListOne()
+        internal virtual ImageList InlineFormImageList()
         {
             return this.ImageListIlf;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ImageListOne(ImageList a)
+        internal virtual void InlineFormImageList(ImageList a)
         {
             this.ImageListIlf = a;
         }
 
-        internal virtual ImageList ImageListTwo()
+        internal virtual ImageList FunctionImageList()
         {
             return this.ImageListFunc;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        internal virtual void ImageListTwo(ImageList a)
+        internal virtual void FunctionImageList(ImageList a)
         {
             this.ImageListFunc = a;
         }

@@ -318,7 +318,7 @@ namespace TorriRen
                     var found = false;
                     if (Operators.CompareString(FileLines[0], "<first-kind>", false) == 0)
                     {
-                        foreach (EditableListItem group in GetSecondaryTabs().GetAllItems())
+                        foreach (EditableListItem group in UserInlineFormList().GetAllItems())
                         {
                             foreach (EditableListItem item in group.GetChildItems())
                             {
@@ -340,7 +340,7 @@ namespace TorriRen
                     }
                     else if (Operators.CompareString(FileLines[0], "<second-kind>", false) == 0)
                     {
-                        foreach (EditableListItem group in GetDocumentTabs().GetAllItems())
+                        foreach (EditableListItem group in BasisInlineFormList().GetAllItems())
                         {
                             foreach (EditableListItem item in group.GetChildItems())
                             {

@@ -638,35 +638,35 @@ namespace TorriRen
         colVarInfo = a;
     }
 
-    internal virtual TableLayoutPanel LayoutMain()
+    internal virtual TableLayoutPanel UserInlineFormsLayoutPanel()
     {
         return TableLayoutPanel4;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void LayoutMain(TableLayoutPanel a)
+    internal virtual void UserInlineFormsLayoutPanel(TableLayoutPanel a)
     {
         TableLayoutPanel4 = a;
     }
 
-    internal virtual ToolStrip SecondaryToolStrip()
+    internal virtual ToolStrip UserInlineFormsToolStrip()
     {
         return ToolStrip5;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SecondaryToolStrip(ToolStrip a)
+    internal virtual void UserInlineFormsToolStrip(ToolStrip a)
     {
         ToolStrip5 = a;
     }
 
-    internal virtual ToolStripButton FourthButton()
+    internal virtual ToolStripButton InlineFormSettingsButton()
     {
         return tspIlfOptions;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FourthButton(ToolStripButton a)
+    internal virtual void InlineFormSettingsButton(ToolStripButton a)
     {
         EventHandler value = OnOptionsMenuClick;
         ToolStripButton tmp = tspIlfOptions;

@@ -102,7 +102,7 @@ namespace TorriRen
 		private void FitFirstColumnToContent(object sender, EventArgs e)
 		{
 			try {
-				this.GetDocumentTabs().Columns[0].Width = -1;
+				this.BasisInlineFormList().Columns[0].Width = -1;
 			}
 			catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
@@ -191,7 +191,7 @@ namespace TorriRen
 		private void FitFirstColumnToPanel(object sender, EventArgs e)
 		{
 			try {
-				this.GetSecondaryTabs().Columns[0].Width = checked(this.GetSecondaryTabs().Width - 17);
+				this.UserInlineFormList().Columns[0].Width = checked(this.UserInlineFormList().Width - 17);
 			}
 			catch (Exception ex) {
 				ProjectData.SetProjectError(ex);

@@ -743,13 +743,13 @@ public partial class FormMain : Form
 		PanelIlfDesignerRight = value;
 	}
 
-	internal virtual Panel GetPreviewPanel2()
+	internal virtual Panel BasisInlineFormsPanel()
 	{
 		return pIlfBasis;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetPreviewPanel(Panel value)
+	internal virtual void BasisInlineFormsPanel(Panel value)
 	{
 		pIlfBasis = value;
 	}
@@ -765,35 +765,35 @@ public partial class FormMain : Form
 		ToolStripBasis = value;
 	}
 
-	internal virtual FlowLayoutPanel GetSideToolbar()
+	internal virtual FlowLayoutPanel PaneLabelsPanel()
 	{
 		return FlowLayoutPanel4;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSideToolbar(FlowLayoutPanel value)
+	internal virtual void PaneLabelsPanel(FlowLayoutPanel value)
 	{
 		FlowLayoutPanel4 = value;
 	}
 
-	internal virtual FlowLayoutPanel GetSideFooter()
+	internal virtual FlowLayoutPanel BasisInlineFormsLabelPanel()
 	{
 		return FlowLayoutPanel5;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSideFooter(FlowLayoutPanel value)
+	internal virtual void BasisInlineFormsLabelPanel(FlowLayoutPanel value)
 	{
 		FlowLayoutPanel5 = value;
 	}
 
-	internal virtual Label GetSideTitleLabel()
+	internal virtual Label BasisInlineFormsLabel()
 	{
 		return lblIlfBasis;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSideTitleLabel(Label value)
+	internal virtual void BasisInlineFormsLabel(Label value)
 	{
 		EventHandler value2 = Label_MouseEnter;
 		EventHandler value3 = Label_MouseLeave;
@@ -815,24 +815,24 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual FlowLayoutPanel GetRecentPanel()
+	internal virtual FlowLayoutPanel UserInlineFormsLabelPanel()
 	{
 		return FlowLayoutPanel6;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetRecentPanel(FlowLayoutPanel value)
+	internal virtual void UserInlineFormsLabelPanel(FlowLayoutPanel value)
 	{
 		FlowLayoutPanel6 = value;
 	}
 
-	internal virtual Label GetRecentLabel()
+	internal virtual Label UserInlineFormsLabel()
 	{
 		return lblIlfUser;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetRecentLabel(Label value)
+	internal virtual void UserInlineFormsLabel(Label value)
 	{
 		EventHandler value2 = Label_MouseEnter;
 		EventHandler value3 = Label_MouseLeave;
@@ -854,24 +854,24 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual Panel GetRecentHost()
+	internal virtual Panel KrlPanel()
 	{
 		return pKrl;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetRecentHost(Panel value)
+	internal virtual void KrlPanel(Panel value)
 	{
 		pKrl = value;
 	}
 
-	internal virtual ListView GetRecentList()
+	internal virtual ListView KrlListView()
 	{
 		return ListViewKrl;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetRecentList(ListView value)
+	internal virtual void KrlListView(ListView value)
 	{
 		ListViewItemSelectionChangedEventHandler value2 = OnItemSelectionChanged2;
 		MouseEventHandler value3 = EditorMouseUp;
@@ -915,29 +915,29 @@ public partial class FormMain : Form
 		ColumnHeader6 = value;
 	}
 
-	internal virtual Panel GetListPanel()
+	internal virtual Panel UserInlineFormsPanel()
 	{
 		return pIlfUser;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetListPanel(Panel value)
+	internal virtual void UserInlineFormsPanel(Panel value)
 	{
 		pIlfUser = value;
 	}
 
-	internal virtual FlowLayoutPanel GetListToolbar()
+	internal virtual FlowLayoutPanel KrlLabelPanel()
 	{
 		return FlowLayoutPanel7;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetListToolbar(FlowLayoutPanel value)
+	internal virtual void KrlLabelPanel(FlowLayoutPanel value)
 	{
 		FlowLayoutPanel7 = value;
 	}
 
-	internal virtual Label GetListCaption()
+	internal virtual Label KrlLabel()
 	{
 		return lblKrl;
 	}

@@ -169,11 +169,11 @@ namespace TorriRen
                 bool flag18 = Operators.CompareString(strTab, "OELEEDITTREEVIEW", false) == 0;
                 if (flag18)
                 {
-                    this.GetDocumentTabs().GetItems().Add(tag_His);
+                    this.BasisInlineFormList().GetItems().Add(tag_His);
                 }
                 else
                 {
-                    this.GetSecondaryTabs().GetItems().Add(tag_His);
+                    this.UserInlineFormList().GetItems().Add(tag_His);
                 }
             }
             catch (Exception ex)

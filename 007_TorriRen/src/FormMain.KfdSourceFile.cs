@@ -209,7 +209,7 @@ namespace TorriRen
 				}
 				if (Operators.CompareString(editorType, (string.Intern("TEXTUALOELEEDIT")), false) == 0)
 				{
-					foreach (EditableListItem group in this.GetSecondaryTabs().GetAllItems())
+					foreach (EditableListItem group in this.UserInlineFormList().GetAllItems())
 					{
 						foreach (EditableListItem item in group.GetChildItems())
 						{
@@ -222,7 +222,7 @@ namespace TorriRen
 				}
 				else if (Operators.CompareString(editorType, (string.Intern("OELEEDITTREEVIEW")), false) == 0)
 				{
-					foreach (EditableListItem group in this.GetDocumentTabs().GetAllItems())
+					foreach (EditableListItem group in this.BasisInlineFormList().GetAllItems())
 					{
 						foreach (EditableListItem item in group.GetChildItems())
 						{

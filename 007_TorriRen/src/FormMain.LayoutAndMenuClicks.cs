@@ -523,11 +523,11 @@ namespace TorriRen
 
 		private void openLastFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (this.GetSecondaryTabs().RecentItems().Count != 0)
+			if (this.UserInlineFormList().RecentItems().Count != 0)
 			{
 				try
 				{
-					this.LoadFile(this.GetSecondaryTabs().RecentItems().GetItem(0).SubItems[1].Text, true, false, -1, -1, 0);
+					this.LoadFile(this.UserInlineFormList().RecentItems().GetItem(0).SubItems[1].Text, true, false, -1, -1, 0);
 				}
 				catch (Exception projectError)
 				{

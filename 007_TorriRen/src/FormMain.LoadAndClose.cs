@@ -96,15 +96,15 @@ namespace TorriRen
 			GetResultIcons().Images.Add(LocalizedResources.GetBitmapResource117());
 			GetResultIcons().Images.Add(LocalizedResources.GetBitmapResource118());
 			GetResultIcons().Images.Add(LocalizedResources.GetBitmapResource116());
-			ImageListTwo().Images.Add(LocalizedResources.GetBitmapResource075());
-			ImageListTwo().Images.Add(LocalizedResources.GetBitmapResource074());
-			ImageListOne().Images.Add(LocalizedResources.GetBitmapResource061());
-			GetIconList().Images.Add(LocalizedResources.GetBitmapResource042());
-			GetIconList().Images.Add(LocalizedResources.GetBitmapResource025());
-			GetIconList().Images.Add(LocalizedResources.GetBitmapResource061());
-			GetIconList().Images.SetKeyName(0, StringTable.GetString(291715293));
-			GetIconList().Images.SetKeyName(1, StringTable.GetString(291715310));
-			GetIconList().Images.SetKeyName(2, StringTable.GetString(291715321));
+			FunctionImageList().Images.Add(LocalizedResources.GetBitmapResource075());
+			FunctionImageList().Images.Add(LocalizedResources.GetBitmapResource074());
+			InlineFormImageList().Images.Add(LocalizedResources.GetBitmapResource061());
+			InlineFormListImageList().Images.Add(LocalizedResources.GetBitmapResource042());
+			InlineFormListImageList().Images.Add(LocalizedResources.GetBitmapResource025());
+			InlineFormListImageList().Images.Add(LocalizedResources.GetBitmapResource061());
+			InlineFormListImageList().Images.SetKeyName(0, StringTable.GetString(291715293));
+			InlineFormListImageList().Images.SetKeyName(1, StringTable.GetString(291715310));
+			InlineFormListImageList().Images.SetKeyName(2, StringTable.GetString(291715321));
 		}
 
 		private void FormMain_Load(object sender, EventArgs e)
@@ -119,7 +119,7 @@ namespace TorriRen
 				ArchiveToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				GetMainToolStrip2().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				RobotsToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
-				SecondaryToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
+				UserInlineFormsToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				PreviewPanel().OpenButton().Click += OpenCurrentPreview;
 				FileMenuItem().ForeColor = Color.White;
 				sKrcEditor = AppGlobals.GetApplication().Info.Title;

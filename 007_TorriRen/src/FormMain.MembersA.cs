@@ -766,7 +766,7 @@ namespace TorriRen
         // "KRL" caption: shows its list instead of the ILF lists.
         private void OnKrlLabelClick(object sender, EventArgs e)
         {
-            ShowPanel(GetRecentHost(), GetPreviewPanel2(), GetListPanel());
+            ShowPanel(KrlPanel(), BasisInlineFormsPanel(), UserInlineFormsPanel());
         }
 
         // "Object browser" caption.
@@ -900,7 +900,7 @@ namespace TorriRen
         {
             try
             {
-                if (this.GetDocumentTabs().GetItems().Count == 0 && Operators.CompareString(this.sEnvPathData, string.Empty, false) != 0 && Directory.Exists(this.sEnvPathData))
+                if (this.BasisInlineFormList().GetItems().Count == 0 && Operators.CompareString(this.sEnvPathData, string.Empty, false) != 0 && Directory.Exists(this.sEnvPathData))
                 {
                     string[] files = Directory.GetFiles(this.sEnvPathData, "*", SearchOption.AllDirectories);
                     Array.Sort(files);
@@ -1141,8 +1141,8 @@ namespace TorriRen
             {
                 this.ProgressBar().Style = ProgressBarStyle.Marquee;
                 this.ProgressBar().Visible = true;
-                this.GetDocumentTabs().BeginUpdate();
-                this.GetSecondaryTabs().BeginUpdate();
+                this.BasisInlineFormList().BeginUpdate();
+                this.UserInlineFormList().BeginUpdate();
                 this.Refresh();
             }
             catch (Exception ex)
@@ -1165,8 +1165,8 @@ namespace TorriRen
             }
             try
             {
-                this.GetDocumentTabs().EndUpdate();
-                this.GetSecondaryTabs().EndUpdate();
+                this.BasisInlineFormList().EndUpdate();
+                this.UserInlineFormList().EndUpdate();
                 this.ProgressBar().Visible = false;
                 this.ProgressBar().Style = ProgressBarStyle.Blocks;
             }

@@ -1611,12 +1611,12 @@ namespace TorriRen
 
         private void lblIlfBasis_Click(object sender, EventArgs e)
         {
-            ShowPanel(GetPreviewPanel2(), GetListPanel(), GetRecentHost());
+            ShowPanel(BasisInlineFormsPanel(), UserInlineFormsPanel(), KrlPanel());
         }
 
         private void lblIlfUser_Click(object sender, EventArgs e)
         {
-            ShowPanel(GetListPanel(), GetPreviewPanel2(), GetRecentHost());
+            ShowPanel(UserInlineFormsPanel(), BasisInlineFormsPanel(), KrlPanel());
         }
 
         private void vRefreshListView()

@@ -8,7 +8,7 @@ namespace TorriRen
     public partial class FormMain : Form
     {
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetHoverLabel(Label value)
+        internal virtual void KrlLabel(Label value)
         {
             EventHandler enterHandler = OnLabelMouseEnter;
             EventHandler leaveHandler = OnLabelMouseLeave;
@@ -352,24 +352,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual ImageList GetIconList()
+        internal virtual ImageList InlineFormListImageList()
         {
             return ImageListIlfList;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetIconList(ImageList value)
+        internal virtual void InlineFormListImageList(ImageList value)
         {
             ImageListIlfList = value;
         }
 
-        internal virtual EditableListView GetDocumentTabs()
+        internal virtual EditableListView BasisInlineFormList()
         {
             return tlvBasis;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetDocumentTabs(EditableListView value)
+        internal virtual void BasisInlineFormList(EditableListView value)
         {
             TreeListViewEventHandler expandHandler = OnTreeNodeActionTriggered;
             TreeListViewEventHandler openHandler = OnTreeNodeActionTriggered;
@@ -393,13 +393,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ColumnHeader GetColumnHeader15()
+        internal virtual ColumnHeader BasisInlineFormNameColumn()
         {
             return ColumnHeader15;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetColumnHeader15(ColumnHeader value)
+        internal virtual void BasisInlineFormNameColumn(ColumnHeader value)
         {
             ColumnHeader15 = value;
         }
@@ -492,13 +492,13 @@ namespace TorriRen
             ColumnHeader13 = value;
         }
 
-        internal virtual EditableListView GetSecondaryTabs()
+        internal virtual EditableListView UserInlineFormList()
         {
             return tlvUser;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSecondaryTabs(EditableListView value)
+        internal virtual void UserInlineFormList(EditableListView value)
         {
             TreeListViewEventHandler openHandler = OnTreeNodeOpenRequested;
             TreeListViewEventHandler expandHandler = OnTreeNodeExpandRequested;
@@ -522,13 +522,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ColumnHeader GetLengthColumn()
+        internal virtual ColumnHeader UserInlineFormNameColumn()
         {
             return ColumnHeader14;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetLengthColumn(ColumnHeader value)
+        internal virtual void UserInlineFormNameColumn(ColumnHeader value)
         {
             ColumnHeader14 = value;
         }

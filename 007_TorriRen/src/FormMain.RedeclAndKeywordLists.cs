@@ -412,7 +412,7 @@ namespace TorriRen
 			bool flag = false;
 			try
 			{
-				this.GetRecentList().Items.Clear();
+				this.KrlListView().Items.Clear();
 				string[] array = Strings.Split(LocalizedResources.GetStringResource005(), StringTable.axp(291719529), -1, CompareMethod.Binary);
 				int num = 0;
 				checked {
@@ -437,7 +437,7 @@ namespace TorriRen
 							if (flag) {
 								listViewItem.BackColor = Color.FromArgb(230, 240, 255);
 							}
-							this.GetRecentList().Items.Add(listViewItem);
+							this.KrlListView().Items.Add(listViewItem);
 						}
 						num++;
 					}

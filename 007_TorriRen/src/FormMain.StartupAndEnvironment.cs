@@ -245,8 +245,8 @@ namespace TorriRen
       try
       {
         this.DetectEnvironmentPaths();
-        this.GetDocumentTabs().GetPages().CloseAll();
-        this.GetSecondaryTabs().GetPages().CloseAll();
+        this.BasisInlineFormList().GetPages().CloseAll();
+        this.UserInlineFormList().GetPages().CloseAll();
         this.RemoveVariableType(string.Empty);
         this.ClearVariables(string.Empty);
         this.RemoveStructure(string.Empty);
@@ -429,8 +429,8 @@ namespace TorriRen
           string s2 = files2[index];
           this.ParseToolDefinitions(-1, s2, string.Empty);
         }
-        this.GetDocumentTabs().GetPages().CloseAll();
-        this.GetSecondaryTabs().GetPages().CloseAll();
+        this.BasisInlineFormList().GetPages().CloseAll();
+        this.UserInlineFormList().GetPages().CloseAll();
         this.LoadDocuments();
         foreach (ListViewItem item in this.FileListView().Items)
         {

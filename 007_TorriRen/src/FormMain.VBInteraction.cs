@@ -60,7 +60,7 @@ namespace TorriRen
 							SecondNames = Strings.Split(value, ";", -1, CompareMethod.Binary);
 							text = Strings.Mid(text, 1, Strings.InStr(text, "(", CompareMethod.Binary) - 1).Trim();
 							objectName = text;
-							foreach (EditableListItem group in GetSecondaryTabs().GetGroups())
+							foreach (EditableListItem group in UserInlineFormList().GetGroups())
 							{
 								foreach (EditableListItem item in group.GetItems())
 								{
@@ -98,7 +98,7 @@ namespace TorriRen
 								text = Strings.Mid(text, 1, Strings.InStr(text, StringTable.Get(291724062), CompareMethod.Binary)).Trim();
 								objectName = Strings.Mid(text, 1, Strings.InStr(text, "#", CompareMethod.Binary) - 1);
 								methodName = Strings.Mid(text, Strings.InStr(text, "#", CompareMethod.Binary) + 1);
-								foreach (EditableListItem group in GetSecondaryTabs().GetGroups())
+								foreach (EditableListItem group in UserInlineFormList().GetGroups())
 								{
 									foreach (EditableListItem item in group.GetItems())
 									{
@@ -185,7 +185,7 @@ namespace TorriRen
 								do
 								{
 									bool nameMatched = false;
-									foreach (EditableListItem group in GetDocumentTabs().GetGroups())
+									foreach (EditableListItem group in BasisInlineFormList().GetGroups())
 									{
 										foreach (EditableListItem item in group.GetItems())
 										{
@@ -203,7 +203,7 @@ namespace TorriRen
 													{
 														AppGlobals.GetForms().GetChoiceForm().GetChoiceList().Items.Clear();
 														bool exactFound = false;
-														foreach (EditableListItem candidateGroup in GetDocumentTabs().GetGroups())
+														foreach (EditableListItem candidateGroup in BasisInlineFormList().GetGroups())
 														{
 															foreach (ListViewItem candidate in candidateGroup.GetItems())
 															{

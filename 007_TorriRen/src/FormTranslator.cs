@@ -274,7 +274,7 @@ sealed class FormTranslator
         form.ColumnC().Text = Translate(StringTable.axp(291706205), "", "", "", "");
         form.JumpToErrorMenuItem().Text = Translate(StringTable.axp(291657995), "", "", "", "");
         form.AdvertisementLabel().Text = StringTable.axp(291658005) + Translate(StringTable.axp(291658017), "", "", "", "");
-        form.FourthButton().Text = Translate(StringTable.axp(291708032), "", "", "", "");
+        form.InlineFormSettingsButton().Text = Translate(StringTable.axp(291708032), "", "", "", "");
         form.InlineFormSettingsMenuItem().Text = Translate(StringTable.axp(291658037), "", "", "", "");
         form.DonateButton().Text = Translate(StringTable.axp(291653334), "", "", "", "").Replace(StringTable.axp(291719520), Environment.NewLine);
         if (Operators.CompareString(CurrentLanguage, StringTable.axp(291720535), false) == 0)

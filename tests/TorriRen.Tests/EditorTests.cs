@@ -45,7 +45,7 @@ namespace TorriRen.Tests
             {
                 (form.EditorCutMenuItem(), "Cu&t"), (form.EditorCopyMenuItem(), "&Copy"), (form.EditorPasteMenuItem(), "&Paste"),
                 (form.NavigateBackwardMenuItem(), "Navigate backward"), (form.NavigateForwardMenuItem(), "Navigate forward"), (form.ZoomInMenuItem(), "Zoom in"),
-                (form.RefreshButton(), "Refresh"), (form.GetDeleteButton(), "Delete"), (form.FourthButton(), "Inline form settings"),
+                (form.RefreshButton(), "Refresh"), (form.GetDeleteButton(), "Delete"), (form.InlineFormSettingsButton(), "Inline form settings"),
                 (form.AddFilesToArchiveMenuItem(), "Add files to archive"), (form.SetAsActiveEnvironmentMenuItem(), "Set as active environment"),
                 (form.KfdFileMenuItem(), "KFD file"), (form.InlineFormListEditMenuItem(), "&Edit"),
                 (form.DeleteAllItem(), "Delete all"), (form.GetSecondResultColumn(), "Time"),

@@ -134,9 +134,9 @@ namespace TorriRen.Tests
             });
             // the environment's data folder, as the environment scan sets it
             typeof(FormMain).GetField("sEnvPathData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(form, data);
-            form.GetDocumentTabs().GetPages().CloseAll();
+            form.BasisInlineFormList().GetPages().CloseAll();
             EditorHost.Call(form, "LoadDocuments");
-            EditableListItem group = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
+            EditableListItem group = form.BasisInlineFormList().GetItems().Cast<EditableListItem>().Single();
             EditorHost.Call(form, "ResetPanel");
             RichTextBoxEx editor = Open(form, Program);
             editor.Select(editor.GetFirstCharIndexFromLine(1) + 3, 0);
@@ -158,10 +158,10 @@ namespace TorriRen.Tests
         public void DefaultEnvironmentsBasisListOpensThePluginsForms()
         {
             FormMain form = EditorHost.Form;
-            form.GetDocumentTabs().GetPages().CloseAll();
+            form.BasisInlineFormList().GetPages().CloseAll();
             // the default environment: the exe's start-up folder, where the build puts DATA\KUKATPBASIS.KFD beside KRC
             form.SetEnvironment(System.IO.Path.GetDirectoryName(typeof(FormMain).Assembly.Location), string.Empty, false, string.Empty);
-            EditableListItem group = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
+            EditableListItem group = form.BasisInlineFormList().GetItems().Cast<EditableListItem>().Single();
             EditorHost.Call(form, "ResetPanel");
             RichTextBoxEx editor = Open(form, Program);
             editor.Select(editor.GetFirstCharIndexFromLine(1) + 3, 0);
@@ -182,19 +182,19 @@ namespace TorriRen.Tests
         {
             FormMain form = EditorHost.Form;
             string dir = SymbolTests.WriteProject(); // its DATA holds KUKATPBASIS.KFD
-            form.GetDocumentTabs().GetPages().CloseAll();
+            form.BasisInlineFormList().GetPages().CloseAll();
 
             form.SetEnvironment(dir, string.Empty, false, string.Empty);
 
-            Assert.Equal("KUKATPBASIS", form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single().Text);
+            Assert.Equal("KUKATPBASIS", form.BasisInlineFormList().GetItems().Cast<EditableListItem>().Single().Text);
 
             // an environment without a KRC folder still lists its KFDs
             string bare = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "env" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(System.IO.Path.Combine(bare, "DATA"));
             System.IO.File.Copy(System.IO.Path.Combine(dir, "DATA", "KUKATPBASIS.KFD"), System.IO.Path.Combine(bare, "DATA", "KUKATPBASIS.KFD"));
-            form.GetDocumentTabs().GetPages().CloseAll();
+            form.BasisInlineFormList().GetPages().CloseAll();
             form.SetEnvironment(bare, string.Empty, false, string.Empty);
-            Assert.Equal("KUKATPBASIS", form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single().Text);
+            Assert.Equal("KUKATPBASIS", form.BasisInlineFormList().GetItems().Cast<EditableListItem>().Single().Text);
         }
 
         [Fact]
@@ -205,9 +205,9 @@ namespace TorriRen.Tests
             System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "DATA", "KUKATPBASIS.KFD"), new[] {
                 "#NEXT my.forms.first", "+      history First_Cmd; _", "VERSION \"Shown name\"",
                 "#NEXT my.forms.second", "+      history Second" });
-            form.GetDocumentTabs().GetPages().CloseAll();
+            form.BasisInlineFormList().GetPages().CloseAll();
             form.SetEnvironment(dir, string.Empty, false, string.Empty);
-            EditableListItem basis = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
+            EditableListItem basis = form.BasisInlineFormList().GetItems().Cast<EditableListItem>().Single();
             basis.Expand();
             Assert.Equal(new[] { "Shown name", "my.forms.second    Second" }, basis.GetChildren().Cast<EditableListItem>().Select(e => e.Text));
         }
@@ -341,7 +341,7 @@ namespace TorriRen.Tests
                 options.Close();
             }));
 
-            form.FourthButton().PerformClick();
+            form.InlineFormSettingsButton().PerformClick();
 
             Assert.Equal(7m, digits);
             Assert.True(force);

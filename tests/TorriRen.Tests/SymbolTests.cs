@@ -123,7 +123,7 @@ namespace TorriRen.Tests
             string dir = WriteProject();
             File.WriteAllLines(Path.Combine(dir, "DATA", "KUKATPBASIS.KFD"), new[] { "#NEXT kukaroboter.basistech.inlineforms.comments.comment", "+      history Comment;" });
             // the default environment's basis list (its 26 entries), as the editor starts with it from the exe's folder
-            form.GetDocumentTabs().GetPages().CloseAll();
+            form.BasisInlineFormList().GetPages().CloseAll();
             form.SetEnvironment(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), string.Empty, false, string.Empty);
             int logged = form.GetResultList().Items.Count;
             string[] labels = null;
@@ -147,7 +147,7 @@ namespace TorriRen.Tests
             Assert.Contains(Rows(form, "sVarType"), r => r[0] == "E6POS" && r[3] == "STRUC");
             Assert.Contains(Rows(form, "sFunc"), r => r[0] == "envproc(p:IN)");
             Assert.Contains(Rows(form, "sVar"), r => r[0] == "pair" && r[1] == "PAIR_T");
-            EditableListItem basis = form.GetDocumentTabs().GetItems().Cast<EditableListItem>().Single();
+            EditableListItem basis = form.BasisInlineFormList().GetItems().Cast<EditableListItem>().Single();
             basis.Expand();
             Assert.Equal(new[] { "kukaroboter.basistech.inlineforms.comments.comment    Comment" }, basis.GetChildren().Cast<EditableListItem>().Select(e => e.Text));
         }
