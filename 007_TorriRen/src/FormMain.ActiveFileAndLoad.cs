@@ -241,7 +241,7 @@ namespace TorriRen
                     Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                     Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
-                this.GetFileList().Invalidate();
+                this.ObjectBrowserListView().Invalidate();
                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(this.FileListView().Items[iIndex].SubItems[4].Text, "Schreibsperre", false) != 0)
                 {
                     if (!this.GetBackgroundWorker().IsBusy)

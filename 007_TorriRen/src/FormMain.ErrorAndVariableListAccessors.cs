@@ -66,13 +66,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual Panel TopPanel()
+    internal virtual Panel ObjectBrowserPanel()
     {
         return pObjectBrowser;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void TopPanel(Panel a)
+    internal virtual void ObjectBrowserPanel(Panel a)
     {
         pObjectBrowser = a;
     }
@@ -134,24 +134,24 @@ namespace TorriRen
         }
     }
 
-    internal virtual SplitContainer MainSplitter()
+    internal virtual SplitContainer BottomSplitContainer()
     {
         return SplitBottomV;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MainSplitter(SplitContainer a)
+    internal virtual void BottomSplitContainer(SplitContainer a)
     {
         SplitBottomV = a;
     }
 
-    internal virtual FlowLayoutPanel FirstFlowPanel()
+    internal virtual FlowLayoutPanel AdvertisementLabelPanel()
     {
         return FlowLayoutPanel11;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void FirstFlowPanel(FlowLayoutPanel a)
+    internal virtual void AdvertisementLabelPanel(FlowLayoutPanel a)
     {
         FlowLayoutPanel11 = a;
     }
@@ -179,24 +179,24 @@ namespace TorriRen
         }
     }
 
-    internal virtual FlowLayoutPanel SecondFlowPanel()
+    internal virtual FlowLayoutPanel AdvertisementTitlePanel()
     {
         return FlowLayoutPanel12;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SecondFlowPanel(FlowLayoutPanel a)
+    internal virtual void AdvertisementTitlePanel(FlowLayoutPanel a)
     {
         FlowLayoutPanel12 = a;
     }
 
-    internal virtual Panel SidePanel()
+    internal virtual Panel AdvertisementPanel()
     {
         return pnlAdvertisement;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SidePanel(Panel a)
+    internal virtual void AdvertisementPanel(Panel a)
     {
         pnlAdvertisement = a;
     }
@@ -224,13 +224,13 @@ namespace TorriRen
         }
     }
 
-    internal virtual ListView MainListView()
+    internal virtual ListView AdvertisementListView()
     {
         return ListView2;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void MainListView(ListView a)
+    internal virtual void AdvertisementListView(ListView a)
     {
         ListView2 = a;
     }
@@ -268,24 +268,24 @@ namespace TorriRen
         ToolStripSeparator14Second = a;
     }
 
-    internal virtual FlowLayoutPanel ThirdFlowPanel()
+    internal virtual FlowLayoutPanel ErrorListLabelPanel()
     {
         return FlowLayoutPanel13;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ThirdFlowPanel(FlowLayoutPanel a)
+    internal virtual void ErrorListLabelPanel(FlowLayoutPanel a)
     {
         FlowLayoutPanel13 = a;
     }
 
-    internal virtual Label InfoLabel()
+    internal virtual Label ErrorListLabel()
     {
         return lblError;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void InfoLabel(Label a)
+    internal virtual void ErrorListLabel(Label a)
     {
         EventHandler value = OnLabelMouseEnter;
         EventHandler value2 = OnLabelMouseLeave;
@@ -457,24 +457,24 @@ namespace TorriRen
         }
     }
 
-    internal virtual Panel PanelC()
+    internal virtual Panel ErrorListPanel()
     {
         return pErrors;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void PanelC(Panel a)
+    internal virtual void ErrorListPanel(Panel a)
     {
         pErrors = a;
     }
 
-    internal virtual ListView SecondListView()
+    internal virtual ListView ErrorListView()
     {
         return lvwErrors;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void SecondListView(ListView a)
+    internal virtual void ErrorListView(ListView a)
     {
         ListViewItemSelectionChangedEventHandler value = OnItemSelectionChanged3;
         MouseEventHandler value2 = OnListMouseClick;
@@ -505,35 +505,35 @@ namespace TorriRen
         ListView4 = a;
     }
 
-    internal virtual ColumnHeader ColumnA()
+    internal virtual ColumnHeader ErrorDescriptionColumn()
     {
         return colErrDescription;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnA(ColumnHeader a)
+    internal virtual void ErrorDescriptionColumn(ColumnHeader a)
     {
         colErrDescription = a;
     }
 
-    internal virtual ColumnHeader ColumnB()
+    internal virtual ColumnHeader ErrorLineColumn()
     {
         return colErrLine;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnB(ColumnHeader a)
+    internal virtual void ErrorLineColumn(ColumnHeader a)
     {
         colErrLine = a;
     }
 
-    internal virtual ColumnHeader ColumnC()
+    internal virtual ColumnHeader ErrorColumnColumn()
     {
         return colErrCol;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnC(ColumnHeader a)
+    internal virtual void ErrorColumnColumn(ColumnHeader a)
     {
         colErrCol = a;
     }
@@ -583,57 +583,57 @@ namespace TorriRen
         timLineNumberRefresh = a;
     }
 
-    internal virtual ColumnHeader ColumnD()
+    internal virtual ColumnHeader VariableNameColumn()
     {
         return colVarName;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnD(ColumnHeader a)
+    internal virtual void VariableNameColumn(ColumnHeader a)
     {
         colVarName = a;
     }
 
-    internal virtual ColumnHeader ColumnE()
+    internal virtual ColumnHeader VariableTypeColumn()
     {
         return colVarType;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnE(ColumnHeader a)
+    internal virtual void VariableTypeColumn(ColumnHeader a)
     {
         colVarType = a;
     }
 
-    internal virtual ColumnHeader ColumnF()
+    internal virtual ColumnHeader VariableValueColumn()
     {
         return colValue;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnF(ColumnHeader a)
+    internal virtual void VariableValueColumn(ColumnHeader a)
     {
         colValue = a;
     }
 
-    internal virtual ColumnHeader ColumnG()
+    internal virtual ColumnHeader VariableGlobalColumn()
     {
         return colVarGlobal;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnG(ColumnHeader a)
+    internal virtual void VariableGlobalColumn(ColumnHeader a)
     {
         colVarGlobal = a;
     }
 
-    internal virtual ColumnHeader ColumnH()
+    internal virtual ColumnHeader VariableInfoColumn()
     {
         return colVarInfo;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
-    internal virtual void ColumnH(ColumnHeader a)
+    internal virtual void VariableInfoColumn(ColumnHeader a)
     {
         colVarInfo = a;
     }

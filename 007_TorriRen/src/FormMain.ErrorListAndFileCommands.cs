@@ -23,9 +23,9 @@ namespace TorriRen
 		{
 			if ((Conversions.ToBoolean(Operators.CompareObjectEqual(fileName, NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291721162), new object[0], null, null, null), false)) && Conversions.ToBoolean(Operators.CompareObjectNotEqual(ErrorCount, NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291710251), new object[0], null, null, null), null, StringTable.GetString(291710267), new object[0], null, null, null), false))) || forceRefresh)
 			{
-				InfoLabel().Text = StringTable.GetString(291709639) + FormTranslator.Translate(StringTable.GetString(291709649), "", "", "", "") + StringTable.GetString(291709669) + NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291710251), new object[0], null, null, null), null, StringTable.GetString(291710267), new object[0], null, null, null).ToString() + StringTable.GetString(291727341);
-				SecondListView().SuspendLayout();
-				SecondListView().Items.Clear();
+				ErrorListLabel().Text = StringTable.GetString(291709639) + FormTranslator.Translate(StringTable.GetString(291709649), "", "", "", "") + StringTable.GetString(291709669) + NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291710251), new object[0], null, null, null), null, StringTable.GetString(291710267), new object[0], null, null, null).ToString() + StringTable.GetString(291727341);
+				ErrorListView().SuspendLayout();
+				ErrorListView().Items.Clear();
 				ErrorListItem = null;
 				RichTextBoxEx.KrlError krlError;
 				if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291710251), new object[0], null, null, null), null, StringTable.GetString(291710267), new object[0], null, null, null), 0, false))
@@ -38,23 +38,23 @@ namespace TorriRen
 						listViewItem.SubItems.Add(Conversions.ToString(krlError.Col));
 						listViewItem.SubItems.Add(Conversions.ToString(krlError.Chr));
 						listViewItem.SubItems.Add(fileName);
-						SecondListView().Items.Add(listViewItem);
+						ErrorListView().Items.Add(listViewItem);
 					}
 					SortOrder sortOrder = SortOrder.Ascending;
-					SecondListView().ListViewItemSorter = new ListItemComparer(3, sortOrder);
-					SecondListView().Sort();
-					InfoLabel().Image = LocalizedResources.GetBitmapResource047();
+					ErrorListView().ListViewItemSorter = new ListItemComparer(3, sortOrder);
+					ErrorListView().Sort();
+					ErrorListLabel().Image = LocalizedResources.GetBitmapResource047();
 				}
 				else
 				{
-					InfoLabel().Image = LocalizedResources.GetBitmapResource048();
+					ErrorListLabel().Image = LocalizedResources.GetBitmapResource048();
 				}
 				ListViewItem listViewItem2 = new ListViewItem(FormTranslator.Translate(StringTable.GetString(291709682), "", "", "", ""), 0);
 				listViewItem2.SubItems.Add("");
 				listViewItem2.SubItems.Add("");
 				listViewItem2.SubItems.Add(StringTable.GetString(291709624));
-				SecondListView().Items.Add(listViewItem2);
-				SecondListView().ResumeLayout();
+				ErrorListView().Items.Add(listViewItem2);
+				ErrorListView().ResumeLayout();
 			}
 			ErrorCount = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(Editor[iSelected], null, StringTable.GetString(291710251), new object[0], null, null, null), null, StringTable.GetString(291710267), new object[0], null, null, null));
 			int num = checked(FileListView().Items.Count - 2);

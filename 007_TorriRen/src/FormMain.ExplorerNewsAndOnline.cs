@@ -256,7 +256,7 @@ namespace TorriRen
 		
 		private void SetThirdColumnWidth(object sender, EventArgs e)
 		{
-			this.GetResultList().Columns[2].Width = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(NewLateBinding.LateGet(sender, null, Convert.ToString("ClientSize"), new object[0], null, null, null), null, "Width", new object[0], null, null, null), (object)320));
+			this.MessageListView().Columns[2].Width = Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(NewLateBinding.LateGet(sender, null, Convert.ToString("ClientSize"), new object[0], null, null, null), null, "Width", new object[0], null, null, null), (object)320));
 		}
 		
 		private void OnLayoutRefresh(object sender, EventArgs e)
@@ -379,7 +379,7 @@ namespace TorriRen
 		private void HideSecondaryPanel(object sender, EventArgs e)
 		{
 			try {
-				this.MainSplitter().Panel2Collapsed = true;
+				this.BottomSplitContainer().Panel2Collapsed = true;
 				this.ListTimer.Stop();
 			}
 			catch (Exception ex) {

@@ -93,9 +93,9 @@ namespace TorriRen
 			IconImageList().Images.Add(LocalizedResources.GetBitmapResource115());
 			IconImageList().Images.Add(LocalizedResources.GetBitmapResource137());
 			IconImageList().Images.Add(LocalizedResources.GetBitmapResource081());
-			GetResultIcons().Images.Add(LocalizedResources.GetBitmapResource117());
-			GetResultIcons().Images.Add(LocalizedResources.GetBitmapResource118());
-			GetResultIcons().Images.Add(LocalizedResources.GetBitmapResource116());
+			MessageImageList().Images.Add(LocalizedResources.GetBitmapResource117());
+			MessageImageList().Images.Add(LocalizedResources.GetBitmapResource118());
+			MessageImageList().Images.Add(LocalizedResources.GetBitmapResource116());
 			FunctionImageList().Images.Add(LocalizedResources.GetBitmapResource075());
 			FunctionImageList().Images.Add(LocalizedResources.GetBitmapResource074());
 			InlineFormImageList().Images.Add(LocalizedResources.GetBitmapResource061());
@@ -117,7 +117,7 @@ namespace TorriRen
 				MainToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				ComputerToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				ArchiveToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
-				GetMainToolStrip2().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
+				MessagesToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				RobotsToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				UserInlineFormsToolStrip().Renderer = new ToolStripProfessionalRenderer(new OrangeColorTable());
 				PreviewPanel().OpenButton().Click += OpenCurrentPreview;
@@ -171,7 +171,7 @@ namespace TorriRen
 				IlfUtils.ConnectGetLongtextAction(new Func<int, string, string>(GetLongText));
 				IlfUtils.ConnectGetPropertyAction(new Func<string, string>(GetProperty));
 				IlfUtils.MainForm = this;
-				if (!MainSplitter().Panel2Collapsed)
+				if (!BottomSplitContainer().Panel2Collapsed)
 				{
 					StartRotationTimer();
 				}

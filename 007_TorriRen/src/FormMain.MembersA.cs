@@ -772,19 +772,19 @@ namespace TorriRen
         // "Object browser" caption.
         private void ShowFirstPreview()
         {
-            ShowPanel(TopPanel(), PanelC(), GetSidebarPanel());
+            ShowPanel(ObjectBrowserPanel(), ErrorListPanel(), MessagesPanel());
         }
 
         // "Error list" caption.
         private void ShowPreviousPreview()
         {
-            ShowPanel(PanelC(), TopPanel(), GetSidebarPanel());
+            ShowPanel(ErrorListPanel(), ObjectBrowserPanel(), MessagesPanel());
         }
 
         // "Messages" caption.
         private void ShowLastPreview()
         {
-            ShowPanel(GetSidebarPanel(), TopPanel(), PanelC());
+            ShowPanel(MessagesPanel(), ObjectBrowserPanel(), ErrorListPanel());
         }
 
         private void ShowProjectExplorer()

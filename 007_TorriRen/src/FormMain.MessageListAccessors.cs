@@ -649,35 +649,35 @@ namespace TorriRen
             }
         }
 
-        internal virtual FlowLayoutPanel GetToolbarFlow()
+        internal virtual FlowLayoutPanel ListLabelsPanel()
         {
             return FlowLayoutPanel8;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetToolbarFlow(FlowLayoutPanel value)
+        internal virtual void ListLabelsPanel(FlowLayoutPanel value)
         {
             FlowLayoutPanel8 = value;
         }
 
-        internal virtual FlowLayoutPanel GetStatusFlow()
+        internal virtual FlowLayoutPanel MessagesLabelPanel()
         {
             return FlowLayoutPanel9;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetStatusFlow(FlowLayoutPanel value)
+        internal virtual void MessagesLabelPanel(FlowLayoutPanel value)
         {
             FlowLayoutPanel9 = value;
         }
 
-        internal virtual Label GetMessagesLabel()
+        internal virtual Label MessagesLabel()
         {
             return lblMessages;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetStatusLabel(Label value)
+        internal virtual void MessagesLabel(Label value)
         {
             EventHandler enterHandler = OnLabelMouseEnter;
             EventHandler leaveHandler = OnLabelMouseLeave;
@@ -698,24 +698,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual FlowLayoutPanel GetFooterFlow()
+        internal virtual FlowLayoutPanel ObjectBrowserLabelPanel()
         {
             return FlowLayoutPanel10;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFooterFlow(FlowLayoutPanel value)
+        internal virtual void ObjectBrowserLabelPanel(FlowLayoutPanel value)
         {
             FlowLayoutPanel10 = value;
         }
 
-        internal virtual Label GetFooterLabel()
+        internal virtual Label ObjectBrowserLabel()
         {
             return lblObjectBrowser;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFooterLabel(Label value)
+        internal virtual void ObjectBrowserLabel(Label value)
         {
             EventHandler enterHandler = OnLabelMouseEnter;
             EventHandler leaveHandler = OnLabelMouseLeave;
@@ -736,46 +736,46 @@ namespace TorriRen
             }
         }
 
-        internal virtual Panel GetSidebarPanel()
+        internal virtual Panel MessagesPanel()
         {
             return pMessages;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSidebarPanel(Panel value)
+        internal virtual void MessagesPanel(Panel value)
         {
             pMessages = value;
         }
 
-        internal virtual ListView GetFileList()
+        internal virtual ListView ObjectBrowserListView()
         {
             return ListView1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFileList(ListView value)
+        internal virtual void ObjectBrowserListView(ListView value)
         {
             ListView1 = value;
         }
 
-        internal virtual ToolStrip GetMainToolStrip2()
+        internal virtual ToolStrip MessagesToolStrip()
         {
             return ToolStrip3;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetMainToolStrip2(ToolStrip value)
+        internal virtual void MessagesToolStrip(ToolStrip value)
         {
             ToolStrip3 = value;
         }
 
-        internal virtual ToolStripButton GetMessagesButton()
+        internal virtual ToolStripButton MessagesButton()
         {
             return tsbMessages;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetMessagesButton(ToolStripButton value)
+        internal virtual void MessagesButton(ToolStripButton value)
         {
             EventHandler checkHandler = OnLayoutRefresh;
             EventHandler clickHandler = ToggleSenderFlag;
@@ -793,13 +793,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton GetBoldButton()
+        internal virtual ToolStripButton ErrorsButton()
         {
             return tsbErrors;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetBoldButton(ToolStripButton value)
+        internal virtual void ErrorsButton(ToolStripButton value)
         {
             EventHandler checkHandler = OnLayoutRefresh;
             EventHandler clickHandler = ToggleSenderFlag;
@@ -817,13 +817,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ToolStripButton GetItalicButton()
+        internal virtual ToolStripButton WarningsButton()
         {
             return tsbWarnings;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetItalicButton(ToolStripButton value)
+        internal virtual void WarningsButton(ToolStripButton value)
         {
             EventHandler checkHandler = OnLayoutRefresh;
             EventHandler clickHandler = ToggleSenderFlag;
@@ -841,13 +841,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual ListView GetResultList()
+        internal virtual ListView MessageListView()
         {
             return lvMessages;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetResultList(ListView value)
+        internal virtual void MessageListView(ListView value)
         {
             EventHandler resizeHandler = SetThirdColumnWidth;
             ListView previous = lvMessages;
@@ -862,101 +862,101 @@ namespace TorriRen
             }
         }
 
-        internal virtual ColumnHeader GetFirstResultColumn()
+        internal virtual ColumnHeader MessageIconColumn()
         {
             return ColumnHeader3;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFirstResultColumn(ColumnHeader value)
+        internal virtual void MessageIconColumn(ColumnHeader value)
         {
             ColumnHeader3 = value;
         }
 
-        internal virtual ColumnHeader GetSecondResultColumn()
+        internal virtual ColumnHeader MessageTimeColumn()
         {
             return colTime;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSecondResultColumn(ColumnHeader value)
+        internal virtual void MessageTimeColumn(ColumnHeader value)
         {
             colTime = value;
         }
 
-        internal virtual ColumnHeader GetThirdResultColumn()
+        internal virtual ColumnHeader MessageDescriptionColumn()
         {
             return colDescription;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetThirdResultColumn(ColumnHeader value)
+        internal virtual void MessageDescriptionColumn(ColumnHeader value)
         {
             colDescription = value;
         }
 
-        internal virtual ColumnHeader GetFourthResultColumn()
+        internal virtual ColumnHeader MessageFileColumn()
         {
             return colFile;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFourthResultColumn(ColumnHeader value)
+        internal virtual void MessageFileColumn(ColumnHeader value)
         {
             colFile = value;
         }
 
-        internal virtual ColumnHeader GetFifthResultColumn()
+        internal virtual ColumnHeader MessageLineColumn()
         {
             return colLine;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFifthResultColumn(ColumnHeader value)
+        internal virtual void MessageLineColumn(ColumnHeader value)
         {
             colLine = value;
         }
 
-        internal virtual ColumnHeader GetSixthResultColumn()
+        internal virtual ColumnHeader MessageColumnColumn()
         {
             return colCol;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSixthResultColumn(ColumnHeader value)
+        internal virtual void MessageColumnColumn(ColumnHeader value)
         {
             colCol = value;
         }
 
-        internal virtual ImageList GetResultIcons()
+        internal virtual ImageList MessageImageList()
         {
             return imgMessages;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetResultIcons(ImageList value)
+        internal virtual void MessageImageList(ImageList value)
         {
             imgMessages = value;
         }
 
-        internal virtual ToolStripSeparator GetFirstResultSeparator()
+        internal virtual ToolStripSeparator MessagesToolStripSeparator1()
         {
             return ToolStripSeparator11;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetFirstResultSeparator(ToolStripSeparator value)
+        internal virtual void MessagesToolStripSeparator1(ToolStripSeparator value)
         {
             ToolStripSeparator11 = value;
         }
 
-        internal virtual ToolStripSeparator GetSecondResultSeparator()
+        internal virtual ToolStripSeparator MessagesToolStripSeparator2()
         {
             return ToolStripSeparator12;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSecondResultSeparator(ToolStripSeparator value)
+        internal virtual void MessagesToolStripSeparator2(ToolStripSeparator value)
         {
             ToolStripSeparator12 = value;
         }

@@ -441,38 +441,38 @@ namespace TorriRen
 
 		private void AddCachedRow()
 		{
-			bool flag = Operators.CompareString(this.Rows[0, 1], "W", false) == 0 && this.GetMessagesButton().Checked;
+			bool flag = Operators.CompareString(this.Rows[0, 1], "W", false) == 0 && this.MessagesButton().Checked;
 			if (flag)
 			{
 				ListViewItem listViewItem = new ListViewItem();
 				listViewItem.ImageIndex = 0;
 				listViewItem.SubItems.Add(this.Rows[0, 0]);
 				listViewItem.SubItems.Add(this.Rows[0, 2]);
-				this.GetResultList().Items.Add(listViewItem);
+				this.MessageListView().Items.Add(listViewItem);
 				listViewItem.EnsureVisible();
 			}
 			else
 			{
-				bool flag2 = Operators.CompareString(this.Rows[0, 1], "I", false) == 0 && this.GetItalicButton().Checked;
+				bool flag2 = Operators.CompareString(this.Rows[0, 1], "I", false) == 0 && this.WarningsButton().Checked;
 				if (flag2)
 				{
 					ListViewItem listViewItem2 = new ListViewItem();
 					listViewItem2.ImageIndex = 1;
 					listViewItem2.SubItems.Add(this.Rows[0, 0]);
 					listViewItem2.SubItems.Add(this.Rows[0, 2]);
-					this.GetResultList().Items.Add(listViewItem2);
+					this.MessageListView().Items.Add(listViewItem2);
 					listViewItem2.EnsureVisible();
 				}
 				else
 				{
-					bool flag3 = Operators.CompareString(this.Rows[0, 1], "E", false) == 0 && this.GetBoldButton().Checked;
+					bool flag3 = Operators.CompareString(this.Rows[0, 1], "E", false) == 0 && this.ErrorsButton().Checked;
 					if (flag3)
 					{
 						ListViewItem listViewItem3 = new ListViewItem();
 						listViewItem3.ImageIndex = 2;
 						listViewItem3.SubItems.Add(this.Rows[0, 0]);
 						listViewItem3.SubItems.Add(this.Rows[0, 2]);
-						this.GetResultList().Items.Add(listViewItem3);
+						this.MessageListView().Items.Add(listViewItem3);
 						listViewItem3.EnsureVisible();
 					}
 				}
@@ -514,23 +514,23 @@ namespace TorriRen
 						}
 					}
 				}
-				this.GetBoldButton().Text = num3.ToString() + " " + FormTranslator.Translate("Errors", string.Empty, string.Empty, string.Empty, string.Empty);
-				this.GetItalicButton().Text = num2.ToString() + " " + FormTranslator.Translate("Infos", string.Empty, string.Empty, string.Empty, string.Empty);
-				this.GetMessagesButton().Text = num.ToString() + " " + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty);
-				this.GetMessagesLabel().Text = Resources.Result + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty) + Resources._out + Conversions.ToString(num3 + num2 + num) + Resources.message;
+				this.ErrorsButton().Text = num3.ToString() + " " + FormTranslator.Translate("Errors", string.Empty, string.Empty, string.Empty, string.Empty);
+				this.WarningsButton().Text = num2.ToString() + " " + FormTranslator.Translate("Infos", string.Empty, string.Empty, string.Empty, string.Empty);
+				this.MessagesButton().Text = num.ToString() + " " + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty);
+				this.MessagesLabel().Text = Resources.Result + FormTranslator.Translate("Warnings", string.Empty, string.Empty, string.Empty, string.Empty) + Resources._out + Conversions.ToString(num3 + num2 + num) + Resources.message;
 			}
 		}
 
 		private void RefreshList()
 		{
-			this.GetResultList().BeginUpdate();
-			this.GetResultList().Items.Clear();
+			this.MessageListView().BeginUpdate();
+			this.MessageListView().Items.Clear();
 			using (List<FormMain.ClassEntry>.Enumerator enumerator = this.LogEntries.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					FormMain.ClassEntry entry = enumerator.Current;
-					bool flag = Operators.CompareString(entry.path, "W", false) == 0 && this.GetMessagesButton().Checked;
+					bool flag = Operators.CompareString(entry.path, "W", false) == 0 && this.MessagesButton().Checked;
 					bool flag2 = flag;
 					if (flag2)
 					{
@@ -538,12 +538,12 @@ namespace TorriRen
 						listViewItem.ImageIndex = 0;
 						listViewItem.SubItems.Add(entry.text);
 						listViewItem.SubItems.Add(entry.name);
-						this.GetResultList().Items.Add(listViewItem);
+						this.MessageListView().Items.Add(listViewItem);
 						listViewItem.EnsureVisible();
 					}
 					else
 					{
-						bool flag3 = Operators.CompareString(entry.path, "I", false) == 0 && this.GetItalicButton().Checked;
+						bool flag3 = Operators.CompareString(entry.path, "I", false) == 0 && this.WarningsButton().Checked;
 						bool flag4 = flag3;
 						if (flag4)
 						{
@@ -551,12 +551,12 @@ namespace TorriRen
 							listViewItem2.ImageIndex = 1;
 							listViewItem2.SubItems.Add(entry.text);
 							listViewItem2.SubItems.Add(entry.name);
-							this.GetResultList().Items.Add(listViewItem2);
+							this.MessageListView().Items.Add(listViewItem2);
 							listViewItem2.EnsureVisible();
 						}
 						else
 						{
-							bool flag5 = Operators.CompareString(entry.path, "E", false) == 0 && this.GetBoldButton().Checked;
+							bool flag5 = Operators.CompareString(entry.path, "E", false) == 0 && this.ErrorsButton().Checked;
 							bool flag6 = flag5;
 							if (flag6)
 							{
@@ -564,21 +564,21 @@ namespace TorriRen
 								listViewItem3.ImageIndex = 2;
 								listViewItem3.SubItems.Add(entry.text);
 								listViewItem3.SubItems.Add(entry.name);
-								this.GetResultList().Items.Add(listViewItem3);
+								this.MessageListView().Items.Add(listViewItem3);
 								listViewItem3.EnsureVisible();
 							}
 						}
 					}
 				}
 			}
-			this.GetResultList().EndUpdate();
+			this.MessageListView().EndUpdate();
 			this.UpdateCounts();
 		}
 
 		private void ClearEntries()
 		{
 			this.LogEntries.Clear();
-			this.GetResultList().Items.Clear();
+			this.MessageListView().Items.Clear();
 			this.UpdateCounts();
 		}
 
@@ -627,7 +627,7 @@ namespace TorriRen
 				}
 				listViewItem.SubItems.Add(entry.text);
 				listViewItem.SubItems.Add(entry.name);
-				this.GetResultList().Items.Add(listViewItem);
+				this.MessageListView().Items.Add(listViewItem);
 				listViewItem.EnsureVisible();
 			}
 			catch (Exception projectError)

@@ -17,7 +17,7 @@ namespace TorriRen.Tests
         }
 
         static string LastMessage(FormMain form) =>
-            form.GetResultList().Items[form.GetResultList().Items.Count - 1].SubItems[2].Text;
+            form.MessageListView().Items[form.MessageListView().Items.Count - 1].SubItems[2].Text;
 
         [Fact]
         public void JumpToPutsTheCaretOnTheErrorsLine()
@@ -28,7 +28,7 @@ namespace TorriRen.Tests
                 Application.DoEvents();
             // the file is chosen in the file list, as a user does to see its errors
             EditorHost.Call(form, "ActivateItem", form.FileListView().Items.Cast<ListViewItem>().First(item => item.SubItems[2].Text == editor.File).Index, true, false);
-            ListViewItem error = form.SecondListView().Items.Cast<ListViewItem>().First(item => item.Text.Contains("ENDWHILE"));
+            ListViewItem error = form.ErrorListView().Items.Cast<ListViewItem>().First(item => item.Text.Contains("ENDWHILE"));
             Assert.Equal(editor.File, error.SubItems[4].Text);
             editor.Select(0, 0);
             error.Selected = true;
@@ -58,11 +58,11 @@ namespace TorriRen.Tests
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             // hiding and showing the infos refreshes the list
-            form.GetItalicButton().PerformClick();
-            form.GetItalicButton().PerformClick();
-            ListViewItem[] errors = form.GetResultList().Items.Cast<ListViewItem>().Where(item => item.ImageIndex == 2).ToArray();
+            form.WarningsButton().PerformClick();
+            form.WarningsButton().PerformClick();
+            ListViewItem[] errors = form.MessageListView().Items.Cast<ListViewItem>().Where(item => item.ImageIndex == 2).ToArray();
             Assert.Contains(errors, item => item.SubItems[2].Text.Contains("logged by ShowErrorDetails"));
-            Assert.Equal(errors.Length + " Errors", form.GetBoldButton().Text);
+            Assert.Equal(errors.Length + " Errors", form.ErrorsButton().Text);
         }
 
         [Fact]

@@ -33,8 +33,8 @@ namespace TorriRen.Tests
             Assert.Contains("pick( )", Column(form, "sFunc"));
             Assert.Contains("XGRIP", Column(form, "sVar"));
             Assert.Contains("nParts", Column(form, "sVar"));
-            Assert.Contains(form.SecondListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("IF") && item.SubItems[1].Text == "4");
-            Assert.DoesNotContain(form.SecondListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("\"")); // the ; in the string starts no comment
+            Assert.Contains(form.ErrorListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("IF") && item.SubItems[1].Text == "4");
+            Assert.DoesNotContain(form.ErrorListView().Items.Cast<ListViewItem>(), item => item.Text.Contains("\"")); // the ; in the string starts no comment
         }
 
         [Fact]
@@ -48,7 +48,7 @@ namespace TorriRen.Tests
                 (form.RefreshButton(), "Refresh"), (form.GetDeleteButton(), "Delete"), (form.InlineFormSettingsButton(), "Inline form settings"),
                 (form.AddFilesToArchiveMenuItem(), "Add files to archive"), (form.SetAsActiveEnvironmentMenuItem(), "Set as active environment"),
                 (form.KfdFileMenuItem(), "KFD file"), (form.InlineFormListEditMenuItem(), "&Edit"),
-                (form.DeleteAllItem(), "Delete all"), (form.GetSecondResultColumn(), "Time"),
+                (form.DeleteAllItem(), "Delete all"), (form.MessageTimeColumn(), "Time"),
             };
             void AllShown()
             {

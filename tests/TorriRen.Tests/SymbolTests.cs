@@ -125,7 +125,7 @@ namespace TorriRen.Tests
             // the default environment's basis list (its 26 entries), as the editor starts with it from the exe's folder
             form.BasisInlineFormList().GetPages().CloseAll();
             form.SetEnvironment(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), string.Empty, false, string.Empty);
-            int logged = form.GetResultList().Items.Count;
+            int logged = form.MessageListView().Items.Count;
             string[] labels = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -142,7 +142,7 @@ namespace TorriRen.Tests
 
             char sep = Path.DirectorySeparatorChar;
             Assert.Equal(new[] { sep + "KRC", sep + "DATA", sep + "KRC" + sep + "TP" }, labels);
-            Assert.DoesNotContain(form.GetResultList().Items.Cast<ListViewItem>().Skip(logged), item => item.SubItems[2].Text.StartsWith("Error:"));
+            Assert.DoesNotContain(form.MessageListView().Items.Cast<ListViewItem>().Skip(logged), item => item.SubItems[2].Text.StartsWith("Error:"));
             Assert.Contains("Tool[2]:Welder", (List<string>)EditorHost.Call(form, "GetToolBaseList", "Tool"));
             Assert.Contains(Rows(form, "sVarType"), r => r[0] == "E6POS" && r[3] == "STRUC");
             Assert.Contains(Rows(form, "sFunc"), r => r[0] == "envproc(p:IN)");
