@@ -1159,8 +1159,8 @@ namespace TorriRen
             }
 
             AppGlobals.GetForms().GetFormMain().bSyntaxCompletion = CheckBox1.Checked;
-            AppGlobals.GetForms().GetFormMain().GetEncodingIcon().Sorted = chkSortFuncList.Checked;
-            AppGlobals.GetForms().GetFormMain().GetLineEndingIcon().Sorted = chkSortFuncList.Checked;
+            AppGlobals.GetForms().GetFormMain().LeftFunctionListCombo().Sorted = chkSortFuncList.Checked;
+            AppGlobals.GetForms().GetFormMain().RightFunctionListCombo().Sorted = chkSortFuncList.Checked;
             AppGlobals.GetForms().GetFormMain().bPrintShowLineNumbers = chkPrintLineNumbers.Checked;
             AppGlobals.GetForms().GetFormMain().bCloseArchives = chkCloseArchive.Checked;
 
@@ -1211,7 +1211,7 @@ namespace TorriRen
             CheckBox3.Checked = AppGlobals.GetForms().GetFormMain().bLoadModule;
             CheckBox7.Checked = AppGlobals.GetForms().GetFormMain().bCloseFileDoubleClick;
             CheckBox4.Checked = AppGlobals.GetForms().GetFormMain().bDoubleClickIlf;
-            chkSortFuncList.Checked = AppGlobals.GetForms().GetFormMain().GetEncodingIcon().Sorted;
+            chkSortFuncList.Checked = AppGlobals.GetForms().GetFormMain().LeftFunctionListCombo().Sorted;
             chkPrintLineNumbers.Checked = AppGlobals.GetForms().GetFormMain().bPrintShowLineNumbers;
             chkCloseArchive.Checked = AppGlobals.GetForms().GetFormMain().bCloseArchives;
             string view = AppGlobals.GetForms().GetFormMain().sDefaultView.ToUpper();

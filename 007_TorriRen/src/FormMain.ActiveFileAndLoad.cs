@@ -144,7 +144,7 @@ namespace TorriRen
                     if (this.iSelected != this.ColumnIndex)
                     {
                         Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(FormMain.Editor[this.iSelected], null, "SelectedItem", new object[] {
-                            this.GetButtonPanel() }, null, null);
+                            this.RightEditorPanel() }, null, null);
                         this.RowIndex = this.iSelected;
                         this.LastValue = this.FileListView().Items[iIndex].SubItems[2].Text;
                     }
@@ -255,11 +255,11 @@ namespace TorriRen
                 else if (Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectedItem", new object[] {
                 }, null, null, null) == (object)this.GetEditorHost())
                 {
-                    this.GetEditorPanel().Visible = false;
+                    this.LeftTitleBarPanel().Visible = false;
                 }
                 else
                 {
-                    this.GetPreviewPanel().Visible = false;
+                    this.RightTitleBarPanel().Visible = false;
                 }
             }
             catch (Exception ex)
@@ -281,13 +281,13 @@ namespace TorriRen
                     if (Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectedItem", new object[] {
                     }, null, null, null) == (object)this.GetEditorHost())
                     {
-                        lst = this.GetEncodingIcon();
-                        this.GetEditorPanel().Visible = true;
+                        lst = this.LeftFunctionListCombo();
+                        this.LeftTitleBarPanel().Visible = true;
                     }
                     else
                     {
-                        lst = this.GetLineEndingIcon();
-                        this.GetPreviewPanel().Visible = true;
+                        lst = this.RightFunctionListCombo();
+                        this.RightTitleBarPanel().Visible = true;
                     }
                     int CBO_SelIndex = lst.SelectedIndex;
                     lst.BeginUpdate();
@@ -326,11 +326,11 @@ namespace TorriRen
                     if (Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "SelectedItem", new object[] {
                     }, null, null, null) == (object)this.GetEditorHost())
                     {
-                        this.GetEditorPanel().Visible = false;
+                        this.LeftTitleBarPanel().Visible = false;
                     }
                     else
                     {
-                        this.GetPreviewPanel().Visible = false;
+                        this.RightTitleBarPanel().Visible = false;
                     }
                 }
             }

@@ -125,8 +125,8 @@ public partial class FormMain : System.Windows.Forms.Form
           this.sEnvPath = this.config.EnvPath;
           this.sEnvName = this.config.EnvName;
         }
-        GetEncodingIcon().Sorted = this.config.SortFunctionList;
-        GetLineEndingIcon().Sorted = this.config.SortFunctionList;
+        LeftFunctionListCombo().Sorted = this.config.SortFunctionList;
+        RightFunctionListCombo().Sorted = this.config.SortFunctionList;
         this.bPrintShowLineNumbers = this.config.ShowLineNumbersPrint;
         this.bCloseArchives = this.config.CloseArchives;
         this.iToolCount = this.config.NumTools;
@@ -270,7 +270,7 @@ public partial class FormMain : System.Windows.Forms.Form
       this.config.Version = System.Windows.Forms.Application.ProductVersion;
       this.config.EnvPath = this.sEnvPath;
       this.config.EnvName = this.sEnvName;
-      this.config.SortFunctionList = GetEncodingIcon().Sorted;
+      this.config.SortFunctionList = LeftFunctionListCombo().Sorted;
       this.config.ShowLineNumbersPrint = this.bPrintShowLineNumbers;
       this.config.CloseArchives = this.bCloseArchives;
       this.config.RobSimIp = global::AppFileHelper.ProductFolderName;

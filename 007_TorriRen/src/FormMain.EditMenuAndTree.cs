@@ -313,7 +313,7 @@ namespace TorriRen
             EditableListItem match = null;
             try
             {
-                if (GetLanguageCombo().Visible)
+                if (InlineFormCommandCombo().Visible)
                 {
                     var found = false;
                     if (Operators.CompareString(FileLines[0], "<first-kind>", false) == 0)
@@ -324,7 +324,7 @@ namespace TorriRen
                             {
                                 if (Operators.CompareString(item.SubItems[1].Text, FileLines[1], false) == 0 &&
                                     Operators.CompareString(item.SubItems[2].Text, FileLines[2], false) == 0 &&
-                                    Operators.CompareString(item.SubItems[4].Text, GetLanguageCombo().Text, false) == 0)
+                                    Operators.CompareString(item.SubItems[4].Text, InlineFormCommandCombo().Text, false) == 0)
                                 {
                                     match = item;
                                     found = true;
@@ -346,7 +346,7 @@ namespace TorriRen
                             {
                                 if (Operators.CompareString(item.SubItems[1].Text, FileLines[1], false) == 0 &&
                                     Operators.CompareString(item.SubItems[2].Text, FileLines[2], false) == 0 &&
-                                    Operators.CompareString(item.SubItems[4].Text, GetLanguageCombo().Text, false) == 0)
+                                    Operators.CompareString(item.SubItems[4].Text, InlineFormCommandCombo().Text, false) == 0)
                                 {
                                     match = item;
                                     found = true;
@@ -389,13 +389,13 @@ namespace TorriRen
                     if (Operators.CompareString(FileLines[0], "<second-kind>", false) == 0)
                     {
                         LoadSourceFile(FileLines[0], match.SubItems[1].Text, match.SubItems[2].Text,
-                            match.SubItems[3].Text, GetLanguageCombo().Text, match.SubItems[7].Text,
+                            match.SubItems[3].Text, InlineFormCommandCombo().Text, match.SubItems[7].Text,
                             match.SubItems[8].Text);
                     }
                     else
                     {
                         LoadSourceFile(FileLines[0], match.SubItems[1].Text, match.SubItems[2].Text,
-                            match.SubItems[3].Text, GetLanguageCombo().Text, string.Empty, string.Empty);
+                            match.SubItems[3].Text, InlineFormCommandCombo().Text, string.Empty, string.Empty);
                     }
                 }
             }

@@ -363,7 +363,7 @@ namespace TorriRen
 					CachedName = MarkerText;
 					CachedPath = path;
 					BackgroundWorkerCache.RunWorkerAsync();
-					GetStatusTimer().Stop();
+					ParserJobTimer().Stop();
 					for (int i = 0; i <= CachedCount; i = checked(i + 1))
 					{
 						CachedGrid[i, 0] = string.Empty;
@@ -380,8 +380,8 @@ namespace TorriRen
 					CachedGrid[0, 0] = path;
 					CachedGrid[0, 1] = MarkerText;
 				}
-				GetAutosaveTimer().Stop();
-				GetAutosaveTimer().Start();
+				FunctionListTimer().Stop();
+				FunctionListTimer().Start();
 			}
 			catch (Exception ex)
 			{

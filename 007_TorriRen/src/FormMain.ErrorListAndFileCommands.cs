@@ -396,8 +396,8 @@ namespace TorriRen
 						}
 						else
 						{
-							GetEditorPanel().Visible = false;
-							GetPreviewPanel().Visible = false;
+							LeftTitleBarPanel().Visible = false;
+							RightTitleBarPanel().Visible = false;
 						}
 						if (!StayOpenCheckBox().Checked)
 						{

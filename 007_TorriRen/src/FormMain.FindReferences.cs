@@ -514,9 +514,9 @@ namespace TorriRen
                 IsSelectingItem = true;
                 ComboIcon cComboIcon;
                 if (NewLateBinding.LateGet(Editor[iSelected], null, "SelectedItem", new object[0], null, null, null) == (object)GetEditorHost())
-                    cComboIcon = GetEncodingIcon();
+                    cComboIcon = LeftFunctionListCombo();
                 else
-                    cComboIcon = GetLineEndingIcon();
+                    cComboIcon = RightFunctionListCombo();
                 var num = checked(cComboIcon.Items.Count - 1);
                 var i = 0;
                 while (i <= num)

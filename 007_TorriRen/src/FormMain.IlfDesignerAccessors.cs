@@ -22,13 +22,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual Timer GetAutoSaveTimer()
+	internal virtual Timer ConnectTimer()
 	{
 		return tConnect;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetAutoSaveTimer(Timer value)
+	internal virtual void ConnectTimer(Timer value)
 	{
 		EventHandler value2 = tConnect_Tick;
 		Timer timer = tConnect;
@@ -114,13 +114,13 @@ public partial class FormMain : Form
 		}
 	}
 
-	internal virtual Timer GetStatusTimer2()
+	internal virtual Timer ZoomTimer()
 	{
 		return TimerZoom;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetStatusTimer(Timer value)
+	internal virtual void ZoomTimer(Timer value)
 	{
 		EventHandler value2 = TimerZoom_Tick;
 		Timer timer = TimerZoom;
@@ -597,13 +597,13 @@ public partial class FormMain : Form
 		LabelIlfCmd = value;
 	}
 
-	internal virtual ComboBox GetLanguageCombo()
+	internal virtual ComboBox InlineFormCommandCombo()
 	{
 		return ComboIlfCmd;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetLanguageCombo(ComboBox value)
+	internal virtual void InlineFormCommandCombo(ComboBox value)
 	{
 		PreviewKeyDownEventHandler value2 = EditorPreviewKeyDown;
 		EventHandler value3 = ScanMatchingEntries;
@@ -666,46 +666,46 @@ public partial class FormMain : Form
 		EditorTmp = value;
 	}
 
-	internal virtual TableLayoutPanel GetFooterLayout()
+	internal virtual TableLayoutPanel LeftIlfDesignerLayoutPanel()
 	{
 		return TableIlfDesignerLeft;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetFooterLayout(TableLayoutPanel value)
+	internal virtual void LeftIlfDesignerLayoutPanel(TableLayoutPanel value)
 	{
 		TableIlfDesignerLeft = value;
 	}
 
-	internal virtual Panel GetFooterPanel()
+	internal virtual Panel LeftIlfDesignerPanel()
 	{
 		return PanelIlfDesignerLeft;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetFooterPanel(Panel value)
+	internal virtual void LeftIlfDesignerPanel(Panel value)
 	{
 		PanelIlfDesignerLeft = value;
 	}
 
-	internal virtual TableLayoutPanel GetButtonLayout()
+	internal virtual TableLayoutPanel RightEditorLayoutPanel()
 	{
 		return TableEditorRight;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetButtonLayout(TableLayoutPanel value)
+	internal virtual void RightEditorLayoutPanel(TableLayoutPanel value)
 	{
 		TableEditorRight = value;
 	}
 
-	internal virtual Panel GetButtonPanel()
+	internal virtual Panel RightEditorPanel()
 	{
 		return PanelEditorRight;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetButtonPanel(Panel value)
+	internal virtual void RightEditorPanel(Panel value)
 	{
 		PanelEditorRight = value;
 	}
@@ -721,24 +721,24 @@ public partial class FormMain : Form
 		RichTextBoxPrintCtrl1 = value;
 	}
 
-	internal virtual TableLayoutPanel GetSideLayout()
+	internal virtual TableLayoutPanel RightIlfDesignerLayoutPanel()
 	{
 		return TableIlfDesignerRight;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSideLayout(TableLayoutPanel value)
+	internal virtual void RightIlfDesignerLayoutPanel(TableLayoutPanel value)
 	{
 		TableIlfDesignerRight = value;
 	}
 
-	internal virtual Panel GetSidePanel()
+	internal virtual Panel RightIlfDesignerPanel()
 	{
 		return PanelIlfDesignerRight;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	internal virtual void SetSidePanel(Panel value)
+	internal virtual void RightIlfDesignerPanel(Panel value)
 	{
 		PanelIlfDesignerRight = value;
 	}

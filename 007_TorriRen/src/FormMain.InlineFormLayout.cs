@@ -204,7 +204,7 @@ namespace TorriRen
                                     comboBox.Width = 5;
                                     comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
                                     comboBox.Font = GetEditorCaption().Font;
-                                    comboBox.Margin = GetLanguageCombo().Margin;
+                                    comboBox.Margin = InlineFormCommandCombo().Margin;
                                     comboBox.TabIndex = num;
                                     comboBox.Name = Index;
                                     comboBox.GotFocus += OnCloseClicked;

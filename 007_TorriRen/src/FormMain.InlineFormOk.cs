@@ -414,7 +414,7 @@ namespace TorriRen
                     int tempNumOfArrayParameters;
                     if (IsGoToOpen)
                     {
-                        tempArrayString = StringTable.Get(291751569) + GetLanguageCombo().Text + StringTable.Get(291710242);
+                        tempArrayString = StringTable.Get(291751569) + InlineFormCommandCombo().Text + StringTable.Get(291710242);
                         tempNumOfArrayParameters = 2;
                     }
                     else
@@ -642,12 +642,12 @@ namespace TorriRen
                         tempKrlCode = StringTable.Get(291725881);
                         if (IsGoToOpen)
                         {
-                            if (Operators.CompareString(GetEditorCaption().Text + GetLanguageCombo().Text, string.Empty, false) == 0)
+                            if (Operators.CompareString(GetEditorCaption().Text + InlineFormCommandCombo().Text, string.Empty, false) == 0)
                             {
                                 tempKrlCode = StringTable.Get(291712564);
                             }
 
-                            tempKrlCode = tempKrlCode + GetEditorCaption().Text + GetLanguageCombo().Text + StringTable.Get(291724062) + tempNvarKRC;
+                            tempKrlCode = tempKrlCode + GetEditorCaption().Text + InlineFormCommandCombo().Text + StringTable.Get(291724062) + tempNvarKRC;
                         }
                         else
                         {
@@ -686,7 +686,7 @@ namespace TorriRen
                     {
                         if (IsGoToOpen)
                         {
-                            tempKrlCode = GetEditorCaption().Text + GetLanguageCombo().Text + StringTable.Get(291705586) + tempNvarKRC + StringTable.Get(291727341);
+                            tempKrlCode = GetEditorCaption().Text + InlineFormCommandCombo().Text + StringTable.Get(291705586) + tempNvarKRC + StringTable.Get(291727341);
                         }
                         else
                         {

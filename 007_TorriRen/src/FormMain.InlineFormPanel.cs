@@ -395,7 +395,7 @@ namespace TorriRen
 						this.CancelButton2.Dispose();
 						this.HintLabel.Dispose();
 						this.GetEditorToolbar().Visible = false;
-						this.GetLanguageCombo().Visible = false;
+						this.InlineFormCommandCombo().Visible = false;
 						int index = 0;
 						do
 						{

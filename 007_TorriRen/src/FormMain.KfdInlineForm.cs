@@ -227,7 +227,7 @@ namespace TorriRen
                 NewLateBinding.LateGet(obj, null, "Bottom", new object[0], null, null, null));
             this.GetEditorToolbar().BringToFront();
             this.GetEditorToolbar().Visible = false;
-            this.GetFooterPanel().Visible = false;
+            this.LeftIlfDesignerPanel().Visible = false;
             this.GetEditorToolbar().Visible = true;
             FlowLayoutPanel flowLayoutPanel = new FlowLayoutPanel();
             flowLayoutPanel.Name = "flpSetting";

@@ -53,7 +53,7 @@ namespace TorriRen
 				this.TextCache = string.Empty;
 				this.TextCacheKey = string.Empty;
 				bool hasProperties = false;
-				GetLanguageCombo().Items.Clear();
+				InlineFormCommandCombo().Items.Clear();
 				this.InitEntryDefaults();
 				this.ClearAliasMap();
 				this.ClearWordMap();
@@ -76,11 +76,11 @@ namespace TorriRen
 							{
 								if (Operators.CompareString(this.ExtractParameter(line, (string.Intern(" DefaultValue="))).Trim(), string.Empty, false) == 0)
 								{
-									GetLanguageCombo().Items.Add(Strings.Mid(line, 16, Strings.InStr(line, (string.Intern(" ")), CompareMethod.Text) - 16).Trim());
+									InlineFormCommandCombo().Items.Add(Strings.Mid(line, 16, Strings.InStr(line, (string.Intern(" ")), CompareMethod.Text) - 16).Trim());
 								}
 								else
 								{
-									GetLanguageCombo().Items.Add(this.ExtractParameter(line, (string.Intern(" DefaultValue="))).Trim());
+									InlineFormCommandCombo().Items.Add(this.ExtractParameter(line, (string.Intern(" DefaultValue="))).Trim());
 								}
 								hasProperties = true;
 							}
@@ -236,14 +236,14 @@ namespace TorriRen
 				if (this.IsGoToOpen)
 				{
 					this.GetEditorCaption().Text = caption;
-					GetLanguageCombo().Text = defaultValue;
-					GetLanguageCombo().Width = this.MeasureTextWidth(defaultValue) + 17;
-					GetLanguageCombo().Visible = true;
+					InlineFormCommandCombo().Text = defaultValue;
+					InlineFormCommandCombo().Width = this.MeasureTextWidth(defaultValue) + 17;
+					InlineFormCommandCombo().Visible = true;
 				}
 				else
 				{
 					this.GetEditorCaption().Text = caption + defaultValue;
-					GetLanguageCombo().Visible = false;
+					InlineFormCommandCombo().Visible = false;
 				}
 				this.RebuildFormControls();
 				if (Operators.CompareString(this.TextCacheKey, string.Empty, false) != 0)

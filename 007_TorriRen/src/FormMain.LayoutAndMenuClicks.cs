@@ -359,7 +359,7 @@ namespace TorriRen
 			this.EditorSplitContainer().Panel2Collapsed = false;
 			NewLateBinding.LateSet(FormMain.Editor[num], null, StringTable.GetString(291713545), new object[]
 			{
-				this.GetButtonPanel()
+				this.RightEditorPanel()
 			}, null, null);
 			this.RowIndex = num;
 			this.VerticalLayoutMenuItem().Checked = (this.EditorSplitContainer().Orientation == Orientation.Vertical);
@@ -661,7 +661,7 @@ namespace TorriRen
 		{
 			if (!this.IsTimerRunning)
 			{
-				this.GetAutoSaveTimer().Stop();
+				this.ConnectTimer().Stop();
 				this.AddEntry(FormTranslator.Translate(StringTable.GetString(291763270), string.Empty, string.Empty, string.Empty, string.Empty), StringTable.GetString(291724138), 0, 0);
 				try
 				{

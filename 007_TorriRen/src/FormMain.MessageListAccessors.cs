@@ -127,24 +127,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual Panel GetEditorPanel()
+        internal virtual Panel LeftTitleBarPanel()
         {
             return pTitleBarLeft;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetEditorPanel(Panel value)
+        internal virtual void LeftTitleBarPanel(Panel value)
         {
             pTitleBarLeft = value;
         }
 
-        internal virtual ComboIcon GetEncodingIcon()
+        internal virtual ComboIcon LeftFunctionListCombo()
         {
             return cbFuncListLeft;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetEncodingIcon(ComboIcon value)
+        internal virtual void LeftFunctionListCombo(ComboIcon value)
         {
             EventHandler selectionHandler = OnLaunchClick;
             ComboIcon previous = cbFuncListLeft;
@@ -159,24 +159,24 @@ namespace TorriRen
             }
         }
 
-        internal virtual Panel GetPreviewPanel()
+        internal virtual Panel RightTitleBarPanel()
         {
             return pTitleBarRight;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetRightTitlePanel(Panel value)
+        internal virtual void RightTitleBarPanel(Panel value)
         {
             pTitleBarRight = value;
         }
 
-        internal virtual ComboIcon GetLineEndingIcon()
+        internal virtual ComboIcon RightFunctionListCombo()
         {
             return cbFuncListRight;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetLineEndingIcon(ComboIcon value)
+        internal virtual void RightFunctionListCombo(ComboIcon value)
         {
             EventHandler selectionHandler = OnLaunchClick;
             ComboIcon previous = cbFuncListRight;
@@ -191,13 +191,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual Timer GetAutosaveTimer()
+        internal virtual Timer FunctionListTimer()
         {
             return TimerFunctionList;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetAutosaveTimer(Timer value)
+        internal virtual void FunctionListTimer(Timer value)
         {
             EventHandler tickHandler = OnRefreshTimerTick;
             Timer previous = TimerFunctionList;
@@ -212,13 +212,13 @@ namespace TorriRen
             }
         }
 
-        internal virtual Timer GetStatusTimer()
+        internal virtual Timer ParserJobTimer()
         {
             return TimerParserJobList;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetStatusTimer2(Timer value)
+        internal virtual void ParserJobTimer(Timer value)
         {
             EventHandler tickHandler = OnQueueTimerTick;
             Timer previous = TimerParserJobList;
@@ -286,13 +286,13 @@ namespace TorriRen
             ToolStripSeparator9 = value;
         }
 
-        internal virtual BackgroundWorker GetSearchWorker()
+        internal virtual BackgroundWorker UpdateCheckWorker()
         {
             return bwCheckUpdate;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-        internal virtual void SetSearchWorker(BackgroundWorker value)
+        internal virtual void UpdateCheckWorker(BackgroundWorker value)
         {
             DoWorkEventHandler workHandler = OnVersionCheckWork;
             RunWorkerCompletedEventHandler completedHandler = OnVersionCheckDone;

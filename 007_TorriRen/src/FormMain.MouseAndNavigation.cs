@@ -102,7 +102,7 @@ namespace TorriRen
 
 		private void OnEditorMouseDown(object e, MouseEventArgs f)
 		{
-			if (NewLateBinding.LateGet(e, null, "Parent", new object[0], null, null, null) == (object)this.GetButtonPanel())
+			if (NewLateBinding.LateGet(e, null, "Parent", new object[0], null, null, null) == (object)this.RightEditorPanel())
 			{
 				this.CloseWhenEmpty = true;
 			}
@@ -239,9 +239,9 @@ namespace TorriRen
 		{
 			if (Control.ModifierKeys == Keys.Control)
 			{
-				this.GetStatusTimer2().Stop();
+				this.ZoomTimer().Stop();
 				this.UpdateCursorInfo();
-				this.GetStatusTimer2().Start();
+				this.ZoomTimer().Start();
 			}
 		}
 

@@ -106,9 +106,9 @@ namespace TorriRen
                                 if (Operators.CompareString(c, global::StringTable.axp(291753942), false) == 0)
                                 {
                                     IsTimerRunning = true;
-                                    if (GetAutoSaveTimer().Enabled == false)
+                                    if (ConnectTimer().Enabled == false)
                                     {
-                                        GetAutoSaveTimer().Start();
+                                        ConnectTimer().Start();
                                         return;
                                     }
                                 }
@@ -350,9 +350,9 @@ namespace TorriRen
         internal void EnableAutoCheck()
         {
             IsTimerRunning = true;
-            if (GetAutoSaveTimer().Enabled == false)
+            if (ConnectTimer().Enabled == false)
             {
-                GetAutoSaveTimer().Start();
+                ConnectTimer().Start();
             }
         }
         internal void DisableAutoCheck()
@@ -712,7 +712,7 @@ namespace TorriRen
                 }
                 if (Operators.CompareString(ConnectionName, string.Empty, false) == 0 && !IsCacheValid)
                 {
-                    GetSearchWorker().RunWorkerAsync();
+                    UpdateCheckWorker().RunWorkerAsync();
                 }
             }
         }

@@ -196,7 +196,7 @@ namespace TorriRen
           {
             this.IsTimerRunning = AppFileHelper.IsInitialized;
             if (this.IsTimerRunning)
-              this.GetAutoSaveTimer().Start();
+              this.ConnectTimer().Start();
           }
         }
         catch (Exception ex)

@@ -64,9 +64,9 @@ namespace TorriRen
 
 		private void OnRefreshTimerTick(object sender, EventArgs e)
 		{
-			this.GetAutosaveTimer().Stop();
+			this.FunctionListTimer().Stop();
 			this.RebuildFunctionList();
-			this.GetAutosaveTimer().Interval = 1000;
+			this.FunctionListTimer().Interval = 1000;
 		}
 
 		private void OnLaunchClick(object sender, EventArgs e)
@@ -77,16 +77,16 @@ namespace TorriRen
 				{
 					return;
 				}
-				if (sender == (object)this.GetEncodingIcon())
+				if (sender == (object)this.LeftFunctionListCombo())
 				{
 					this.IsConnected = true;
-					this.LocateItem(this.GetEncodingIcon().SelectedItem.ToString().Substring(0, this.GetEncodingIcon().SelectedItem.ToString().IndexOf("(")).Trim(), StringTable.axp(291756946), false);
+					this.LocateItem(this.LeftFunctionListCombo().SelectedItem.ToString().Substring(0, this.LeftFunctionListCombo().SelectedItem.ToString().IndexOf("(")).Trim(), StringTable.axp(291756946), false);
 					NewLateBinding.LateCall(Editor[this.iSelected], null, "Focus", new object[0], null, null, null, true);
 				}
 				else
 				{
 					this.IsConnected = true;
-					this.LocateItem(this.GetLineEndingIcon().SelectedItem.ToString().Substring(0, this.GetLineEndingIcon().SelectedItem.ToString().IndexOf("(")).Trim(), StringTable.axp(291756946), false);
+					this.LocateItem(this.RightFunctionListCombo().SelectedItem.ToString().Substring(0, this.RightFunctionListCombo().SelectedItem.ToString().IndexOf("(")).Trim(), StringTable.axp(291756946), false);
 					NewLateBinding.LateCall(Editor[this.RowIndex], null, "Focus", new object[0], null, null, null, true);
 				}
 			}
@@ -105,7 +105,7 @@ namespace TorriRen
 
 		private void OnQueueTimerTick(object sender, EventArgs e)
 		{
-			this.GetStatusTimer().Stop();
+			this.ParserJobTimer().Stop();
 			for (int i = this.CachedCount; i >= 0; i += -1)
 			{
 				if (Operators.CompareString(this.CachedGrid[i, 0], "", false) != 0)
@@ -126,7 +126,7 @@ namespace TorriRen
 			{
 				if (Operators.CompareString(this.CachedGrid[j, 0], "", false) != 0)
 				{
-					this.GetStatusTimer().Start();
+					this.ParserJobTimer().Start();
 					return;
 				}
 			}

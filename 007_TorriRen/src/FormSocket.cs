@@ -196,7 +196,7 @@ namespace TorriRen
         {
             this.GetHostTextBox().Text = AppFileHelper.ProductFolderName;
             this.GetPortTextBox().Text = AppFileHelper.VendorFolderName;
-            if (!AppGlobals.GetForms().GetFormMain().GetAutoSaveTimer().Enabled)
+            if (!AppGlobals.GetForms().GetFormMain().ConnectTimer().Enabled)
             {
                 this.GetConnectButton().Enabled = true;
                 this.GetDisconnectButton().Enabled = false;

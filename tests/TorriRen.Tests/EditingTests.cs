@@ -154,7 +154,7 @@ namespace TorriRen.Tests
             RichTextBoxEx first = Open(form, Program);
             RichTextBoxEx second = Open(form, Folded);
             Click(form, "VerticalLayoutToolStripMenuItem"); // the first file goes into the right half
-            Assert.Same(form.GetButtonPanel(), first.Parent);
+            Assert.Same(form.RightEditorPanel(), first.Parent);
             EditorHost.Call(first, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.True(EditorHost.Field<bool>(form, "CloseWhenEmpty"));
             EditorHost.Call(second, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));

@@ -63,7 +63,7 @@ namespace TorriRen.Tests
             finally
             {
                 socket.GetDisconnectButton().PerformClick();
-                WaitFor(() => !form.GetAutoSaveTimer().Enabled);
+                WaitFor(() => !form.ConnectTimer().Enabled);
                 socket.Close();
                 simulator.Stop();
                 // the files the commands opened are parsed in the background: done before the next test
@@ -125,7 +125,7 @@ namespace TorriRen.Tests
                 Thread.Sleep(300);
                 simulator.Send("REPLACE 2;\"" + src + "\"");
                 Thread.Sleep(300);
-                EditorHost.Call(form, "tConnect_Tick", form.GetAutoSaveTimer(), EventArgs.Empty);
+                EditorHost.Call(form, "tConnect_Tick", form.ConnectTimer(), EventArgs.Empty);
                 Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == src.Replace('/', '\\'))), "step 8");
                 Assert.Equal(3, SocketPort(form));
                 EditorHost.Call(form, "CloseFileByName", src.Replace('/', '\\'));

@@ -173,7 +173,7 @@ namespace TorriRen.Tests
             string dir = WriteProject();
             Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.dat"));
             RichTextBoxEx editor = Open(form, Path.Combine(dir, "KRC", "R1", "Program", "prog1.src"));
-            ComboIcon list = form.GetEncodingIcon().Items.Count > 0 ? form.GetEncodingIcon() : form.GetLineEndingIcon();
+            ComboIcon list = form.LeftFunctionListCombo().Items.Count > 0 ? form.LeftFunctionListCombo() : form.RightFunctionListCombo();
             Assert.Equal(new[] { "prog1( )", "helper( )", "twice(n:IN)" }, list.Items.Cast<object>().Select(i => i.ToString()).ToArray());
 
                        list.SelectedIndex = 1;
