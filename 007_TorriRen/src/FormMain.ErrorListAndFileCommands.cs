@@ -154,12 +154,12 @@ namespace TorriRen
 			}
 		}
 
-		private void OnCloseButtonClick(object sender, EventArgs e)
+		private void FileListCloseClick(object sender, EventArgs e)
 		{
 			CloseSelectedFile(false);
 		}
 
-		private void OnSettingsClick(object sender, EventArgs e)
+		private void FileListFileAttributesClick(object sender, EventArgs e)
 		{
 			ShowSettingsDialog();
 		}
@@ -281,7 +281,7 @@ namespace TorriRen
 			CloseSelectedFile(false);
 		}
 
-		private void OnActionButtonClick(object sender, EventArgs e)
+		private void CloseAllClick(object sender, EventArgs e)
 		{
 			ProcessAllItems();
 		}

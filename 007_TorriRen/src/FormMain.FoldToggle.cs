@@ -454,7 +454,7 @@ namespace TorriRen
             }
         }
 
-        private void HandleFormEvent(object sender, EventArgs e)
+        private void OpenClick(object sender, EventArgs e)
         {
             OnOpenFileClick(RuntimeHelpers.GetObjectValue(sender), e);
         }

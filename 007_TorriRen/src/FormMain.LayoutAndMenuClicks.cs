@@ -296,12 +296,12 @@ namespace TorriRen
 			}
 		}
 
-		private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
+		private void BrowseToClick(object sender, EventArgs e)
 		{
 			this.vRefreshTreeView(string.Empty);
 		}
 
-		private void createToolStripMenuItem_Click(object sender, EventArgs e)
+		private void FileListBrowseToClick(object sender, EventArgs e)
 		{
 			this.vRefreshTreeView(string.Empty);
 		}

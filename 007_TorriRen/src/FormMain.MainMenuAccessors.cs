@@ -153,7 +153,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void NewMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnSearchCleared);
+            global::System.EventHandler val = new global::System.EventHandler(NewClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.NewToolStripMenuItem) != null)
             {
@@ -174,7 +174,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void OpenMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(HandleFormEvent);
+            global::System.EventHandler val = new global::System.EventHandler(OpenClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.OpenToolStripMenuItem) != null)
             {
@@ -206,7 +206,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void SaveMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnCloseRequested);
+            global::System.EventHandler val = new global::System.EventHandler(SaveClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.SaveToolStripMenuItem) != null)
             {
@@ -227,7 +227,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void SaveAsMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnTextCleared);
+            global::System.EventHandler val = new global::System.EventHandler(SaveAsClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.SaveAsToolStripMenuItem) != null)
             {
@@ -588,7 +588,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void SaveButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnSearchClick);
+            global::System.EventHandler val = new global::System.EventHandler(SaveButtonClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.SaveToolStripButton) != null)
             {
@@ -725,7 +725,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void FileListCloseMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnCloseButtonClick);
+            global::System.EventHandler val = new global::System.EventHandler(FileListCloseClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.CloseToolStripMenuItem) != null)
             {
@@ -757,7 +757,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void FileListFileAttributesMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnSettingsClick);
+            global::System.EventHandler val = new global::System.EventHandler(FileListFileAttributesClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.PropertiesToolStripMenuItem) != null)
             {
@@ -810,7 +810,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void CloseAllMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnActionButtonClick);
+            global::System.EventHandler val = new global::System.EventHandler(CloseAllClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.CloseAllToolStripMenuItem) != null)
             {
@@ -888,7 +888,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void NewButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnResetFilter);
+            global::System.EventHandler val = new global::System.EventHandler(NewButtonClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.NewToolStripButton) != null)
             {
@@ -909,7 +909,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void SaveAsButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnNavigateForward2);
+            global::System.EventHandler val = new global::System.EventHandler(SaveAllFromSaveAsButtonClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.SaveAsToolStripButton) != null)
             {

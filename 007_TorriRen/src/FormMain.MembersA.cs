@@ -644,7 +644,7 @@ namespace TorriRen
         }
 
         // Save button.
-        private void OnSearchClick(object sender, EventArgs e)
+        private void SaveButtonClick(object sender, EventArgs e)
         {
             this.OpenSelectedFile();
         }

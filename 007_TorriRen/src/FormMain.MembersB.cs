@@ -57,7 +57,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SaveAllMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnNavigateBack;
+            EventHandler value = SaveAllClick;
             ToolStripMenuItem tmp = SaveAllToolStripMenuItem;
             if (tmp != null)
             {
@@ -81,7 +81,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void CloseModuleMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnMenuRefreshClick;
+            EventHandler value = CloseModuleClick;
             ToolStripMenuItem tmp = CloseModuleToolStripMenuItem;
             if (tmp != null)
             {
@@ -105,7 +105,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void FileAttributesMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnOpenPanelClick;
+            EventHandler value = FileAttributesClick;
             ToolStripMenuItem tmp = PropertiesToolStripMenuItem2;
             if (tmp != null)
             {
@@ -249,7 +249,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void ShowInExplorerMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = deleteToolStripMenuItem_Click;
+            EventHandler value = BrowseToClick;
             ToolStripMenuItem tmp = BrowseToToolStripMenuItem;
             if (tmp != null)
             {
@@ -1159,7 +1159,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void FileListCloseModuleMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnToolbarRefreshClick;
+            EventHandler value = FileListCloseModuleClick;
             ToolStripMenuItem tmp = CloseModuleToolStripMenuItem1;
             if (tmp != null)
             {
@@ -1183,7 +1183,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void FileListCloseAllMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnHelpClick;
+            EventHandler value = FileListCloseAllClick;
             ToolStripMenuItem tmp = CloseAllToolStripMenuItem1;
             if (tmp != null)
             {
@@ -1207,7 +1207,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void FileListShowInExplorerMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = createToolStripMenuItem_Click;
+            EventHandler value = FileListBrowseToClick;
             ToolStripMenuItem tmp = BrowseToToolStripMenuItem1;
             if (tmp != null)
             {

@@ -541,7 +541,7 @@ namespace TorriRen
             global::AppGlobals.GetForms().SetForm((FormPositionRename)form);
             global::AppGlobals.GetForms().GetFormPositionRename().ShowDialog();
         }
-        private void OnOpenPanelClick(object a, EventArgs b)
+        private void FileAttributesClick(object a, EventArgs b)
         {
             ShowSettingsDialog();
         }
@@ -672,7 +672,7 @@ namespace TorriRen
         {
             ResetState();
         }
-        private void OnHelpClick(object a, EventArgs b)
+        private void FileListCloseAllClick(object a, EventArgs b)
         {
             ProcessAllItems();
         }
@@ -737,11 +737,11 @@ namespace TorriRen
         private void OnNoOpClick(object a, EventArgs b)
         {
         }
-        private void OnToolbarRefreshClick(object a, EventArgs b)
+        private void FileListCloseModuleClick(object a, EventArgs b)
         {
             SyncFileExtension();
         }
-        private void OnMenuRefreshClick(object a, EventArgs b)
+        private void CloseModuleClick(object a, EventArgs b)
         {
             SyncFileExtension();
         }

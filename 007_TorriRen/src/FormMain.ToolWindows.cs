@@ -300,7 +300,7 @@ namespace TorriRen
 			this.ResumeEditorUpdate();
 		}
 
-		private void OnResetFilter(object sender, EventArgs e)
+		private void NewButtonClick(object sender, EventArgs e)
 		{
 			this.CopyFileWithDialog(string.Empty, false);
 		}
@@ -328,27 +328,27 @@ namespace TorriRen
 			}
 		}
 
-		private void OnCloseRequested(object sender, EventArgs e)
+		private void SaveClick(object sender, EventArgs e)
 		{
 			this.OpenSelectedFile();
 		}
 
-		private void OnNavigateBack(object sender, EventArgs e)
+		private void SaveAllClick(object sender, EventArgs e)
 		{
 			this.OpenAllListFiles();
 		}
 
-		private void OnNavigateForward2(object sender, EventArgs e)
+		private void SaveAllFromSaveAsButtonClick(object sender, EventArgs e)
 		{
 			this.OpenAllListFiles();
 		}
 
-		private void OnSearchCleared(object sender, EventArgs e)
+		private void NewClick(object sender, EventArgs e)
 		{
 			this.CopyFileWithDialog(string.Empty, false);
 		}
 
-		private void OnTextCleared(object sender, EventArgs e)
+		private void SaveAsClick(object sender, EventArgs e)
 		{
 			this.SaveFile(string.Empty);
 		}
