@@ -319,12 +319,12 @@ public partial class FormMain : Form
     this.RemovePrefixFromLines();
   }
 
-  private void OnAddPrefixButtonClick(object a, EventArgs b)
+  private void EditorCommentOutClick(object a, EventArgs b)
   {
     this.AddPrefixToLines();
   }
 
-  private void OnRemovePrefixToolClick(object a, EventArgs b)
+  private void EditorUncommentClick(object a, EventArgs b)
   {
     this.RemovePrefixFromLines();
   }

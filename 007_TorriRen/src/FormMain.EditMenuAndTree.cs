@@ -142,42 +142,42 @@ namespace TorriRen
             }, null, null, false, true);
         }
 
-        private void BoldButtonClick(object sender, System.EventArgs e)
+        private void EditorUppercaseClick(object sender, System.EventArgs e)
         {
             RewriteSelectedLines();
         }
 
-        private void BoldMenuClick(object sender, System.EventArgs e)
+        private void UppercaseClick(object sender, System.EventArgs e)
         {
             RewriteSelectedLines();
         }
 
-        private void ItalicButtonClick(object sender, System.EventArgs e)
+        private void EditorSwapCaseClick(object sender, System.EventArgs e)
         {
             InvertLetterCase();
         }
 
-        private void UnderlineButtonClick(object sender, System.EventArgs e)
+        private void EditorLowercaseClick(object sender, System.EventArgs e)
         {
             RewriteSelectedLinesFromAltProperty();
         }
 
-        private void UnderlineMenuClick(object sender, System.EventArgs e)
+        private void LowercaseClick(object sender, System.EventArgs e)
         {
             RewriteSelectedLinesFromAltProperty();
         }
 
-        private void ItalicMenuClick(object sender, System.EventArgs e)
+        private void SwapCaseClick(object sender, System.EventArgs e)
         {
             InvertLetterCase();
         }
 
-        private void StrikeButtonClick(object sender, System.EventArgs e)
+        private void EditorCapitalizeClick(object sender, System.EventArgs e)
         {
             CapitalizeWords();
         }
 
-        private void StrikeMenuClick(object sender, System.EventArgs e)
+        private void CapitalizeClick(object sender, System.EventArgs e)
         {
             CapitalizeWords();
         }

@@ -344,7 +344,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void UndoMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnInvokeEditorAction);
+            global::System.EventHandler val = new global::System.EventHandler(UndoClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.UndoToolStripMenuItem) != null)
             {
@@ -365,7 +365,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void RedoMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnInvokeEditorSecondary);
+            global::System.EventHandler val = new global::System.EventHandler(RedoClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.RedoToolStripMenuItem) != null)
             {
@@ -397,7 +397,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void CutMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnStopClick);
+            global::System.EventHandler val = new global::System.EventHandler(CutClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.CutToolStripMenuItem) != null)
             {
@@ -471,7 +471,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void EditSelectAllMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnSendKeysRequested);
+            global::System.EventHandler val = new global::System.EventHandler(SelectAllClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.SelectAllToolStripMenuItem) != null)
             {
@@ -630,7 +630,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void CutButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnReloadConfig);
+            global::System.EventHandler val = new global::System.EventHandler(CutButtonClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.CutToolStripButton) != null)
             {
@@ -651,7 +651,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void CopyButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnApplyConfig);
+            global::System.EventHandler val = new global::System.EventHandler(CopyButtonClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.CopyToolStripButton) != null)
             {
@@ -672,7 +672,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void PasteButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnOpenEnvironment);
+            global::System.EventHandler val = new global::System.EventHandler(PasteButtonClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.PasteToolStripButton) != null)
             {
@@ -864,8 +864,8 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void UndoButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnRefreshTooltips);
-            global::System.EventHandler val2 = new global::System.EventHandler(OnRefreshTooltipLabel);
+            global::System.EventHandler val = new global::System.EventHandler(UndoButtonClick);
+            global::System.EventHandler val2 = new global::System.EventHandler(UndoButtonMouseHover);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.UndoToolStripButton) != null)
             {
@@ -951,8 +951,8 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void RedoButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnRefreshStatus);
-            global::System.EventHandler val2 = new global::System.EventHandler(OnRefreshTooltipText);
+            global::System.EventHandler val = new global::System.EventHandler(RedoButtonClick);
+            global::System.EventHandler val2 = new global::System.EventHandler(RedoButtonMouseHover);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.RedoToolStripButton) != null)
             {

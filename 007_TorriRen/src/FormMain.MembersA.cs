@@ -627,7 +627,7 @@ namespace TorriRen
         }
 
         // Edit menu > Cut.
-        private void OnStopClick(object sender, EventArgs e)
+        private void CutClick(object sender, EventArgs e)
         {
             if (this.GetSearchBox().Focused)
             {
@@ -650,14 +650,14 @@ namespace TorriRen
         }
 
         // Undo / redo buttons.
-        private void OnRefreshTooltips(object sender, EventArgs e)
+        private void UndoButtonClick(object sender, EventArgs e)
         {
-            this.OnInvokeEditorAction(sender, e);
+            this.UndoClick(sender, e);
         }
 
-        private void OnRefreshStatus(object sender, EventArgs e)
+        private void RedoButtonClick(object sender, EventArgs e)
         {
-            this.OnInvokeEditorSecondary(sender, e);
+            this.RedoClick(sender, e);
         }
 
         private void OnGoToDeclarationClick(object sender, EventArgs e)

@@ -321,7 +321,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void ReplaceMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnFindNextClick;
+            EventHandler value = ReplaceClick;
             ToolStripMenuItem tmp = ReplaceToolStripMenuItem;
             if (tmp != null)
             {
@@ -345,7 +345,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void CommentOutMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnExportMenuClick;
+            EventHandler value = CommentOutClick;
             ToolStripMenuItem tmp = CommentOutSelectedToolStripMenuItem;
             if (tmp != null)
             {
@@ -393,7 +393,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void UppercaseMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = BoldMenuClick;
+            EventHandler value = UppercaseClick;
             ToolStripMenuItem tmp = UppercaseToolStripMenuItem1;
             if (tmp != null)
             {
@@ -417,7 +417,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void LowercaseMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = UnderlineMenuClick;
+            EventHandler value = LowercaseClick;
             ToolStripMenuItem tmp = LowercaseToolStripMenuItem;
             if (tmp != null)
             {
@@ -441,7 +441,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void CapitalizeMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = StrikeMenuClick;
+            EventHandler value = CapitalizeClick;
             ToolStripMenuItem tmp = CapitalizeToolStripMenuItem;
             if (tmp != null)
             {
@@ -465,7 +465,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SwapCaseMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = ItalicMenuClick;
+            EventHandler value = SwapCaseClick;
             ToolStripMenuItem tmp = SwapCaseToolStripMenuItem;
             if (tmp != null)
             {
@@ -832,7 +832,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void CommentOutButton(ToolStripButton a)
         {
-            EventHandler value = OnExportToolbarClick;
+            EventHandler value = CommentOutButtonClick;
             ToolStripButton tmp = ToolStripButtonComOut;
             if (tmp != null)
             {
@@ -1231,7 +1231,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorCutMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnFirstActionClick;
+            EventHandler value = EditorCutClick;
             ToolStripMenuItem tmp = CopyToolStripMenuItem1;
             if (tmp != null)
             {
@@ -1255,7 +1255,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorCopyMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnSecondActionClick;
+            EventHandler value = EditorCopyClick;
             ToolStripMenuItem tmp = CopyToolStripMenuItem2;
             if (tmp != null)
             {
@@ -1279,7 +1279,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorPasteMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnThirdActionClick;
+            EventHandler value = EditorPasteClick;
             ToolStripMenuItem tmp = PasteToolStripMenuItem2;
             if (tmp != null)
             {
@@ -1351,7 +1351,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorSelectAllMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnSendKeysClick;
+            EventHandler value = EditorSelectAllClick;
             ToolStripMenuItem tmp = SelectAllMenuItem;
             if (tmp != null)
             {
@@ -1375,7 +1375,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorCommentOutMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnAddPrefixButtonClick;
+            EventHandler value = EditorCommentOutClick;
             ToolStripMenuItem tmp = CommentOutSelectedToolStripMenuItem1;
             if (tmp != null)
             {
@@ -1399,7 +1399,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorUncommentMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnRemovePrefixToolClick;
+            EventHandler value = EditorUncommentClick;
             ToolStripMenuItem tmp = CommentInSelectedToolStripMenuItem1;
             if (tmp != null)
             {
@@ -1423,7 +1423,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorUppercaseMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = BoldButtonClick;
+            EventHandler value = EditorUppercaseClick;
             ToolStripMenuItem tmp = UppercaseToolStripMenuItem;
             if (tmp != null)
             {
@@ -1447,7 +1447,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorLowercaseMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = UnderlineButtonClick;
+            EventHandler value = EditorLowercaseClick;
             ToolStripMenuItem tmp = LowercaseToolStripMenuItem1;
             if (tmp != null)
             {
@@ -1471,7 +1471,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorCapitalizeMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = StrikeButtonClick;
+            EventHandler value = EditorCapitalizeClick;
             ToolStripMenuItem tmp = CapitalizeToolStripMenuItem1;
             if (tmp != null)
             {
@@ -1495,7 +1495,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditorSwapCaseMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = ItalicButtonClick;
+            EventHandler value = EditorSwapCaseClick;
             ToolStripMenuItem tmp = SwapCaseToolStripMenuItem1;
             if (tmp != null)
             {

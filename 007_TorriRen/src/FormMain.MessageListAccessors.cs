@@ -262,7 +262,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void GoToLineMenuItem(ToolStripMenuItem value)
         {
-            EventHandler clickHandler = OnRefreshClick;
+            EventHandler clickHandler = GoToLineClick;
             ToolStripMenuItem previous = GoToLineToolStripMenuItem;
             if (previous != null)
             {

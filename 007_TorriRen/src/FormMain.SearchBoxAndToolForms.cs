@@ -386,15 +386,15 @@ namespace TorriRen
                 PrintDocumentCtrl().Print();
             }
         }
-        private void OnFirstActionClick(object a, EventArgs b)
+        private void EditorCutClick(object a, EventArgs b)
         {
             Cancel();
         }
-        private void OnSecondActionClick(object a, EventArgs b)
+        private void EditorCopyClick(object a, EventArgs b)
         {
             RunSearch();
         }
-        private void OnThirdActionClick(object a, EventArgs b)
+        private void EditorPasteClick(object a, EventArgs b)
         {
             PasteFromClipboard();
         }
@@ -780,11 +780,11 @@ namespace TorriRen
         {
             ShowDatClean();
         }
-        private void OnExportToolbarClick(object a, EventArgs b)
+        private void CommentOutButtonClick(object a, EventArgs b)
         {
             AddPrefixToLines();
         }
-        private void OnExportMenuClick(object a, EventArgs b)
+        private void CommentOutClick(object a, EventArgs b)
         {
             AddPrefixToLines();
         }

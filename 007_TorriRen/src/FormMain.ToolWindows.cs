@@ -598,7 +598,7 @@ namespace TorriRen
 			return result;
 		}
 
-		private void OnSendKeysRequested(object sender, EventArgs e)
+		private void SelectAllClick(object sender, EventArgs e)
 		{
 			if (this.HasListItems(true))
 			{
@@ -612,22 +612,22 @@ namespace TorriRen
 			AppGlobals.GetForms().GetFormInfo().ShowDialog();
 		}
 
-		private void OnApplyConfig(object sender, EventArgs e)
+		private void CopyButtonClick(object sender, EventArgs e)
 		{
 			this.RunSearch();
 		}
 
-		private void OnReloadConfig(object sender, EventArgs e)
+		private void CutButtonClick(object sender, EventArgs e)
 		{
 			this.Cancel();
 		}
 
-		private void OnOpenEnvironment(object sender, EventArgs e)
+		private void PasteButtonClick(object sender, EventArgs e)
 		{
 			this.PasteFromClipboard();
 		}
 
-		private void OnInvokeEditorAction(object sender, EventArgs e)
+		private void UndoClick(object sender, EventArgs e)
 		{
 			if (this.HasListItems(true))
 			{
@@ -635,7 +635,7 @@ namespace TorriRen
 			}
 		}
 
-		private void OnInvokeEditorSecondary(object sender, EventArgs e)
+		private void RedoClick(object sender, EventArgs e)
 		{
 			if (this.HasListItems(true))
 			{
@@ -643,12 +643,12 @@ namespace TorriRen
 			}
 		}
 
-		private void OnRefreshTooltipText(object sender, EventArgs e)
+		private void RedoButtonMouseHover(object sender, EventArgs e)
 		{
 			this.RedoButton().ToolTipText = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "RedoHint", new object[0], null, null, null));
 		}
 
-		private void OnRefreshTooltipLabel(object sender, EventArgs e)
+		private void UndoButtonMouseHover(object sender, EventArgs e)
 		{
 			this.UndoButton().ToolTipText = Conversions.ToString(NewLateBinding.LateGet(FormMain.Editor[this.iSelected], null, "UndoHint", new object[0], null, null, null));
 		}
@@ -703,7 +703,7 @@ namespace TorriRen
 			this.LoadFile(this.RecentFileMenuItem5().ToolTipText, true, true, -1, -1, 0);
 		}
 
-		private void OnFindNextClick(object sender, EventArgs e)
+		private void ReplaceClick(object sender, EventArgs e)
 		{
 			this.ShowFindNextDialog();
 		}

@@ -97,7 +97,7 @@ namespace TorriRen
 			}
 		}
 
-		private void OnSendKeysClick(object sender, EventArgs e)
+		private void EditorSelectAllClick(object sender, EventArgs e)
 		{
 			NewLateBinding.LateCall(Editor[this.iSelected], null, "SelectAll", new object[0], null, null, null, true);
 			SendKeys.Send("+{F8}");
@@ -136,7 +136,7 @@ namespace TorriRen
 		{
 		}
 
-		private void OnRefreshClick(object sender, EventArgs e)
+		private void GoToLineClick(object sender, EventArgs e)
 		{
 			this.ShowOptionsDialog();
 		}
