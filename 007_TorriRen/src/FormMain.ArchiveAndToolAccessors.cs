@@ -76,7 +76,7 @@ namespace TorriRen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void HorizontalLayoutButton(ToolStripButton a)
         {
-            EventHandler b = new EventHandler(this.ToolStripButton9_Click);
+            EventHandler b = new EventHandler(this.HorizontalLayoutButtonClick);
             ToolStripButton c = this.ToolStripButton9;
             if (c != null)
             {

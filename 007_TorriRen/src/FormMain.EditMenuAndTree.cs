@@ -182,12 +182,12 @@ namespace TorriRen
             CapitalizeWords();
         }
 
-        private void ListButtonClick(object sender, System.EventArgs e)
+        private void OpenCloseAllFoldsButtonClick(object sender, System.EventArgs e)
         {
             ToggleList();
         }
 
-        private void NumberButtonClick(object sender, System.EventArgs e)
+        private void OpenCloseAllSpsFoldsButtonClick(object sender, System.EventArgs e)
         {
             ToggleNumbering();
         }
@@ -250,7 +250,7 @@ namespace TorriRen
             }
         }
 
-        private void NavigateStartClick(object sender, System.EventArgs e)
+        private void ZoomButtonClick(object sender, System.EventArgs e)
         {
             SetZoom(0);
         }

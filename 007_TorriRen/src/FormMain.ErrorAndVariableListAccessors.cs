@@ -760,7 +760,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void OpenCloseAllSpsFoldsButton(ToolStripButton a)
     {
-        EventHandler value = NumberButtonClick;
+        EventHandler value = OpenCloseAllSpsFoldsButtonClick;
         ToolStripButton tmp = OpenSPSToolStripButton;
         if (tmp != null)
         {
@@ -783,7 +783,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void OpenCloseAllSpsFoldsMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnOpenExplorerClick;
+        EventHandler value = OpenCloseAllSpsFoldsClick;
         ToolStripMenuItem tmp = ToggleAllSPSToolStripMenuItem;
         if (tmp != null)
         {

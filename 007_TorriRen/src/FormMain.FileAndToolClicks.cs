@@ -259,7 +259,7 @@ namespace TorriRen
             ShowRenameForm();
         }
 
-        private void OnOpenExplorerClick(Object sender, EventArgs e)
+        private void OpenCloseAllSpsFoldsClick(Object sender, EventArgs e)
         {
             ToggleNumbering();
         }

@@ -224,7 +224,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void HmiViewButton(ToolStripButton a)
         {
-            EventHandler value = OnMarkDoneClick;
+            EventHandler value = HmiViewClick;
             ToolStripButton tmp = this.HmiViewToolStripButton;
             if (tmp != null)
             {
@@ -451,7 +451,7 @@ namespace TorriRen
             this.toolRefreshTree_Click(sender, e);
         }
 
-        private void ToolStripButton9_Click(object sender, EventArgs e)
+        private void HorizontalLayoutButtonClick(object sender, EventArgs e)
         {
             this.toolStripMenuItemHorizontalLayout_Click(sender, e);
         }

@@ -489,7 +489,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void HmiViewMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnMarkDoneClick;
+            EventHandler value = HmiViewClick;
             ToolStripMenuItem tmp = HmiViewToolStripMenuItem;
             if (tmp != null)
             {
@@ -513,7 +513,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void MixedViewMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnSaveMenuClick;
+            EventHandler value = MixedViewClick;
             ToolStripMenuItem tmp = MixViewToolStripMenuItem;
             if (tmp != null)
             {
@@ -537,7 +537,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void AsciiViewMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnMarkFailedClick;
+            EventHandler value = AsciiViewClick;
             ToolStripMenuItem tmp = AsciiViewToolStripMenuItem;
             if (tmp != null)
             {
@@ -561,7 +561,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void OpenCloseAllFoldsMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnRefreshView;
+            EventHandler value = OpenCloseAllFoldsClick;
             ToolStripMenuItem tmp = OpenCloseAllFoldsToolStripMenuItem;
             if (tmp != null)
             {
@@ -585,7 +585,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void OpenCloseCurrentFoldMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnFirstEdit;
+            EventHandler value = OpenCloseCurrentFoldClick;
             ToolStripMenuItem tmp = OpenCurrentFoldToolStripMenuItem;
             if (tmp != null)
             {
@@ -604,7 +604,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void FoldsWriteProtectedMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnSelectionToggled;
+            EventHandler value = FoldsWriteProtectedClick;
             ToolStripMenuItem tmp = FoldsProtectedMenuItem;
             if (tmp != null)
             {
@@ -628,7 +628,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void WordWrapMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnEnabledToggled;
+            EventHandler value = WordWrapClick;
             ToolStripMenuItem tmp = WordWrapToolStripMenuItem;
             if (tmp != null)
             {
@@ -880,7 +880,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void OpenCloseAllFoldsButton(ToolStripButton a)
         {
-            EventHandler value = ListButtonClick;
+            EventHandler value = OpenCloseAllFoldsButtonClick;
             ToolStripButton tmp = FoldAllToolStripButton;
             if (tmp != null)
             {
@@ -904,7 +904,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void OpenCloseCurrentFoldButton(ToolStripButton a)
         {
-            EventHandler value = OnEditStarted;
+            EventHandler value = OpenCloseCurrentFoldButtonClick;
             ToolStripButton tmp = Fold1ToolStripButton;
             if (tmp != null)
             {
@@ -928,7 +928,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void FoldsProtectedButton(ToolStripButton a)
         {
-            EventHandler value = OnSelectionToggled;
+            EventHandler value = FoldsWriteProtectedClick;
             ToolStripButton tmp = ToolStripButton1;
             if (tmp != null)
             {
@@ -952,7 +952,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void AsciiViewButton(ToolStripButton a)
         {
-            EventHandler value = OnShowRecent;
+            EventHandler value = AsciiViewButtonClick;
             ToolStripButton tmp = AsciiViewToolStripButton;
             if (tmp != null)
             {
@@ -976,7 +976,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void MixedViewButton(ToolStripButton a)
         {
-            EventHandler value = OnSaveToolbarClick;
+            EventHandler value = MixedViewButtonClick;
             ToolStripButton tmp = MixToolStripButton;
             if (tmp != null)
             {
@@ -1132,7 +1132,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void ZoomDropDown(ToolStripSplitButton a)
         {
-            EventHandler value = NavigateStartClick;
+            EventHandler value = ZoomButtonClick;
             ToolStripItemClickedEventHandler value2 = ZoomItemClicked;
             ToolStripSplitButton tmp = ZoomToolStripDropDownButton;
             if (tmp != null)

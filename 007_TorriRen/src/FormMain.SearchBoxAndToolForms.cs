@@ -760,11 +760,11 @@ namespace TorriRen
             WaitTimer().Stop();
             ItemFlagSet = false;
         }
-        private void OnSaveToolbarClick(object a, EventArgs b)
+        private void MixedViewButtonClick(object a, EventArgs b)
         {
             MarkInProgress();
         }
-        private void OnSaveMenuClick(object a, EventArgs b)
+        private void MixedViewClick(object a, EventArgs b)
         {
             MarkInProgress();
         }

@@ -229,12 +229,12 @@ namespace TorriRen
 			this.ExecuteCommand(false);
 		}
 
-		private void OnRefreshView(object sender, EventArgs e)
+		private void OpenCloseAllFoldsClick(object sender, EventArgs e)
 		{
 			this.ToggleList();
 		}
 
-		private void OnEnabledToggled(object sender, EventArgs e)
+		private void WordWrapClick(object sender, EventArgs e)
 		{
 			if (this.BrowseToButton().Checked)
 			{
@@ -254,7 +254,7 @@ namespace TorriRen
 			}
 		}
 
-		private void OnSelectionToggled(object sender, EventArgs e)
+		private void FoldsWriteProtectedClick(object sender, EventArgs e)
 		{
 			this.SuspendEditorUpdate();
 			this.nEditorNoSelChange = true;
@@ -309,7 +309,7 @@ namespace TorriRen
 		{
 		}
 
-		private void OnFirstEdit(object sender, EventArgs e)
+		private void OpenCloseCurrentFoldClick(object sender, EventArgs e)
 		{
 			this.ApplyEditOperation(-1);
 			if (!this.ProductNameSet)
@@ -319,7 +319,7 @@ namespace TorriRen
 			}
 		}
 
-		private void OnEditStarted(object sender, EventArgs e)
+		private void OpenCloseCurrentFoldButtonClick(object sender, EventArgs e)
 		{
 			this.ApplyEditOperation(-1);
 			if (!this.ProductNameSet)
@@ -658,7 +658,7 @@ namespace TorriRen
 			this.ShowSearchDialog();
 		}
 
-		private void OnShowRecent(object sender, EventArgs e)
+		private void AsciiViewButtonClick(object sender, EventArgs e)
 		{
 			this.MarkFailed();
 		}

@@ -79,7 +79,7 @@ namespace TorriRen
 		{
 		}
 
-		private void OnMarkDoneClick(object a, EventArgs b)
+		private void HmiViewClick(object a, EventArgs b)
 		{
 			this.MarkDone();
 		}
@@ -434,7 +434,7 @@ namespace TorriRen
 			}
 		}
 
-		private void OnMarkFailedClick(object a, EventArgs b)
+		private void AsciiViewClick(object a, EventArgs b)
 		{
 			this.MarkFailed();
 		}
