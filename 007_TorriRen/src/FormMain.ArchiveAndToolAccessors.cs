@@ -832,7 +832,7 @@ namespace TorriRen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void ArrayWizardButton(ToolStripButton a)
         {
-            EventHandler b = new EventHandler(ToolStripButton5_Click);
+            EventHandler b = new EventHandler(ArrayWizardButtonClick);
             ToolStripButton toolStripButton = this.ToolStripButton5;
             if (toolStripButton != null)
             {

@@ -261,7 +261,7 @@ namespace TorriRen
 			return result;
 		}
 		
-		private void OnExportClick(object sender, global::System.EventArgs e)
+		private void CopyFunctionSummaryClick(object sender, global::System.EventArgs e)
 		{
 			CopyFunctionSummary();
 		}

@@ -276,7 +276,7 @@ namespace TorriRen
             SetZoom(checked((int)Math.Round(CharWidth) - 10));
         }
 
-        private void ReloadClick(object sender, System.EventArgs e)
+        private void RenamePositionsClick(object sender, System.EventArgs e)
         {
             ShowPositionRename();
         }

@@ -17,7 +17,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void GermanMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnOpenWebsite;
+        EventHandler value = GermanClick;
         ToolStripMenuItem tmp = GermanToolStripMenuItem;
         if (tmp != null)
         {
@@ -668,7 +668,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void InlineFormSettingsButton(ToolStripButton a)
     {
-        EventHandler value = OnOptionsMenuClick;
+        EventHandler value = InlineFormSettingsButtonClick;
         ToolStripButton tmp = tspIlfOptions;
         if (tmp != null)
         {
@@ -691,7 +691,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void InlineFormSettingsMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnSettingsButtonClick;
+        EventHandler value = InlineFormSettingsClick;
         ToolStripMenuItem tmp = SettingsInlineFormsToolStripMenuItem;
         if (tmp != null)
         {
@@ -714,7 +714,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void RenamePdatButton(ToolStripButton a)
     {
-        EventHandler value = OnRenameMenuClick;
+        EventHandler value = RenamePdatButtonClick;
         ToolStripButton tmp = PdatToolStripButton;
         if (tmp != null)
         {
@@ -737,7 +737,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void RenamePdatMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnRenameButtonClick;
+        EventHandler value = RenamePdatClick;
         ToolStripMenuItem tmp = PdatRenameToolStripMenuItem;
         if (tmp != null)
         {
@@ -840,7 +840,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void ToolBaseOverviewButton(ToolStripButton a)
     {
-        EventHandler value = OnToolOverviewMenuClick;
+        EventHandler value = ToolBaseOverviewButtonClick;
         ToolStripButton tmp = ToolBaseOverviewToolStripButton;
         if (tmp != null)
         {
@@ -863,7 +863,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void ToolBaseOverviewMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnToolOverviewButtonClick;
+        EventHandler value = ToolBaseOverviewClick;
         ToolStripMenuItem tmp = ToolBaseOverviewToolStripMenuItem;
         if (tmp != null)
         {

@@ -218,12 +218,12 @@ namespace TorriRen
 			this.SetEnvironment(nodeData.Text, str, nodeData.Kind == global::FileTreeView.NodeKind.File, this.NavigationTree().SelectedNode.ToolTipText);
 		}
 		
-		private void OnFilterRefresh(object sender, EventArgs e)
+		private void EnvironmentButtonClick(object sender, EventArgs e)
 		{
 			this.ShowEnvironment();
 		}
 		
-		private void OnFilterReset(object sender, EventArgs e)
+		private void EnvironmentClick(object sender, EventArgs e)
 		{
 			this.ShowEnvironment();
 		}

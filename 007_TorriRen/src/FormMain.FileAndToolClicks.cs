@@ -104,17 +104,17 @@ namespace TorriRen
             catch (Exception ex) { }
         }
 
-        private void OnResetListClick(Object sender, EventArgs e)
+        private void MyHmiDesignerButtonClick(Object sender, EventArgs e)
         {
             CopyFileWithDialog(string.Empty, true);
         }
 
-        private void OnResetTreeClick(Object sender, EventArgs e)
+        private void MyHmiDesignerClick(Object sender, EventArgs e)
         {
             CopyFileWithDialog(string.Empty, true);
         }
 
-        private void OnCollapseAllClick(Object sender, EventArgs e)
+        private void EditorEditInlineFormClick(Object sender, EventArgs e)
         {
             ExecuteCommand(false);
         }
@@ -219,21 +219,21 @@ namespace TorriRen
             }
         }
 
-        private void OnOptionsMenuClick(Object sender, EventArgs e)
+        private void InlineFormSettingsButtonClick(Object sender, EventArgs e)
         {
             global::AppGlobals.GetForms().GetFormOptions().Owner = (Form)this;
             var optionsForm = global::AppGlobals.GetForms().GetFormOptions();
             optionsForm.ShowDialog();
         }
 
-        private void OnSettingsButtonClick(Object sender, EventArgs e)
+        private void InlineFormSettingsClick(Object sender, EventArgs e)
         {
             global::AppGlobals.GetForms().GetFormOptions().Owner = (Form)this;
             var optionsForm = global::AppGlobals.GetForms().GetFormOptions();
             optionsForm.ShowDialog();
         }
 
-        private void OnRenameMenuClick(Object sender, EventArgs e)
+        private void RenamePdatButtonClick(Object sender, EventArgs e)
         {
             ShowRenameForm();
         }
@@ -254,7 +254,7 @@ namespace TorriRen
 
         }
 
-        private void OnRenameButtonClick(Object sender, EventArgs e)
+        private void RenamePdatClick(Object sender, EventArgs e)
         {
             ShowRenameForm();
         }
@@ -313,12 +313,12 @@ namespace TorriRen
             }
         }
 
-        private void OnToolOverviewMenuClick(Object sender, EventArgs e)
+        private void ToolBaseOverviewButtonClick(Object sender, EventArgs e)
         {
             ShowToolOverview();
         }
 
-        private void OnToolOverviewButtonClick(Object sender, EventArgs e)
+        private void ToolBaseOverviewClick(Object sender, EventArgs e)
         {
             ShowToolOverview();
         }

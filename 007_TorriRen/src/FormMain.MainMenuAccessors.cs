@@ -546,7 +546,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void AboutMenuItem(global::System.Windows.Forms.ToolStripMenuItem WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(ShowOptionsDialog);
+            global::System.EventHandler val = new global::System.EventHandler(AboutClick);
             global::System.Windows.Forms.ToolStripMenuItem toolStripMenuItem;
             if ((toolStripMenuItem = this.InfoToolStripMenuItem) != null)
             {
@@ -693,7 +693,7 @@ namespace TorriRen
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void HelpToolbarButton(global::System.Windows.Forms.ToolStripButton WithEventsValue)
         {
-            global::System.EventHandler val = new global::System.EventHandler(OnExportClick);
+            global::System.EventHandler val = new global::System.EventHandler(CopyFunctionSummaryClick);
             global::System.Windows.Forms.ToolStripButton toolStripButton;
             if ((toolStripButton = this.HelpToolStripButton) != null)
             {

@@ -531,7 +531,7 @@ namespace TorriRen
             this.ShowArrayWindow();
         }
 
-        private void ToolStripButton5_Click(object sender, EventArgs e)
+        private void ArrayWizardButtonClick(object sender, EventArgs e)
         {
             this.ShowArrayWindow();
         }

@@ -700,7 +700,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditInlineFormMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = OnToggleLayout;
+            EventHandler value = EditInlineFormClick;
             ToolStripMenuItem tmp = OpenInlineFormToolStripMenuItem;
             if (tmp != null)
             {
@@ -724,7 +724,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void RenamePositionsMenuItem(ToolStripMenuItem a)
         {
-            EventHandler value = ReloadClick;
+            EventHandler value = RenamePositionsClick;
             ToolStripMenuItem tmp = RenamePositionsToolStripMenuItem;
             if (tmp != null)
             {
@@ -1000,7 +1000,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EditInlineFormButton(ToolStripButton a)
         {
-            EventHandler value = OnToggleLayout;
+            EventHandler value = EditInlineFormClick;
             ToolStripButton tmp = OpenInlineFormToolStripButton;
             if (tmp != null)
             {

@@ -573,7 +573,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void EnvironmentButton(ToolStripButton value)
         {
-            EventHandler clickHandler = OnFilterRefresh;
+            EventHandler clickHandler = EnvironmentButtonClick;
             ToolStripButton previous = ToolStripButtonEnvironment;
             if (previous != null)
             {
@@ -615,7 +615,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetActiveEnvironmentMenuItem(ToolStripMenuItem value)
         {
-            EventHandler clickHandler = OnFilterReset;
+            EventHandler clickHandler = EnvironmentClick;
             ToolStripMenuItem previous = ActiveEnvironmentToolStripMenuItem;
             if (previous != null)
             {

@@ -26,7 +26,7 @@ namespace TorriRen
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetMyHmiButton(ToolStripButton value)
 		{
-			EventHandler value2 = new EventHandler(this.OnResetListClick);
+			EventHandler value2 = new EventHandler(this.MyHmiDesignerButtonClick);
 			ToolStripButton toolStripButton = this.MyHmiToolStripButton;
 			if (toolStripButton != null)
 			{
@@ -48,7 +48,7 @@ namespace TorriRen
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetMyHmiDesignerMenuItem(ToolStripMenuItem value)
 		{
-			EventHandler value2 = new EventHandler(this.OnResetTreeClick);
+			EventHandler value2 = new EventHandler(this.MyHmiDesignerClick);
 			ToolStripMenuItem toolStripMenuItem = this.MyHmiDesignerToolStripMenuItem;
 			if (toolStripMenuItem != null)
 			{
@@ -70,7 +70,7 @@ namespace TorriRen
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetEditInlineMenuItem(ToolStripMenuItem value)
 		{
-			EventHandler value2 = new EventHandler(this.OnCollapseAllClick);
+			EventHandler value2 = new EventHandler(this.EditorEditInlineFormClick);
 			ToolStripMenuItem toolStripMenuItem = this.EditInlineFormToolStripMenuItem;
 			if (toolStripMenuItem != null)
 			{

@@ -545,7 +545,7 @@ namespace TorriRen
         {
             ShowSettingsDialog();
         }
-        private void ShowOptionsDialog(object a, EventArgs b)
+        private void AboutClick(object a, EventArgs b)
         {
             global::AppGlobals.GetForms().GetFormInfo().ShowDialog();
         }

@@ -224,7 +224,7 @@ namespace TorriRen
 			}
 		}
 
-		private void OnToggleLayout(object sender, EventArgs e)
+		private void EditInlineFormClick(object sender, EventArgs e)
 		{
 			this.ExecuteCommand(false);
 		}
@@ -673,7 +673,7 @@ namespace TorriRen
 			FormTranslator.ApplyLanguage(StringTable.Get(291701037));
 		}
 
-		private void OnOpenWebsite(object sender, EventArgs e)
+		private void GermanClick(object sender, EventArgs e)
 		{
 			FormTranslator.ApplyLanguage(StringTable.Get(291720535));
 		}
