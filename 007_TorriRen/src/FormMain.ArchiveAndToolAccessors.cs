@@ -10,7 +10,7 @@ namespace TorriRen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void ToolbarButtonOne(ToolStripButton a)
         {
-            EventHandler b = new EventHandler(this.ToolStripButton3_Click);
+            EventHandler b = new EventHandler(this.ArchiveRefreshButtonClick);
             ToolStripButton c = this.ToolStripButton3;
             if (c != null)
             {

@@ -329,7 +329,7 @@ public partial class FormMain : Form
     this.RemovePrefixFromLines();
   }
 
-  private void OnItemSelectionChanged2(object a, ListViewItemSelectionChangedEventArgs b)
+  private void KrlListItemSelectionChanged(object a, ListViewItemSelectionChangedEventArgs b)
   {
     this.ModuleNames[0] = b.Item.Text;
     this.ModuleNames[1] = b.Item.SubItems[1].Text;

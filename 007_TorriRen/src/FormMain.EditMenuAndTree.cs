@@ -13,7 +13,7 @@ namespace TorriRen
 
 
 
-        private void EditorMouseUp(object sender, MouseEventArgs e)
+        private void KrlListMouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (FileListView().SelectedItems.Count != 0)
             {

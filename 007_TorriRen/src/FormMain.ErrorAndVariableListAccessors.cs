@@ -51,7 +51,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void DeleteAllItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnReloadRequested;
+        EventHandler value = DeleteAllMessagesClick;
         ToolStripMenuItem tmp = DeleteAllToolStripMenuItem;
         if (tmp != null)
         {
@@ -96,7 +96,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void SearchInArchiveMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = UpdateTitleFromSelection;
+        EventHandler value = SearchInArchiveClick;
         ToolStripMenuItem tmp = SearchInArchiveToolStripMenuItem;
         if (tmp != null)
         {
@@ -350,7 +350,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void OptionPackagesButton(ToolStripButton a)
     {
-        EventHandler value = OnProjectSettingsClick;
+        EventHandler value = OptionPackagesClick;
         ToolStripButton tmp = btnAddKop;
         if (tmp != null)
         {
@@ -373,7 +373,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void OpenArchiveSplitButton(ToolStripSplitButton a)
     {
-        EventHandler value = OnOpenFilesClick;
+        EventHandler value = OpenArchiveClick;
         ToolStripSplitButton tmp = btnOpenArchiveRobot;
         if (tmp != null)
         {
@@ -396,7 +396,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void OpenArchiveMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnOpenFilesClick;
+        EventHandler value = OpenArchiveClick;
         ToolStripMenuItem tmp = OpenArchiveToolStripMenuItem;
         if (tmp != null)
         {
@@ -442,7 +442,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void AddFilesToArchiveMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnRefreshClick2;
+        EventHandler value = AddFilesToArchiveClick;
         ToolStripMenuItem tmp = RefreshFolderToolStripMenuItem;
         if (tmp != null)
         {
@@ -476,8 +476,8 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void ErrorListView(ListView a)
     {
-        ListViewItemSelectionChangedEventHandler value = OnItemSelectionChanged3;
-        MouseEventHandler value2 = OnListMouseClick;
+        ListViewItemSelectionChangedEventHandler value = ErrorListItemSelectionChanged;
+        MouseEventHandler value2 = ErrorListMouseDoubleClick;
         ListView tmp = lvwErrors;
         if (tmp != null)
         {
@@ -557,7 +557,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void JumpToErrorMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnListItemOpenClick;
+        EventHandler value = JumpToErrorClick;
         ToolStripMenuItem tmp = tsmGoToError;
         if (tmp != null)
         {
@@ -817,7 +817,7 @@ namespace TorriRen
     [MethodImpl(MethodImplOptions.Synchronized)]
     internal virtual void OpenFolderInExplorerMenuItem(ToolStripMenuItem a)
     {
-        EventHandler value = OnOpenNodeClick;
+        EventHandler value = OpenFolderInExplorerClick;
         ToolStripMenuItem tmp = OpenFolderInExplorerToolStripMenuItem;
         if (tmp != null)
         {

@@ -199,7 +199,7 @@ namespace TorriRen
 			}
 		}
 		
-		private void OnTreeSelectionChanged(object sender, EventArgs e)
+		private void SetAsActiveEnvironmentClick(object sender, EventArgs e)
 		{
 			TreeNode treeNode;
 			int num;
@@ -269,7 +269,7 @@ namespace TorriRen
 			NewLateBinding.LateSet(sender, null, Convert.ToString("Checked"), (object[])(new object[]{Operators.NotObject(NewLateBinding.LateGet(sender, null, Convert.ToString("Checked"), new object[0], null, null, null))}), null, null);
 		}
 		
-		private void OnReloadRequested(object sender, EventArgs e)
+		private void DeleteAllMessagesClick(object sender, EventArgs e)
 		{
 			this.ClearEntries();
 		}
@@ -289,7 +289,7 @@ namespace TorriRen
 			this.ShowLastPreview();
 		}
 		
-		private void UpdateTitleFromSelection(object sender, EventArgs e)
+		private void SearchInArchiveClick(object sender, EventArgs e)
 		{
 			global::AppGlobals.GetForms().GetFindAllForm().GetSearchTextBox().Text = Conversions.ToString('[') + this.NavigationTree().SelectedNode.Text + Convert.ToString("]");
 			this.ShowFindAllDialog();

@@ -10,7 +10,7 @@ namespace TorriRen
 {
     public partial class FormMain : Form
     {
-        private void OnOpenFilesClick(Object sender, EventArgs e)
+        private void OpenArchiveClick(Object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(sActDir))
             {
@@ -75,12 +75,12 @@ namespace TorriRen
             }
         }
 
-        private void OnRefreshClick2(Object sender, EventArgs e)
+        private void AddFilesToArchiveClick(Object sender, EventArgs e)
         {
             AddFilesToSelected();
         }
 
-        private void OnProjectSettingsClick(Object sender, EventArgs e)
+        private void OptionPackagesClick(Object sender, EventArgs e)
         {
             if (NavigationTree().Nodes.Count != 0)
             {
@@ -183,12 +183,12 @@ namespace TorriRen
             }
         }
 
-        private void OnItemSelectionChanged3(Object sender, ListViewItemSelectionChangedEventArgs e)
+        private void ErrorListItemSelectionChanged(Object sender, ListViewItemSelectionChangedEventArgs e)
         {
             ErrorListItem = e.Item;
         }
 
-        private void OnListMouseClick(Object sender, MouseEventArgs e)
+        private void ErrorListMouseDoubleClick(Object sender, MouseEventArgs e)
         {
             if (ErrorListItem != null)
             {
@@ -203,7 +203,7 @@ namespace TorriRen
             }
         }
 
-        private void OnListItemOpenClick(Object sender, EventArgs e)
+        private void JumpToErrorClick(Object sender, EventArgs e)
         {
             try
             {
@@ -264,7 +264,7 @@ namespace TorriRen
             ToggleNumbering();
         }
 
-        private void OnOpenNodeClick(Object sender, EventArgs e)
+        private void OpenFolderInExplorerClick(Object sender, EventArgs e)
         {
             try
             {

@@ -873,8 +873,8 @@ public partial class FormMain : Form
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	internal virtual void KrlListView(ListView value)
 	{
-		ListViewItemSelectionChangedEventHandler value2 = OnItemSelectionChanged2;
-		MouseEventHandler value3 = EditorMouseUp;
+		ListViewItemSelectionChangedEventHandler value2 = KrlListItemSelectionChanged;
+		MouseEventHandler value3 = KrlListMouseDoubleClick;
 		EventHandler value4 = DecrementColumn;
 		ListView listView = ListViewKrl;
 		if (listView != null)

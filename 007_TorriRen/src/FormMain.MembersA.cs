@@ -179,7 +179,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void GetPreviousStatusButton(ToolStripStatusLabel a)
         {
-            EventHandler value = NavigateBack;
+            EventHandler value = PreviousStatusMessageClick;
             ToolStripStatusLabel tmp = this.ToolStripStatusMsgUp;
             if (tmp != null)
             {
@@ -201,7 +201,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void GetNextStatusButton(ToolStripStatusLabel a)
         {
-            EventHandler value = OnNavigateForward;
+            EventHandler value = NextStatusMessageClick;
             ToolStripStatusLabel tmp = this.ToolStripStatusMsgDown;
             if (tmp != null)
             {
@@ -446,7 +446,7 @@ namespace TorriRen
 
         #region "Menu and tool bar handlers"
 
-        private void ToolStripButton3_Click(object sender, EventArgs e)
+        private void ArchiveRefreshButtonClick(object sender, EventArgs e)
         {
             this.toolRefreshTree_Click(sender, e);
         }

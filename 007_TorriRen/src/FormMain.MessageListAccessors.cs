@@ -146,7 +146,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void LeftFunctionListCombo(ComboIcon value)
         {
-            EventHandler selectionHandler = OnLaunchClick;
+            EventHandler selectionHandler = FunctionListSelectedIndexChanged;
             ComboIcon previous = cbFuncListLeft;
             if (previous != null)
             {
@@ -178,7 +178,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void RightFunctionListCombo(ComboIcon value)
         {
-            EventHandler selectionHandler = OnLaunchClick;
+            EventHandler selectionHandler = FunctionListSelectedIndexChanged;
             ComboIcon previous = cbFuncListRight;
             if (previous != null)
             {
@@ -541,7 +541,7 @@ namespace TorriRen
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetAsActiveEnvironmentMenuItem(ToolStripMenuItem value)
         {
-            EventHandler clickHandler = OnTreeSelectionChanged;
+            EventHandler clickHandler = SetAsActiveEnvironmentClick;
             ToolStripMenuItem previous = SetAsActiveEnvironmentToolStripMenuItem;
             if (previous != null)
             {

@@ -290,7 +290,7 @@ namespace TorriRen
 			}
 		}
 
-		private void OnNavigateForward(object sender, EventArgs e)
+		private void NextStatusMessageClick(object sender, EventArgs e)
 		{
 			if (Operators.CompareString(this.Rows[checked(this.SymbolCount + 1), 0], string.Empty, false) != 0)
 			{

@@ -100,7 +100,7 @@ namespace TorriRen
       }
     }
 
-    private void NavigateBack(object sender, EventArgs e)
+    private void PreviousStatusMessageClick(object sender, EventArgs e)
     {
       if (this.SymbolCount > 0)
         this.SymbolCount = checked (this.SymbolCount - 1);

@@ -69,7 +69,7 @@ namespace TorriRen
 			this.FunctionListTimer().Interval = 1000;
 		}
 
-		private void OnLaunchClick(object sender, EventArgs e)
+		private void FunctionListSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
