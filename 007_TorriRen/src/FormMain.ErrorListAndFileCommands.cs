@@ -361,7 +361,7 @@ namespace TorriRen
 							case MsgBoxResult.No:
 								break;
 							case MsgBoxResult.Yes:
-								OpenSelectedFile();
+								SaveSelectedFile();
 								break;
 							case MsgBoxResult.Cancel:
 								CancelRequested = true;

@@ -646,7 +646,7 @@ namespace TorriRen
         // Save button.
         private void SaveButtonClick(object sender, EventArgs e)
         {
-            this.OpenSelectedFile();
+            this.SaveSelectedFile();
         }
 
         // Undo / redo buttons.

@@ -14,7 +14,7 @@ namespace TorriRen
 
 
 
-		private void OpenSelectedFile()
+		private void SaveSelectedFile()
 		{
 			try
 			{

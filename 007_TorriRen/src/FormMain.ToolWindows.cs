@@ -330,7 +330,7 @@ namespace TorriRen
 
 		private void SaveClick(object sender, EventArgs e)
 		{
-			this.OpenSelectedFile();
+			this.SaveSelectedFile();
 		}
 
 		private void SaveAllClick(object sender, EventArgs e)
@@ -525,7 +525,7 @@ namespace TorriRen
 			AppGlobals.GetForms().GetFormSearch().SearchForCombo3().Focus();
 		}
 
-		private void ShowOptionsDialog()
+		private void ShowGoToLineDialog()
 		{
 			if (this.HasListItems(true))
 			{

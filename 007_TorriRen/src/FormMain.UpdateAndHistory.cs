@@ -138,7 +138,7 @@ namespace TorriRen
 
 		private void GoToLineClick(object sender, EventArgs e)
 		{
-			this.ShowOptionsDialog();
+			this.ShowGoToLineDialog();
 		}
 
 		private void DownloadFile(string url, string fileName, string folder)
