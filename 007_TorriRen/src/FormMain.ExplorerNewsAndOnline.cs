@@ -733,13 +733,13 @@ namespace TorriRen
 					{
 						if (Operators.CompareString(file.SelectSingleNode("*[local-name() = 'ExportType']").InnerXml, Convert.ToString("Oex_Dag2"), false) == 0)
 						{
-							matchingFiles.Add(file.SelectSingleNode("*[local-name() = 'ExportFileName']").InnerXml);
+							matchingFiles.Add(file.SelectSingleNode("*[local-name() = 'ExportFileName']").InnerXml.Replace('/', '\\'));
 						}
 					}
 
 					if (matchingFiles.Count > 0)
 					{
-						var folder = Path.GetDirectoryName(argfilename) + Conversions.ToString('\\') + matchingFiles[0].Replace('/', '\\').Substring(0, matchingFiles[0].Replace('/', '\\').IndexOf("\\Project.oex"));
+						var folder = Path.GetDirectoryName(argfilename) + Conversions.ToString('\\') + matchingFiles[0].Substring(0, matchingFiles[0].IndexOf("\\Project.oex"));
 						sActDir = folder;
 						var nodeData = default(global::FileTreeView.NodeData);
 						nodeData.Kind = global::FileTreeView.NodeKind.Folder;
