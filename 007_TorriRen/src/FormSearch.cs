@@ -1898,10 +1898,6 @@ namespace TorriRen
 			{
 				options |= RichTextBoxFinds.WholeWord;
 			}
-			if (toTop)
-			{
-				options &= ~RichTextBoxFinds.Reverse;
-			}
 			string viewName = null;
 			if (inFolds)
 			{
