@@ -283,6 +283,26 @@ public partial class FormMain : System.Windows.Forms.Form
       {
         this.config.OpenFoldByDoubleClick = true;
       }
+      this.config.NumTools = this.iToolCount;
+      this.config.NumBases = this.iBaseCount;
+      this.config.Krc4PTPDist = this.bPtpDist;
+      this.config.FdatGlobal = this.bFdatGlobal;
+      try
+      {
+        if (global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items.Count > 0)
+        {
+          this.config.KopDirectorys = new string[checked (global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items.Count - 1 + 1)];
+          int e = checked (global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items.Count - 1);
+          a = 0;
+          for (; a <= e; a = checked (a + 1))
+            this.config.KopDirectorys[a] = global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items[a].ToString();
+        }
+      }
+      catch (System.Exception cch)
+      {
+        Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(cch);
+        Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+      }
       try
       {
         this.configManager.ConfigPath = global::AppFileHelper.LocalAppDataRoot + global::StringTable.Get(291714477);
@@ -314,26 +334,6 @@ public partial class FormMain : System.Windows.Forms.Form
       {
         Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(cch);
         this.AddEntry(global::FormTranslator.Translate(global::StringTable.Get(291713765), string.Empty, string.Empty, string.Empty, string.Empty), global::StringTable.Get(291724138), 0, 0);
-        Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
-      }
-      this.config.NumTools = this.iToolCount;
-      this.config.NumBases = this.iBaseCount;
-      this.config.Krc4PTPDist = this.bPtpDist;
-      this.config.FdatGlobal = this.bFdatGlobal;
-      try
-      {
-        if (global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items.Count > 0)
-        {
-          this.config.KopDirectorys = new string[checked (global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items.Count - 1 + 1)];
-          int e = checked (global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items.Count - 1);
-          a = 0;
-          for (; a <= e; a = checked (a + 1))
-            this.config.KopDirectorys[a] = global::AppGlobals.GetForms().OptionsForm().DirectoryListBox().Items[a].ToString();
-        }
-      }
-      catch (System.Exception cch)
-      {
-        Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(cch);
         Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
       }
     }

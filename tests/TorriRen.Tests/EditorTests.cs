@@ -70,8 +70,12 @@ namespace TorriRen.Tests
             FormMain form = EditorHost.Form;
             System.Drawing.Size size = form.Size;
             form.Bounds = new System.Drawing.Rectangle(120, 90, 800, 600); // moved and sized to fit the screen
+            int tools = form.iToolCount;
+            form.iToolCount = EditorHost.Field<TorriRenConfig>(form, "config").NumTools + 1; // as the options' tool count sets it
             EditorHost.Call(form, "SaveConfig");
             form.Size = size;
+            Assert.Contains("<NumTools>" + form.iToolCount + "</NumTools>", System.IO.File.ReadAllText(AppFileHelper.LocalAppDataRoot + "\\TorriRen.xml"));
+            form.iToolCount = tools;
 
             // the next start: a main window that reads the settings, then is made (Mono places a window at its start position then)
             using (FormMain next = new FormMain())
