@@ -20,23 +20,23 @@ namespace TorriRen
 						var _a1 = d.Length - 1;
 						for (int e = 0; e <= _a1; e++) {
 							d[e] = d[e].Replace("\r", " ");
-							if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Mid(d[e].Trim(), 1, 4).ToUpper(), "USES", false) == 0) {
-								d[e] = "USES" + System.IO.Path.GetFileNameWithoutExtension(a) + Microsoft.VisualBasic.Strings.Mid(d[e], Microsoft.VisualBasic.Strings.InStr(d[e], ";", Microsoft.VisualBasic.CompareMethod.Binary));
+							if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Mid(d[e].Trim(), 1, 4).ToUpper(), "DEF ", false) == 0) {
+								d[e] = "DEF " + System.IO.Path.GetFileNameWithoutExtension(a) + Microsoft.VisualBasic.Strings.Mid(d[e], Microsoft.VisualBasic.Strings.InStr(d[e], "(", Microsoft.VisualBasic.CompareMethod.Binary));
 								break;
 							}
-							else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Mid(d[e].Trim(), 1, 7).ToUpper(), "EXTENDS", false) == 0) {
+							else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Mid(d[e].Trim(), 1, 7).ToUpper(), "DEFFCT ", false) == 0) {
 								string[] @by = Microsoft.VisualBasic.Strings.Split(d[e], " ", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-								d[e] = "EXTENDS" + @by[1] + " " + System.IO.Path.GetFileNameWithoutExtension(a) + Microsoft.VisualBasic.Strings.Mid(d[e], Microsoft.VisualBasic.Strings.InStr(d[e], ";", Microsoft.VisualBasic.CompareMethod.Binary));
+								d[e] = "DEFFCT " + @by[1] + " " + System.IO.Path.GetFileNameWithoutExtension(a) + Microsoft.VisualBasic.Strings.Mid(d[e], Microsoft.VisualBasic.Strings.InStr(d[e], "(", Microsoft.VisualBasic.CompareMethod.Binary));
 								break;
 							}
-							else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Mid(d[e].Trim(), 1, 7).ToUpper(), "DERIVES", false) == 0) {
+							else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Microsoft.VisualBasic.Strings.Mid(d[e].Trim(), 1, 7).ToUpper(), "DEFDAT ", false) == 0) {
 								string[] @by = Microsoft.VisualBasic.Strings.Split(d[e].Trim(), " ", -1, Microsoft.VisualBasic.CompareMethod.Binary);
 								if (@by.Length > 2) {
-									d[e] = "DERIVES" + System.IO.Path.GetFileNameWithoutExtension(a) + " " + @by[2];
+									d[e] = "DEFDAT " + System.IO.Path.GetFileNameWithoutExtension(a) + " " + @by[2];
 									break;
 								}
 								else {
-									d[e] = "DERIVES" + System.IO.Path.GetFileNameWithoutExtension(a);
+									d[e] = "DEFDAT " + System.IO.Path.GetFileNameWithoutExtension(a);
 									break;
 								}
 							}

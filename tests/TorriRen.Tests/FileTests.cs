@@ -58,6 +58,7 @@ namespace TorriRen.Tests
 
             EditorHost.Call(form, "SaveFileAs", copy);
 
+            Assert.StartsWith("DEF copy( )", File.ReadAllText(copy)); // the program takes its new name
             Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
             Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == copy && item.Text == "copy.src");
         }
@@ -230,7 +231,7 @@ namespace TorriRen.Tests
 
             Assert.Contains("  PTP HOME\r\nEND", File.ReadAllText(copy));
             Assert.False(File.Exists(Path.ChangeExtension(copy, ".spy")));
-            Assert.Contains("  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));
+            Assert.Contains("DEFDAT sp_b\r\n  DECL INT parts=3\r\nENDDAT", File.ReadAllText(Path.ChangeExtension(copy, ".dat")));
             Assert.Contains(form.FileListView().Items.Cast<ListViewItem>(), item => item.SubItems[2].Text == Path.ChangeExtension(copy, ".dat"));
         }
 
