@@ -102,6 +102,11 @@ namespace TorriRen
             foreach (string line in lines)
             {
                 string[] tokens = formMain.SplitNonEmpty(line.Replace(',', ' '), StringTable.GetString(291724062));
+                if (tokens.Length < 2)
+                {
+                    continue;
+                }
+
                 string keyword = tokens[0].ToUpper();
                 if (keyword == StringTable.GetString(291733407) || keyword == StringTable.GetString(291733413) || keyword == StringTable.GetString(291733424) || keyword == StringTable.GetString(291733438) || keyword == StringTable.GetString(291733317))
                 {
@@ -109,7 +114,7 @@ namespace TorriRen
                 }
                 else if (keyword == StringTable.GetString(291733331) || keyword == StringTable.GetString(291733342))
                 {
-                    for (int i = 1; i <= 2; i++)
+                    for (int i = 1; i <= 2 && i < tokens.Length; i++)
                     {
                         AddListItem(tokens[i], dataFile);
                     }

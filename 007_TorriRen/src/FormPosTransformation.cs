@@ -2071,6 +2071,10 @@ namespace TorriRen
                 foreach (string wLineValue in arrFileContent)
                 {
                     string[] wParts = AppGlobals.GetForms().GetFormMain().SplitNonEmpty(wLineValue.Replace(',', ' '), " ");
+                    if (wParts.Length < 2)
+                    {
+                        continue;
+                    }
                     if (string.Equals(wParts[0].ToUpper(), "LIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPTP", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SPL", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "SLIN", StringComparison.Ordinal) || string.Equals(wParts[0].ToUpper(), "PTP", StringComparison.Ordinal))
                     {
                         PopulateListForFrame(wParts[1], wFile);
@@ -2083,7 +2087,7 @@ namespace TorriRen
                             PopulateListForFrame(wParts[i], wFile);
                             i = checked(i + 1);
                         }
-                        while (i <= 2);
+                        while (i <= 2 && i < wParts.Length);
                     }
                 }
             }

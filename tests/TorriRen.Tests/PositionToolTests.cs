@@ -223,7 +223,7 @@ namespace TorriRen.Tests
         public void PointTransformationMovesTheProgramsPoints()
         {
             FormMain form = EditorHost.Form;
-            string src = LoadPair(form);
+            string src = LoadPair(form, Src.Replace("DEF ptools( )\r\n", "DEF ptools( )\r\nLIN\r\n")); // a motion begun, its point not yet typed
             string[] listed = null;
             string message = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "PointTransformationToolStripMenuItem").PerformClick(),
@@ -307,7 +307,7 @@ namespace TorriRen.Tests
         public void AdjustStWritesTheNewStatusAndTurn()
         {
             FormMain form = EditorHost.Form;
-            string src = LoadPair(form);
+            string src = LoadPair(form, Src.Replace("DEF ptools( )\r\n", "DEF ptools( )\r\nLIN\r\n")); // a motion begun, its point not yet typed
             string[] listed = null;
             WhileModal(() => EditorHost.Field<ToolStripMenuItem>(form, "AdjustStToolStripMenuItem").PerformClick(),
                 () => Listed("FormAdjustST", f => ((FormAdjustST)f).ListView1) && Do("FormAdjustST", f =>
