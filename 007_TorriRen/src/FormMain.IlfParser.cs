@@ -84,9 +84,9 @@ namespace TorriRen
                 for (i = 0; i <= loopTo; i++)
                 {
                     string _sLine = aLines[i];
-                    _sLine = Strings.Replace(_sLine, "<", "&lt;", 1, -1, Microsoft.VisualBasic.Constants.vbBinaryCompare);
-                    _sLine = Strings.Replace(_sLine, ">", "&gt;", 1, -1, Microsoft.VisualBasic.Constants.vbBinaryCompare);
-                    _sLine = Strings.Replace(_sLine, " ", "&nbsp;", 1, -1, Microsoft.VisualBasic.Constants.vbBinaryCompare);
+                    _sLine = Strings.Replace(_sLine, StringTable.GetString(291723878), StringTable.GetString(291714150), 1, -1, Microsoft.VisualBasic.Constants.vbBinaryCompare);
+                    _sLine = Strings.Replace(_sLine, StringTable.GetString(291725652), StringTable.GetString(291713399), 1, -1, Microsoft.VisualBasic.Constants.vbBinaryCompare);
+                    _sLine = Strings.Replace(_sLine, StringTable.GetString(291725660), StringTable.GetString(291713404), 1, -1, Microsoft.VisualBasic.Constants.vbBinaryCompare);
                     _sLine = GetPrefixMarker() + MarkUpWords(_sLine);
                     oOutput.Append(_sLine);
                     FirstLine = false;
