@@ -255,7 +255,17 @@ namespace TorriRen
 				{
 					return;
 				}
-				this.Invoke(new FormMain.CommandHandler(this.HandleIncomingCommand), new object[] { Encoding.UTF8.GetString(stateObject.buffer, 0, count) });
+				stateObject.text.Append(Encoding.UTF8.GetString(stateObject.buffer, 0, count));
+				string received = stateObject.text.ToString();
+				int lineEnd = received.LastIndexOf('\n');
+				if (lineEnd >= 0)
+				{
+					stateObject.text.Remove(0, lineEnd + 1);
+					foreach (string command in Strings.Split(received.Substring(0, lineEnd).Replace("\r", string.Empty), "\n", -1, CompareMethod.Binary))
+					{
+						this.Invoke(new FormMain.CommandHandler(this.HandleIncomingCommand), new object[] { command });
+					}
+				}
 				_ = workSocket.BeginReceive(stateObject.buffer, 0, 256, SocketFlags.None, new AsyncCallback(this.OnReceiveComplete), stateObject);
 			}
 			catch (Exception projectError)

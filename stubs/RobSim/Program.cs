@@ -4,7 +4,7 @@
 //   OPEN_PROG 1;"/Appl/Program/a.src"     REPLACE 1;"C:\KRC\a.src"     LOAD 1;"C:\KRC\a.src"
 //   #app_plc/plc 1;"C:\KRC\a.src";LINE;DOMAIN;INDEX     #app_plc/goto "name"     REQUEST "version"
 // and prints what the editor sends back (replies such as "SUCCESS;...", "<bookmark-...>" messages).
-// The editor takes what one receive brings as one command, so the lines are sent one at a time, without their line end.
+// Each command goes with its line end, as the editor reads its commands line by line.
 //   mono RobSimStandIn.exe PORT [COMMANDFILE]
 using System;
 using System.IO;
@@ -55,7 +55,7 @@ namespace RobSimStandIn
 		{
 			byte[] bytes = Encoding.UTF8.GetBytes(command);
 			editor.Send(bytes);
-			log.WriteLine("--> " + command);
+			log.WriteLine("--> " + command.TrimEnd());
 		}
 
 		// One editor at a time; when it drops the link the next connection is taken.
@@ -115,7 +115,7 @@ namespace RobSimStandIn
 				if (line.Trim().Length == 0)
 					continue;
 				simulator.WaitForEditor(Timeout.Infinite);
-				simulator.Send(line);
+				simulator.Send(line + "\r\n");
 				Thread.Sleep(500);
 			}
 			Console.WriteLine("all commands sent; Ctrl+C ends it.");

@@ -28,10 +28,10 @@ namespace TorriRen.Tests
         static bool Logged(FormMain form, string text) =>
             EditorHost.Field<IEnumerable>(form, "LogEntries").Cast<object>().Any(e => ((string)e.GetType().GetField("name").GetValue(e)).Contains(text));
 
-        // the editor takes what one receive brings as one command: the next is sent once this one is read
+        // one command a line: the next is sent once this one is read
         static void Send(FormMain form, Simulator simulator, string command)
         {
-            simulator.Send(command);
+            simulator.Send(command + "\r\n");
             Assert.True(WaitFor(() => Logged(form, "<-- " + command)), "step 1");
         }
 
@@ -107,10 +107,18 @@ namespace TorriRen.Tests
             Linked((form, simulator, output) =>
             {
                 Send(form, simulator, "OPEN_PROG 4;\"C:\\KRC\\opened.src\"");
-                Send(form, simulator, "SAVEAS_PROG 4;\"C:\\KRC\\saved.src\"");
+                // a command that comes in two parts is read once it is whole
+                simulator.Send("SAVEAS_PROG 4;\"C:\\KRC\\sa");
+                Thread.Sleep(300);
+                simulator.Send("ved.src\"\r\n");
+                Assert.True(WaitFor(() => Logged(form, "<-- SAVEAS_PROG 4;\"C:\\KRC\\saved.src\"")));
                 Assert.Equal("C:\\KRC\\saved.src", EditorHost.Field<string>(form, "ExportPath"));
                 Assert.Equal("C:\\KRC\\saved.src \xF1B9 " + form.sKrcEditor, form.Text);
-                Send(form, simulator, "CLOSE_PROG 4");
+                // two commands that come together are both obeyed
+                simulator.Send("REQUEST \"version\"\r\nCLOSE_PROG 4\r\n");
+                Assert.True(WaitFor(() => Logged(form, "<-- CLOSE_PROG 4")));
+                Assert.True(WaitFor(() => output.ToString().Contains("SUCCESS;TorriRen version")));
+                Assert.Equal(string.Empty, EditorHost.Field<string>(form, "ExportPath"));
             });
         }
 
@@ -121,9 +129,9 @@ namespace TorriRen.Tests
             Linked((form, simulator, output) =>
             {
                 // the first command is read and waits for this thread; the second waits in the socket
-                simulator.Send("OPEN_PROG 2;\"" + src + "\"");
+                simulator.Send("OPEN_PROG 2;\"" + src + "\"\r\n");
                 Thread.Sleep(300);
-                simulator.Send("REPLACE 2;\"" + src + "\"");
+                simulator.Send("REPLACE 2;\"" + src + "\"\r\n");
                 Thread.Sleep(300);
                 EditorHost.Call(form, "tConnect_Tick", form.ConnectTimer(), EventArgs.Empty);
                 Assert.True(WaitFor(() => form.FileListView().Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == src.Replace('/', '\\'))), "step 8");
